@@ -1,107 +1,46 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level01 : MonoBehaviour
+public partial class Level01 : MonoBehaviour
 {
     /// <summary>
     /// This is the x offset that puts the hidden copy of the menu texts beside the visible one.
     /// </summary>
-    public const float POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU = 10000.0f;
     
-    public GameObject slikaZaTextLevelCompleted;
-    public Text textLevelCompleted;
 
-    public GameObject slikaZaMenijeULevelu;
-    public GameObject slikaZaMenijeULeveluSkrivenaLokacija;
 
     //parametar preuzeti:
-    private int currentPlayerBrojPoena;
-    public int currentPlayerPreostaloVreme;
-    public int currentPlayerTimedRelaxedMode; // levelFinished zavisi od ovog parametra
     //kraj preuzetih parametara
 
-    private float timeOfAnimationTimesUp;
-    private float timeOfAnimationLevelFinished;
 
-    private const float ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X = -170.0f;
 
     //prema kriterijumima o poenima za osvojene zvezdice:
-    private int brojPoenaIgracaLevelCompleted;
     
-    private int brojPoenaIgracaLevelCompletedIzTimedMode;
-    private int brojPoenaIgracaLevelCompletedIzRelaxedMode;
-
-    private int ukupanPrebaceniBrojPoena;
-    private int brojPoenaKojiSePrikazujuUScore;
-    private int vremeKojeSePrikazujeUTime;
-
-    private float ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena;
-
-    private int indexPoslednjeIspusteneZvezdiceScore;
-    private int indexPoslednjeIspusteneZvezdiceTime;
-
-    private bool animiranjeUTokuIzScore;
-    private bool animiranjeUTokuIzTime;
-
-    private float preostaloVremeDoIzpustanjaSledeceZvezdiceTime;
 
 
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    private const float POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X = -697.0f;
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-    private const int MAX_BROJ_FREJMOVA_ZA_CEKANJE = 20000;
 
-    private int indexZaCekanje; // Parametar uveden da iskljucimo dodavanje novih zvezdica kada se zvezdice ispusteno na sve pozicije, a da se is framea u frame ne prebaci dovoljan broj poena da nova zvezdica treba da se ispusti.
-    public GameObject[] mustraLevelFinishedContinue;
 
-    private GameObject timesUpPozadina;
-    private GameObject timesUpPozadinaSkrivenaLokacija;
-    private GameObject timesUpTryAgain;
-    private GameObject timesUpTryAgainSkrivenaLokacija;
 
-    private GameObject levelFinishedPozadina;
-    private GameObject levelFinishedContinue;
 
-    private GameObject zvezdica1Velika;
-    private GameObject zvezdica2Velika;
-    private GameObject zvezdica3Velika;
 
-    private GameObject zvezdica1VelikaGhost;
-    private GameObject zvezdica2VelikaGhost;
-    private GameObject zvezdica3VelikaGhost;
 
-    public Text[] textUMeniju; // Niz sa 10 elemenata
+
+
+
+
+
 
     // Namerno stavljen sa razlicitim nazivom, jer ce bide indeksno isto inicijalizovan sa elementima iz ovog vektora gore:
-    public Text[] textUMenijuSkrivenaLokacija; // Niz sa 10 elemenata
 
-    private float KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE;
 
-    private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataX;
-    private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataY;
 
-    private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataX;
-    private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataY;
 
-    private float[] alphaZvezdiceIzScore;
-    private float[] timeOfAnimationZvezdicaIzScore;
 
-    private bool[] animacijaUTokuScoreLevelCompleted;
 
-    private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataX;
-    private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataY;
 
-    private float[] alphaZvezdiceIzTime;
-    private float[] timeOfAnimationZvezdicaIzTime;
 
-    private bool[] animacijaUTokuTimeLevelCompleted;
 
-    private int[] brojPoenaKojiPrebacujemoUFrame;
-    private bool[] uTokuVremeZaCekanjeZaPrikazPoena;
-    private float[] vremeCekanjaZaPrikazPoena;
 
-    private GameObject[] zvezdicaScore;
-    private GameObject[] zvezdicaTime;
 
     public bool LevelFadeInTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText)
     {

@@ -5,86 +5,45 @@ using UnityEngine.UI;
 /// Level data for the fourth level. Item data is stored in parallel arrays indexed by item number,
 /// so each index must line up across the name, points, location and coordinate arrays.
 /// </summary>
-public class Level04 : MonoBehaviour {
+public partial class Level04 : MonoBehaviour {
 
 	/// <summary>
 	/// Total items, including both scenes. This must equal the sum of the main-scene count and the
 	/// hidden-scene items, which is 45 + 15.
 	/// </summary>
-	private const int UKUPAN_BROJ_PREDMETA = 60;
-	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI = 45;
 	/// <summary>
 	/// The sought list holds 12 entries, which matches the 12 text slots filled below.
 	/// </summary>
-	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
 
-	private float PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X;
-	private float PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y;
 
-	private float PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X;
-	private float PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y;
 
 	/// <summary>
 	/// This is the current door position. It is set to the unenlarged position at load, not the
 	/// enlarged one.
 	/// </summary>
-	private float aktuelnaPozicijaXPortaDoSkrivenePozadine;
-	private float aktuelnaPozicijaYPortaDoSkrivenePozadine;
 
-	private float KRAJNJA_POZICIJA_X_SKRIVENE_POZADINE;
 
-	private const int MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE = 30;
 
-	private const float BRZINA_POMERANJA_POENA = 1200f;
 	/// <summary>
 	/// Each point effect has a fixed block of this many star slots, so the star arrays need 60
 	/// times this many entries.
 	/// </summary>
-	private const int MAX_BROJ_ZVEZDICA_PO_POENU = 50;
-	private const float MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER = 0.2f;
 
-	private const float RELAXED_MODE_TOGLE_KOORDINATA_Y = -120f;
 
-	private const int VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU = 400;
 
-	private float[] PREDMET_KOORDINATA_X;
-	private float[] PREDMET_KOORDINATA_Y;
 
-	private float[] PREDMET_UVECAN_KOORDINATA_X;
-	private float[] PREDMET_UVECAN_KOORDINATA_Y;
 
-	private float[] aktuelnaPozicijaXPredmeta;
-	private float[] aktuelnaPozicijaYPredmeta;
 
-	private float KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE;
 
-	private float[] TEXT_PREDMETA_KOORDINATA_X;
-	private float[] TEXT_PREDMETA_KOORDINATA_Y;
 
-	private string[] imenaSvihPredmeta;
-	private int[] gdeSeNalaziPredmet;
 
-	private int[] brojPoenaPredmeta;
 
-	private float[] POEN_KOORDINATA_X;
-	private float[] POEN_KOORDINATA_Y;
 
-	private float[] POEN_UVECAN_KOORDINATA_X;
-	private float[] POEN_UVECAN_KOORDINATA_Y;
 
-	private float[] aktuelnaPozicijaXPoen;
-	private float[] aktuelnaPozicijaYPoen;
 
-	private float[] ZVEZDICA_POEN_KOORDINATA_X;
-	private float[] ZVEZDICA_POEN_KOORDINATA_Y;
 
-	private float[] ZVEZDICA_POEN_UVECAN_KOORDINATA_X;
-	private float[] ZVEZDICA_POEN_UVECAN_KOORDINATA_Y;
 
-	private float[] aktuelnaPozicijaXZvezdicaPoen;
-	private float[] aktuelnaPozicijaYZvezdicaPoen;
 
-	private float[] vremeAnimiranjaPoena;
 
 
 	/// <summary>

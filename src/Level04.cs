@@ -196,7 +196,6 @@ public partial class Level04 : MonoBehaviour
     private const float TOTAL_TIME_OF_ANIMATION = 0.25f;
 
     private float timeOfAnimationFadeIn;
-    private float timeOfAnimationFadeInSkrivenaPozadina;
     //*******************END***********konstatne za animaciju ispisa imena predmeta***********************
 
     //******************START**********konstatne za animaciju za score i time*******************************

@@ -5,7 +5,6 @@ public partial class Level05 : MonoBehaviour {
 
 	private const float MAX_PROTEKLO_VREME_ZA_NOVU_FRAME_OBRADU_PREBACIVANJA_POENA_U_LEVEL_COMPLETED=1.5f;
 	private const float MAX_VREME_PUTANJE_ZVEZDICE_SCORE_TIME=1.5f;
-	private const float POCETNA_POZICIJA_ZVEZDICE_IZ_TIME_KOORDINATA_X=697f;
 	private const float MAX_VREME_ANIMACIJE_ZVEZDICE123=0.5f;
 	private const float MAX_VREME_FADE_IN_ONA_ZA_WATCH_OUT=0.25f;
 

@@ -4,50 +4,28 @@ using System.IO;
 using UnityEngine.SceneManagement;
 
 
-public class Level06 : MonoBehaviour
+public partial class Level06 : MonoBehaviour
 {
 
 	/// <summary>
 	/// Folder holding the Player1.text, Player2.text, ... save files; every reader and writer here
 	/// reassigns it from Application.persistentDataPath before use.
 	/// </summary>
-	public static string docpath;  //Putanja gde smestam tj. pamtim fajlove sa informacijama o igraocima
 	
-	private const int UKUPAN_BROJ_NIVOA = 120;
-	private const int UKUPAN_BROJ_PREDMETA = 60;
-	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
-	int currentPlayerBrojPoena;
-	public int currentPlayerPreostaloVreme;
 	//This one is calculated and stored
-	private float currentPlayerFloatPreostaloVreme;   //for more precise updates, since this once updates constantly
-	public int currentPlayerTimedRelaxedMode;
-	private const int MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE = 30;
-	int currentPlayerOsvojenBrojZvezdica;   //for inkrementation
-	private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 
-	public GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;
-	private GameObject relaxedModeToggleSkrivenaLokacija;
-	public Toggle levelTimedRelaxedModeToggle;
 
-	public int brojLevela;   //Trebace da mu se zna redni broj levela kad stigne do skorovnog levela
-	int activePlayerIndex;
 
 	//To je ukupno vreme koje traje igranje na kom god playeru za TIMED_MODE
-	int UKUPNO_VREME_IGRANJA_TIMED_MODE;
 
 	/// <summary>
 	/// One digit per item, 0 or 1, stored at save offsets 100 + 2*i. A value above 9 would write
 	/// two characters and shift every later field.
 	/// </summary>
-	private int[] currentPlayerDaLiSeTraziDatiPredmet; /*svih 60 predmeta i 1=da 0=ne*/
-	private int[] currentPlayerDaLiJeNadjenDatiPredmet;   /*svih 60 predmeta avisno od toga da li je nadjen vrednosti da ili ne*/
 	/// <summary>
 	/// Filled from the same 12 three-digit indices as nizIndexaDaLiSeTraziDatiPredmet when progress
 	/// is loaded.
 	/// </summary>
-	private int[] nizKojiPamtiIndexe;   //svih 60 indexa, pomoc pri nalazenju statistike za trazene predmete
-	private int[] nizIndexaDaLiSeTraziDatiPredmet;   //Svih 12 indexa za trazene predmete na svakom levelu za svakog Igraca
 
 	//Azuriraj fajl
 	public void UpdateFileOAktivnomIgracu(int index, int levelZavrsen)

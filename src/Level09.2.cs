@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public partial class Level09 : MonoBehaviour{
-	private GameObject	skrivenaPozadina;
 
 	/* ZA SAVOKE */
 	public Text[] ispisPredmeta = new Text[12];			// niz koji za trazene predmeta ispisuje imena tih predmeta

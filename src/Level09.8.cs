@@ -3,34 +3,12 @@ using UnityEngine.UI;
 using System;
 using System.IO;
 
-public class Level09 : MonoBehaviour {
+public partial class Level09 : MonoBehaviour {
     
-    private const int UKUPAN_BROJ_NIVOA = 120;
-    private const int UKUPAN_BROJ_PREDMETA = 60;
-    private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-    private const int MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE = 30;
 
-    public static string docpath;
 
-    private int currentPlayerBrojPoena;
-    public int currentPlayerPreostaloVreme;
-    private float currentPlayerFloatPreostaloVreme;
-    public int currentPlayerTimedRelaxedMode;
-    private int currentPlayerOsvojenBrojZvezdica;
 
-    public GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;
-    private GameObject relaxedModeToggleSkrivenaLokacija;
-    public Toggle levelTimedRelaxedModeToggle;
-    public int brojLevela;
-    private int activePlayerIndex;
 
-    private int UKUPNO_VREME_IGRANJA_TIMED_MODE;
-    private int[] currentPlayerDaLiSeTraziDatiPredmet;
-    private int[] currentPlayerDaLiJeNadjenDatiPredmet;
-    private int[] nizKojiPamtiIndexe;
-    private int[] nizIndexaDaLiSeTraziDatiPredmet;
 
     //This function modifies and updates the file of a player which is active when game is exited or a level is completed; it saves the progress
     //of the player. Index is not used in this function, it's to satisfy the parameters that the listener needs to be passed, and levelZavrsen

@@ -1,93 +1,31 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level10 : MonoBehaviour
+public partial class Level10 : MonoBehaviour
 {
-    public GameObject slikaZaTextLevelCompleted;
-    public Text textLevelCompleted;
 
-    public GameObject slikaZaMenijeULevelu;
-    public GameObject slikaZaMenijeULeveluSkrivenaLokacija;
 
-    private int currentPlayerBrojPoena;
-    public int currentPlayerPreostaloVreme;
-    public int currentPlayerTimedRelaxedMode;
 
     //TIMES UP
-    private const float TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y = 120f;
-    private float timeOfAnimationTimesUp;
 
     //LEVEL FINISHED
-    private float timeOfAnimationLevelFinished;
-    private const float ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X = -170f;
 
-    private int brojPoenaIgracaLevelCompleted;
-    private int brojPoenaIgracaLevelCompletedIzTimedMode;
-    private int brojPoenaIgracaLevelCompletedIzRelaxedMode;
-    private int ukupanPrebaceniBrojPoena;
-    private int brojPoenaKojiSePrikazujuUScore;
-    private int vremeKojeSePrikazujeUTime;
-    private float ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena;
 
-    private int indexPoslednjeIspusteneZvezdiceScore;
-    private int indexPoslednjeIspusteneZvezdiceTime;
-    private bool animiranjeUTokuIzScore;
-    private bool animiranjeUTokuIzTime;
-    private float preostaloVremeDoIzpustanjaSledeceZvezdiceTime;
 
-    private const float POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X = -697f;
 
-    private int indexZaCekanje;
 
-    public GameObject[] mustraLevelFinishedContinue;
 
-    private GameObject timesUpPozadina;
-    private GameObject timesUpPozadinaSkrivenaLokacija;
-    private GameObject timesUpTryAgain;
-    private GameObject timesUpTryAgainSkrivenaLokacija;
 
-    private GameObject levelFinishedPozadina;
-    private GameObject levelFinishedContinue;
 
-    private GameObject zvezdica1Velika;
-    private GameObject zvezdica2Velika;
-    private GameObject zvezdica3Velika;
-    private GameObject zvezdica1VelikaGhost;
-    private GameObject zvezdica2VelikaGhost;
-    private GameObject zvezdica3VelikaGhost;
 
     //MENI
-    public Text[] textUMeniju;
-    public Text[] textUMenijuSkrivenaLokacija;
 
-    private float KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE;
 
-    private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataX;
-    private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataY;
-    private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataX;
-    private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataY;
-    private float[] alphaZvezdiceIzScore;
-    private float[] timeOfAnimationZvezdicaIzScore;
-    private bool[] animacijaUTokuScoreLevelCompleted;
 
-    private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataX;
-    private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataY;
-    private float[] alphaZvezdiceIzTime;
-    private float[] timeOfAnimationZvezdicaIzTime;
-    private bool[] animacijaUTokuTimeLevelCompleted;
 
-    private int[] brojPoenaKojiPrebacujemoUFrame;
-    private bool[] uTokuVremeZaCekanjeZaPrikazPoena;
-    private float[] vremeCekanjaZaPrikazPoena;
 
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-    private const int MAX_BROJ_FREJMOVA_ZA_CEKANJE = 20000;
 
-    private GameObject[] zvezdicaScore;
-    private GameObject[] zvezdicaTime;
 
-    public const float POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU = 10000f;
 
     /// <summary>
     /// Advances the shared times-up timer by one frame and fades the menu in over 0.25 s. The timer

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level11 : MonoBehaviour
+public partial class Level11 : MonoBehaviour
 {
     /// <summary>
     /// Fades in the time's-up screen and its hidden-camera copy over 0.25 seconds. Call it once per
@@ -527,71 +527,9 @@ public class Level11 : MonoBehaviour
     /// <summary>
     /// A far X position used to place the hidden copies out of the main camera's view.
     /// </summary>
-    public const float POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU = 10000;
 
     //final animation - LEVEL COMPLETED
-    public GameObject slikaZaTextLevelCompleted;
-    public Text textLevelCompleted;
-    private int currentPlayerBrojPoena;
-    public int currentPlayerPreostaloVreme;
-    public int currentPlayerTimedRelaxedMode;
-    private const float TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y = 120;
     // podaci za animaciju
-    public GameObject slikaZaMenijeULevelu;
-    public GameObject slikaZaMenijeULeveluSkrivenaLokacija;
-    private float timeOfAnimationTimesUp;
-    private float timeOfAnimationLevelFinished;
-    private const float ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X = -170;
 
-    public GameObject[] mustraLevelFinishedContinue;
-    private int brojPoenaIgracaLevelCompleted;
-    private int brojPoenaIgracaLevelCompletedIzTimedMode;
-    private int brojPoenaIgracaLevelCompletedIzRelaxedMode;
-    private int ukupanPrebaceniBrojPoena;
-    private int brojPoenaKojiSePrikazujuUScore;
-    private int vremeKojeSePrikazujeUTime;
-    private float ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena;
-    private int indexPoslednjeIspusteneZvezdiceScore;
-    private int indexPoslednjeIspusteneZvezdiceTime;
-    private bool animiranjeUTokuIzScore;
-    private bool animiranjeUTokuIzTime;
-    private float preostaloVremeDoIzpustanjaSledeceZvezdiceTime;
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    private const float POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X = -697;
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-    private const int MAX_BROJ_FREJMOVA_ZA_CEKANJE = 20000;
-    int indexZaCekanje;
 
-    private GameObject timesUpPozadina;
-    private GameObject timesUpPozadinaSkrivenaLokacija;
-    private GameObject timesUpTryAgain;
-    private GameObject timesUpTryAgainSkrivenaLokacija;
-    private GameObject levelFinishedPozadina;
-    private GameObject levelFinishedContinue;
-    private GameObject zvezdica1Velika;
-    private GameObject zvezdica2Velika;
-    private GameObject zvezdica3Velika;
-    private GameObject zvezdica1VelikaGhost;
-    private GameObject zvezdica2VelikaGhost;
-    private GameObject zvezdica3VelikaGhost;
-    public Text[] textUMeniju;
-    public Text[] textUMenijuSkrivenaLokacija;
-    private float KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE;
-    private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataX;
-    private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataY;
-    private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataX;
-    private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataY;
-    private float[] alphaZvezdiceIzScore;
-    private float[] timeOfAnimationZvezdicaIzScore;
-    private bool[] animacijaUTokuScoreLevelCompleted;
-    private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataX;
-    private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataY;
-    private float[] alphaZvezdiceIzTime;
-    private float[] timeOfAnimationZvezdicaIzTime;
-    private bool[] animacijaUTokuTimeLevelCompleted;
-    private int[] brojPoenaKojiPrebacujemoUFrame;
-    private bool[] uTokuVremeZaCekanjeZaPrikazPoena;
-    private float[] vremeCekanjaZaPrikazPoena;
-    private GameObject[] zvezdicaScore;
-    private GameObject[] zvezdicaTime;
 }

@@ -1,28 +1,17 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class Level12 : MonoBehaviour
+public partial class Level12 : MonoBehaviour
 {
 	// Ovo je konstanta za efekat skrivanja i pojavljivanja ekrana level complete / times up
-	public const float POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU = 10000f;
 
-	public GameObject slikaZaTextLevelCompleted;
-	public Text textLevelCompleted;
-	public GameObject slikaZaMenijeULevelu;
-	public GameObject slikaZaMenijeULeveluSkrivenaLokacija;
 
 // Informacije o trenutnom korisniku  -------------------------------------------------------------------------  duzina: 8 linija
 
-    private int currentPlayerBrojPoena; 					// Ovaj su za animaciju za score koja se vrsi u 
-	public int currentPlayerPreostaloVreme; 				// level finished "pismu"
-	public int currentPlayerTimedRelaxedMode; 				//
 
-	private const float TIMES_UP_MENI_PRVI_RED_KOORDINATA_Y = 120f;
 
 // Za TIMESUP  ------------------------------------------------------------------------------------------------  duzina: 20 linija
 
-    private float timeOfAnimationTimesUp;					// Promenljiva cuva protekli broj sekundi otkako je aktiviran timesup  			timeOfAnimationTimesUp
-    private float timeOfAnimationLevelFinished;				// Promenljiva cuva protekli broj sekundi animacije level finished
 
     /// <summary>
     /// Fades in the time's-up menu by one frame's step and sets each visible object together with
@@ -536,87 +525,36 @@ public class Level12 : MonoBehaviour
 	/// These three arrays are indexed by waiting-frame slot and sized by
 	/// MAX_BROJ_FREJMOVA_ZA_CEKANJE.
 	/// </summary>
-	private int[] brojPoenaKojiPrebacujemoUFrame = new int[MAX_BROJ_FREJMOVA_ZA_CEKANJE];
 
-	private bool[] uTokuVremeZaCekanjeZaPrikazPoena = new bool[MAX_BROJ_FREJMOVA_ZA_CEKANJE]; //
-	private float[] vremeCekanjaZaPrikazPoena = new float[MAX_BROJ_FREJMOVA_ZA_CEKANJE];		// Ovim se odredjuje kada svaki sledeci ducmic na "skoru" krece da se krece do svoje krajnje pozicije
 	
     /// <summary>
     /// The score star arrays all have this length. Any index used with them must stay below 300.
     /// </summary>
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    public GameObject[] mustraLevelFinishedContinue;
 	
-	private float KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE = 0f;
 
     /// <summary>
     /// The time star arrays hold 1000 slots.
     /// </summary>
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-    private const int MAX_BROJ_FREJMOVA_ZA_CEKANJE = 20000;
 
-	private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataX = new float[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED];	//
-	private float[] krajnjaPozicijaZvezdiceIzScoreKoordinataY = new float[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED];	// Krajnja pozicija zvezdica iz score-a, njih uvek ima 300
-	private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataX = new float[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED]; //
-	private float[] trenutnaPozicijaZvezdiceIzScoreKoordinataY = new float[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED];	// Koordinate zvezdica iz score-a, njih uvek ima 300
-	private float[] alphaZvezdiceIzScore = new float[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED]; 				// Alpha zvezdica iz score-a, njih uvek ima 300
-	private float[] timeOfAnimationZvezdicaIzScore = new float[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED]; 	// Vreme svake zvezdice iz score-a, njih uvek ima 300
-	private bool[] animacijaUTokuScoreLevelCompleted = new bool[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED]; 	// Dali animacija za svaku zvezdicu iz score-a je u toku
 	
-	private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataX = new float[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED]; // Trenutna pozicija zvezdica iz timea
-	private float[] trenutnaPozicijaZvezdiceIzTimeKoordinataY = new float[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED];	// Pocetna pozicija zvezdica iz timea - uvek na (697,544), njih uvek ima 1000
-	private float[] alphaZvezdiceIzTime = new float[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED]; 						// Alpha zvezdica iz time-a, njih uvek ima 1000
-	private float[] timeOfAnimationZvezdicaIzTime = new float[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED];	 		// Vreme svake zvezdice iz time-a, njih uvek ima 1000
-	private bool[] animacijaUTokuTimeLevelCompleted = new bool[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED]; 		// Dali animacija za svaku zvezdicu iz time-a je u toku
 
 	/// <summary>
 	/// The star objects are not created here. They must be filled in before they are activated or
 	/// deactivated.
 	/// </summary>
-	private GameObject[] zvezdicaScore = new GameObject[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED];  
-	private GameObject[] zvezdicaTime = new GameObject[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED];
 	
-    GameObject timesUpPozadina; 				// 1x
-    GameObject timesUpPozadinaSkrivenaLokacija; // 1x
-    GameObject timesUpTryAgain; 				// 1x
-    GameObject timesUpTryAgainSkrivenaLokacija; // 1x
 	
-	GameObject levelFinishedPozadina; // 1x
-    GameObject levelFinishedContinue; // 1x
 	
-	GameObject zvezdica1Velika; 		
-	GameObject zvezdica2Velika; 			
-	GameObject zvezdica3Velika; 			
 	
-	GameObject zvezdica1VelikaGhost; 		
-	GameObject zvezdica2VelikaGhost; 			
-	GameObject zvezdica3VelikaGhost; 
 
     /// <summary>
     /// Both text arrays must line up row for row and hold at least 10 entries.
     /// </summary>
-    public Text[] textUMeniju;
 	
-    public Text[] textUMenijuSkrivenaLokacija;
 	
-	private int brojPoenaIgracaLevelCompleted; 			// 
-	private int brojPoenaIgracaLevelCompletedIzTimedMode; 			// 
-	private int brojPoenaIgracaLevelCompletedIzRelaxedMode; 		//
-	private int ukupanPrebaceniBrojPoena; 				// Ukupan broj prebacenih poena iz "score" u "level completed" ili iz "time" u "level completed" 
-    private int brojPoenaKojiSePrikazujuUScore; 		//
-    private int vremeKojeSePrikazujeUTime; 				// 
-	private float ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena;
-	private int indexPoslednjeIspusteneZvezdiceScore; 	// Okida velika zvezdica u levelCompleted da se pojavi 
-	private int indexPoslednjeIspusteneZvezdiceTime; 	// Okida velika zvezdica u levelCompleted da se pojavi 
-	private bool animiranjeUTokuIzScore; 				// Dali zvezdice lete vec iz "score-a" ili iz "time-a"
-	private bool animiranjeUTokuIzTime;			 		// Dali zvezdice lete vec iz "score-a" ili iz "time-a"
-	private float preostaloVremeDoIzpustanjaSledeceZvezdiceTime; 	// Posto peputamo zvezdice u vremenskom razmaku od 0.1 sekunde, onda zvezdica mora to da zna
 
-    private const float ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X = -170f;
 
 	// Za LEVEL COMPLETED  ----------------------------------------------------------------------------------------  duzina: 7 linija
 
-    private const float POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X = -697f;
 
-    private int indexZaCekanje;
 }

@@ -4,39 +4,17 @@ using UnityEngine.UI;
 using System.IO;
 using System;
 
-public class Level13 : MonoBehaviour {
+public partial class Level13 : MonoBehaviour {
 
-	private const int UKUPAN_BROJ_NIVOA = 120; 
-	private const int UKUPAN_BROJ_PREDMETA = 60;
-	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
-	private const int MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE = 30;
 
-	public static string docpath;
 
-	private int currentPlayerBrojPoena;
-	public int currentPlayerPreostaloVreme;
-	private float currentPlayerFloatPreostaloVreme;
-	public int currentPlayerTimedRelaxedMode;
-	private int currentPlayerOsvojenBrojZvezdica;
-	private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 
-	public GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;
 
-	private GameObject relaxedModeToggleSkrivenaLokacija;
 
-	public Toggle levelTimedRelaxedModeToggle;
 
-	public int brojLevela; 
-	private int activePlayerIndex;
 
-	private int UKUPNO_VREME_IGRANJA_TIMED_MODE;
 
-	private int [] currentPlayerDaLiSeTraziDatiPredmet;
-	private int [] currentPlayerDaLiJeNadjenDatiPredmet;
 
-	private int [] nizKojiPamtiIndexe;
-	private int [] nizIndexaDaLiSeTraziDatiPredmet;
 
 	/// <summary>
 	/// Rebuilds the whole save file by copying it char by char and overwriting only this player's

@@ -3,46 +3,24 @@ using UnityEngine.UI;
 using System.IO;
 using System;
 
-public class Level14 : MonoBehaviour
+public partial class Level14 : MonoBehaviour
 {
-    public static string docpath;
 
-    private const int UKUPAN_BROJ_NIVOA = 120;
     // Ukupan broj predmeta koji mogu biti na levelu
-    private const int UKUPAN_BROJ_PREDMETA = 60;
-    private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
-    private const int MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE = 30;
 
-    private int currentPlayerBrojPoena;
 
-    public int currentPlayerPreostaloVreme;
 
-    private float currentPlayerFloatPreostaloVreme;
 
     // Ovde je bool vrednost sacuvana kao 0 ako je false, 1 ako je true
-    public int currentPlayerTimedRelaxedMode;
 
-    private int currentPlayerOsvojenBrojZvezdica;
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 
-    public GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;// Ovaj promenljivi niz je dat u inspectoru
-    private GameObject relaxedModeToggleSkrivenaLokacija;
-    public Toggle levelTimedRelaxedModeToggle;
 
-    public int brojLevela;
 
-    private int activePlayerIndex;
 
-    private int UKUPNO_VREME_IGRANJA_TIMED_MODE;
 
-    private int[] currentPlayerDaLiSeTraziDatiPredmet;//[UKUPAN_BROJ_PREDMETA]
 
-    private int[] currentPlayerDaLiJeNadjenDatiPredmet;//[UKUPAN_BROJ_PREDMETA]
 
-    private int[] nizKojiPamtiIndexe;
 
-    private int[] nizIndexaDaLiSeTraziDatiPredmet;
 
     /// <summary>
     /// Rebuilds the whole player file in order, position by position, and writes it back. The file

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-using Selvizo;
 
 public partial class Level14 : MonoBehaviour
 {

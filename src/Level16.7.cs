@@ -2,23 +2,8 @@
 /// Fields that read or write the player file by fixed character offsets, so every field keeps its
 /// width and position.
 /// </summary>
-public class Level16 : UnityEngine.MonoBehaviour
+public partial class Level16 : UnityEngine.MonoBehaviour
 {
-    public static string docpath;
-    private const int UKUPAN_BROJ_NIVOA = 120;
-    private const int UKUPAN_BROJ_PREDMETA = 60;
-    private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE = 12;
-    private const int MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE = 30;
-    private int currentPlayerBrojPoena;
-    public int currentPlayerPreostaloVreme;
-    private float currentPlayerFloatPreostaloVreme;
-    public int currentPlayerTimedRelaxedMode;
-    private int currentPlayerOsvojenBrojZvezdica;
-    private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
-    private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
-    public UnityEngine.GameObject[] mustraRelaxedModeToggleSkrivenaLokacija;
-    private UnityEngine.GameObject relaxedModeToggleSkrivenaLokacija;
-    public UnityEngine.UI.Toggle levelTimedRelaxedModeToggle;
     public int brojLevela;
     private int activePlayerIndex;
     private int UKUPNO_VREME_IGRANJA_TIMED_MODE;

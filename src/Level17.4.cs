@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using Helper;
 public partial class Level17 : MonoBehaviour
 {
 	/// <summary>

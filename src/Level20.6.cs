@@ -1,6 +1,4 @@
 using UnityEngine;
-using Com.Dalrenor.Soundmanager;
-using Com.LuisPedroFonseca.ProCamera2D;
 
 public partial class Level20 : MonoBehaviour {
 

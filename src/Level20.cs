@@ -234,7 +234,6 @@ public partial class Level20 : MonoBehaviour {
 	/// </summary>
 	const float POLUPRECNIK_KRUGA_ROTACIJE_ZVEZDICA_ZA_HINT = 50f;
 
-	public int redniBrojPredmetaNaKojiPokazujeHint;
 	public float trenutnoVremePunjenjaHint;
 	float pocetnaPozicijaXHint;
 	float pocetnaPozicijaYHint;

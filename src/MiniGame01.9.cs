@@ -8,82 +8,50 @@ using UnityEngine.SceneManagement;
 /// out, highlights their buttons and edits flags in the per-player save files. All three dialogs
 /// share the textUMeniju lines.
 /// </summary>
-public class MiniGame01 : MonoBehaviour
+public partial class MiniGame01 : MonoBehaviour
 {
 
 	/// <summary>
 	/// Static and overwritten with Application.persistentDataPath on every save-file access.
 	/// </summary>
-	public static string docpath;
 
 
-	public Text textScore;
-	public Text textLevelCompleted;
 
-	public GameObject slikaZaMenijeULevelu;
 
-	public Image[] images;
 
-	public string stringZaLokalizacijuHiljada;
 
-	public int currentPlayerTimedRelaxedMode;
 
 	// Timed/Relaxed Mode
-	private const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 647;
-	private const float RELAXED_MODE_PETI_RED_KOORDINATA_Y = -80;
 
 	// fade-in i fade-out Relaxed Mode-a
 	private float timeOfAnimationRelaxedMode = 0;
 
 
 	// Skip Meni - velicine koordinata ekrana
-	private const float SKIP_MENI_NASLOV_KOORDINATA_Y = 220;
-	private const float SKIP_MENI_DRUGI_RED_KOORDINATA_Y = 70;
 	// fade-in i fade-out Skip Menu-ja
 	private float timeOfAnimationSkip = 0;
 
 
-	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 
 	// Posebna mustra za Skip dugme i za Resume dugme u Skip meniju
-	public GameObject[] mustraSkipSkip;
-	public GameObject[] mustraSkipResume;
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
-	private GameObject skipPozadina;
-	private GameObject skipSkip;
-	private GameObject skipResume;
 
 
 
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
 	
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
 
 
 	// Prvi Nivo
-	private const float OBJASNJENJE_PRVI_NIVO_NASLOV_KOORDINATA_Y = 340;
-	private const float OBJASNJENJE_PRVI_NIVO_PRVI_RED_KOORDINATA_Y = 80;
 
-	private const float OBJASNJENJE_PRVI_NIVO_TRECI_RED_KOORDINATA_Y = -60;
 	// fade-in i fade-out za Prvi Nivo
 	private float timeOfAnimationObjasnjenjePrviNivo = 0;
 	
-	public GameObject[] mustraObjasnjenjePrviNivoOK;
-	private GameObject objasnjenjePrviNivoPozadina;
-	private GameObject objasnjenjePrviNivoSlicica;
-
-	private GameObject objasnjenjePrviNivoOK;
 
 
 
 
-	public Text[] textUMeniju;
 
-	private int activePlayerIndex;
+
 
 
 

@@ -360,7 +360,6 @@ public partial class MiniGame01 : MonoBehaviour {
     private const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 647.0f;                            // x-koordinata relaxed mode scene
     private const float RELAXED_MODE_PETI_RED_KOORDINATA_Y = -80.0f;                            // y-koordinata relaxed mode scene
     private const float UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE = 0.25f;       // ukupno vreme trajanja animacije kada se prikaze relaxed mode scene  
-    private float timeOfAnimationRelaxedMode;                                       // tekuce vreme trajanja animacije za relaxed mode scene
     public GameObject mustraRelaxedModePozadina;                                        // for preview
     public GameObject[] mustraRelaxedModeOK;                                          // for preview
     private GameObject relaxedModePozadina;
@@ -385,7 +384,6 @@ public partial class MiniGame01 : MonoBehaviour {
     private const float SKIP_MENI_TRECI_RED_KOORDINATA_X = 0.0f;                    // x-koordinata skip screen
     private const float SKIP_MENI_TRECI_RED_KOORDINATA_Y = 10.0f;                    // y-koordinata skip screen
     private const float UKUPNO_VREME_TRAJANJA_ANIMACIJE_SKIP = 0.25f;           // ukupno vreme trajanja animacije kada se prikaze skip screen  
-    private float timeOfAnimationSkip;                                          // tekuce vreme trajanja animacije za skip screen
     public GameObject mustraSkipPozadina;                                               // for preview
     public GameObject[] mustraSkipSkip;                                                 // for preview
     public GameObject[] mustraSkipResume;                                               // for preview
@@ -537,7 +535,6 @@ public partial class MiniGame01 : MonoBehaviour {
     private const float OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_X = 0.0f;          // for preview
     private const float OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_Y = -200.0f;          // for preview
     private const float UKUPNO_VREME_TRAJANJA_ANIMACIJE_OBJASNJENJE_PRVI_NIVO = 0.25f;           // trajanje animacije objasnjenja prvog nivoa
-    private float timeOfAnimationObjasnjenjePrviNivo;                                          // vreme animacije objasnjenja prvog nivoa
     public GameObject mustraObjasnjenjePrviNivoPozadina;                                         // objasnjenje prvog nivoa slika
     public GameObject mustraObjasnjenjePrviNivoSlicica;                                         // objasnjenje prvog nivoa slicica
     public GameObject[] mustraObjasnjenjePrviNivoOK;                                           // objasnjenje prvog nivoa dugme za prvi nivo

@@ -1,29 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class MiniGame05 : MonoBehaviour {
+public partial class MiniGame05 : MonoBehaviour {
 
-	public static string docpath;
 	
-	public GameObject slikaZaMenijeULevelu;
 	
-	const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-	private const float OBJASNJENJE_PRVI_NIVO_NASLOV_KOORDINATA_Y = 360.0f;
-	private const float OBJASNJENJE_PRVI_NIVO_PRVI_RED_KOORDINATA_Y = 110.0f;
-	private const float OBJASNJENJE_PRVI_NIVO_CETVRTI_RED_KOORDINATA_X = 338.0f;
-	private const float OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_X = 400.0f;
-	private const float OBJASNJENJE_PRVI_NIVO_SESTI_RED_KOORDINATA_X = 315.0f;
 	
 	//Objasnjenje prvi nivo
-	private float timeOfAnimationObjasnjenjePrviNivo;
-	private GameObject objasnjenjePrviNivoPozadina;
-	private GameObject objasnjenjePrviNivoSlicica;
-	private GameObject objasnjenjePrviNivoElementTacno;
-	private GameObject objasnjenjePrviNivoZnakPitanja;
-	private GameObject objasnjenjePrviNivoElementNijePrisutan;
-	private GameObject objasnjenjePrviNivoOK;	
-	public Text[] textUMeniju;	
-	private int activePlayerIndex;
 	
 	//Izbacuje zatamljenje polako szakon 0.25 sekundi
 	public bool LevelFadeOutObjasnjenjePrviNivo(Color zavrsniColorNaslov, Color zavrsniKolorText)

@@ -8,75 +8,37 @@ using UnityEngine.SceneManagement;
 /// Drives the warning, relaxed-mode and skip pop-ups. All three share textUMeniju and
 /// slikaZaMenijeULevelu, so only one of them can be shown at a time.
 /// </summary>
-public class MiniGame14 : MonoBehaviour {
+public partial class MiniGame14 : MonoBehaviour {
 
 	//posebno za Win Crawl
-	public static string docpath;
-	public Text textScore;
-	public Text textLevelCompleted;
-	public GameObject slikaZaMenijeULevelu;
-	public Image[] images;
 	/// <summary>
 	/// This is the number of text rows in every menu. The score formatting below also uses it as
 	/// the divisor 10, so changing it changes how the digits are split.
 	/// </summary>
-	const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
-	public string stringZaLokalizacijuHiljada;
 
-	public int currentPlayerTimedRelaxedMode;
 
 	//	MINI GAME PRAVILA (WATCH OUT)
-	const float WATCH_OUT_STRELICA_KOORDINATA_Y = 420.0f;
 
-	float trenutnaPozicijaXWatchOutStrelica;
-	float trenutnaPozicijaYWatchOutStrelica;
 	/// <summary>
 	/// Every assignment adds deltaTime, so the arrow's bob keeps its phase across fade-in, idle
 	/// animation and fade-out without jumping.
 	/// </summary>
-	float timeOfAnimationStrelica = 0.0f;
 
-	const float WATCH_OUT_NASLOV_KOORDINATA_Y = 240.0f;
-	float timeOfAnimationWatchOut = 0.0f;
 
 	//TIMED RELAXED MODE
-	const float RELAXED_MODE_NASLOV_KOORDINATA_Y = 290.0f;
-	const float RELAXED_MODE_PETI_RED_KOORDINATA_X = 647.0f;
-	const float RELAXED_MODE_PETI_RED_KOORDINATA_Y = -80.0f;
-	float timeOfAnimationRelaxedMode = 0.0f;
 
 	//	--	SKIP	--
-	const float SKIP_MENI_NASLOV_KOORDINATA_Y = 220.0f;
-	const float SKIP_MENI_DRUGI_RED_KOORDINATA_Y = 70.0f;
-	float timeOfAnimationSkip = 0.0f;
 	//	--	..	--
 
 	//	--	WIN CRAWL	--> LevelCompleted
-	const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 	//	--	..	--
 
-	public GameObject[] mustraRelaxedModeOK;
-	public GameObject[] mustraSkipSkip;
-	public GameObject[] mustraSkipResume;
 
-	private GameObject watchOutPozadina;
-	private GameObject watchOutOK;
-	private GameObject watchOutStrelica;
 
-	private GameObject relaxedModePozadina;
-	private GameObject relaxedModeOK;
 
-	private GameObject skipPozadina;
-	private GameObject skipSkip;
-	private GameObject skipResume;
 
-	public GameObject slikaZaLevelTimedRelaxedMode;
-	public Toggle levelTimedRelaxedModeToggle;
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
 
-	public Text[] textUMeniju;
 
-	int activePlayerIndex;
 
 //	--	Watch Out	--
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText) {

@@ -1,0 +1,71 @@
+// Stand-in for the Unity engine's UI: texts, images, toggles, buttons and sliders kept as state.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public class UnityEvent<T>
+    {
+        readonly List<Action<T>> listeners = new List<Action<T>>();
+        public void AddListener(Action<T> call) => listeners.Add(call);
+        public void Invoke(T value) { foreach (var l in listeners.ToArray()) l(value); }
+    }
+}
+
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+        public Transform rectTransform => transform;
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+        public Font font;
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        public float fillAmount = 1f;
+    }
+
+    public struct ColorBlock
+    {
+        public Color normalColor, highlightedColor, pressedColor, disabledColor;
+    }
+
+    public class Selectable : Behaviour
+    {
+        public bool interactable = true;
+        public ColorBlock colors;
+    }
+
+    public class Button : Selectable
+    {
+        public Image image => GetComponent<Image>() ?? gameObject.AddComponent<Image>();
+    }
+
+    public class Toggle : Selectable
+    {
+        public class ToggleEvent : Events.UnityEvent<bool> { }
+        public ToggleEvent onValueChanged = new ToggleEvent();
+        bool on;
+        /// <summary>Setting it tells the listeners when it changes, as in Unity.</summary>
+        public bool isOn { get => on; set { if (on == value) return; on = value; onValueChanged.Invoke(value); } }
+    }
+
+    public class Slider : Selectable
+    {
+        public class SliderEvent : Events.UnityEvent<float> { }
+        public SliderEvent onValueChanged = new SliderEvent();
+        public float minValue = 0f, maxValue = 1f;
+        float current;
+        public float value { get => current; set { float v = Math.Clamp(value, minValue, maxValue); if (v == current) return; current = v; onValueChanged.Invoke(v); } }
+    }
+
+    public class Canvas : Behaviour { }
+}
