@@ -24,7 +24,7 @@ namespace UnityEngine
         /// <summary>Builds the objects and scripts of a scene index; set by the host.</summary>
         public static Action<int> SceneBuilder;
         public static int SceneIndex { get; private set; } = -1;
-        public static bool QuitRequested { get; internal set; }
+        public static bool QuitRequested { get; set; }
         public static int FrameCount { get; private set; }
         public static IEnumerable<GameObject> Objects => scene.Where(g => !g.destroyed);
 

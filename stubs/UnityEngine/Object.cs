@@ -51,6 +51,7 @@ namespace UnityEngine
         internal GameObject(string name, bool inScene)
         {
             this.name = name;
+            this.inScene = inScene;
             transform = new Transform { gameObject = this, name = name };
             components.Add(transform);
             if (inScene) Engine.AddToScene(this);
