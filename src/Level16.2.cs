@@ -4,6 +4,164 @@ using UnityEngine.UI;
 public partial class Level16 : MonoBehaviour
 {
 
+    /// <summary>
+    /// Sets the level number, and for levels 31, 69 and 107 the play time and the two- and
+    /// three-star thresholds. The one-star threshold is never changed here.
+    /// </summary>
+    public void PostaviBrojLevelaIPreostaloVreme(int brLevela)
+    {
+        brojLevela = brLevela;
+        if (brojLevela == 31)
+        {
+            UKUPNO_VREME_IGRANJA_TIMED_MODE = 660;
+            BROJ_POENA_DVE_ZVEZDICE = 9150;
+            BROJ_POENA_TRI_ZVEZDICE = 11400;
+        }
+        if (brojLevela == 69)
+        {
+            UKUPNO_VREME_IGRANJA_TIMED_MODE = 480;
+            BROJ_POENA_DVE_ZVEZDICE = 7800;
+            BROJ_POENA_TRI_ZVEZDICE = 9600;
+        }
+        if (brojLevela == 107)
+        {
+            UKUPNO_VREME_IGRANJA_TIMED_MODE = 270;
+            BROJ_POENA_DVE_ZVEZDICE = 6000;
+            BROJ_POENA_TRI_ZVEZDICE = 6900;
+        }
+    }
+
+    /// <summary>
+    /// Resets the per-level animation state, loads gameplay, then sets up the hidden-background
+    /// camera with a collapsed viewport at the port.
+    /// </summary>
+    public void InitLevel()
+    {
+        InicijalizujPromenljiveZaHint();
+        InicijalizujPromenljiveZaAnimaciju();
+        InicijalizujPromenljiveZaPoene();
+        InicijalizujPromenljiveZaZanimacijuLeptir();
+        InicijalizujPromenljiveZaZvezdicePortaSkrivenePozadine();
+
+        GamePlayUcitaj();
+
+        trenutnaPozicijaXKamereZaSkrivenuPozadinu = POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU;
+        trenutnaPozicijaYKamereZaSkrivenuPozadinu = 0.0f;
+        kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
+        kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
+        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float PORT_DO_SKRIVENE_POZADINE_VISINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
+        kameraZaSkrivenuPozadinu.rect = new Rect(PORT_DO_SKRIVENE_POZADINE_SIRINA, PORT_DO_SKRIVENE_POZADINE_VISINA, 0, 0);
+        Matrix4x4 matrica = kameraZaSkrivenuPozadinu.projectionMatrix;
+        // 1/512: the horizontal projection spans the 1024-unit hidden background.
+        matrica.m00 = 0.001953125f;
+        kameraZaSkrivenuPozadinu.projectionMatrix = matrica;
+    }
+
+    /// <summary>
+    /// Returns the hidden-background camera to the collapsed viewport InitLevel gives it and
+    /// centres the hidden background again at zoom 1.
+    /// </summary>
+    public void UgasiSkrivenuKameru()
+    {
+        kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
+        kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
+        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float PORT_DO_SKRIVENE_POZADINE_VISINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
+        kameraZaSkrivenuPozadinu.rect = new Rect(PORT_DO_SKRIVENE_POZADINE_SIRINA, PORT_DO_SKRIVENE_POZADINE_VISINA, 0, 0);
+        skrivenaPozadinaAktivna = false;
+        skrivenaPozadinaCentarXOsa = 0;
+        skrivenaPozadinaCentarYOsa = 0;
+        vrednostZumiranjaSkrivenaLokacija = 1.0f;
+        skrivenaPozadina.transform.localPosition = new Vector3(skrivenaPozadinaCentarXOsa + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, skrivenaPozadinaCentarYOsa, 0);
+        skrivenaPozadina.transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija, vrednostZumiranjaSkrivenaLokacija, 1);
+    }
+
+    /// <summary>
+    /// The hint starts fully charged; -100 means it points at no item.
+    /// </summary>
+    public void InicijalizujPromenljiveZaHint()
+    {
+        redniBrojPredmetaNaKojiPokazujeHint = -100;
+        trenutnoVremePunjenjaHint = UKUPNO_VREME_PUNJENJA_HINT;
+        for (int i = 0; i < 8; i++)
+        {
+            animacija1HintUToku[i] = false;
+            animacija2HintUToku[i] = false;
+            animacija3HintUToku[i] = false;
+        }
+        for (int i = 0; i < 8; i++)
+        {
+            float rastojanjeMeduZvezdicama = i * 0.08f;
+            trenutnaPozicijaXZvezdiceZaHint[i] = -927.0f;
+            trenutnaPozicijaYZvezdiceZaHint[i] = -512.0f;
+            alphaZvezdiceZaHint[i] = 1.0f - rastojanjeMeduZvezdicama;
+        }
+        sizeZvezdiceZaHint[0] = 0.9f;
+        sizeZvezdiceZaHint[1] = 0.7f;
+        sizeZvezdiceZaHint[2] = 0.5f;
+        sizeZvezdiceZaHint[3] = 0.4f;
+        sizeZvezdiceZaHint[4] = 0.35f;
+        sizeZvezdiceZaHint[5] = 0.3f;
+        sizeZvezdiceZaHint[6] = 0.3f;
+        sizeZvezdiceZaHint[7] = 0.3f;
+        for (int i = 0; i < 8; i++)
+        {
+            timeOfAnimationHint1[i] = 0.0f;
+            timeOfAnimationHint2[i] = 0.0f;
+            timeOfAnimationHint3[i] = 0.0f;
+        }
+        timeOfAnimationHintTotal = 0.0f;
+        slikaZaHint.SetActive(true);
+    }
+
+    public void InicijalizujPromenljiveZaAnimaciju()
+    {
+        for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+        {
+            animacija1UToku[i] = false;
+            animacija2UToku[i] = false;
+            timeOfAnimation1[i] = 0;
+            timeOfAnimation2[i] = 0;
+        }
+    }
+
+    public void InicijalizujPromenljiveZaPoene()
+    {
+        animiranjeScore = false;
+        animiranjePoena = false;
+        animiranjeZvezdicaPoen = false;
+        timeOfAnimationScore = 0;
+        for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
+        {
+            animacijaUTokuPoeni[i] = false;
+            timeOfAnimationPoeni[i] = 0;
+            timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = 0;
+            timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0;
+        }
+        for (int i = 0; i < UKUPAN_BROJ_PREDMETA * 50; i++)
+        {
+            timeOfAnimationZvezdicaPoen[i] = 0;
+        }
+    }
+
+    /// <summary>
+    /// The butterfly first appears after 20 to 21.98 seconds and starts at x 1300, past the
+    /// right edge.
+    /// </summary>
+    public void InicijalizujPromenljiveZaZanimacijuLeptir()
+    {
+        zanimacijaUTokuLeptir = false;
+        protekloVremeOdPrethodneZanimacijeLeptir = 0.0f;
+        protekloVremeNakonPromeneSmeraLeptira = 0.0f;
+        vremeNakonKogaSePojavljujeZanimacijaLeptir = 20.0f + 0.02f * UnityEngine.Random.Range(0, 100);
+        redniBrojZanimacijeLeptir = -100;
+        pocetnaPozicijaXZanimacijeLeptir = POCETNA_POZICIJA_X_ZANIMACIJE_LEPTIR;
+        pocetnaPozicijaYZanimacijeLeptir = POCETNA_POZICIJA_Y_ZANIMACIJE_LEPTIR;
+        timeOfAnimationZanimacijeLeptir = 0.0f;
+        scaleLeptir = SCALE_NORMAL_LEPTIR;
+    }
+
     public void GamePlayUcitaj()
     {
         // Starting item positions are loaded first, because the placement loops below read

@@ -7,10 +7,10 @@ public partial class Level16 : UnityEngine.MonoBehaviour
     public int brojLevela;
     private int activePlayerIndex;
     private int UKUPNO_VREME_IGRANJA_TIMED_MODE;
-    private int[] currentPlayerDaLiSeTraziDatiPredmet;
-    private int[] currentPlayerDaLiJeNadjenDatiPredmet;
-    private int[] nizKojiPamtiIndexe;
-    private int[] nizIndexaDaLiSeTraziDatiPredmet;
+    private int[] currentPlayerDaLiSeTraziDatiPredmet = new int[UKUPAN_BROJ_PREDMETA];
+    private int[] currentPlayerDaLiJeNadjenDatiPredmet = new int[UKUPAN_BROJ_PREDMETA];
+    private int[] nizKojiPamtiIndexe = new int[12];
+    private int[] nizIndexaDaLiSeTraziDatiPredmet = new int[12];
     /// <summary>
     /// Rebuilds the whole player file one character at a time and writes it back. levelZavrsen 1
     /// keeps progress per level and resets the current run; any other value saves the run in
