@@ -33,10 +33,10 @@ public partial class Level01 : MonoBehaviour
 				this.textUMenijuSkrivenaLokacija[i].fontSize=fontSizeText;
 			}
 		}
-		this.textUMeniju[0].transform.localPosition=new Vector3(687.0f,this.WATCH_OUT_NASLOV_KOORDINATA_Y,1.0f);
-		this.textUMeniju[1].transform.localPosition=new Vector3(687.0f,this.WATCH_OUT_PRVI_RED_KOORDINATA_Y,1.0f);
+		this.textUMeniju[0].transform.localPosition=new Vector3(687.0f,WATCH_OUT_NASLOV_KOORDINATA_Y,1.0f);
+		this.textUMeniju[1].transform.localPosition=new Vector3(687.0f,WATCH_OUT_PRVI_RED_KOORDINATA_Y,1.0f);
 		this.textUMeniju[2].transform.localPosition=new Vector3(687.0f,100.0f,1.0f);
-		this.textUMeniju[3].transform.localPosition=new Vector3(687.0f,this.WATCH_OUT_TRECI_RED_KOORDINATA_Y,1.0f);
+		this.textUMeniju[3].transform.localPosition=new Vector3(687.0f,WATCH_OUT_TRECI_RED_KOORDINATA_Y,1.0f);
 		this.textUMeniju[4].transform.localPosition=new Vector3(687.0f,-20.0f,1.0f);
 		// Rows 5 to 9 are not used by this panel and are parked at the local origin.
 		this.textUMeniju[5].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
@@ -46,10 +46,10 @@ public partial class Level01 : MonoBehaviour
 		this.textUMeniju[9].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
 		// Each hidden-location copy sits 10000 units to the right and is shifted down by
 		// KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, so it lines up in the hidden scene.
-		this.textUMenijuSkrivenaLokacija[0].transform.localPosition=new Vector3(10687.0f,this.WATCH_OUT_NASLOV_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
-		this.textUMenijuSkrivenaLokacija[1].transform.localPosition=new Vector3(10687.0f,this.WATCH_OUT_PRVI_RED_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
+		this.textUMenijuSkrivenaLokacija[0].transform.localPosition=new Vector3(10687.0f,WATCH_OUT_NASLOV_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
+		this.textUMenijuSkrivenaLokacija[1].transform.localPosition=new Vector3(10687.0f,WATCH_OUT_PRVI_RED_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		this.textUMenijuSkrivenaLokacija[2].transform.localPosition=new Vector3(10687.0f,100.0f-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
-		this.textUMenijuSkrivenaLokacija[3].transform.localPosition=new Vector3(10687.0f,this.WATCH_OUT_TRECI_RED_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
+		this.textUMenijuSkrivenaLokacija[3].transform.localPosition=new Vector3(10687.0f,WATCH_OUT_TRECI_RED_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		this.textUMenijuSkrivenaLokacija[4].transform.localPosition=new Vector3(10687.0f,-20.0f-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		this.textUMenijuSkrivenaLokacija[5].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
 		this.textUMenijuSkrivenaLokacija[6].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
@@ -90,7 +90,7 @@ public partial class Level01 : MonoBehaviour
 		this.trenutnaPozicijaXWatchOutStrelica=697.0f;
 		// The arrow bobs ±20 units around its base Y. At 10 rad/s one full swing takes about 0.63
 		// s.
-		this.trenutnaPozicijaYWatchOutStrelica=this.WATCH_OUT_STRELICA_KOORDINATA_Y+
+		this.trenutnaPozicijaYWatchOutStrelica=WATCH_OUT_STRELICA_KOORDINATA_Y+
 			20.0f*Mathf.Sin(10.0f*this.timeOfAnimationStrelica);
 		this.watchOutStrelica.transform.localPosition=new Vector3(trenutnaPozicijaXWatchOutStrelica,trenutnaPozicijaYWatchOutStrelica,1.0f);
 		this.watchOutStrelicaSkrivenaLokacija.transform.localPosition=new Vector3(trenutnaPozicijaXWatchOutStrelica+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,
@@ -247,19 +247,19 @@ public partial class Level01 : MonoBehaviour
 				this.textUMenijuSkrivenaLokacija[i].fontSize=fontSizeText;
 			}
 		}
-		this.textUMeniju[0].transform.localPosition=new Vector3(597.0f,this.RELAXED_MODE_NASLOV_KOORDINATA_Y,1.0f);
+		this.textUMeniju[0].transform.localPosition=new Vector3(597.0f,RELAXED_MODE_NASLOV_KOORDINATA_Y,1.0f);
 		this.textUMeniju[1].transform.localPosition=new Vector3(597.0f,200.0f,1.0f);
-		this.textUMeniju[2].transform.localPosition=new Vector3(597.0f,this.RELAXED_MODE_DRUGI_RED_KOORDINATA_Y,1.0f);
+		this.textUMeniju[2].transform.localPosition=new Vector3(597.0f,RELAXED_MODE_DRUGI_RED_KOORDINATA_Y,1.0f);
 		this.textUMeniju[3].transform.localPosition=new Vector3(597.0f,60.0f,1.0f);
 		this.textUMeniju[4].transform.localPosition=new Vector3(597.0f,0.0f,1.0f);
-		this.textUMeniju[5].transform.localPosition=new Vector3(this.RELAXED_MODE_PETI_RED_KOORDINATA_X,-80.0f,1.0f);
+		this.textUMeniju[5].transform.localPosition=new Vector3(RELAXED_MODE_PETI_RED_KOORDINATA_X,-80.0f,1.0f);
 		this.textUMeniju[6].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
 		this.textUMeniju[7].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
 		this.textUMeniju[8].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
 		this.textUMeniju[9].transform.localPosition=new Vector3(0.0f,0.0f,1.0f);
-		this.textUMenijuSkrivenaLokacija[0].transform.localPosition=new Vector3(10597.0f,this.RELAXED_MODE_NASLOV_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
+		this.textUMenijuSkrivenaLokacija[0].transform.localPosition=new Vector3(10597.0f,RELAXED_MODE_NASLOV_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		this.textUMenijuSkrivenaLokacija[1].transform.localPosition=new Vector3(10597.0f,200.0f-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
-		this.textUMenijuSkrivenaLokacija[2].transform.localPosition=new Vector3(10597.0f,this.RELAXED_MODE_DRUGI_RED_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
+		this.textUMenijuSkrivenaLokacija[2].transform.localPosition=new Vector3(10597.0f,RELAXED_MODE_DRUGI_RED_KOORDINATA_Y-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		this.textUMenijuSkrivenaLokacija[3].transform.localPosition=new Vector3(10597.0f,60.0f-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		this.textUMenijuSkrivenaLokacija[4].transform.localPosition=new Vector3(10597.0f,0.0f-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 		// This hidden copy of row 5 uses a fixed X, unlike the main row, which uses
@@ -320,10 +320,10 @@ public partial class Level01 : MonoBehaviour
 	public void UpisiUFilePromenuModaTimedRelaxedMode(int index)
 	{
 		this.activePlayerIndex=index;
-		this.docpath=Application.persistentDataPath;
+		docpath=Application.persistentDataPath;
 		// The save file is Player1.text for index 0, Player2.text for index 1, and so on. The
 		// whole file is read and then written back with one character changed.
-		string contents=File.ReadAllText(this.docpath+"/Player"+System.Convert.ToString(this.activePlayerIndex+1)+".text");
+		string contents=File.ReadAllText(docpath+"/Player"+System.Convert.ToString(this.activePlayerIndex+1)+".text");
 		string txt=string.Empty;
 		// Characters 0 to 36 are copied unchanged. The file must hold at least 37 characters, or
 		// indexing throws.
@@ -347,7 +347,7 @@ public partial class Level01 : MonoBehaviour
 		{
 			txt+=contents[i];
 		}
-		File.WriteAllText(this.docpath+"/Player"+System.Convert.ToString(this.activePlayerIndex+1)+".text",txt);
+		File.WriteAllText(docpath+"/Player"+System.Convert.ToString(this.activePlayerIndex+1)+".text",txt);
 	}
 	//Funkcije za klik u prazno
 	public void PostaviPocetneVrednostiZaAnimiranjeKlikaUPrazno()
@@ -381,7 +381,7 @@ public partial class Level01 : MonoBehaviour
 			this.timeOfAnimationKlikUPrazno+=Time.deltaTime;
 			// Over the total time T this value goes 0→1→0. For T=0.5 it reaches its peak of 1 at
 			// t=0.25. Past T the sine turns negative, so the value is clamped to 0.
-			float pom=Mathf.Sin(3.14159f*this.timeOfAnimationKlikUPrazno/this.UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			float pom=Mathf.Sin(3.14159f*this.timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 			if(pom<0.0f)
 			{
 				pom=0.0f;
@@ -389,14 +389,14 @@ public partial class Level01 : MonoBehaviour
 			float enableValue=pom;
 			// The scale follows the same curve as alpha, so the marker grows and shrinks while it
 			// fades.
-			float scaleValue=Mathf.Sin(3.14159f*this.timeOfAnimationKlikUPrazno/this.UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
+			float scaleValue=Mathf.Sin(3.14159f*this.timeOfAnimationKlikUPrazno/UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
 			if(scaleValue<0.0f)
 			{
 				scaleValue=0.0f;
 			}
 			// Once T is exceeded both markers are hidden and the timer is reset, so the next click
 			// starts from zero.
-			if(this.timeOfAnimationKlikUPrazno>this.UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO)
+			if(this.timeOfAnimationKlikUPrazno>UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO)
 			{
 				this.animacijaUTokuKlikUPrazno=false;
 				this.timeOfAnimationKlikUPrazno=0.0f;
@@ -428,7 +428,7 @@ public partial class Level01 : MonoBehaviour
 		// Items with indices from 0 up to UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI
 		// belong to the main picture. The rest, up to UKUPAN_BROJ_PREDMETA, belong to the hidden
 		// scene. An item counts as still hidden when it is sought (1) and not yet found (0).
-		for(int i=0;i<this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i++)
+		for(int i=0;i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i++)
 		{
 			if((this.currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(this.currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
 			{
@@ -440,7 +440,7 @@ public partial class Level01 : MonoBehaviour
 	public int TrenutniBrojSkrivenihPredmetaUSkrivenojPozadini()
 	{
 		int retVal=0;
-		for(int i=this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<this.UKUPAN_BROJ_PREDMETA;i++)
+		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
 			if((this.currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(this.currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
 			{
@@ -454,7 +454,7 @@ public partial class Level01 : MonoBehaviour
 		bool retVal=false;
 		// The loop does not stop early, but the result is the same as
 		// TrenutniBrojSkrivenihPredmetaUSkrivenojPozadini() > 0.
-		for(int i=this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<this.UKUPAN_BROJ_PREDMETA;i++)
+		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
 			if((this.currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(this.currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
 			{
@@ -472,18 +472,18 @@ public partial class Level01 : MonoBehaviour
 	}
 	public void SkrivenaPozadinaScaleToZero()
 	{
-		this.kameraZaSkrivenuPozadinu.transform.localPosition=new Vector3(this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,0.0f,-10.0f);
+		this.kameraZaSkrivenuPozadinu.transform.localPosition=new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,0.0f,-10.0f);
 		// The camera rect is in viewport units (0..1), so pixel positions are divided by screen
 		// size. A width and height of zero collapse the hidden view to one point near the portal.
-		float pomX=(this.pocetnaPozicijaXSkrivenePozadine+this.SIRINA_SKRIVENE_POZADINE)/this.SIRINA_EKRANA;
-		float pomY=(this.pocetnaPozicijaYSkrivenePozadine+576.0f)/this.VISINA_EKRANA;
+		float pomX=(this.pocetnaPozicijaXSkrivenePozadine+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float pomY=(this.pocetnaPozicijaYSkrivenePozadine+576.0f)/VISINA_EKRANA;
 		this.kameraZaSkrivenuPozadinu.rect=new Rect(pomX,pomY,0.0f,0.0f);
 	}
 	public void SkrivenaPozadinaAktiviraj(bool cheatOn)
 	{
 		this.skrivenaPozadina.SetActive(true);
 		this.okvirSkrivenePozadine.SetActive(true);
-		for(int i=this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<this.UKUPAN_BROJ_PREDMETA;i++)
+		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
 			if((this.currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(this.currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
 			{
@@ -518,7 +518,7 @@ public partial class Level01 : MonoBehaviour
 	{
 		this.skrivenaPozadina.SetActive(false);
 		this.okvirSkrivenePozadine.SetActive(false);
-		for(int i=this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<this.UKUPAN_BROJ_PREDMETA;i++)
+		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i<UKUPAN_BROJ_PREDMETA;i++)
 		{
 			// Every hidden-scene item and cheat circle is hidden, whatever its sought or found
 			// state.

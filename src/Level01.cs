@@ -381,6 +381,13 @@ public partial class Level01 : MonoBehaviour
     public bool zumiranjeUkljuceno;
     public bool zumiranjeUkljucenoSkrivenaLokacija;
     public bool zumiranjeUkljucenoSkriveneLokacije;
+    private const bool AKTIVIRAJ_ZUMIRANJE_OBJEKATA = true;
+    private const bool ISKLJUCI_ZUMIRANJE_OBJEKATA = false;
+    private const bool AKTIVIRANJE_TRUE = true;
+    private const bool AKTIVIRANJE_FALSE = false;
+    private const float POLOVINA_SIRINE_APLIKACIJE = 512f;
+    private const float POLOVINA_VISINE_APLIKACIJE = 384f;
+    private enum TimedRelaxedMode { Timed = 0, Relaxed = 1 }
 
     private float pozadinaCentarXOsaUvecan;
     private float pozadinaCentarYOsaUvecan;

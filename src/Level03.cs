@@ -76,6 +76,17 @@ public partial class Level03 : MonoBehaviour
 	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE_U_GLAVNOJ_SLICI = 10;
 	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE_U_DRUGOJ_SLICI = 2;
 	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
+	private const int BROJ_U_MUSTRI_0 = 0;
+	private const int BROJ_U_MUSTRI_1 = 1;
+	private const int BROJ_U_MUSTRI_2 = 2;
+	private const int BROJ_U_MUSTRI_3 = 3;
+	private const int BROJ_U_MUSTRI_4 = 4;
+	private const int BROJ_U_MUSTRI_5 = 5;
+	private const int BROJ_U_MUSTRI_6 = 6;
+	private const int BROJ_U_MUSTRI_7 = 7;
+	private const int BROJ_U_MUSTRI_8 = 8;
+	private const int BROJ_U_MUSTRI_9 = 9;
+	private const int BROJ_U_MUSTRI_10 = 10;
 
 	public String stringZaLokalizacijuHiljada;
 	public String stringTimeDveTacke;

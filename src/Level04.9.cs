@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public partial class Level04 : MonoBehaviour
 {
     /// <summary>
-    /// Zooms the main scene from 1x to 2x over DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA seconds, one
+    /// Zooms the main scene from 1x to 2x over UKUPNO_VREME_ANIMACIJE_ZOOM_IN seconds, one
     /// step per call, and returns true on the call that reaches the end. timeOfAnimationZoomIn is
     /// only ever added to here, so it has to be zeroed before the animation starts. It is shared by
     /// all four zoom methods, so only one of them should run per frame, or time advances twice.
@@ -17,16 +17,16 @@ public partial class Level04 : MonoBehaviour
         Boolean kraj = false;
 
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
 
         // Halfway through, the zoom is 1.5, so an item with base coordinates (100, -40) is placed
         // at (150, -60). Positions are scaled about the origin from the base coordinates, so any
         // earlier drag offset is not kept.
-        vrednostZumiranja = 1 + 1.0f * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        vrednostZumiranja = 1 + 1.0f * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         if (vrednostZumiranja > 2.0f)
         {
             vrednostZumiranja = 2.0f;
@@ -104,13 +104,13 @@ public partial class Level04 : MonoBehaviour
         float centarPozadineYNew = 0;
 
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
 
-        vrednostZumiranja = 2.0f - 1.0f * ( timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        vrednostZumiranja = 2.0f - 1.0f * ( timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         if (vrednostZumiranja < 1.0f)
         {
             vrednostZumiranja = 1.0f;
@@ -119,25 +119,25 @@ public partial class Level04 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; ++i)
         {
             // With t = 0.5, an item starting at x = 300 with base x = 100 is at x = 200.
-            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
-            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         }
 
 
-        aktuelnaPozicijaXPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-        aktuelnaPozicijaYPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        aktuelnaPozicijaXPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+        aktuelnaPozicijaYPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; ++i)
         {
-            trenutnaPozicijaXZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-            trenutnaPozicijaYZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+            trenutnaPozicijaXZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            trenutnaPozicijaYZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         }
 
-        centarPozadineXNew = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-        centarPozadineYNew = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        centarPozadineXNew = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+        centarPozadineYNew = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
 
         // On the last frame the end values are written directly, so float rounding in the
@@ -208,13 +208,13 @@ public partial class Level04 : MonoBehaviour
         Boolean kraj = false;
 
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
 
-        vrednostZumiranjaSkrivenaLokacija = 1 + 1.0f * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        vrednostZumiranjaSkrivenaLokacija = 1 + 1.0f * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         if (vrednostZumiranjaSkrivenaLokacija > 2.0f)
         {
             vrednostZumiranjaSkrivenaLokacija = 2.0f;
@@ -266,13 +266,13 @@ public partial class Level04 : MonoBehaviour
         float centarPozadineYNew = 0;
 
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
 
-        vrednostZumiranjaSkrivenaLokacija = 2.0f - 1.0f * ( timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        vrednostZumiranjaSkrivenaLokacija = 2.0f - 1.0f * ( timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         if (vrednostZumiranjaSkrivenaLokacija < 1.0f)
         {
             vrednostZumiranjaSkrivenaLokacija = 1.0f;
@@ -280,15 +280,15 @@ public partial class Level04 : MonoBehaviour
        
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; ++i)
         {
-            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
-            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         }
 
-        centarPozadineXNew = skrivenaPozadinaCentarXOsaUvecan + (skrivenaPozadinaCentarXOsa - skrivenaPozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
-        centarPozadineYNew = skrivenaPozadinaCentarYOsaUvecan + (skrivenaPozadinaCentarYOsa - skrivenaPozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / DUZINA_TRAJANJA_ANIMACIJE_ZUMIRANJA);
+        centarPozadineXNew = skrivenaPozadinaCentarXOsaUvecan + (skrivenaPozadinaCentarXOsa - skrivenaPozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+        centarPozadineYNew = skrivenaPozadinaCentarYOsaUvecan + (skrivenaPozadinaCentarYOsa - skrivenaPozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
         if (kraj)
         {           

@@ -324,6 +324,7 @@ public partial class Level04 : MonoBehaviour
     /// </summary>
     private const float MIN_ZUMIRANJE = 1.0f;
     private const float MAX_ZUMIRANJE = 2.0f;
+    private const float MAX_Y_POZADINE = 576.0f;
 
     //ova konstanta ogranicava udaljenost "centra-osVelike slike" za zoomiranje od ivice slike
     //za level 3

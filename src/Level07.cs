@@ -62,6 +62,7 @@ public partial class Level07 : MonoBehaviour
     const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE_U_GLAVNOJ_SLICI = 10;
     const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE_U_DRUGOJ_SLICI = 2;
     const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
+    enum SveOperacije { NEMA_NISTA = 0, LEAVE_CURRENT_LEVEL_YES = 1, LEAVE_CURRENT_LEVEL_NO = 2, TIMES_UP_TRY_AGAIN = 1 }
     public string stringZaLokalizacijuHiljada;
     public string stringTimeDveTacke;
     public string stringRELAXED;

@@ -75,6 +75,8 @@ public partial class Level08 : MonoBehaviour
     /// The item menu has 10 rows, so the 12 sought items cannot all be shown at once.
     /// </summary>
     private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
+    private enum PredmetJesteLiJeNadjen { NE = 0, DA = 1 }
+    private enum SVAKI_PREDMET { NE = 0, DA = 1 }
 
     //za lokalizaciju
     public string stringZaLokalizacijuHiljada;

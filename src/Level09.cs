@@ -271,6 +271,7 @@ public partial class Level09 : MonoBehaviour {
 	private const float MAX_ZUMIRANJE = 2f;
 	private const float MAX_UDALJENOST_OD_IVICE_X_OSE_HINT_JURI_EKRAN = 150f;
 	private const float MAX_UDALJENOST_OD_IVICE_Y_OSE_HINT_JURI_EKRAN = 150f;
+	private const float UDALJENOST_ISPISA_POENA_OD_PREDMETA = 0f;
 	/// <summary>
 	/// Limits how far the view may move in one step when it pans toward the item a hint points at.
 	/// The 150 margins keep that item away from the screen edges.

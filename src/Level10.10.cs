@@ -16,22 +16,22 @@ public partial class Level10 : MonoBehaviour
     {
         bool kraj = false;
         // timeOfAnimationZoomIn is shared by all four zoom animations and is only ever increased
-        // here, so the caller must reset it before starting each animation. animationTimeZoomIn
+        // here, so the caller must reset it before starting each animation. UKUPNO_VREME_ANIMACIJE_ZOOM_IN
         // must be positive; at 0 the fraction is 0/0 and every position becomes NaN.
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > animationTimeZoomIn)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
             // Capping the timer makes the final frame land on fraction 1 exactly, even after a
             // long frame.
-            timeOfAnimationZoomIn = animationTimeZoomIn;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
-        // Linear from 1 to MAX_UVECANJE. For example, with MAX_UVECANJE = 2 at half the duration,
+        // Linear from 1 to MAX_ZUMIRANJE. For example, with MAX_ZUMIRANJE = 2 at half the duration,
         // the zoom is 1.5.
-        vrednostZumiranja = 1.0f + ((MAX_UVECANJE - 1.0f) * (timeOfAnimationZoomIn / animationTimeZoomIn));
+        vrednostZumiranja = 1.0f + ((MAX_ZUMIRANJE - 1.0f) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN));
         // Guards against rounding pushing the zoom past its maximum.
-        if(vrednostZumiranja > MAX_UVECANJE)
-        { vrednostZumiranja = MAX_UVECANJE; }
+        if(vrednostZumiranja > MAX_ZUMIRANJE)
+        { vrednostZumiranja = MAX_ZUMIRANJE; }
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
@@ -98,39 +98,39 @@ public partial class Level10 : MonoBehaviour
         float aktuelnaPozicijaPozadineXOsa = 0;
         float aktuelnaPozicijaPozadineYOsa = 0;
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > animationTimeZoomIn)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = animationTimeZoomIn;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
-        // For example, with MAX_UVECANJE = 2 at a quarter of the duration, the zoom is 2 - 1 *
+        // For example, with MAX_ZUMIRANJE = 2 at a quarter of the duration, the zoom is 2 - 1 *
         // 0.25 = 1.75.
-        vrednostZumiranja = MAX_UVECANJE - ((MAX_UVECANJE - 1.0f) * (timeOfAnimationZoomIn / animationTimeZoomIn));
+        vrednostZumiranja = MAX_ZUMIRANJE - ((MAX_ZUMIRANJE - 1.0f) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN));
         if (vrednostZumiranja < 1.0f)
         { vrednostZumiranja = 1.0f; }
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
+            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         }
         {//skrivena pozadina
-            aktuelnaPozicijaXPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaYPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y) * (timeOfAnimationZoomIn / animationTimeZoomIn);
+            aktuelnaPozicijaXPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPortaDoSkrivenePozadine = PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y + (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y - PORT_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
             for (int i = 0; i < MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; i++)
             {
 
-                trenutnaPozicijaXZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-                trenutnaPozicijaYZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
+                trenutnaPozicijaXZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+                trenutnaPozicijaYZvezdiceSkrivenePozadine[i] = ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i] + (ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y[i] - ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
             }
         }
         // The background centre slides back by the same time fraction as the items, so they stay
         // registered during the return.
-        aktuelnaPozicijaPozadineXOsa = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-        aktuelnaPozicijaPozadineYOsa = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / animationTimeZoomIn);
+        aktuelnaPozicijaPozadineXOsa = pozadinaCentarXOsaUvecan + (pozadinaCentarXOsa - pozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+        aktuelnaPozicijaPozadineYOsa = pozadinaCentarYOsaUvecan + (pozadinaCentarYOsa - pozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
         // On the last frame the positions are snapped to their rest values so rounding in the
         // interpolation leaves no residual offset.
@@ -190,14 +190,14 @@ public partial class Level10 : MonoBehaviour
     {
         bool kraj = false;
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > animationTimeZoomIn)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = animationTimeZoomIn;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
-        vrednostZumiranjaSkrivenaLokacija = 1.0f + ((MAX_UVECANJE - 1.0f) * (timeOfAnimationZoomIn / animationTimeZoomIn));
-        if (vrednostZumiranjaSkrivenaLokacija > MAX_UVECANJE)
-        { vrednostZumiranjaSkrivenaLokacija = MAX_UVECANJE; }
+        vrednostZumiranjaSkrivenaLokacija = 1.0f + ((MAX_ZUMIRANJE - 1.0f) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN));
+        if (vrednostZumiranjaSkrivenaLokacija > MAX_ZUMIRANJE)
+        { vrednostZumiranjaSkrivenaLokacija = MAX_ZUMIRANJE; }
 
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
@@ -242,27 +242,27 @@ public partial class Level10 : MonoBehaviour
         float aktuelnaPozicijaPozadineXOsa = 0;
         float aktuelnaPozicijaPozadineYOsa = 0;
         timeOfAnimationZoomIn += Time.deltaTime;
-        if (timeOfAnimationZoomIn > animationTimeZoomIn)
+        if (timeOfAnimationZoomIn > UKUPNO_VREME_ANIMACIJE_ZOOM_IN)
         {
-            timeOfAnimationZoomIn = animationTimeZoomIn;
+            timeOfAnimationZoomIn = UKUPNO_VREME_ANIMACIJE_ZOOM_IN;
             kraj = true;
         }
-        vrednostZumiranjaSkrivenaLokacija = MAX_UVECANJE - ((MAX_UVECANJE - 1.0f) * (timeOfAnimationZoomIn / animationTimeZoomIn));
+        vrednostZumiranjaSkrivenaLokacija = MAX_ZUMIRANJE - ((MAX_ZUMIRANJE - 1.0f) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN));
         if (vrednostZumiranjaSkrivenaLokacija < 1.0f)
         { vrednostZumiranjaSkrivenaLokacija = 1.0f; }
 
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / animationTimeZoomIn);
+            aktuelnaPozicijaXPredmeta[i] = PREDMET_UVECAN_KOORDINATA_X[i] + (PREDMET_KOORDINATA_X[i] - PREDMET_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPredmeta[i] = PREDMET_UVECAN_KOORDINATA_Y[i] + (PREDMET_KOORDINATA_Y[i] - PREDMET_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaXPoen[i] = POEN_UVECAN_KOORDINATA_X[i] + (POEN_KOORDINATA_X[i] - POEN_UVECAN_KOORDINATA_X[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+            aktuelnaPozicijaYPoen[i] = POEN_UVECAN_KOORDINATA_Y[i] + (POEN_KOORDINATA_Y[i] - POEN_UVECAN_KOORDINATA_Y[i]) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
         }
 
         // Interpolated without the camera offset, which is added only when the position is written
         // to the transform.
-        aktuelnaPozicijaPozadineXOsa = skrivenaPozadinaCentarXOsaUvecan + (skrivenaPozadinaCentarXOsa - skrivenaPozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / animationTimeZoomIn);
-        aktuelnaPozicijaPozadineYOsa = skrivenaPozadinaCentarYOsaUvecan + (skrivenaPozadinaCentarYOsa - skrivenaPozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / animationTimeZoomIn);
+        aktuelnaPozicijaPozadineXOsa = skrivenaPozadinaCentarXOsaUvecan + (skrivenaPozadinaCentarXOsa - skrivenaPozadinaCentarXOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
+        aktuelnaPozicijaPozadineYOsa = skrivenaPozadinaCentarYOsaUvecan + (skrivenaPozadinaCentarYOsa - skrivenaPozadinaCentarYOsaUvecan) * (timeOfAnimationZoomIn / UKUPNO_VREME_ANIMACIJE_ZOOM_IN);
 
         // Snap to rest values on the final frame, as in the main-scene zoom-out.
         if (kraj)

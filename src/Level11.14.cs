@@ -8,7 +8,7 @@ public partial class Level11 : MonoBehaviour
     /// <summary>
     /// Every popup element exists twice, once for the main view and once for the hidden-area view,
     /// and both are switched and filled together. stringoviZaWatchOut needs at least
-    /// BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU entries, and the fixed indices below need at least ten
+    /// UKUPAN_BROJ_REDOVA_U_MENIJU entries, and the fixed indices below need at least ten
     /// text objects.
     /// </summary>
     public void AktivirajWatchOut(string[] stringoviZaWatchOut, int fontSizeNaslov, int fontSizeText)
@@ -22,7 +22,7 @@ public partial class Level11 : MonoBehaviour
         slikaZaMenijeULevelu.SetActive(true);
         slikaZaMenijeULeveluSkrivenaLokacija.SetActive(true);
 
-        for (int i = 0; i < BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU; i++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             textUMeniju[i].text = stringoviZaWatchOut[i];
             textUMenijuSkrivenaLokacija[i].text = stringoviZaWatchOut[i];
@@ -86,7 +86,7 @@ public partial class Level11 : MonoBehaviour
         watchOutStrelica.GetComponent<Renderer>().material.color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);
         watchOutStrelicaSkrivenaLokacija.GetComponent<Renderer>().material.color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);
 
-        for (int i = 0; i < BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU; i++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             textUMeniju[i].color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);
             textUMenijuSkrivenaLokacija[i].color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);
@@ -99,10 +99,10 @@ public partial class Level11 : MonoBehaviour
 
         trenutnaPozicijaXWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_X;
         // The arrow bobs vertically: y = base +
-        // RASTOJANJE_PULSIRANJA·sin(UGAONA_BRZINA_PULSIRANJA·t), one cycle every
-        // 2π/UGAONA_BRZINA_PULSIRANJA seconds. The timer is never reset here, so the phase
+        // AMPLITUDA_STRELICE·sin(WATCH_OUT_BRZINA_STRELICE·t), one cycle every
+        // 2π/WATCH_OUT_BRZINA_STRELICE seconds. The timer is never reset here, so the phase
         // continues across calls.
-        trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + RASTOJANJE_PULSIRANJA * Mathf.Sin(UGAONA_BRZINA_PULSIRANJA * timeOfAnimationStrelica);
+        trenutnaPozicijaYWatchOutStrelica = WATCH_OUT_STRELICA_KOORDINATA_Y + AMPLITUDA_STRELICE * Mathf.Sin(WATCH_OUT_BRZINA_STRELICE * timeOfAnimationStrelica);
 
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, POZICIJA_U_Z_OSI_ZA_SVE_OBJEKTE_U_MENIJU_NA_LEVELU);
         // The hidden-area copy uses the same layout, shifted by
@@ -155,9 +155,9 @@ public partial class Level11 : MonoBehaviour
         timeOfAnimationRelaxedMode += Time.deltaTime;
 
         // The fade-in factor grows linearly from 0 to 1 over
-        // PREDEFINISANO_VREME_ZATAMNJENJA_I_PREGAZJENJA seconds. Example: with a 0.5 s duration,
+        // UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE seconds. Example: with a 0.5 s duration,
         // 0.2 s in gives 0.4 for both colour and alpha.
-        float newColor = timeOfAnimationRelaxedMode / PREDEFINISANO_VREME_ZATAMNJENJA_I_PREGAZJENJA;
+        float newColor = timeOfAnimationRelaxedMode / UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE;
         // Past MAX_RGB_VREDNOST the factor is pinned at 1, so colours never exceed full brightness
         // once the duration has passed.
         if (newColor > MAX_RGB_VREDNOST) newColor = 1;
@@ -165,7 +165,7 @@ public partial class Level11 : MonoBehaviour
 
         // The test is strictly greater, so completion is reported one frame after the factor
         // reaches 1. That frame still draws at full strength.
-        if (timeOfAnimationRelaxedMode > PREDEFINISANO_VREME_ZATAMNJENJA_I_PREGAZJENJA)
+        if (timeOfAnimationRelaxedMode > UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE)
         {
             doneFading = true;
         }
@@ -194,7 +194,7 @@ public partial class Level11 : MonoBehaviour
         textUMenijuSkrivenaLokacija[INDEX_NASLOVA_U_MENIJU].color = new Color(zavRed, zavGreen, zavBlue, zavAlpha);
         // Starts at 1 because the title row is coloured above. This relies on the title being row
         // 0.
-        for (int i = 1; i < BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU; i++)
+        for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             zavRed = zavrsniKolorText.r * newColor;
             zavGreen = zavrsniKolorText.g * newColor;
@@ -214,13 +214,13 @@ public partial class Level11 : MonoBehaviour
 
         // The fade-out factor falls linearly from 1 to 0. Example: with a 0.5 s duration, 0.4 s in
         // gives 0.2.
-        float newColor = 1 - timeOfAnimationRelaxedMode / PREDEFINISANO_VREME_ZATAMNJENJA_I_PREGAZJENJA;
+        float newColor = 1 - timeOfAnimationRelaxedMode / UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE;
         // Below MIN_RGB_VREDNOST the factor snaps to 0, so it never goes negative once the
         // duration has passed.
         if (newColor < MIN_RGB_VREDNOST) newColor = 0;
         float newAlpha = newColor;
 
-        if (timeOfAnimationRelaxedMode > PREDEFINISANO_VREME_ZATAMNJENJA_I_PREGAZJENJA)
+        if (timeOfAnimationRelaxedMode > UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE)
         {
             doneFading = true;
         }
@@ -243,7 +243,7 @@ public partial class Level11 : MonoBehaviour
         float zavAlpha = zavrsniColorNaslov.a * newAlpha;
         textUMeniju[INDEX_NASLOVA_U_MENIJU].color = new Color(zavRed, zavGreen, zavBlue, zavAlpha);
         textUMenijuSkrivenaLokacija[INDEX_NASLOVA_U_MENIJU].color = new Color(zavRed, zavGreen, zavBlue, zavAlpha);
-        for (int i = 1; i < BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU; i++)
+        for (int i = 1; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             zavRed = zavrsniKolorText.r * newColor;
             zavGreen = zavrsniKolorText.g * newColor;
@@ -267,7 +267,7 @@ public partial class Level11 : MonoBehaviour
         slikaZaMenijeULevelu.SetActive(true);
         slikaZaMenijeULeveluSkrivenaLokacija.SetActive(true);
 
-        for (int i = 0; i < BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU; i++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             textUMeniju[i].text = stringoviRelaxedMode[i];
             textUMenijuSkrivenaLokacija[i].text = stringoviRelaxedMode[i];
@@ -338,7 +338,7 @@ public partial class Level11 : MonoBehaviour
             image.color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);
         }
 
-        for (int i = 0; i < BROJ_TEXT_OBJEKATA_U_MENIJU_NA_LEVELU; i++)
+        for (int i = 0; i < UKUPAN_BROJ_REDOVA_U_MENIJU; i++)
         {
             textUMeniju[i].color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);
             textUMenijuSkrivenaLokacija[i].color = new Color(ZATAMNI_RGB, ZATAMNI_RGB, ZATAMNI_RGB, ALPHA_NULA);

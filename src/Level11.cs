@@ -62,6 +62,10 @@ public partial class Level11: MonoBehaviour {
 	private const int UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE_U_DRUGOJ_SLICI = 2;
 
 	private const int UKUPAN_BROJ_REDOVA_U_MENIJU = 10;
+	private const int INDEX_NASLOVA_U_MENIJU = 0;
+	private const float POZICIJA_U_Z_OSI_ZA_SVE_OBJEKTE_U_MENIJU_NA_LEVELU = 1f;
+	private const float POZICIJA_X_AKO_TEXT_OBJEKAT_U_MENIJU_ZA_LEVEL_NIJE_PRIKAZAN = 0f;
+	private const float POZICIJA_Y_AKO_TEXT_OBJEKAT_U_MENIJU_ZA_LEVEL_NIJE_PRIKAZAN = 0f;
 
 	public string stringZaLokalizacijuHiljada;
 	public string stringTimeDveTacke;
@@ -194,6 +198,10 @@ public partial class Level11: MonoBehaviour {
 	private const float UKUPNO_VREME_ANIMIRANJA_FADE_IN_SKRIVENA_POZADINA = 0.25f;
 	private const float UKUPNO_VREME_ANIMIRANJA_FADE_IN_IMENA_PREDMETA = 1.2f;
 	private const float KASNJENJE_ISPISA_SLEDECEG_PREDMETA = 0.05f;
+	private const float ZATAMNI_RGB = 0f;
+	private const float ALPHA_NULA = 0f;
+	private const float MIN_RGB_VREDNOST = 0f;
+	private const float MAX_RGB_VREDNOST = 1f;
 
 	/// <summary>
 	/// This is an alias, so the general fade-in length and this animation stay equal when either is
@@ -545,6 +553,14 @@ public partial class Level11: MonoBehaviour {
 
 	private const float UKUPNO_VREME_TRAJANJA_ANIMACIJE_RELAXED_MODE = UKUPNO_VREME_ANIMIRANJA_FADE_IN;
 	private float timeOfAnimationRelaxedMode;
+	private const int MUSTRA_OK_POZICIJA_PO_DEFAULTU = 0;
+	private const int MUSTRA_OK_POZICIJA_CUSTOM = 1;
+	private const int MUSTRA_TOGGLE_POZICIJA_OFF = 0;
+	private const int MUSTRA_TOGGLE_POZICIJA_ON = 1;
+	private const int KOD_ZA_RELAXED_OK_DUGME = 1;
+	private const int OFF = 0;
+	private const int ON = 1;
+	private const int GENERAL_GAME_DATA_SIZE = 37;
 
 
 	// Level completed (3 zvezdice)
@@ -672,6 +688,7 @@ public partial class Level11: MonoBehaviour {
 
 	private const float POCETNA_VELICINA_KLIK_U_PRAZNO = 0f;
 	private const float POCETNA_ALPHA_KLIK_U_PRAZNO = 0f;
+	private const float POZICIJA_Z_KOORDINATA_ZA_KLIK_U_SVE_OBJEKTE = 0f;
 
 	private float klikUPraznoKoordinataX;
 	private float klikUPraznoKoordinataY;

@@ -17,33 +17,33 @@ public partial class Level17 : MonoBehaviour
 		this.prikazPoenaSkrivenaLokacija[i].SetActive(true);
 		// Seeds the first sparkle of point i in slot MAX_BROJ_ZVEZDICA_PO_POENU * i, at the
 		// point's start position. AnimirajPoene fills the later slots of the same block.
-		this.animacijaUTokuZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] = true;
-		this.timeOfAnimationZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0f;
+		this.animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = true;
+		this.timeOfAnimationZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0f;
 		// The delay before the next sparkle is
 		// MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN plus a random part in [0,
 		// DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN).
-		this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0f, this.DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + this.MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+		this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 		this.timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0f;
 		this.indexRednogBrojaZvezdice[i] = 0;
-		this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
+		this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
 		// Sparkles land up to 20 units to either side and up to 20 below the point, never above
 		// it, so the trail falls behind the moving point.
-		this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] = (float)this.aktuelnaPozicijaXPoen[i] + UnityEngine.Random.Range(-20f, 20f);
-		this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] = (float)this.aktuelnaPozicijaYPoen[i] + UnityEngine.Random.Range(-20f, 0f);
-		this.ZVEZDICA_POEN_ALPHA[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] = 1f;
-		this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
-		this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i], this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i], 1f);
-		this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
+		this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = (float)this.aktuelnaPozicijaXPoen[i] + UnityEngine.Random.Range(-20f, 20f);
+		this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] = (float)this.aktuelnaPozicijaYPoen[i] + UnityEngine.Random.Range(-20f, 0f);
+		this.ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i] = 1f;
+		this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
+		this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], 1f);
+		this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * i].SetActive(true);
 		// Every visible object has a twin drawn on the hidden-location view. It is shifted by
 		// +POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU in x and -KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE
 		// in y. Each position update must move both copies or they drift apart.
-		this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+		this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 		// The sparkle scale is only set for indices below UKUPAN_BROJ_PREDMETA.
 		// AnimirajZvezdicePoena rescales every active sparkle on its next frame anyway.
-		if (i < this.UKUPAN_BROJ_PREDMETA)
+		if (i < UKUPAN_BROJ_PREDMETA)
 		{
-			this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3(this.vrednostZumiranja * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i], this.vrednostZumiranja * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i], 1f);
-			this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i], 1f);
+			this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3(this.vrednostZumiranja * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], this.vrednostZumiranja * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], 1f);
+			this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i], 1f);
 		}
 	}
 	/// <summary>
@@ -54,7 +54,7 @@ public partial class Level17 : MonoBehaviour
 	/// </summary>
 	public void DodeliNedodeljenePoene()
 	{
-		for (int i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			if (this.animacijaUTokuPoeni[i] || this.animacija1UToku[i] || this.animacija2UToku[i])
 			{
@@ -66,7 +66,7 @@ public partial class Level17 : MonoBehaviour
 	{
 		// The items are handled in two ranges: those in the main picture first, then the rest up
 		// to UKUPAN_BROJ_PREDMETA. The two loop bodies must be kept in step.
-		for (int i = 0; i < this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
 		{
 			if (this.animacijaUTokuPoeni[i])
 			{
@@ -117,14 +117,14 @@ public partial class Level17 : MonoBehaviour
 					this.prikazPoena[i].transform.localScale = new Vector3(this.vrednostZumiranja, this.vrednostZumiranja, 1f);
 					this.prikazPoena[i].transform.localPosition = new Vector3(x, y, 1f);
 					this.prikazPoenaSkrivenaLokacija[i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija, this.vrednostZumiranjaSkrivenaLokacija, 1f);
-					this.prikazPoenaSkrivenaLokacija[i].transform.localPosition = new Vector3(x + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+					this.prikazPoenaSkrivenaLokacija[i].transform.localPosition = new Vector3(x + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 					// Sparkles are released while the point flies. The elapsed-since-last timer
 					// resets to 0, not by subtracting, so a long frame releases at most one
 					// sparkle.
 					if (this.timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] >= this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i])
 					{
 						this.timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[i] = 0f;
-						this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0f, this.DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + this.MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+						this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[i] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 						this.indexRednogBrojaZvezdice[i]++;
 						// indexRednogBrojaZvezdice stops spawning after index 49, so one point
 						// uses at most 50 sparkle slots, 0 through 49. Slots stay inside point i's
@@ -135,23 +135,23 @@ public partial class Level17 : MonoBehaviour
 							// Sparkle slot = MAX_BROJ_ZVEZDICA_PO_POENU * i + n. Slot n = 0 is
 							// seeded when the point starts, so trail sparkles begin at n = 1. The
 							// scale is random in [0.3, 0.6).
-							this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
-							this.animacijaUTokuZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = true;
-							this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = x + UnityEngine.Random.Range(-20f, 20f);
-							this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = y + UnityEngine.Random.Range(-20f, 0f);
-							this.ZVEZDICA_POEN_ALPHA[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = 1f;
-							this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].SetActive(true);
-							this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], 1f);
-							this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(this.vrednostZumiranja * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], this.vrednostZumiranja * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], 1f);
-							this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].SetActive(true);
-							this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
-							this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], 1f);
+							this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
+							this.animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = true;
+							this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = x + UnityEngine.Random.Range(-20f, 20f);
+							this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = y + UnityEngine.Random.Range(-20f, 0f);
+							this.ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] = 1f;
+							this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].SetActive(true);
+							this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], 1f);
+							this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(this.vrednostZumiranja * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], this.vrednostZumiranja * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], 1f);
+							this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].SetActive(true);
+							this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+							this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * i + this.indexRednogBrojaZvezdice[i]], 1f);
 						}
 					}
 				}
 			}
 		}
-		for (int j = this.UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; j < this.UKUPAN_BROJ_PREDMETA; j++)
+		for (int j = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; j < UKUPAN_BROJ_PREDMETA; j++)
 		{
 			if (this.animacijaUTokuPoeni[j])
 			{
@@ -192,25 +192,25 @@ public partial class Level17 : MonoBehaviour
 					this.prikazPoena[j].transform.localScale = new Vector3(this.vrednostZumiranja, this.vrednostZumiranja, 1f);
 					this.prikazPoena[j].transform.localPosition = new Vector3(x2, y2, 1f);
 					this.prikazPoenaSkrivenaLokacija[j].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija, this.vrednostZumiranjaSkrivenaLokacija, 1f);
-					this.prikazPoenaSkrivenaLokacija[j].transform.localPosition = new Vector3(x2 + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y2 - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+					this.prikazPoenaSkrivenaLokacija[j].transform.localPosition = new Vector3(x2 + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, y2 - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 					if (this.timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[j] >= this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[j])
 					{
 						this.timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[j] = 0f;
-						this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[j] = UnityEngine.Random.Range(0f, this.DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + this.MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
+						this.timeOfAnimationZvezdicaPoenVremeDoSledeceZvezdice[j] = UnityEngine.Random.Range(0f, DELTA_TIME_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN) + MINIMALNA_VREDNOST_PAUZA_IZMEDJU_SUSEDNIH_ZVEZDICA_POEN;
 						this.indexRednogBrojaZvezdice[j]++;
 						if (this.indexRednogBrojaZvezdice[j] <= 49)
 						{
-							this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
-							this.animacijaUTokuZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = true;
-							this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = x2 + UnityEngine.Random.Range(-20f, 20f);
-							this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = y2 + UnityEngine.Random.Range(-20f, 0f);
-							this.ZVEZDICA_POEN_ALPHA[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = 1f;
-							this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].SetActive(true);
-							this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f);
-							this.prikazZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localScale = new Vector3(1f * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f);
-							this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].SetActive(true);
-							this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.aktuelnaPozicijaYZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
-							this.prikazZvezdicaPoenSkrivenaLokacija[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[this.MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f);
+							this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = 0.3f + UnityEngine.Random.Range(0f, 0.3f);
+							this.animacijaUTokuZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = true;
+							this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = x2 + UnityEngine.Random.Range(-20f, 20f);
+							this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = y2 + UnityEngine.Random.Range(-20f, 0f);
+							this.ZVEZDICA_POEN_ALPHA[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] = 1f;
+							this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].SetActive(true);
+							this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f);
+							this.prikazZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localScale = new Vector3(1f * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f);
+							this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].SetActive(true);
+							this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localPosition = new Vector3(this.aktuelnaPozicijaXZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, this.aktuelnaPozicijaYZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]] - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+							this.prikazZvezdicaPoenSkrivenaLokacija[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[MAX_BROJ_ZVEZDICA_PO_POENU * j + this.indexRednogBrojaZvezdice[j]], 1f);
 						}
 					}
 				}
@@ -219,7 +219,7 @@ public partial class Level17 : MonoBehaviour
 		// The flag is recomputed from all items each frame. It stays true while any point is still
 		// in flight.
 		this.animiranjePoena = false;
-		for (int k = 0; k < this.UKUPAN_BROJ_PREDMETA; k++)
+		for (int k = 0; k < UKUPAN_BROJ_PREDMETA; k++)
 		{
 			if (this.animacijaUTokuPoeni[k])
 			{
@@ -263,7 +263,7 @@ public partial class Level17 : MonoBehaviour
 					this.prikazZvezdicaPoen[i].transform.localPosition = new Vector3(num, num2, 1f);
 					this.prikazZvezdicaPoen[i].transform.localScale = new Vector3(this.vrednostZumiranja * this.scaleZvezdicaPoen[i], this.vrednostZumiranja * this.scaleZvezdicaPoen[i], 1f);
 					this.prikazZvezdicaPoen[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, this.ZVEZDICA_POEN_ALPHA[i]);
-					this.prikazZvezdicaPoenSkrivenaLokacija[i].transform.localPosition = new Vector3(num + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, num2 - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+					this.prikazZvezdicaPoenSkrivenaLokacija[i].transform.localPosition = new Vector3(num + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, num2 - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 					this.prikazZvezdicaPoenSkrivenaLokacija[i].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[i], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[i], 1f);
 					this.prikazZvezdicaPoenSkrivenaLokacija[i].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, this.ZVEZDICA_POEN_ALPHA[i]);
 				}
@@ -294,7 +294,7 @@ public partial class Level17 : MonoBehaviour
 					this.prikazZvezdicaPoen[j].transform.localPosition = new Vector3(num3, num4, 1f);
 					this.prikazZvezdicaPoen[j].transform.localScale = new Vector3(this.vrednostZumiranja * this.scaleZvezdicaPoen[j], this.vrednostZumiranja * this.scaleZvezdicaPoen[j], 1f);
 					this.prikazZvezdicaPoen[j].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, this.ZVEZDICA_POEN_ALPHA[j]);
-					this.prikazZvezdicaPoenSkrivenaLokacija[j].transform.localPosition = new Vector3(num3 + this.POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, num4 - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
+					this.prikazZvezdicaPoenSkrivenaLokacija[j].transform.localPosition = new Vector3(num3 + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, num4 - this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1f);
 					this.prikazZvezdicaPoenSkrivenaLokacija[j].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[j], this.vrednostZumiranjaSkrivenaLokacija * this.scaleZvezdicaPoen[j], 1f);
 					this.prikazZvezdicaPoenSkrivenaLokacija[j].GetComponent<Renderer>().material.color = new Color(1f, 1f, 1f, this.ZVEZDICA_POEN_ALPHA[j]);
 				}
@@ -316,7 +316,7 @@ public partial class Level17 : MonoBehaviour
 	public void NasilnoPrekinutaAnimacijaNadjenogPredmetaPoenaZvezdicaPoenScorePostaviPocetneVrednosti(bool cheatOn)
 	{
 		this.animiranjeNadjenogPredmeta = false;
-		for (int i = 0; i < this.UKUPAN_BROJ_PREDMETA; i++)
+		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
 			this.animacija1UToku[i] = false;
 			this.animacija2UToku[i] = false;
@@ -325,7 +325,7 @@ public partial class Level17 : MonoBehaviour
 			this.predmeti[i].transform.localScale = new Vector3(this.vrednostZumiranja, this.vrednostZumiranja, 1f);
 		}
 		this.animiranjePoena = false;
-		for (int j = 0; j < this.UKUPAN_BROJ_PREDMETA; j++)
+		for (int j = 0; j < UKUPAN_BROJ_PREDMETA; j++)
 		{
 			this.animacijaUTokuPoeni[j] = false;
 			this.timeOfAnimationPoeni[j] = 0f;
@@ -344,7 +344,7 @@ public partial class Level17 : MonoBehaviour
 			this.prikazZvezdicaPoenSkrivenaLokacija[k].SetActive(true);
 			this.prikazZvezdicaPoenSkrivenaLokacija[k].transform.localScale = new Vector3(this.vrednostZumiranjaSkrivenaLokacija, this.vrednostZumiranjaSkrivenaLokacija, 1f);
 		}
-		for (int l = 0; l < this.UKUPAN_BROJ_PREDMETA; l++)
+		for (int l = 0; l < UKUPAN_BROJ_PREDMETA; l++)
 		{
 			this.timeOfAnimationZvezdicaPoenProtekloVremeOdIspustanjaPrethodneZvezdice[l] = 0f;
 			// Zeroing the delay means a point restarted without
@@ -354,7 +354,7 @@ public partial class Level17 : MonoBehaviour
 		}
 		this.animiranjeScore = false;
 		this.timeOfAnimationScore = 0f;
-		for (int m = 0; m < this.UKUPAN_BROJ_PREDMETA; m++)
+		for (int m = 0; m < UKUPAN_BROJ_PREDMETA; m++)
 		{
 			this.animacijaUTokuPoeni[m] = false;
 			this.timeOfAnimationPoeni[m] = 0f;
@@ -387,7 +387,7 @@ public partial class Level17 : MonoBehaviour
 				float num2 = 1f + 0.5f * Mathf.Sin(num);
 				// The base for the pulsed size is WATCH_OUT_TRECI_RED_KOORDINATA_Y, not the
 				// resting size of 40.
-				this.textScore.fontSize = (int)(num2 * (float)this.WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				this.textScore.fontSize = (int)(num2 * (float)WATCH_OUT_TRECI_RED_KOORDINATA_Y);
 			}
 		}
 	}
@@ -409,8 +409,8 @@ public partial class Level17 : MonoBehaviour
 			// The remaining time is split by UKUPAN_BROJ_PREDMETA into a quotient and a remainder.
 			// Each is printed as a tens digit and a units digit around ":". A quotient of 100 or
 			// more prints its tens part with more than one digit.
-			int num = this.currentPlayerPreostaloVreme / this.UKUPAN_BROJ_PREDMETA;
-			int num2 = this.currentPlayerPreostaloVreme % this.UKUPAN_BROJ_PREDMETA;
+			int num = this.currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
+			int num2 = this.currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
 			int num3 = num2 % 10;
 			int num4 = num2 / 10;
 			int num5 = num % 10;
@@ -431,8 +431,8 @@ public partial class Level17 : MonoBehaviour
 		// Restarting the gap timer here makes the next butterfly wait a full
 		// vremeNakonKogaSePojavljujeZanimacijaLeptir after this one starts.
 		this.protekloVremeOdPrethodneZanimacijeLeptir = 0f;
-		this.scaleLeptir = this.SCALE_NORMAL_LEPTIR * this.vrednostZumiranja;
-		if (num < this.MAX_BROJ_ZVEZDICA_PO_POENU)
+		this.scaleLeptir = SCALE_NORMAL_LEPTIR * this.vrednostZumiranja;
+		if (num < MAX_BROJ_ZVEZDICA_PO_POENU)
 		{
 			this.redniBrojZanimacijeLeptir = 1;
 			this.protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -446,7 +446,7 @@ public partial class Level17 : MonoBehaviour
 			this.zanimacijaLeptir.transform.localPosition = new Vector3(this.trenutnaPozicijaXZanimacijeLeptir, this.trenutnaPozicijaYZanimacijeLeptir, 0f);
 			this.zanimacijaLeptir.transform.localScale = new Vector3(this.scaleLeptir, this.scaleLeptir, 1f);
 		}
-		if (num >= this.MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (num >= MAX_BROJ_ZVEZDICA_PO_POENU)
 		{
 			this.redniBrojZanimacijeLeptir = 2;
 			this.protekloVremeNakonPromeneSmeraLeptira = 0f;
