@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public partial class Level01 : MonoBehaviour
+public partial class Level01 : MonoBehaviour, ILevelScript
 {
     /// <summary>
     /// Static, so the path is shared by every Level01 instance and keeps its value when Unity loads

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level02 : MonoBehaviour
+public partial class Level02 : MonoBehaviour, ILevelScript
 {
     //------------------------- POCETAK DEFINICIJE KONSTANTI -----------------------------------------
 

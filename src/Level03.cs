@@ -6,7 +6,7 @@ using System.Globalization; //za konverziju stringa u float, za parsiranje
 using UnityEngine;
 using System.Security.Cryptography;
 
-public partial class Level03 : MonoBehaviour
+public partial class Level03 : MonoBehaviour, ILevelScript
 {
 
 	public static string docpath;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level04 : MonoBehaviour
+public partial class Level04 : MonoBehaviour, ILevelScript
 {
     /// <summary>
     /// Static, so every instance of this class and all code that reads it share one value.

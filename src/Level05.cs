@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level05 : MonoBehaviour
+public partial class Level05 : MonoBehaviour, ILevelScript
 {
 	/// <summary>
 	/// Set from outside this part of the class; nothing here assigns it, so any code that reads it

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 
 
-public partial class Level06 : MonoBehaviour {
+public partial class Level06 : MonoBehaviour, ILevelScript {
 
 	public static string docpath;
 

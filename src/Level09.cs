@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI; 
 
-public partial class Level09 : MonoBehaviour {
+public partial class Level09 : MonoBehaviour, ILevelScript {
 	/// <summary>
 	/// Holds only field declarations for Level09; the behaviour lives in other parts of the partial
 	/// class. Screen-space constants below assume a 2048 x 1152 layout, so positions such as the

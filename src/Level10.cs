@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
-public partial class Level10 : MonoBehaviour
+public partial class Level10 : MonoBehaviour, ILevelScript
 {
     public static string docpath;
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level11: MonoBehaviour {
+public partial class Level11: MonoBehaviour, ILevelScript {
 	public static string docpath;  // Ovo je putanja do DOKUMENTS foldera iPhone-a
 
 	public Camera kameraZaSkrivenuPozadinu;

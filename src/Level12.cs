@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level12 : MonoBehaviour
+public partial class Level12 : MonoBehaviour, ILevelScript
 {
     //Ovde se cuva docPath, iz MainMenu skripte pa se dalje koristi svuda
     public static string docpath;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 
 
-public partial class Level14 : MonoBehaviour
+public partial class Level14 : MonoBehaviour, ILevelScript
 {
 
 	/// POCETAK PROMENLJIVIH KOJE SU MI POTREBNE ZBOG misDolazakLevel14 SCRIPTE

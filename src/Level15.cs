@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level15 : MonoBehaviour
+public partial class Level15 : MonoBehaviour, ILevelScript
 {
 	/// <summary>
 	/// Static, so one value is shared by every Level15 instance and survives a scene reload.

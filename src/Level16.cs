@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level16 : MonoBehaviour
+public partial class Level16 : MonoBehaviour, ILevelScript
 {
     /// <summary>
     /// Static, so a single value is shared across every level instance and every scene load.

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class Level17 : MonoBehaviour
+public partial class Level17 : MonoBehaviour, ILevelScript
 {
     public static string docpath;
 

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 
 
-public partial class Level18 : MonoBehaviour {
+public partial class Level18 : MonoBehaviour, ILevelScript {
 
 	/// <summary>
 	/// Static, so it is read once when the type is first initialized and shared by every Level18

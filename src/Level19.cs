@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using System.Runtime.InteropServices;
 
-public partial class Level19 : MonoBehaviour
+public partial class Level19 : MonoBehaviour, ILevelScript
 {
     /// <summary>
     /// Static, so one path is shared by every Level19 instance and survives scene reloads for as

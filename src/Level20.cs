@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
-public partial class Level20 : MonoBehaviour {
+public partial class Level20 : MonoBehaviour, ILevelScript {
 
 	public static string docpath;
 

@@ -1813,7 +1813,7 @@ public class Mapa : MonoBehaviour
             }
             else
             {
-                currentPlayerIzabraniLevel = currentPlayerPoslednjiSnimljeniLevel;
+                currentPlayerIzabraniLevel = currentPlayerPoslednjiSnimljeniLevel - 1;
             }
 
             if (currentPlayerIzabraniLevel < 0)

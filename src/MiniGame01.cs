@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 // minigame 1
 // Ovaj script pokriva implementaciju cele minigre 1
 
-public partial class MiniGame01 : MonoBehaviour {
+public partial class MiniGame01 : MonoBehaviour, IMiniGame {
 
     //-----------------------------------------------------------
     // STRUKTURE PODATAKA ZA PRIMENU SAVE/LOAD

@@ -82,7 +82,7 @@ public partial class MiniGame03 : MonoBehaviour {
 	const int KRAJNJA_KOORDINATA_X_PRIKAZ_POENA = -SIRINA_KAMERE / 2 + 135;	
 	const int KRAJNJA_KOORDINATA_Y_PRIKAZ_POENA= VISINA_KAMERE/2 - 64 + 32 - 20;
 	
-	int currentPlayerBrojPoena;
+	public int currentPlayerBrojPoena;
 
 	public int currentPlayerPreostaloVreme;
 	float currentPlayerFloatPreostaloVreme; //u sekundama
@@ -238,9 +238,9 @@ public partial class MiniGame03 : MonoBehaviour {
 	
 	const float UKUPAN_POMERAJ_POENA = 120f;
 	
-	bool animiranjePoena;
+	public bool animiranjePoena;
 
-	bool animiranjeScore;
+	public bool animiranjeScore;
 	float timeOfAnimationScore;
 	
 	public GameObject mustraPrikazPoena;

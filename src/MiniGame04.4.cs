@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using Random = UnityEngine.Random;
 
 public partial class MiniGame04 : MonoBehaviour {
-
     public void LevelAktiviraj(bool nastavljamPostojecuIgru) {
         textScore.transform.localPosition = new Vector3(-1079f, 491f, 0f);
         textTime.transform.localPosition = new Vector3(779f, 491f, 0f);
@@ -514,7 +513,6 @@ public partial class MiniGame04 : MonoBehaviour {
         }
     }
     public void NacrtajZaokruzivanje() {
-
         if (indexPrvogAktivnogElementa >= 0) {
             indexDrugogAktivnogElementa = VratiNajverovatnijiMoguciIndexDrugogAktivnogElementa(indexDrugogAktivnogElementa);
         }

@@ -319,7 +319,6 @@ public partial class MiniGame04 : MonoBehaviour
                 textScore.fontSize = (int)(scaleFactor * SCORE_VELICINA_FONTA);
             }
        }
-
     }
 
     public void SmanjujVreme()
@@ -365,7 +364,6 @@ public partial class MiniGame04 : MonoBehaviour
 
     public void PreracunajPozicijeElemenata()
     {
-
         for (int kol = 0; kol < BROJ_KOLONA; kol++)
         {
             for (int vrsta = 0; vrsta < BROJ_REDOVA; vrsta++)
@@ -387,7 +385,6 @@ public partial class MiniGame04 : MonoBehaviour
 
     public void PostaviElementeNaPreracunatimPozicijama()
     {
-
         for (int i = 0; i < BROJ_ELEMENATA; i++)
         {
             miniGameMatricaElemenata[i].GetComponent<SpriteRenderer>().sprite = (mustraMiniGameElementi[vrstaElementaMatricaElemenata[i] - 1].GetComponent<SpriteRenderer>()).sprite;
@@ -498,7 +495,6 @@ public partial class MiniGame04 : MonoBehaviour
                 currentPlayerNameEncodedInASCCI += podaci[20];
                 currentPlayerNameEncodedInASCCI += podaci[21];
                 currentPlayerNameEncodedInASCCI += podaci[22];
-
             }
             else
             {
@@ -791,5 +787,4 @@ public partial class MiniGame04 : MonoBehaviour
 
         File.WriteAllText(docpath + "/Player" + Convert.ToString(activePlayerIndex + 1) + ".text", currentPlayerNameEncodedInASCCI);
     }
-
 }

@@ -185,7 +185,6 @@ public partial class MiniGame24 : MonoBehaviour
             levelTimedRelaxedModeToggle.isOn = false;
         else
             levelTimedRelaxedModeToggle.isOn = true;
-
     }
 
     public void ProslediIndexAktivnogIgraca(int ind)
@@ -248,7 +247,6 @@ public partial class MiniGame24 : MonoBehaviour
         if(timeOfAnimationLeaveCurrentLevel > 0.250f)
         {
             IsLevelFadeIn = true;
-
         }
 
         leaveCurrentLevelPozadina.GetComponent<Renderer>().material.color = new Color(alpha, alpha, alpha, alphaRGB);

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public partial class MiniGame24 : MonoBehaviour {
-
 	public bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText) {
 		bool kraj = false;
 		const float LEVEL_FADE_IN_WATCH_OUT_VREME = 0.25f;

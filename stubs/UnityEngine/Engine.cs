@@ -61,6 +61,7 @@ namespace UnityEngine
             FrameCount++;
             Time.deltaTime = deltaTime;
             Input.BeginFrame();
+            UI.Selectable.Pointer();
             foreach (GameObject go in scene.ToList())
             {
                 foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>().ToList())
