@@ -1384,8 +1384,11 @@ public class MiniGame05ManagerScript : MonoBehaviour
 				case 1:
 					SoundManager.instance.PlaySingle(fxMenuPressedButton);
 
-					// The mode change is saved before the fade-out starts. Once relaxed mode is
-					// on, the play state no longer triggers watch-out.
+					// OK submits the dialog, so the toggle's choice becomes the mode, saved before
+					// the fade-out starts. Once relaxed mode is on, the play state no longer
+					// triggers watch-out.
+					miniGame05Script.levelTimedRelaxedModeScript.Submit ();
+					miniGame05Script.CurrentPlayerTimedRelaxedModeUpdate();
 					miniGame05Script.UpisiUFilePromenuModaTimedRelaxedMode (indexAktivnogIgraca);
 
 					relaxedModePressedButtonUp = 0;

@@ -17,6 +17,8 @@ public abstract class MiniGameTrazenjeNizovaManagerScript : MonoBehaviour
 	public AudioClip fxMenuPressedButton;
 	public AudioClip fxSubLevelCompleted;
 
+	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
+
 	protected const int MAX_BROJ_REDOVA_MENIJA = 10;
 	private const int FONT_SIZE_LEAVE_CURRENT_LEVEL_NASLOV = 60;
 	private const int FONT_SIZE_LEAVE_CURRENT_LEVEL_TEXT = 48;
@@ -671,15 +673,16 @@ public abstract class MiniGameTrazenjeNizovaManagerScript : MonoBehaviour
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_RELAXED_MODE_SA_MENIJA:
 				int timedRelaxedModePressedButtonUp = KliknutoDugmeMenija (MouseOverRelaxedMode, MouseNotOverRelaxedMode, PritisnutoDugmeRelaxedMode, ref relaxedModePressedButtonDown, ref relaxedModePressedButtonUp);
 
-				// Mod se azurira sa toggle-a svaki frejm; OK ga upisuje u fajl.
 				CurrentPlayerTimedRelaxedModeUpdate();
 
 				switch (timedRelaxedModePressedButtonUp) 
 				{
-					// Ok.
+					// Ok je SUBMIT dijaloga: izbor sa toggle-a postaje mod igraca i upisuje se u fajl.
 					case 1:
 						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 
+						levelTimedRelaxedModeScript.Submit ();
+						CurrentPlayerTimedRelaxedModeUpdate();
 						UpisiUFilePromenuModaTimedRelaxedMode (indexAktivnogIgraca);
 
 						relaxedModePressedButtonUp = 0;

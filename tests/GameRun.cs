@@ -4,6 +4,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 
+// Tests that run the game in this process share the engine's static state: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 public static class GameRun
 {
     /// <summary>A new empty folder for the player files.</summary>
