@@ -14,27 +14,27 @@ public sealed class HostSession : IDisposable
     const string Kraj = "kraj";
     readonly Process host;
 
-    public string Data { get; }
+    readonly string data;
 
-    /// <summary>Starts the game at scene 0 with a new player, Ana, whose file says she has played up to map level <paramref name="level"/> - 1 and last played it, so the map stands on <paramref name="level"/>.</summary>
+    /// <summary>
+    /// Starts the game at scene 0 for a new player whose map is open up to map level <paramref name="level"/>
+    /// and who last played the level before it, so that the map stands on <paramref name="level"/>.
+    /// </summary>
     public HostSession(int level)
     {
-        Data = GameRun.NewDataFolder();
-        var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Host.dll")}\" --data \"{Data}\"")
+        data = MiniGameTests.NewPlayerWithMapOpenTo(level);
+        MiniGameTests.WriteAt(data, 41, (level - 1).ToString("000"));
+        var start = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Host.dll")}\" --data \"{data}\"")
         {
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
             UseShellExecute = false,
         };
         host = Process.Start(start);
-        Run("frames 30", "type Ana", "key enter", "frames 30");
-        string broj = (level - 1).ToString("000");
-        string file = PlayerFile;
-        File.WriteAllText(PlayerPath, file.Substring(0, 20) + broj + file.Substring(23, 18) + broj + file.Substring(44));
+        Run("frames 30");
     }
 
-    string PlayerPath => Path.Combine(Data, "Player1.text");
-    public string PlayerFile => File.ReadAllText(PlayerPath);
+    public string PlayerFile => MiniGameTests.PlayerFile(data);
 
     /// <summary>Sends the commands and returns what the host printed for them.</summary>
     public string Run(params string[] commands)
@@ -51,7 +51,7 @@ public sealed class HostSession : IDisposable
     public string PlayFromMap() => Run("mouse mustraGlavniMeniPlay0(Clone)", "click", "frames 30", "mouse mustraMapaPlay0(Clone)", "click", "frames 40");
 
     /// <summary>From the main menu to the level saved half played: Play, the map's Play and Continue.</summary>
-    public string ContinueFromMap() => Run("mouse mustraGlavniMeniPlay0(Clone)", "click", "frames 30", "mouse mustraMapaPlay0(Clone)", "click", "frames 20", "mouse mustraMapaContinue0(Clone)", "click", "frames 30");
+    public string ContinueFromMap() => Run(MiniGameTests.ContinueSavedGame);
 
     /// <summary>Clicks an object by name and lets the frames run.</summary>
     public string Click(string name, int frames = 20) => Run("mouse " + name, "click", "frames " + frames);

@@ -55,12 +55,15 @@ public class LevelTests
 
     static int Points(string output, string text) => int.Parse(Regex.Matches(output, text + @" \(.*\) ""([\d.]+)""").Last().Groups[1].Value.Replace(".", ""));
 
+    // Level01's star thresholds on map level 1 (PostaviBrojLevelaIPreostaloVreme).
     static int Stars(int points) => points >= 14100 ? 3 : points >= 11400 ? 2 : points >= 1000 ? 1 : 0;
+
+    static string Last(string output, string prefix) => output.Split('\n').Last(l => l.StartsWith(prefix)).Trim();
 
     static string Shown(int points) => points < 1000 ? $"{points}" : $"{points / 1000}.{points % 1000:000}";
 
     [Fact]
-    public void ALevelStartedFromTheMapIsPlayedToTheEndAndTheMapShowsItsPointsAndStars()
+    public void ALevelStartedFromTheMapIsPlayedToTheEndAndTheMapAndThePlayersFileCountIt()
     {
         string data = GameRun.NewDataFolder();
         string output = GameRun.Host(data, NewPlayerStartsLevel1.Concat(Find(Enumerable.Range(0, 60)))
@@ -69,7 +72,7 @@ public class LevelTests
         int points = Points(output, "textLevelCompleted");
         string file = PlayerFile(data);
         Assert.Contains("state 100600", output);
-        Assert.EndsWith("state 95020", output.Substring(0, output.LastIndexOf("\nscene 1")).Trim() + "\n" + output.Substring(output.LastIndexOf("state 95020")).Split('\n')[0]);
+        Assert.Equal(("scene 1", "state 95020"), (Last(output, "scene"), Last(output, "state")));
         Assert.Contains($"ispisScoreGame (-840, -585) \"{Shown(points)}\"", output);
         Assert.Equal("001000", file.Substring(20, 6));
         Assert.Equal((char)('0' + Stars(points)), file[300]);
@@ -80,14 +83,16 @@ public class LevelTests
     public void PointsAreTheItemsFoundPlusFifteenForEachSecondLeftAndTheStarsFollowThem()
     {
         string data = CopyOfSavedRound("0600");
+        // Score and clock are looked at until the round-finished panel starts counting them over.
         string output = GameRun.Host(data, ContinueSavedRound.Concat(Find(Wanted(PlayerFile(data))))
-            .Concat(new[] { "frames 10", "show textScore", "show textTime", "frames 400", "show textLevelCompleted", "mouse mustraLevelFinishedContinue", "click", "frames 40" }).ToArray());
+            .Concat(Enumerable.Repeat(new[] { "frames 3", "show textScore", "show textTime" }, 20).SelectMany(c => c))
+            .Concat(new[] { "frames 400", "show textLevelCompleted", "mouse mustraLevelFinishedContinue", "click", "frames 40" }).ToArray());
 
-        Match time = Regex.Match(output, @"textTime \(.*\) ""Time:\s*(\d\d):(\d\d)""");
-        int secondsLeft = 60 * int.Parse(time.Groups[1].Value) + int.Parse(time.Groups[2].Value);
+        int score = Regex.Matches(output, @"textScore \(.*\) ""([\d.]+)""").Max(m => int.Parse(m.Groups[1].Value.Replace(".", "")));
+        int secondsLeft = Regex.Matches(output, @"textTime \(.*\) ""Time:\s*(\d\d):(\d\d)""").Max(m => 60 * int.Parse(m.Groups[1].Value) + int.Parse(m.Groups[2].Value));
         int points = Points(output, "textLevelCompleted");
         Assert.InRange(secondsLeft, 1, 359);
-        Assert.Equal(Points(output, "textScore") + 15 * secondsLeft, points);
+        Assert.Equal(score + 15 * secondsLeft, points);
         Assert.Equal(1, Stars(points));
         Assert.Equal('1', PlayerFile(data)[300]);
     }
@@ -103,7 +108,7 @@ public class LevelTests
         Assert.Equal(new[] { "Watch Out!", "Relaxed Mode", "Time's Up!" }, titles);
         Assert.Matches(@"textTime \(.*\) ""Time:\s*14:5\d""", output);
         Assert.Contains("textScore (-887, 491) \"0\"", output);
-        Assert.EndsWith("state 100010", output.Substring(0, output.LastIndexOf("\nscene")).Trim());
+        Assert.Equal("state 100010", Last(output, "state"));
         Assert.Equal('0', PlayerFile(data)[37]);
     }
 
@@ -116,7 +121,7 @@ public class LevelTests
         string continued = GameRun.Host(data, ContinueSavedRound.Concat(new[] { "show ispisPredmeta" }).ToArray());
 
         Assert.Contains("dbgText (0, 0) \"100010\"", left);
-        Assert.EndsWith("state 95020", left.Trim().Split('\n').Where(l => l.StartsWith("state")).Last());
+        Assert.Equal("state 95020", Last(left, "state"));
         Assert.Equal("001", PlayerFile(data).Substring(23, 3));
         Assert.Contains("state 95110", continued);
         string Listed(string output) => string.Join(",", Regex.Matches(output, @"ispisPredmeta\d+ \(.*\) ""(.*)""").Select(m => m.Groups[1].Value));

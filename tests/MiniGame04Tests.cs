@@ -27,7 +27,7 @@ public class MiniGame04Tests
 
         output = igra.ContinueFromMap();
         Assert.EndsWith("state 108010", output.Trim());
-        igra.Run(nizovi.SelectMany(n => Nizovi.Zaokruzi(n, X0, Y0, n.duzina)).ToArray());
+        output += igra.Run(nizovi.SelectMany(n => Nizovi.Zaokruzi(n, X0, Y0, n.duzina)).ToArray());
         Assert.Equal("2.000", igra.Text("textScore"));
         output = igra.Run("frames 200");
         string poeni = igra.Text("textLevelCompleted");
