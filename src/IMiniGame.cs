@@ -2,9 +2,9 @@ using UnityEngine;
 
 /// <summary>
 /// What the mini game managers call on a mini game class: the level itself and its dialogs
-/// (leave current level, times up, level finished, watch out, relaxed mode, skip, first-level
-/// explanation). Every mini game has these under the same names; its own mechanic stays in its
-/// own class and manager.
+/// (leave current level, times up, level finished, watch out, relaxed mode, skip). Every mini game
+/// has these under the same names; its own mechanic stays in its own class and manager, its
+/// first-level explanation (if it has one) is IMiniGameObjasnjenjePrviNivo.
 /// </summary>
 public interface IMiniGame
 {
@@ -94,16 +94,4 @@ public interface IMiniGame
 	void AktivirajSkip (string[] stringoviZaSkip, int fontSizeNaslov, int fontSizeText);
 	void DeaktivirajSkip ();
 	void ZatamniSkip ();
-
-	bool MouseOverObjasnjenjePrviNivo (GameObject xxx);
-	void MouseNotOverObjasnjenjePrviNivo ();
-	int PritisnutoDugmeObjasnjenjePrviNivo (GameObject xxx);
-	void SetTimeOfAnimationObjasnjenjePrviNivoToZero ();
-	bool LevelFadeInObjasnjenjePrviNivo (Color zavrsniColorNaslov, Color zavrsniKolorText);
-	bool LevelFadeOutObjasnjenjePrviNivo (Color zavrsniColorNaslov, Color zavrsniKolorText);
-	void AktivirajObjasnjenjePrviNivo (string[] stringoviZaObjasnjenjePrviNivo, int fontSizeNaslov, int fontSizeText);
-	void DeaktivirajObjasnjenjePrviNivo ();
-	void ZatamniObjasnjenjePrviNivo ();
-	bool ObjasnjenoUputstvoZaPrviNivo (int index);
-	void PostaviUFajluDaJeObjasnjenPrviNivo (int index);
 }

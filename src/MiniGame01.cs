@@ -7,7 +7,7 @@ using System.Runtime.CompilerServices;
 // minigame 1
 // Ovaj script pokriva implementaciju cele minigre 1
 
-public partial class MiniGame01 : MonoBehaviour, IMiniGame {
+public partial class MiniGame01 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo {
 
     //-----------------------------------------------------------
     // STRUKTURE PODATAKA ZA PRIMENU SAVE/LOAD

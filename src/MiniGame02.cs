@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 
 
-public class MiniGame02 : MonoBehaviour, IMiniGame
+public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 {
 	public int brojLevela = 4;
 	public static string docpath;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class MiniGame03 : MonoBehaviour, IMiniGame {
+public partial class MiniGame03 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo {
 
 	/// <summary>
 	/// Path string shared by every instance because it is static; nothing in this part sets or

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class MiniGame04 : MonoBehaviour {
+public partial class MiniGame04 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo {
     /// <summary>
     /// This is static, so it is shared by every instance and survives between levels.
     /// </summary>

@@ -9,7 +9,7 @@ using System.IO;
 /// progress file. Every file method reads and writes fixed character positions in
 /// "Player&lt;n&gt;.text", so all the offsets below must stay in step with each other.
 /// </summary>
-public class MiniGame06 : MonoBehaviour, IMiniGame {
+public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo {
     /// <summary>
     /// Set to Application.persistentDataPath before every file read or write.
     /// </summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class MiniGame14 : MonoBehaviour
+public partial class MiniGame14 : MonoBehaviour, IMiniGame
 {
     public static string docpath;
     

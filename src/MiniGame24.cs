@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class MiniGame24 : MonoBehaviour {
+public partial class MiniGame24 : MonoBehaviour, IMiniGame {
 
     // kontrole
 	public static string docpath;

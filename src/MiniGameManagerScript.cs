@@ -24,6 +24,9 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 	// Klasa mini igre kojom upravlja ovaj manager; postavlja je Awake podklase.
 	protected IMiniGame miniGameScript;
 
+	// Objasnjenje prvog nivoa iste klase; null kad ga mini igra nema (MiniGame14, MiniGame24).
+	protected IMiniGameObjasnjenjePrviNivo objasnjenjePrviNivoScript;
+
 	protected const int MAX_BROJ_REDOVA_MENIJA = 10;
 	protected const int FONT_SIZE_LEAVE_CURRENT_LEVEL_NASLOV = 60;
 	protected const int FONT_SIZE_LEAVE_CURRENT_LEVEL_TEXT = 48;
@@ -169,6 +172,7 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 
 		adjustScreenScript.InicijalizujPodatke ();
 
+		objasnjenjePrviNivoScript = miniGameScript as IMiniGameObjasnjenjePrviNivo;
 		miniGameScript.InitLevel ();
 		miniGameScript.LevelDeaktiviraj ();
 	}
@@ -560,37 +564,37 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO:
-				miniGameScript.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
-				miniGameScript.ZatamniObjasnjenjePrviNivo();
-				miniGameScript.AktivirajObjasnjenjePrviNivo(stringoviZaObjasnjenjePrviNivo, 60, 48);
+				objasnjenjePrviNivoScript.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
+				objasnjenjePrviNivoScript.ZatamniObjasnjenjePrviNivo();
+				objasnjenjePrviNivoScript.AktivirajObjasnjenjePrviNivo(stringoviZaObjasnjenjePrviNivo, 60, 48);
 				stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_FADE_IN;
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_FADE_IN:
-				if(miniGameScript.LevelFadeInObjasnjenjePrviNivo (COLOR_MENI_NASLOV, COLOR_MENI_TEXT))
+				if(objasnjenjePrviNivoScript.LevelFadeInObjasnjenjePrviNivo (COLOR_MENI_NASLOV, COLOR_MENI_TEXT))
 				{
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_SA_MENIJA;
 				}
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_SA_MENIJA:
-				switch (DugmeDijaloga (miniGameScript.MouseOverObjasnjenjePrviNivo, miniGameScript.MouseNotOverObjasnjenjePrviNivo, miniGameScript.PritisnutoDugmeObjasnjenjePrviNivo, ref objasnjenjePrviNivoPressedButtonDown, ref objasnjenjePrviNivoPressedButtonUp)) 
+				switch (DugmeDijaloga (objasnjenjePrviNivoScript.MouseOverObjasnjenjePrviNivo, objasnjenjePrviNivoScript.MouseNotOverObjasnjenjePrviNivo, objasnjenjePrviNivoScript.PritisnutoDugmeObjasnjenjePrviNivo, ref objasnjenjePrviNivoPressedButtonDown, ref objasnjenjePrviNivoPressedButtonUp)) 
 				{
 					// Ok: u fajlu se belezi da je objasnjenje vidjeno, pa se vise ne prikazuje.
 					case 1:
 						SoundManager.instance.PlaySingle(fxMenuPressedButton);
-						miniGameScript.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
-						miniGameScript.MouseNotOverObjasnjenjePrviNivo();
-						miniGameScript.PostaviUFajluDaJeObjasnjenPrviNivo(indexAktivnogIgraca);
+						objasnjenjePrviNivoScript.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
+						objasnjenjePrviNivoScript.MouseNotOverObjasnjenjePrviNivo();
+						objasnjenjePrviNivoScript.PostaviUFajluDaJeObjasnjenPrviNivo(indexAktivnogIgraca);
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_FADE_OUT;
 						break;
 				}
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_FADE_OUT:
-				if(miniGameScript.LevelFadeOutObjasnjenjePrviNivo (COLOR_MENI_NASLOV, COLOR_MENI_TEXT))
+				if(objasnjenjePrviNivoScript.LevelFadeOutObjasnjenjePrviNivo (COLOR_MENI_NASLOV, COLOR_MENI_TEXT))
 				{
-					miniGameScript.DeaktivirajObjasnjenjePrviNivo();
+					objasnjenjePrviNivoScript.DeaktivirajObjasnjenjePrviNivo();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME;
 				}
 				break;

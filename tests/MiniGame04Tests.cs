@@ -21,20 +21,20 @@ public class MiniGame04Tests
     {
         using HostSession igra = LevelLeftHalfPlayed(out string output);
         Assert.Contains("scene 9", output);
-        Assert.Contains("state 108992", output);
+        Assert.Contains("state 110992", output);
         Assert.Equal('1', igra.PlayerFile[9]);
         var nizovi = Nizovi.IzFajla(igra.PlayerFile, 5);
 
         output = igra.ContinueFromMap();
-        Assert.EndsWith("state 108010", output.Trim());
+        Assert.EndsWith("state 110010", output.Trim());
         output += igra.Run(nizovi.SelectMany(n => Nizovi.Zaokruzi(n, X0, Y0, n.duzina)).ToArray());
         Assert.Equal("2.000", igra.Text("textScore"));
         output = igra.Run("frames 200");
         string poeni = igra.Text("textLevelCompleted");
         output += igra.Click("mustraLevelFinishedContinue0(Clone)", 40);
 
-        Assert.DoesNotContain("state 10899", output);
-        Assert.Contains("state 108610", output);
+        Assert.DoesNotContain("state 11099", output);
+        Assert.Contains("state 110610", output);
         Assert.Equal(poeni, igra.Text("ispisScoreMiniGame"));
         string file = igra.PlayerFile;
         Assert.Equal("008000", file.Substring(20, 6));

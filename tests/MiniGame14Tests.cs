@@ -13,7 +13,7 @@ public class MiniGame14Tests
         var igra = new HostSession(32);
         string output = igra.PlayFromMap() + igra.Leave();
         Assert.Contains("scene 21", output);
-        Assert.Contains("state 132010", output);
+        Assert.Contains("state 110010", output);
         Assert.Equal("032", igra.PlayerFile.Substring(23, 3));
         return igra;
     }
@@ -31,7 +31,7 @@ public class MiniGame14Tests
         string poeni = igra.Text("textLevelCompleted");
         output += igra.Click("mustraLevelFinishedContinue0(Clone)", 40);
 
-        Assert.Contains("state 132610", output);
+        Assert.Contains("state 110610", output);
         Assert.Contains("state 95020", output.Substring(output.IndexOf("scene 1")));
         Assert.Equal(poeni, igra.Text("ispisScoreMiniGame"));
         string file = igra.PlayerFile;
@@ -63,10 +63,10 @@ public class MiniGame14Tests
         igra.PlayFromMap();
 
         string output = igra.Click("mustraSkip0(Clone)") + igra.Click("mustraSkipResume0(Clone)");
-        Assert.EndsWith("state 132010", output.Trim());
+        Assert.EndsWith("state 110010", output.Trim());
         output = igra.Click("mustraSkip0(Clone)") + igra.Click("mustraSkipSkip0(Clone)", 40);
 
-        Assert.Contains("state 132211", output);
+        Assert.Contains("state 110211", output);
         Assert.Contains("state 95020", output.Substring(output.IndexOf("scene 1")));
         string file = igra.PlayerFile;
         Assert.Equal("032000", file.Substring(20, 6));
@@ -80,13 +80,13 @@ public class MiniGame14Tests
         igra.PlayFromMap();
 
         string output = igra.Run("frames 6390");
-        Assert.EndsWith("state 132810", output.Trim());
+        Assert.EndsWith("state 110810", output.Trim());
         Assert.Equal("Time:   00:40", igra.Text("textTime"));
         output = igra.Click("mustraWatchOutOK0(Clone)") + igra.Click("mustraRelaxedModeOK0(Clone)") + igra.Run("frames 860");
-        Assert.EndsWith("state 132702", output.Trim());
+        Assert.EndsWith("state 110702", output.Trim());
 
         output = igra.Click("mustraTimesUpTryAgain0(Clone)", 30);
-        Assert.EndsWith("state 132010", output.Trim());
+        Assert.EndsWith("state 110010", output.Trim());
         Assert.Equal("Time:   05:59", igra.Text("textTime"));
     }
 
@@ -102,7 +102,7 @@ public class MiniGame14Tests
         igra.Click("mustraRelaxedModeOK0(Clone)");
         string output = igra.Run("frames 1000");
 
-        Assert.DoesNotContain("state 1327", output);
+        Assert.DoesNotContain("state 1107", output);
         Assert.Equal("  RELAXED", igra.Text("textTime"));
         Assert.Equal('1', igra.PlayerFile[37]);
     }

@@ -20,7 +20,7 @@ public class MiniGame24Tests
         string poeni = igra.Text("textLevelCompleted");
         output += igra.Click("mustraLevelFinishedContinue0(Clone)", 40);
 
-        Assert.Contains("state 156610", output);
+        Assert.Contains("state 110610", output);
         Assert.Contains("state 95020", output.Substring(output.IndexOf("scene 1")));
         string file = igra.PlayerFile;
         Assert.Equal("056000", file.Substring(20, 6));
@@ -36,7 +36,7 @@ public class MiniGame24Tests
 
         string output = igra.Click("mustraSkip0(Clone)") + igra.Click("mustraSkipSkip0(Clone)", 40);
 
-        Assert.Contains("state 156211", output);
+        Assert.Contains("state 110211", output);
         Assert.Contains("scene 1", output);
         Assert.Equal("056000", igra.PlayerFile.Substring(20, 6));
         Assert.Equal('0', igra.PlayerFile[300 + 55]);

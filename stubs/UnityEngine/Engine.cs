@@ -88,7 +88,6 @@ namespace UnityEngine
             if (pendingAsync != null && pendingAsync.allowSceneActivation)
             {
                 pendingScene = pendingAsync.sceneIndex;
-                pendingAsync.isDone = true;
                 pendingAsync.progress = 1f;
                 pendingAsync = null;
             }

@@ -42,10 +42,8 @@ namespace UnityEngine
         public static void Quit() => Engine.QuitRequested = true;
     }
 
-    public static class Debug
-    {
-        public static void Log(object message) => Console.Error.WriteLine(message);
-    }
+    /// <summary>Named by a script's using alias; nothing of it is called.</summary>
+    public static class Debug { }
 
     public class Collider2D : Behaviour { }
 
@@ -99,7 +97,6 @@ namespace UnityEngine
     {
         internal int sceneIndex;
         public float progress { get; internal set; }
-        public bool isDone { get; internal set; }
         public bool allowSceneActivation { get; set; } = true;
     }
 }

@@ -1,17 +1,6 @@
 // Stand-in for the Unity engine's UI: texts, images, toggles, buttons and sliders kept as state.
 using System;
-using System.Collections.Generic;
 using System.Linq;
-
-namespace UnityEngine.Events
-{
-    public class UnityEvent<T>
-    {
-        readonly List<Action<T>> listeners = new List<Action<T>>();
-        public void AddListener(Action<T> call) => listeners.Add(call);
-        public void Invoke(T value) { foreach (var l in listeners.ToArray()) l(value); }
-    }
-}
 
 namespace UnityEngine.UI
 {
@@ -34,15 +23,11 @@ namespace UnityEngine.UI
         public float fillAmount = 1f;
     }
 
-    public struct ColorBlock
-    {
-        public Color normalColor, highlightedColor, pressedColor, disabledColor;
-    }
+    public struct ColorBlock { }
 
     public class Selectable : Behaviour
     {
         public bool interactable = true;
-        public ColorBlock colors;
         static Selectable pressed;
 
         /// <summary>
@@ -76,21 +61,14 @@ namespace UnityEngine.UI
 
     public class Toggle : Selectable
     {
-        public class ToggleEvent : Events.UnityEvent<bool> { }
-        public ToggleEvent onValueChanged = new ToggleEvent();
-        bool on;
-        /// <summary>Setting it tells the listeners when it changes, as in Unity.</summary>
-        public bool isOn { get => on; set { if (on == value) return; on = value; onValueChanged.Invoke(value); } }
+        public bool isOn;
     }
 
     public class Slider : Selectable
     {
-        public class SliderEvent : Events.UnityEvent<float> { }
-        public SliderEvent onValueChanged = new SliderEvent();
         public float minValue = 0f, maxValue = 1f;
         float current;
-        public float value { get => current; set { float v = Math.Clamp(value, minValue, maxValue); if (v == current) return; current = v; onValueChanged.Invoke(v); } }
+        public float value { get => current; set => current = Math.Clamp(value, minValue, maxValue); }
     }
 
-    public class Canvas : Behaviour { }
 }
