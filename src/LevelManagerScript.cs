@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
@@ -7,48 +6,16 @@ using UnityEngine.SceneManagement;
 /// MiniGame05ManagerScript vodi MiniGame05. LevelNNManagerScript daje svoju Level klasu i
 /// njena polja.
 /// </summary>
-public abstract class LevelManagerScript : MonoBehaviour
+public abstract class LevelManagerScript : ZajednickiManagerScript
 {
-	// Ovde dajem ovakav pristup (dosta po uzoru na GameManager).
-	public static LevelManagerScript instance;
-
-	public AdjustScreen adjustScreenScript;
 	protected ILevelScript levelScript;
 
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-
-	public Text dbgText;
-
-	public AudioClip backgroundMusicLevel;
-	public AudioClip fxMenuPressedButton;
 	public AudioClip fxNadjenPredmet;
 	public AudioClip fxZoomInZoomOut;
 	public AudioClip fxLevelCompleted;
 
-	private const int MAX_BROJ_REDOVA_MENIJA = 10;
-	protected const int FONT_SIZE_MENI_NASLOV = 60;
-	protected const int FONT_SIZE_MENI_TEXT = 48;
-
-	public string[] stringoviZaLeaveCurrentLevel = new string[MAX_BROJ_REDOVA_MENIJA];
 	public string[] stringoviZaTimesUp = new string[MAX_BROJ_REDOVA_MENIJA];
-	public string[] stringoviZaRoundFinished = new string[MAX_BROJ_REDOVA_MENIJA];
 	public string[] stringoviZaWatchOut = new string[MAX_BROJ_REDOVA_MENIJA];
-	public string[] stringoviZaRelaxedMode = new string[MAX_BROJ_REDOVA_MENIJA];
-	public string[] stringoviZaObjasnjenjePrviNivo = new string[MAX_BROJ_REDOVA_MENIJA];
-
-	public Color COLOR_MENI_NASLOV = new Color(0.8f, 0f, 0f, 1f);
-	public Color COLOR_MENI_TEXT = new Color(1f, 1f, 1f, 1f);
-
-	public bool cheatOn;
-	public int cheatOnSwitch;
-
-	// Sledeci parametri su prosledjeni iz GameManager-a.
-	public int indexAktivnogIgraca;
-	public int currentPlayerNextLevelToPlayFromMap;
-	public bool currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame;
-	public int CURRENT_PLAYER_VREME_AKTIVIRANJA_WATCH_OUT = 41;
-
-	public bool fullscreen;
 
 	private const int UKUPAN_BROJ_PREDMETA_NIVOA = 60;
 	private const int UKUPAN_BROJ_NIVOA = 120;
@@ -108,15 +75,6 @@ public abstract class LevelManagerScript : MonoBehaviour
 	private const int LEVEL_LEAVE_CURRENT_LEVEL_BAS_DUGME = 109;
 	private const int LEVEL_PORT_DO_SKRIVENE_POZADINE = UKUPAN_BROJ_NIVOA;
 
-	private const float MAX_OSVETLJENJE = 1f;
-	private const float VREDNOST_ZATAMNJENJA_DA_SE_VIDI_NESTO = 0.3f;
-	private const float TOTALNO_ZATAMNJENJE = 0f;
-
-	public int lastScreenWidth;
-	public int lastScreenHeight;
-	public int count;
-	public int stanjeIgreGameManager = 1;
-
 	// Stanje u koje se vraca posle dijaloga: glavna slika ili skrivena lokacija.
 	public int stanjeIgranja = STANJE_IGRE_MANAGER_LEVEL;
 
@@ -124,8 +82,6 @@ public abstract class LevelManagerScript : MonoBehaviour
 	public int levelPressedButtonUp = LEVEL_NEMA_DUGMETA;
 	public int dijalogPressedButtonDown;
 	private Vector3 pozicijaMisaPriPritisku;
-
-	RaycastHit2D[] hits;
 
 	// Polja Level klase koja manager cita i postavlja.
 	protected abstract ILevelScript UzmiLevelScript ();
@@ -149,49 +105,17 @@ public abstract class LevelManagerScript : MonoBehaviour
 	{
 	}
 
-	void Awake () 
+	protected override void InitGame()
 	{
-		// Ovde dajem ovakav pristup (dosta po uzoru na GameManager).
-		if (instance == null)
-			instance = this;
-		else if (instance != this)
-			Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		levelScript = UzmiLevelScript ();
-
-		InitGame ();
-	}
-
-	private void InitGame()
-	{
-		dbgText.text = " ";
 		stanjeIgreGameManager = STANJE_IGRE_MANAGER_INIT_CELA_IGRA;
-
-		SoundManager.instance.PlayBackground (backgroundMusicLevel);
-
-		adjustScreenScript.InicijalizujPodatke ();
 
 		levelScript.InitLevel ();
 		levelScript.LevelDeaktiviraj ();
 	}
 
-	void Update () 
+	protected override void ObradiStanje () 
 	{
-		count++;
-
-		fullscreen = Screen.fullScreen;
-		if (!fullscreen && adjustScreenScript.UpdateData ())
-		{
-			lastScreenWidth = adjustScreenScript.VratiSirinuEkrana ();
-			lastScreenHeight = adjustScreenScript.VratiVisinuEkrana ();
-			count = 0;
-		}
-
-		dbgText.text = System.Convert.ToString (stanjeIgreGameManager);
-
 		switch (stanjeIgreGameManager)
 		{
 			case STANJE_IGRE_MANAGER_INIT_CELA_IGRA:
@@ -815,38 +739,17 @@ public abstract class LevelManagerScript : MonoBehaviour
 		levelScript.LevelDeaktiviraj ();
 	}
 
-	public void UzmiPodatkeIzGameManager()
+	public override void UzmiPodatkeIzGameManager()
 	{
-		currentPlayerNextLevelToPlayFromMap = GameManager.currentPlayerNextLevelToPlayFromMap;
-		currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame;
-
-		cheatOn = GameManager.cheatOn;
-		GameManager.cheatOnSwitch = 0;
-		cheatOnSwitch = 0;
-
-		indexAktivnogIgraca = GameManager.indexAktivnogIgraca;
-
-		CURRENT_PLAYER_VREME_AKTIVIRANJA_WATCH_OUT = GameManager.CURRENT_PLAYER_VREME_AKTIVIRANJA_WATCH_OUT;
+		base.UzmiPodatkeIzGameManager ();
 
 		for (int i = 0; i < MAX_BROJ_REDOVA_MENIJA; i++) 
 		{
-			stringoviZaLeaveCurrentLevel[i] = GameManager.stringoviZaLeaveCurrentLevel[i];
 			stringoviZaTimesUp[i] = GameManager.stringoviZaTimesUp[i];
-			stringoviZaRoundFinished[i] = GameManager.stringoviZaRoundFinished[i];
 			stringoviZaWatchOut[i] = GameManager.stringoviZaWatchOut[i];
-			stringoviZaRelaxedMode[i] = GameManager.stringoviZaRelaxedMode[i];
 			stringoviZaObjasnjenjePrviNivo[i] = GameManager.stringoviZaObjasnjenjePrviNivo[i];
 		}
 
 		ProslediStringoveIzGameManager ();
-	}
-
-	public void VratiPodatkeUGameManager()
-	{
-		GameManager.currentPlayerNextLevelToPlayFromMap = currentPlayerNextLevelToPlayFromMap;
-		GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame;
-		GameManager.cheatOn = cheatOn;
-		GameManager.cheatOnSwitch = 0;
-		GameManager.indexAktivnogIgraca = indexAktivnogIgraca;
 	}
 }

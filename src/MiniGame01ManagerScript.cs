@@ -8,9 +8,6 @@ using UnityEngine;
 /// </summary>
 public class MiniGame01ManagerScript : MiniGameManagerScript
 {
-	// Ovde dajem ovakav pristup (dosta po uzoru na GameManager).
-	public static MiniGame01ManagerScript instance;
-
 	public MiniGame01 miniGame01Script;
 
 	// Prvi i poslednji element kojim igrac moze da okrece (0..2 i 53..55 su krajevi puta).
@@ -22,20 +19,10 @@ public class MiniGame01ManagerScript : MiniGameManagerScript
 
 	private bool zavrsenaAnimacijaZvezdica;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-		if (instance == null)
-			instance = this;
-		else if (instance != this)
-			Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame01Script = GetComponent("MiniGame01") as MiniGame01;
-		miniGameScript = miniGame01Script;
-
-		InitGame ();
+		return miniGame01Script;
 	}
 
 	protected override void ObradiStanjeMiniIgre ()

@@ -8,25 +8,12 @@ using UnityEngine;
 /// </summary>
 public class MiniGame02ManagerScript : MiniGameManagerScript
 {
-	// Ovde dajem ovakav pristup (dosta po uzoru na GameManager).
-	public static MiniGame02ManagerScript instance;
-
 	public MiniGame02 miniGame02Script;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-		if (instance == null)
-			instance = this;
-		else if (instance != this)
-			Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame02Script = GetComponent("MiniGame02") as MiniGame02;
-		miniGameScript = miniGame02Script;
-
-		InitGame ();
+		return miniGame02Script;
 	}
 
 	protected override void ObradiStanjeMiniIgre ()
@@ -56,61 +43,17 @@ public class MiniGame02ManagerScript : MiniGameManagerScript
 
 				MouseOverUIgri ();
 
-				int miniGamePressedButtonDownLocal = -10;
-				int miniGamePressedButtonUpLocal = -10;
-
-				int miniGamePressedButtonUpTemp = -100;
+				int kliknutoDugme = -100;
 
 				// Pritisak na deo slagalice ga hvata (najgornji od onih ispod kursora).
-				if (Input.GetMouseButtonDown(0)) // Left-click.
-				{
-					hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-					bool desio = false;
-
-					for (int i = 0; i < hits.Length; i++) 
-					{
-						if(!desio && miniGamePressedButtonDownLocal == -10)
-						{
-							miniGamePressedButtonDownLocal = miniGame02Script.PritisnutoDugme(hits[i].collider.gameObject);
-							miniGamePressedButtonDown = miniGamePressedButtonDownLocal;
-
-							desio = miniGame02Script.AzurirajIznadKojihElemenataJePritisnutoDugme(i, hits[i].collider.gameObject);
-						}
-					}
-
-					if(!desio)
-						miniGame02Script.NadjiAktivniElement();
-				}
+				if (Input.GetMouseButtonDown(0) && !PritisnutoUIgri (miniGame02Script.AzurirajIznadKojihElemenataJePritisnutoDugme))
+					miniGame02Script.NadjiAktivniElement();
 
 				// Otpusten deo ostaje gde je pao, ili legne na svoje mesto ako je dovoljno blizu.
-				if (Input.GetMouseButtonUp(0)) // Left-click.
-				{
-					hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+				if (Input.GetMouseButtonUp(0))
+					kliknutoDugme = OtpustenoUIgri (miniGame02Script.AzurirajDaJeOtpustenoDugme);
 
-					for (int i = 0; i < hits.Length; i++) 
-					{
-						if(miniGamePressedButtonUpLocal == -10)
-						{
-							miniGamePressedButtonUpLocal = miniGame02Script.PritisnutoDugme(hits[i].collider.gameObject);
-							miniGamePressedButtonUp = miniGamePressedButtonUpLocal;
-							
-							if(miniGamePressedButtonDown == miniGamePressedButtonUp)
-							{
-								miniGamePressedButtonUpTemp = miniGamePressedButtonUp;
-							} 
-						}
-					}
-
-					miniGame02Script.AzurirajDaJeOtpustenoDugme ();
-
-					if (miniGamePressedButtonUpLocal == -10 || miniGamePressedButtonUpTemp != -100) 
-					{
-						miniGamePressedButtonUp = -10;
-						miniGamePressedButtonDown = -10;
-					}
-				}
-
-				ObradiSkipILeaveDugme (miniGamePressedButtonUpTemp);
+				ObradiSkipILeaveDugme (kliknutoDugme);
 				break;
 
 			default:

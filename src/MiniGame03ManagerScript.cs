@@ -10,9 +10,6 @@ using UnityEngine;
 /// </summary>
 public class MiniGame03ManagerScript : MiniGameManagerScript
 {
-	// Ovde dajem ovakav pristup (dosta po uzoru na GameManager).
-	public static MiniGame03ManagerScript instance;
-
 	public MiniGame03 miniGame03Script;
 
 	public string[] stringoviZaObjasnjenjeMiniGame03PrviNivoPowerElementi = new string[MAX_BROJ_REDOVA_MENIJA];
@@ -30,20 +27,10 @@ public class MiniGame03ManagerScript : MiniGameManagerScript
 	// Koje objasnjenje je otvoreno: true power element, false pogresan klik.
 	private bool objasnjenjePowerElement;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-		if (instance == null)
-			instance = this;
-		else if (instance != this)
-			Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame03Script = GetComponent("MiniGame03") as MiniGame03;
-		miniGameScript = miniGame03Script;
-
-		InitGame ();
+		return miniGame03Script;
 	}
 
 	protected override void ObradiStanjeMiniIgre ()

@@ -7,24 +7,12 @@ using UnityEngine;
 /// </summary>
 public class MiniGame04ManagerScript : MiniGameTrazenjeNizovaManagerScript
 {
-	public static MiniGame04ManagerScript instance;
-
 	public MiniGame04 miniGame04Script;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-        if (instance == null)
-                instance = this;
-        else if (instance != this)
-                Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame04Script = GetComponent("MiniGame04") as MiniGame04;
-		miniGameScript = miniGame04Script;
-
-		InitGame ();
+		return miniGame04Script;
 	}
 
 	public override void UzmiPodatkeIzGameManager()

@@ -7,29 +7,16 @@ using UnityEngine;
 /// </summary>
 public class MiniGame06ManagerScript : MiniGameManagerScript
 {
-	// Ovde dajem ovakav pristup (dosta po uzoru na GameManager).
-	public static MiniGame06ManagerScript instance;
-
 	public MiniGame06 miniGame06Script;
 
 	private const int BROJ_ELEMENATA = 28;
 
 	private const int STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_ANIMACIJA_POENA = 110161;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-		if (instance == null)
-			instance = this;
-		else if (instance != this)
-			Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame06Script = GetComponent("MiniGame06") as MiniGame06;
-		miniGameScript = miniGame06Script;
-
-		InitGame ();
+		return miniGame06Script;
 	}
 
 	protected override void ObradiStanjeMiniIgre ()

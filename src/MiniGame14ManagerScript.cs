@@ -7,24 +7,12 @@ using UnityEngine;
 /// </summary>
 public class MiniGame14ManagerScript : MiniGameTrazenjeNizovaManagerScript
 {
-	public static MiniGame14ManagerScript instance;
-
 	public MiniGame14 miniGame14Script;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-        if (instance == null)
-                instance = this;
-        else if (instance != this)
-                Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame14Script = GetComponent("MiniGame14") as MiniGame14;
-		miniGameScript = miniGame14Script;
-
-		InitGame ();
+		return miniGame14Script;
 	}
 
 	public override void UzmiPodatkeIzGameManager()

@@ -7,24 +7,12 @@ using UnityEngine;
 /// </summary>
 public class MiniGame24ManagerScript : MiniGameTrazenjeNizovaManagerScript
 {
-	public static MiniGame24ManagerScript instance;
-
 	public MiniGame24 miniGame24Script;
 
-	void Awake () 
+	protected override IMiniGame UzmiMiniGameScript ()
 	{
-        if (instance == null)
-                instance = this;
-        else if (instance != this)
-                Destroy(gameObject);
-
-		stanjeIgreGameManager = 0;
-
-		adjustScreenScript = GetComponent("AdjustScreen") as AdjustScreen;
 		miniGame24Script = GetComponent("MiniGame24") as MiniGame24;
-		miniGameScript = miniGame24Script;
-
-		InitGame ();
+		return miniGame24Script;
 	}
 
 	public override void UzmiPodatkeIzGameManager()

@@ -1,71 +1,29 @@
 using UnityEngine;
-using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
 /// What the mini game managers share, written after MiniGame05ManagerScript: the start of the
 /// level, its fade in, and the dialogs (skip, leave current level, times up, watch out, relaxed
 /// mode, round finished, first-level explanation) with the return to the map. Each mini game's
-/// own manager (MiniGame01ManagerScript ...) sets miniGameScript in its Awake and plays the
+/// own manager (MiniGame01ManagerScript ...) gives miniGameScript in UzmiMiniGameScript and plays the
 /// mini game in ObradiStanjeMiniIgre, with its own mechanic.
 /// </summary>
-public abstract class MiniGameManagerScript : MonoBehaviour
+public abstract class MiniGameManagerScript : ZajednickiManagerScript
 {
-	public AdjustScreen adjustScreenScript;
-
-	public Text dbgText;
-
-	public AudioClip backgroundMusicLevel;
-	public AudioClip fxMenuPressedButton;
 	public AudioClip fxSubLevelCompleted;
 
-	public LevelTimedRelaxedModeScript levelTimedRelaxedModeScript;
-
-	// Klasa mini igre kojom upravlja ovaj manager; postavlja je Awake podklase.
+	// Klasa mini igre kojom upravlja ovaj manager; daje je UzmiMiniGameScript podklase.
 	protected IMiniGame miniGameScript;
 
 	// Objasnjenje prvog nivoa iste klase; null kad ga mini igra nema (MiniGame14, MiniGame24).
 	protected IMiniGameObjasnjenjePrviNivo objasnjenjePrviNivoScript;
 
-	protected const int MAX_BROJ_REDOVA_MENIJA = 10;
-	protected const int FONT_SIZE_LEAVE_CURRENT_LEVEL_NASLOV = 60;
-	protected const int FONT_SIZE_LEAVE_CURRENT_LEVEL_TEXT = 48;
-	protected const int FONT_SIZE_TIMES_UP_NASLOV = 60;
-	protected const int FONT_SIZE_TIMES_UP_TEXT = 48;
-	protected const int FONT_SIZE_ROUND_FINISHED_NASLOV = 60;
-	protected const int FONT_SIZE_ROUND_FINISHED_TEXT = 48;
-	protected const int FONT_SIZE_WATCH_OUT_NASLOV = 60;
-	protected const int FONT_SIZE_WATCH_OUT_TEXT = 48;
-	protected const int FONT_SIZE_RELAXED_MODE_NASLOV = 60;
-	protected const int FONT_SIZE_RELAXED_MODE_TEXT = 48;
-
-	public string[] stringoviZaLeaveCurrentLevel = new string[MAX_BROJ_REDOVA_MENIJA];
 	public string[] stringoviZaTimesUpMiniGames = new string[MAX_BROJ_REDOVA_MENIJA];
-	public string[] stringoviZaRoundFinished = new string[MAX_BROJ_REDOVA_MENIJA];
 	public string[] stringoviZaWatchOutMiniGames = new string[MAX_BROJ_REDOVA_MENIJA];
-	public string[] stringoviZaRelaxedMode = new string[MAX_BROJ_REDOVA_MENIJA];
 	public string[] stringoviZaSkip = new string[MAX_BROJ_REDOVA_MENIJA];
 
-	// Objasnjenje prvog nivoa ove mini igre; puni ga UzmiPodatkeIzGameManager podklase.
-	public string[] stringoviZaObjasnjenjePrviNivo = new string[MAX_BROJ_REDOVA_MENIJA];
-
-	public Color COLOR_MENI_NASLOV = new Color(0.8f, 0f, 0f, 1f);
-	public Color COLOR_MENI_TEXT = new Color(1f, 1f, 1f, 1f);
-
-	public bool cheatOn;
-	public int cheatOnSwitch;
-
-	// Sledeci parametri su prosledjeni iz GameManager-a.
-	public int indexAktivnogIgraca;
-
-	public int currentPlayerNextLevelToPlayFromMap;
 	public int currentPlayerStanjeIgre;
 	public int currentPlayerTalk;
-	public bool currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame;
-
-	public int CURRENT_PLAYER_VREME_AKTIVIRANJA_WATCH_OUT = 41;
-
-	public bool fullscreen;
 
 	/// <summary>
 	/// States of the common part; the same values as MiniGame05ManagerScript's. The mini game's
@@ -115,11 +73,6 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 	protected const int MINI_GAME_SKIP_BAS_DUGME = 102;
 	protected const int MINI_GAME_LEAVE_CURRENT_LEVEL_BAS_DUGME = 109;
 
-	public int lastScreenWidth;
-	public int lastScreenHeight;
-	public int count;
-	public int stanjeIgreGameManager = 1;
-
 	public int miniGamePressedButtonDown;
 	public int miniGamePressedButtonUp;
 
@@ -131,10 +84,6 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 
 	public int relaxedModePressedButtonDown;
 	public int relaxedModePressedButtonUp;
-
-	protected const float MAX_OSVETLJENJE = 1f;
-	protected const float VREDNOST_ZATAMNJENJA_DA_SE_VIDI_NESTO = 0.3f;
-	protected const float TOTALNO_ZATAMNJENJE = 0f;
 
 	public int timesUpPressedButtonDown;
 	public int timesUpPressedButtonUp;
@@ -148,8 +97,6 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 	public int skipPressedButtonDown;
 	public int skipPressedButtonUp;
 
-	protected RaycastHit2D[] hits;
-
 	/// <summary>
 	/// The mini game's own states: the play state STANJE_IGRE_MANAGER_MINI_GAME and those of its
 	/// mechanic. Runs for every state the common part does not handle.
@@ -159,46 +106,22 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 	// Postavlja watchOutJeAktiviran klase mini igre.
 	protected abstract void PostaviWatchOutJeAktiviran (bool aktiviran);
 
-	/// <summary>
-	/// Prepares the level in a deactivated state, as MiniGame05ManagerScript does; the first Update
-	/// starts it with the player's data.
-	/// </summary>
-	protected void InitGame()
+	// Klasa mini igre (i njeno polje u podklasi) iz komponenti scene.
+	protected abstract IMiniGame UzmiMiniGameScript ();
+
+	// As MiniGame05ManagerScript does, the level is prepared deactivated.
+	protected override void InitGame()
 	{
-		dbgText.text = " ";
+		miniGameScript = UzmiMiniGameScript ();
 		stanjeIgreGameManager = STANJE_IGRE_MANAGER_INIT_CELA_IGRA;
-
-		SoundManager.instance.PlayBackground (backgroundMusicLevel);
-
-		adjustScreenScript.InicijalizujPodatke ();
 
 		objasnjenjePrviNivoScript = miniGameScript as IMiniGameObjasnjenjePrviNivo;
 		miniGameScript.InitLevel ();
 		miniGameScript.LevelDeaktiviraj ();
 	}
 
-	void Update () 
+	protected override void ObradiStanje () 
 	{
-		count++;
-
-		fullscreen = Screen.fullScreen;
-					
-		if (!fullscreen)
-		{
-			bool promenilaSeVelicinaEkrana;
-			
-			promenilaSeVelicinaEkrana = adjustScreenScript.UpdateData ();
-
-			if(promenilaSeVelicinaEkrana)
-			{
-				lastScreenWidth = adjustScreenScript.VratiSirinuEkrana ();
-				lastScreenHeight = adjustScreenScript.VratiVisinuEkrana ();
-				count = 0;
-			}
-		}
-
-		dbgText.text = System.Convert.ToString (stanjeIgreGameManager);
-
 		switch (stanjeIgreGameManager)
 		{
 			case STANJE_IGRE_MANAGER_INIT_CELA_IGRA:
@@ -288,7 +211,7 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 				{
 					miniGameScript.SetTimeOfAnimationLeaveCurrentLevelToZero();
 					miniGameScript.ZatamniLeaveCurrentLevel();
-					miniGameScript.AktivirajLeaveCurrentLevel(stringoviZaLeaveCurrentLevel, FONT_SIZE_LEAVE_CURRENT_LEVEL_NASLOV, FONT_SIZE_LEAVE_CURRENT_LEVEL_TEXT);
+					miniGameScript.AktivirajLeaveCurrentLevel(stringoviZaLeaveCurrentLevel, FONT_SIZE_MENI_NASLOV, FONT_SIZE_MENI_TEXT);
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_LEAVE_CURRENT_LEVEL_FADE_IN;
 				}
 				break;
@@ -366,7 +289,7 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 				SoundManager.instance.PlaySingle(fxSubLevelCompleted);
 				miniGameScript.SetTimeOfAnimationLevelFinishedToZero();
 				miniGameScript.ZatamniLevelFinished();
-				miniGameScript.AktivirajLevelFinished(stringoviZaRoundFinished, FONT_SIZE_ROUND_FINISHED_NASLOV, FONT_SIZE_ROUND_FINISHED_TEXT);
+				miniGameScript.AktivirajLevelFinished(stringoviZaRoundFinished, FONT_SIZE_MENI_NASLOV, FONT_SIZE_MENI_TEXT);
 				
 				stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_COMPLETED_FADE_IN;
 				break;
@@ -436,7 +359,7 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 				{
 					miniGameScript.SetTimeOfAnimationTimesUpToZero();
 					miniGameScript.ZatamniTimesUp();
-					miniGameScript.AktivirajTimesUp(stringoviZaTimesUpMiniGames, FONT_SIZE_TIMES_UP_NASLOV, FONT_SIZE_TIMES_UP_TEXT);
+					miniGameScript.AktivirajTimesUp(stringoviZaTimesUpMiniGames, FONT_SIZE_MENI_NASLOV, FONT_SIZE_MENI_TEXT);
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_TIMES_UP_FADE_IN;
 				}
 				break;
@@ -491,7 +414,7 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 				miniGameScript.SetTimeOfAnimationWatchOutToZero();
 				miniGameScript.SetTimeOfAnimationStrelicaToZero();
 				miniGameScript.ZatamniWatchOut();
-				miniGameScript.AktivirajWatchOut(stringoviZaWatchOutMiniGames, FONT_SIZE_WATCH_OUT_NASLOV, FONT_SIZE_WATCH_OUT_TEXT);
+				miniGameScript.AktivirajWatchOut(stringoviZaWatchOutMiniGames, FONT_SIZE_MENI_NASLOV, FONT_SIZE_MENI_TEXT);
 				PostaviWatchOutJeAktiviran (true);
 				stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_AKTIVIRAJ_WATCH_OUT_FADE_IN;
 				break;
@@ -524,7 +447,7 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 					miniGameScript.DeaktivirajWatchOut();
 					miniGameScript.SetTimeOfAnimationRelaxedModeToZero();
 					miniGameScript.ZatamniRelaxedMode();
-					miniGameScript.AktivirajRelaxedMode(stringoviZaRelaxedMode, FONT_SIZE_RELAXED_MODE_NASLOV, FONT_SIZE_RELAXED_MODE_TEXT);
+					miniGameScript.AktivirajRelaxedMode(stringoviZaRelaxedMode, FONT_SIZE_MENI_NASLOV, FONT_SIZE_MENI_TEXT);
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_RELAXED_MODE;
 				}
 				break;
@@ -710,50 +633,72 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 	/// </summary>
 	protected int KliknutoUIgri ()
 	{
-		int miniGamePressedButtonDownLocal = -10;
-		int miniGamePressedButtonUpLocal = -10;
-
-		int miniGamePressedButtonUpTemp = -100;
-
 		if (Input.GetMouseButtonDown(0)) // Left-click.
-		{
-			hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+			PritisnutoUIgri (null);
 
-			for (int i = 0; i < hits.Length; i++) 
+		return Input.GetMouseButtonUp(0) ? OtpustenoUIgri (null) : -100;
+	}
+
+	/// <summary>
+	/// A press in the play state keeps the button under the cursor. A mini game whose elements are
+	/// grabbed gives iznadElementa: the first element it takes ends the search, and the return says
+	/// whether one did.
+	/// </summary>
+	protected bool PritisnutoUIgri (System.Func<int, GameObject, bool> iznadElementa)
+	{
+		int miniGamePressedButtonDownLocal = -10;
+		bool desio = false;
+
+		hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+
+		for (int i = 0; i < hits.Length; i++) 
+		{
+			if(!desio && miniGamePressedButtonDownLocal == -10)
 			{
-				if(miniGamePressedButtonDownLocal == -10)
-				{
-					miniGamePressedButtonDownLocal = miniGameScript.PritisnutoDugme(hits[i].collider.gameObject);
-					miniGamePressedButtonDown = miniGamePressedButtonDownLocal;
-				}
+				miniGamePressedButtonDownLocal = miniGameScript.PritisnutoDugme(hits[i].collider.gameObject);
+				miniGamePressedButtonDown = miniGamePressedButtonDownLocal;
+
+				if (iznadElementa != null)
+					desio = iznadElementa (i, hits[i].collider.gameObject);
 			}
 		}
 
-		if (Input.GetMouseButtonUp(0)) // Left-click.
+		return desio;
+	}
+
+	/// <summary>
+	/// A release in the play state: the button under the cursor if it is the one pressed, else -100.
+	/// posleOtpustanja, if given, lets the mini game drop what it holds.
+	/// </summary>
+	protected int OtpustenoUIgri (System.Action posleOtpustanja)
+	{
+		int miniGamePressedButtonUpLocal = -10;
+		int miniGamePressedButtonUpTemp = -100;
+
+		hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+
+		for (int i = 0; i < hits.Length; i++) 
 		{
-			hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-
-			for (int i = 0; i < hits.Length; i++) 
+			if(miniGamePressedButtonUpLocal == -10)
 			{
-				if(miniGamePressedButtonUpLocal == -10)
+				miniGamePressedButtonUpLocal = miniGameScript.PritisnutoDugme(hits[i].collider.gameObject);
+				miniGamePressedButtonUp = miniGamePressedButtonUpLocal;
+				
+				if(miniGamePressedButtonDown == miniGamePressedButtonUp)
 				{
-					miniGamePressedButtonUpLocal = miniGameScript.PritisnutoDugme(hits[i].collider.gameObject);
-					miniGamePressedButtonUp = miniGamePressedButtonUpLocal;
-					
-					if(miniGamePressedButtonDown == miniGamePressedButtonUp)
-					{
-						miniGamePressedButtonUpTemp = miniGamePressedButtonUp;
-					} 
-				}
+					miniGamePressedButtonUpTemp = miniGamePressedButtonUp;
+				} 
 			}
+		}
 
-			// Posle klika, ili otpustanja van svega, pamceno dugme se brise, pa ga kasnije
-			// otpustanje ne moze zavrsiti.
-			if (miniGamePressedButtonUpLocal == -10 || miniGamePressedButtonUpTemp != -100) 
-			{
-				miniGamePressedButtonUp = -10;
-				miniGamePressedButtonDown = -10;
-			}
+		posleOtpustanja?.Invoke ();
+
+		// Posle klika, ili otpustanja van svega, pamceno dugme se brise, pa ga kasnije
+		// otpustanje ne moze zavrsiti.
+		if (miniGamePressedButtonUpLocal == -10 || miniGamePressedButtonUpTemp != -100) 
+		{
+			miniGamePressedButtonUp = -10;
+			miniGamePressedButtonDown = -10;
 		}
 
 		return miniGamePressedButtonUpTemp;
@@ -804,39 +749,18 @@ public abstract class MiniGameManagerScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Copies the player's data and the dialogs' texts from GameManager. The mini game's manager
-	/// adds its own explanation texts and the strings its class shows.
+	/// Adds the mini games' dialog texts to what ZajednickiManagerScript copies from GameManager. The
+	/// mini game's manager adds its own explanation texts and the strings its class shows.
 	/// </summary>
-	public virtual void UzmiPodatkeIzGameManager()
+	public override void UzmiPodatkeIzGameManager()
 	{
-		currentPlayerNextLevelToPlayFromMap = GameManager.currentPlayerNextLevelToPlayFromMap;
-		currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame;
-
-		cheatOn = GameManager.cheatOn;
-		GameManager.cheatOnSwitch = 0;
-		cheatOnSwitch = 0;
-
-		indexAktivnogIgraca = GameManager.indexAktivnogIgraca;
-
-		CURRENT_PLAYER_VREME_AKTIVIRANJA_WATCH_OUT = GameManager.CURRENT_PLAYER_VREME_AKTIVIRANJA_WATCH_OUT;
+		base.UzmiPodatkeIzGameManager ();
 
 		for (int i = 0; i < MAX_BROJ_REDOVA_MENIJA; i++) 
 		{
-			stringoviZaLeaveCurrentLevel[i] = GameManager.stringoviZaLeaveCurrentLevel[i];
 			stringoviZaTimesUpMiniGames[i] = GameManager.stringoviZaTimesUpMiniGames[i];
-			stringoviZaRoundFinished[i] = GameManager.stringoviZaRoundFinished[i];
 			stringoviZaWatchOutMiniGames[i] = GameManager.stringoviZaWatchOutMiniGames[i];
-			stringoviZaRelaxedMode[i] = GameManager.stringoviZaRelaxedMode[i];
 			stringoviZaSkip[i] = GameManager.stringoviZaSkip[i];
 		}
-	}
-
-	public void VratiPodatkeUGameManager()
-	{
-		GameManager.currentPlayerNextLevelToPlayFromMap = currentPlayerNextLevelToPlayFromMap;
-		GameManager.currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame = currentPlayerZeliDaNastaviPrethodnoSnimljeniLevelIliMiniGame;
-		GameManager.cheatOn = cheatOn;
-		GameManager.cheatOnSwitch = 0;
-		GameManager.indexAktivnogIgraca = indexAktivnogIgraca;
 	}
 }

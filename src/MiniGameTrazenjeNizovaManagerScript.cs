@@ -37,28 +37,11 @@ public abstract class MiniGameTrazenjeNizovaManagerScript : MiniGameManagerScrip
 
 				MouseOverUIgri ();
 
-				int miniGamePressedButtonDownLocal = -10;
-				int miniGamePressedButtonUpLocal = -10;
-
-				int miniGamePressedButtonUpTemp = -100;
+				int kliknutoDugme = -100;
 
 				// Pritisak na element matrice postaje prvi element niza koji se zaokruzuje.
-				if (Input.GetMouseButtonDown(0)) // Left-click.
-				{
-					hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-					bool desio = false;
-
-					for (int i = 0; i < hits.Length; i++) 
-					{
-						if(!desio && miniGamePressedButtonDownLocal == -10)
-						{
-							miniGamePressedButtonDownLocal = miniGameScript.PritisnutoDugme(hits[i].collider.gameObject);
-							miniGamePressedButtonDown = miniGamePressedButtonDownLocal;
-
-							desio = AzurirajIznadKogElementaJePritisnutoDugme(i, hits[i].collider.gameObject);
-						}
-					}
-				}
+				if (Input.GetMouseButtonDown(0))
+					PritisnutoUIgri (AzurirajIznadKogElementaJePritisnutoDugme);
 
 				// Dok je dugme pritisnuto, element ispod kursora je drugi kraj niza i zaokruzivanje
 				// ga prati.
@@ -74,35 +57,11 @@ public abstract class MiniGameTrazenjeNizovaManagerScript : MiniGameManagerScrip
 					NacrtajZaokruzivanje();
 				}
 
-				if (Input.GetMouseButtonUp(0)) // Left-click.
-				{
-					hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+				// Otpusteno dugme: zaokruzeni niz se uporedjuje sa trazenim nizovima.
+				if (Input.GetMouseButtonUp(0))
+					kliknutoDugme = OtpustenoUIgri (AzurirajDaJeOtpustenoDugme);
 
-					for (int i = 0; i < hits.Length; i++) 
-					{
-						if(miniGamePressedButtonUpLocal == -10)
-						{
-							miniGamePressedButtonUpLocal = miniGameScript.PritisnutoDugme(hits[i].collider.gameObject);
-							miniGamePressedButtonUp = miniGamePressedButtonUpLocal;
-							
-							if(miniGamePressedButtonDown == miniGamePressedButtonUp)
-							{
-								miniGamePressedButtonUpTemp = miniGamePressedButtonUp;
-							} 
-						}
-					}
-
-					// Otpusteno dugme: zaokruzeni niz se uporedjuje sa trazenim nizovima.
-					AzurirajDaJeOtpustenoDugme ();
-
-					if (miniGamePressedButtonUpLocal == -10 || miniGamePressedButtonUpTemp != -100) 
-					{
-						miniGamePressedButtonUp = -10;
-						miniGamePressedButtonDown = -10;
-					}
-				}
-
-				ObradiSkipILeaveDugme (miniGamePressedButtonUpTemp);
+				ObradiSkipILeaveDugme (kliknutoDugme);
 				break;
 
 			default:
