@@ -19,6 +19,13 @@ public static class Scenes
 
     static string[] Level(string content) => new[] { content, content + "ManagerScript", "AdjustScreen" };
 
+    /// <summary>Arrays the scene holds longer than the stand-in's placeholder length: a block of element sprites for each of ten pictures.</summary>
+    static readonly (string script, string field, int length)[] LongArrays =
+    {
+        ("MiniGame02", "mustraMiniGameElementi", 24 * 10),
+        ("MiniGame06", "mustraMiniGameElementi", 28 * 10),
+    };
+
     /// <summary>Builds scene <paramref name="index"/>: a main camera, the scripts' object and, in scene 1, the SoundManager.</summary>
     public static void Build(int index)
     {
@@ -38,8 +45,10 @@ public static class Scenes
         foreach (string name in List[index])
         {
             Type type = typeof(SoundManager).Assembly.GetType(name);
-            if (type != null) scripts.AddComponent(type);
-            else Console.WriteLine($"scene {index}: {name} is not in the build");
+            if (type == null) { Console.WriteLine($"scene {index}: {name} is not in the build"); continue; }
+            Component script = scripts.AddComponent(type);
+            foreach (var (owner, field, length) in LongArrays)
+                if (owner == name) type.GetField(field).SetValue(script, new GameObject[length]);
         }
     }
 }

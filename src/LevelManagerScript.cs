@@ -240,7 +240,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 					ZatvoriLevel ();
 					SceneManager.LoadScene (1);
 
-					GameManager.stanjeIgreGameManager = 95005;
+					GameManager.stanjeIgreGameManager = 1;
 
 					VratiPodatkeUGameManager();
 				}

@@ -611,7 +611,7 @@ public class MenuScript : MonoBehaviour
             {
                 bioEnter = true;
             }
-            else if (c >= ' ' && c <= '~' && unetoIme.Length < MAX_DUZINA_IMENA)
+            else if (!char.IsControl(c) && c < 1000 && unetoIme.Length < MAX_DUZINA_IMENA)
             {
                 unetoIme += c;
             }
