@@ -1,7 +1,7 @@
-// MiniGame06 (map level 12, scene 29): the picture's 28 tiles are clicked to turn by 90 degrees
-// until all stand upright. A round left with Leave is saved in the player's file (character
+// MiniGame06 (map levels 12, 24 … 120, scene 29): the picture's 28 tiles are clicked to turn by 90
+// degrees until all stand upright. A round left with Leave is saved in the player's file (character
 // 3000 + i holds tile i's quarter turns), which is how a test sees the turns the game dealt. The
-// timed round lasts 10 minutes: the watch-out and times-up tests let it run down.
+// timed round at map level 12 lasts 10 minutes: the watch-out and times-up tests let it run down.
 using System.Linq;
 using Xunit;
 
@@ -14,8 +14,9 @@ public class MiniGame06Tests
     [Fact]
     public void TilesTurnedUprightFinishTheRoundAndTheMapCountsIt()
     {
-        string data = MiniGameTests.NewPlayerWithMapOpenTo(12);
-        GameRun.Host(data, StartLevel12.Concat(MiniGameTests.ExplanationOkThenLeaveYes).ToArray());
+        // Map level 120 plays the last of the ten pictures.
+        string data = MiniGameTests.NewPlayerWithMapOpenTo(120);
+        GameRun.Host(data, MiniGameTests.StartMapLevel("264", "7095").Concat(MiniGameTests.ExplanationOkThenLeaveYes).ToArray());
         string saved = MiniGameTests.PlayerFile(data);
 
         // A press on one tile released on another turns neither.
@@ -24,11 +25,11 @@ public class MiniGame06Tests
             .Concat(new[] { "frames 5", "show textScore", "frames 300", "show textLevelCompleted", "mouse mustraLevelFinishedContinue", "click", "frames 40" }).ToArray());
 
         string file = MiniGameTests.PlayerFile(data);
-        int points = int.Parse(file.Substring(1110, 7));
+        int points = int.Parse(file.Substring(2190, 7));
         Assert.Contains("state 110010\nstate 110161\nscene 29\n  textScore (-1079, 491) \"2.800\"\nstate 110600\n", output);
         Assert.Contains($"textLevelCompleted (130, 115) \"{points / 1000}.{points % 1000:000}\"", output);
         Assert.Contains("state 110612\nscene 1\nstate 95005\n", output);
-        Assert.NotEqual('0', file[311]);                    // stars of map level 12
+        Assert.NotEqual('0', file[419]);                    // stars of map level 120
     }
 
     [Fact]
