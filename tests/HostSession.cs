@@ -36,6 +36,9 @@ public sealed class HostSession : IDisposable
 
     public string PlayerFile => MiniGameTests.PlayerFile(data);
 
+    /// <summary>Writes characters into the player's file at an offset, between commands.</summary>
+    public void WriteAt(int offset, string characters) => MiniGameTests.WriteAt(data, offset, characters);
+
     /// <summary>Sends the commands and returns what the host printed for them.</summary>
     public string Run(params string[] commands)
     {
@@ -59,8 +62,9 @@ public sealed class HostSession : IDisposable
     /// <summary>Leave Current Level, Yes: the game so far is saved and the main menu comes back.</summary>
     public string Leave() => Run("mouse mustraBackToMainMenu0(Clone)", "click", "frames 20", "mouse mustraLeaveCurrentLevelYes0(Clone)", "click", "frames 30");
 
-    /// <summary>The text an object shows, by name.</summary>
-    public string Text(string name) => Regex.Match(Run("show " + name), "\"(.*)\"").Groups[1].Value;
+    /// <summary>The text an object shows, by name; it fails when the object shows none.</summary>
+    public string Text(string name) =>
+        Regex.Match(Run("show " + name), "\"(.*)\"") is { Success: true } m ? m.Groups[1].Value : throw new InvalidOperationException(name + " shows no text");
 
     /// <summary>Positions of the active objects whose names contain <paramref name="name"/>.</summary>
     public List<(float x, float y)> Positions(string name)

@@ -1,4 +1,4 @@
-// The hidden-object levels (issue 7), through Level01 (map level 1, scene 2) as a new player meets it.
+// The hidden-object levels, through Level01 (map level 1, scene 2) as a new player meets it.
 // A round left with Leave is saved in the player's file: characters 100 + 2i say whether item i is
 // wanted, 33-36 hold the time left (mmss), 300 + level - 1 the level's stars, 1000 + 10 (level - 1)
 // its best points. Items 45-59 lie in the hidden location, seen through its window at (x - 10000, y + 64).
@@ -35,13 +35,11 @@ public class LevelTests
 
     static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
 
-    static string PlayerFile(string data) => File.ReadAllText(Path.Combine(data, "Player1.text"));
-
     static string CopyOfSavedRound(string timeLeft)
     {
         string data = GameRun.NewDataFolder();
-        string file = PlayerFile(SavedRound.Value.data);
-        File.WriteAllText(Path.Combine(data, "Player1.text"), file.Substring(0, 33) + timeLeft + file.Substring(37));
+        File.WriteAllText(Path.Combine(data, "Player1.text"), MiniGameTests.PlayerFile(SavedRound.Value.data));
+        MiniGameTests.WriteAt(data, 33, timeLeft);
         return data;
     }
 
@@ -70,7 +68,7 @@ public class LevelTests
             .Concat(new[] { "frames 400", "show textLevelCompleted", "mouse mustraLevelFinishedContinue", "click", "frames 40", "show ispisScoreGame" }).ToArray());
 
         int points = Points(output, "textLevelCompleted");
-        string file = PlayerFile(data);
+        string file = MiniGameTests.PlayerFile(data);
         Assert.Contains("state 100600", output);
         Assert.Equal(("scene 1", "state 95020"), (Last(output, "scene"), Last(output, "state")));
         Assert.Contains($"ispisScoreGame (-840, -585) \"{Shown(points)}\"", output);
@@ -84,7 +82,7 @@ public class LevelTests
     {
         string data = CopyOfSavedRound("0600");
         // Score and clock are looked at until the round-finished panel starts counting them over.
-        string output = GameRun.Host(data, ContinueSavedRound.Concat(Find(Wanted(PlayerFile(data))))
+        string output = GameRun.Host(data, ContinueSavedRound.Concat(Find(Wanted(MiniGameTests.PlayerFile(data))))
             .Concat(Enumerable.Repeat(new[] { "frames 3", "show textScore", "show textTime" }, 20).SelectMany(c => c))
             .Concat(new[] { "frames 400", "show textLevelCompleted", "mouse mustraLevelFinishedContinue", "click", "frames 40" }).ToArray());
 
@@ -94,7 +92,7 @@ public class LevelTests
         Assert.InRange(secondsLeft, 1, 359);
         Assert.Equal(score + 15 * secondsLeft, points);
         Assert.Equal(1, Stars(points));
-        Assert.Equal('1', PlayerFile(data)[300]);
+        Assert.Equal('1', MiniGameTests.PlayerFile(data)[300]);
     }
 
     [Fact]
@@ -109,22 +107,23 @@ public class LevelTests
         Assert.Matches(@"textTime \(.*\) ""Time:\s*14:5\d""", output);
         Assert.Contains("textScore (-887, 491) \"0\"", output);
         Assert.Equal("state 100010", Last(output, "state"));
-        Assert.Equal('0', PlayerFile(data)[37]);
+        Assert.Equal('0', MiniGameTests.PlayerFile(data)[37]);
     }
 
     [Fact]
     public void LeaveAsksFirstNoPlaysOnAndYesSavesTheRoundThatContinueBringsBack()
     {
         string data = GameRun.NewDataFolder();
-        string left = GameRun.Host(data, NewPlayerStartsLevel1.Concat(new[] { "show ispisPredmeta", "mouse mustraBackToMainMenu", "click", "frames 20",
-            "mouse mustraLeaveCurrentLevelNo", "click", "frames 20", "show dbgText" }).Concat(LeaveYes).ToArray());
-        string continued = GameRun.Host(data, ContinueSavedRound.Concat(new[] { "show ispisPredmeta" }).ToArray());
+        string output = GameRun.Host(data, NewPlayerStartsLevel1.Concat(new[] { "show ispisPredmeta", "mouse mustraBackToMainMenu", "click", "frames 20",
+            "mouse mustraLeaveCurrentLevelNo", "click", "frames 20", "show dbgText" }).Concat(LeaveYes).Concat(ContinueSavedRound).Concat(new[] { "show ispisPredmeta" }).ToArray());
+        string left = output.Substring(0, output.IndexOf("state 100951")), continued = output.Substring(left.Length);
 
         Assert.Contains("dbgText (0, 0) \"100010\"", left);
-        Assert.Equal("state 95020", Last(left, "state"));
-        Assert.Equal("001", PlayerFile(data).Substring(23, 3));
+        Assert.StartsWith("state 100951\nscene 1\nstate 1\n", continued);       // Yes: the main menu
+        Assert.Equal("001", MiniGameTests.PlayerFile(data).Substring(23, 3));
         Assert.Contains("state 95110", continued);
-        string Listed(string output) => string.Join(",", Regex.Matches(output, @"ispisPredmeta\d+ \(.*\) ""(.*)""").Select(m => m.Groups[1].Value));
+        string Listed(string part) => string.Join(",", Regex.Matches(part, @"ispisPredmeta\d+ \(.*\) ""(.*)""").Select(m => m.Groups[1].Value));
+        Assert.NotEqual("", Listed(left));
         Assert.Equal(Listed(left), Listed(continued));
     }
 }

@@ -1,4 +1,4 @@
-// The main menu, the players, settings and the map start (issue 3), run from the game's start at
+// The main menu, the players, settings and the map start, run from the game's start at
 // scene 0 with the host's commands; the settings test and the level file test run the game in
 // this process (Program.Start/Frames) to read what the host does not print.
 using System.IO;
@@ -13,15 +13,6 @@ public class MenuTests
 
     static string[] Then(params string[] commands) => NewPlayerAna.Concat(commands).ToArray();
 
-    static string PlayerFile(string data, int n) => Path.Combine(data, "Player" + n + ".text");
-
-    /// <summary>Writes characters into a player file at an offset, as the levels write their progress.</summary>
-    static void WriteAt(string data, int offset, string characters)
-    {
-        string text = File.ReadAllText(PlayerFile(data, 1));
-        File.WriteAllText(PlayerFile(data, 1), text.Substring(0, offset) + characters + text.Substring(offset + characters.Length));
-    }
-
     [Fact]
     public void FirstRunAddsThePlayerTypedAndGoesToTheMainMenu()
     {
@@ -30,7 +21,7 @@ public class MenuTests
 
         Assert.Contains("state 10\nstate 11\nstate 12\nstate 1\n", output);
         Assert.Contains("textImeAktivnogIgraca (0, 500) \"Ana\"", output);
-        Assert.Equal(4000, File.ReadAllText(PlayerFile(data, 1)).Length);
+        Assert.Equal(4000, MiniGameTests.PlayerFile(data).Length);
     }
 
     [Fact]
@@ -41,7 +32,7 @@ public class MenuTests
 
         Assert.DoesNotContain("state 12", output);
         Assert.DoesNotContain("mustraPodMeniOK0(Clone)", output);
-        Assert.False(File.Exists(PlayerFile(data, 1)));
+        Assert.False(File.Exists(Path.Combine(data, "Player1.text")));
     }
 
     [Fact]
@@ -50,11 +41,10 @@ public class MenuTests
         string output = GameRun.Host(GameRun.NewDataFolder(), Then(
             "mouse mustraGlavniMeniExit", "click", "frames 10", "show textUMeniju0",
             "mouse mustraPodMeniExitNo", "click", "frames 10",
-            "mouse mustraGlavniMeniExit", "click", "frames 10", "mouse mustraPodMeniExitYes", "click", "frames 10"));
+            "mouse mustraGlavniMeniExit", "click", "frames 10", "mouse mustraPodMeniExitYes", "click", "frames 10", "show"));
 
         Assert.Contains("\"Are you sure you want to quit?\"", output);
-        Assert.Contains("state 990\nstate 1\nstate 900\nstate 910\n", output);
-        Assert.EndsWith("the game quit\n", output);
+        Assert.EndsWith("state 990\nstate 1\nstate 900\nstate 910\nthe game quit\n", output);     // Yes quits: the show after it is not run
     }
 
     [Fact]
@@ -76,8 +66,8 @@ public class MenuTests
         Assert.Contains("textUMeniju2 (0, 60) \"Ana\"", output);
         Assert.Contains("state 132\nstate 110\nstate 130\nstate 131\nstate 132\nstate 110\nstate 190\nstate 1\n", output);
         Assert.Contains("textImeAktivnogIgraca (0, 500) \"Bob\"", output);
-        Assert.False(File.Exists(PlayerFile(data, 1)));
-        Assert.True(File.Exists(PlayerFile(data, 2)));
+        Assert.False(File.Exists(Path.Combine(data, "Player1.text")));
+        Assert.True(File.Exists(Path.Combine(data, "Player2.text")));
     }
 
     [Fact]
@@ -107,9 +97,9 @@ public class MenuTests
     {
         string data = GameRun.NewDataFolder();
         GameRun.Host(data, NewPlayerAna);
-        WriteAt(data, 20, "002");           // highest level played: map levels 1-3 open
-        WriteAt(data, 300, "3");            // three stars on level 1
-        WriteAt(data, 1000, "0012345");     // points of level 1
+        MiniGameTests.WriteAt(data, 20, "002");           // highest level played: map levels 1-3 open
+        MiniGameTests.WriteAt(data, 300, "3");            // three stars on level 1
+        MiniGameTests.WriteAt(data, 1000, "0012345");     // points of level 1
 
         string output = GameRun.Host(data, "frames 10", "mouse mustraGlavniMeniPlay", "click", "frames 20",
             "show ispisScoreGame", "show mustraMapaZvezdica", "mouse -450 -32", "click", "mouse mustraMapaPlay", "click", "frames 20");
@@ -125,8 +115,8 @@ public class MenuTests
     {
         string data = GameRun.NewDataFolder();
         GameRun.Host(data, NewPlayerAna);
-        WriteAt(data, 20, "004002");        // levels 1-4 done, level 2 left half played
-        WriteAt(data, 41, "002");
+        MiniGameTests.WriteAt(data, 20, "004002");        // levels 1-4 done, level 2 left half played
+        MiniGameTests.WriteAt(data, 41, "002");
 
         string output = GameRun.Host(data, "frames 10", "mouse mustraGlavniMeniPlay", "click", "frames 20",
             "mouse mustraMapaPlay", "click", "frames 10", "mouse mustraMapaContinue", "click", "frames 5");
@@ -141,17 +131,16 @@ public class MenuTests
         string output = GameRun.Host(GameRun.NewDataFolder(), Then(
             "mouse mustraGlavniMeniPlay", "click", "frames 20",
             "mouse mustraMapaExit", "click", "frames 10", "mouse mustraPodMeniExitNo", "click", "frames 10",
-            "mouse mustraMapaExit", "click", "frames 10", "mouse mustraPodMeniExitYes", "click", "frames 10"));
+            "mouse mustraMapaExit", "click", "frames 10", "mouse mustraPodMeniExitYes", "click", "frames 10", "show"));
 
-        Assert.Contains("state 95900\nstate 95910\nstate 95990\nstate 95020\nstate 95900\nstate 95910\n", output);
-        Assert.EndsWith("the game quit\n", output);
+        Assert.EndsWith("state 95900\nstate 95910\nstate 95990\nstate 95020\nstate 95900\nstate 95910\nthe game quit\n", output);   // Yes quits: the show after it is not run
     }
 
     [Fact]
     public void AFileALevelRewroteIsReadBackByTheMapAndTheMenu()
     {
         string data = GameRun.NewDataFolder();
-        GameRun.Host(data, NewPlayerAna);
+        GameRun.Host(data, "frames 10", "type Đorđe", "key enter", "frames 10");
         Application.persistentDataPath = data;
         var level = new GameObject("Level03").AddComponent<Level03>();
         level.ProslediIndexAktivnogIgraca(0);
@@ -163,9 +152,9 @@ public class MenuTests
             "mouse mustraGlavniMeniSettings", "click", "frames 10", "mouse mustraPodMeniOK", "click", "frames 10",
             "mouse mustraGlavniMeniPlay", "click", "frames 20", "show mustraMapaAktivniNivo");
 
-        Assert.Contains("textImeAktivnogIgraca (0, 500) \"Ana\"", output);
+        Assert.Contains("textImeAktivnogIgraca (0, 500) \"Đorđe\"", output);        // a name's letters beyond ASCII kept
         Assert.Contains("mustraMapaAktivniNivo0(Clone) (175, 197)", output);    // map level 6, the next one
-        Assert.Equal('1', File.ReadAllText(PlayerFile(data, 1))[37]);          // relaxed, kept by the settings' OK
+        Assert.Equal('1', MiniGameTests.PlayerFile(data)[37]);          // relaxed, kept by the settings' OK
     }
 
     // ---- in this process: what the host does not print ----
@@ -208,7 +197,7 @@ public class MenuTests
         Assert.True(SoundManager.instance.musicSource.mute);
         Assert.True(SoundManager.instance.efxSource.mute);
         Assert.True(Screen.fullScreen);
-        Assert.Equal('1', File.ReadAllText(PlayerFile(data, 1))[37]);
+        Assert.Equal('1', MiniGameTests.PlayerFile(data)[37]);
         Screen.fullScreen = false;
     }
 }

@@ -9,10 +9,12 @@ public class MiniGame03Tests
     static string Klik(HostSession igra, float x, float y) =>
         igra.Run(string.Create(CultureInfo.InvariantCulture, $"mouse {x} {y}"), "click", "frames 20");
 
-    // Map level 6 with its first-level explanation answered.
+    // Map level 6 with its first-level explanation answered, for a player who has seen the power objects'
+    // explanation (file character 7), which power objects falling in would otherwise bring up by chance.
     static HostSession Level6()
     {
         var igra = new HostSession(6);
+        igra.WriteAt(7, "1");
         string output = igra.PlayFromMap();
         Assert.Contains("scene 7", output);
         Assert.EndsWith("state 110992", output.Trim());
@@ -33,7 +35,7 @@ public class MiniGame03Tests
                 string klik = Klik(igra, x, y);
                 output.Append(klik);
                 if (klik.Contains("state 110997"))
-                    output.Append(igra.Click(klik.Contains("state 110994") ? "mustraObjasnjenjePrviNivoOKPowerElement0(Clone)" : "mustraObjasnjenjePrviNivoOKWrongClick0(Clone)"));
+                    output.Append(igra.Click("mustraObjasnjenjePrviNivoOKWrongClick0(Clone)"));
                 if (klik.Contains("state 110810"))
                     output.Append(igra.Click("mustraWatchOutOK0(Clone)") + igra.Run("mouse levelTimedRelaxedModeToggle", "click") + igra.Click("mustraRelaxedModeOK0(Clone)"));
                 if (klik.Contains("state 110600")) break;

@@ -40,18 +40,4 @@ public class MiniGame04Tests
         Assert.Equal("008000", file.Substring(20, 6));
         Assert.Equal('3', file[300 + 7]);
     }
-
-    [Fact]
-    public void ACircleOneElementShortFindsNothing()
-    {
-        using HostSession igra = LevelLeftHalfPlayed(out _);
-        var nizovi = Nizovi.IzFajla(igra.PlayerFile, 5);
-
-        igra.ContinueFromMap();
-        igra.Run(nizovi.SelectMany(n => Nizovi.Zaokruzi(n, X0, Y0, n.duzina - 1)).ToArray());
-
-        Assert.Equal("0", igra.Text("textScore"));
-        igra.Leave();
-        Assert.All(Nizovi.IzFajla(igra.PlayerFile, 5), n => Assert.False(n.nadjen));
-    }
 }

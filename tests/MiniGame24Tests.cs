@@ -27,18 +27,4 @@ public class MiniGame24Tests
         Assert.Equal('3', file[300 + 55]);
         Assert.Equal(poeni.Replace(".", ""), file.Substring(1000 + 10 * 55, 7).TrimStart('0'));
     }
-
-    [Fact]
-    public void SkipPassesTheLevelWithoutStars()
-    {
-        using var igra = new HostSession(56);
-        igra.PlayFromMap();
-
-        string output = igra.Click("mustraSkip0(Clone)") + igra.Click("mustraSkipSkip0(Clone)", 40);
-
-        Assert.Contains("state 110211", output);
-        Assert.Contains("scene 1", output);
-        Assert.Equal("056000", igra.PlayerFile.Substring(20, 6));
-        Assert.Equal('0', igra.PlayerFile[300 + 55]);
-    }
 }

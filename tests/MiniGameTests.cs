@@ -1,4 +1,4 @@
-// What the mini game tests share (issue 8): a new player whose map is open up to a mini game's map
+// What the mini game tests share: a new player whose map is open up to a mini game's map
 // level, the commands that start a map level or continue a saved one, and the player's file.
 using System.IO;
 
