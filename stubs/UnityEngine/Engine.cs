@@ -25,7 +25,6 @@ namespace UnityEngine
         public static Action<int> SceneBuilder;
         public static int SceneIndex { get; private set; } = -1;
         public static bool QuitRequested { get; set; }
-        public static int FrameCount { get; private set; }
         public static IEnumerable<GameObject> Objects => scene.Where(g => !g.destroyed);
 
         internal static void AddToScene(GameObject go) => scene.Add(go);
@@ -43,7 +42,7 @@ namespace UnityEngine
         public static void LoadScene(int index)
         {
             foreach (GameObject go in scene.ToList())
-                if (Root(go).keptOnLoad == false) MarkDestroyed(go);
+                if (go.keptOnLoad == false) MarkDestroyed(go);
             scene.RemoveAll(g => g.destroyed);
             SceneIndex = index;
             building = true;
@@ -58,7 +57,6 @@ namespace UnityEngine
         /// <summary>One frame: Start and Update of every active script, then what the frame asked for at its end.</summary>
         public static void Frame(float deltaTime)
         {
-            FrameCount++;
             Time.deltaTime = deltaTime;
             Input.BeginFrame();
             UI.Selectable.Pointer();
@@ -99,13 +97,10 @@ namespace UnityEngine
             }
         }
 
-        static GameObject Root(GameObject go) => go.transform.parent == null ? go : Root(go.transform.parent.gameObject);
-
         static void MarkDestroyed(GameObject go)
         {
             go.destroyed = true;
             foreach (Component c in go.components) c.destroyed = true;
-            foreach (Transform child in go.transform.children.ToList()) MarkDestroyed(child.gameObject);
         }
 
         static void Awake(MonoBehaviour mb)
@@ -124,24 +119,23 @@ namespace UnityEngine
             }
         }
 
-        // ---- Instantiate: a copy with its components, their field values and its children ----
+        // ---- Instantiate: a copy with its components and their field values ----
 
         internal static Object Copy(Object original, Vector3? position)
         {
             GameObject source = original as GameObject ?? (original as Component)?.gameObject;
             if (source == null) return original;
             var map = new Dictionary<object, object>();
-            GameObject copy = CopyHierarchy(source, null, map);
+            GameObject copy = CopyObject(source, map);
             foreach (var pair in map.ToList())
                 if (pair.Key is Component c && !(c is Transform)) CopyFields(c, (Component)pair.Value, map);
             copy.name = source.name + "(Clone)";
             if (position.HasValue) copy.transform.position = position.Value;
-            foreach (GameObject go in map.Values.OfType<GameObject>().ToList())
-                foreach (MonoBehaviour mb in go.components.OfType<MonoBehaviour>()) Awake(mb);
+            foreach (MonoBehaviour mb in copy.components.OfType<MonoBehaviour>()) Awake(mb);
             return original is Component oc ? (Object)map[oc] : copy;
         }
 
-        static GameObject CopyHierarchy(GameObject source, Transform parent, Dictionary<object, object> map)
+        static GameObject CopyObject(GameObject source, Dictionary<object, object> map)
         {
             var copy = new GameObject(source.name, true);
             copy.SetActive(source.activeSelf);
@@ -151,7 +145,6 @@ namespace UnityEngine
             copy.transform.localPosition = source.transform.localPosition;
             copy.transform.localScale = source.transform.localScale;
             copy.transform.localEulerAngles = source.transform.localEulerAngles;
-            if (parent != null) { copy.transform.parent = parent; copy.transform.localPosition = source.transform.localPosition; }
             foreach (Component c in source.components)
             {
                 if (c is Transform) continue;
@@ -161,7 +154,6 @@ namespace UnityEngine
                 copy.components.Add(cc);
                 map[c] = cc;
             }
-            foreach (Transform child in source.transform.children.ToList()) CopyHierarchy(child.gameObject, copy.transform, map);
             return copy;
         }
 

@@ -19,14 +19,11 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) => !(a == b);
-        public static implicit operator bool(Object o) => o != null;
         public override bool Equals(object o) => o is Object other ? this == other : false;
         public override int GetHashCode() => base.GetHashCode();
         public override string ToString() => name;
 
-        public static T Instantiate<T>(T original) where T : Object => (T)Engine.Copy(original, null);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Engine.Copy(original, position);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Copy(original, position);
 
         /// <summary>The object goes at the end of the frame, as in Unity.</summary>
         public static void Destroy(Object obj) { if (!ReferenceEquals(obj, null)) Engine.toDestroy.Add(obj); }
@@ -46,7 +43,6 @@ namespace UnityEngine
         public Transform transform { get; }
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
         internal GameObject(string name, bool inScene)
         {
@@ -58,19 +54,13 @@ namespace UnityEngine
         }
 
         public bool activeSelf => active;
-        public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public bool activeInHierarchy => active;
         public void SetActive(bool value) { active = value; }
         public GameObject gameObject => this;
 
         public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault();
-        /// <summary>Components of this object and its active children.</summary>
-        public T[] GetComponentsInChildren<T>() where T : class
-        {
-            var found = new List<T>(components.OfType<T>());
-            foreach (Transform child in transform.children)
-                if (child.gameObject.activeSelf) found.AddRange(child.gameObject.GetComponentsInChildren<T>());
-            return found.ToArray();
-        }
+        /// <summary>Components of this object: nothing sets a parent, so it has no children.</summary>
+        public T[] GetComponentsInChildren<T>() where T : class => components.OfType<T>().ToArray();
         public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
         public Component GetComponent(string type) => components.FirstOrDefault(c => c.GetType().Name == type);
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -103,51 +93,12 @@ namespace UnityEngine
         internal bool awoken, started;
     }
 
-    /// <summary>Position, scale and z rotation; a child's world position follows its parent.</summary>
+    /// <summary>Position, scale and z rotation; nothing sets a parent, so position is localPosition.</summary>
     public class Transform : Component
     {
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
         public Vector3 localEulerAngles;
-        Transform parentTransform;
-        internal readonly List<Transform> children = new List<Transform>();
-
-        public Transform parent
-        {
-            get => parentTransform;
-            set
-            {
-                Vector3 world = position;
-                parentTransform?.children.Remove(this);
-                parentTransform = value;
-                value?.children.Add(this);
-                position = world;
-            }
-        }
-
-        public Vector3 position
-        {
-            get => parentTransform == null ? localPosition : parentTransform.TransformPoint(localPosition);
-            set => localPosition = parentTransform == null ? value : parentTransform.InverseTransformPoint(value);
-        }
-
-        internal Vector3 lossyScale => parentTransform == null ? localScale
-            : new Vector3(localScale.x * parentTransform.lossyScale.x, localScale.y * parentTransform.lossyScale.y, localScale.z * parentTransform.lossyScale.z);
-
-        Vector3 TransformPoint(Vector3 p)
-        {
-            float angle = localEulerAngles.z * Mathf.PI / 180f;
-            float sx = p.x * localScale.x, sy = p.y * localScale.y;
-            var local = new Vector3(sx * Mathf.Cos(angle) - sy * Mathf.Sin(angle), sx * Mathf.Sin(angle) + sy * Mathf.Cos(angle), p.z * localScale.z);
-            return position + local;
-        }
-
-        Vector3 InverseTransformPoint(Vector3 p)
-        {
-            Vector3 d = p - position;
-            float angle = -localEulerAngles.z * Mathf.PI / 180f;
-            float rx = d.x * Mathf.Cos(angle) - d.y * Mathf.Sin(angle), ry = d.x * Mathf.Sin(angle) + d.y * Mathf.Cos(angle);
-            return new Vector3(localScale.x == 0 ? 0 : rx / localScale.x, localScale.y == 0 ? 0 : ry / localScale.y, localScale.z == 0 ? 0 : d.z / localScale.z);
-        }
+        public Vector3 position { get => localPosition; set => localPosition = value; }
     }
 }

@@ -4,7 +4,6 @@ using System;
 namespace UnityEngine
 {
     public class Sprite : Object { }
-    public class Font : Object { }
 
     public class Material : Object, ICloneable
     {
@@ -14,7 +13,6 @@ namespace UnityEngine
 
     public class Renderer : Component
     {
-        public bool enabled = true;
         public int sortingOrder;
         public string sortingLayerName = "Default";
         Material own;
@@ -25,7 +23,6 @@ namespace UnityEngine
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite;
-        public Color color = Color.white;
     }
 
     /// <summary>An orthographic camera; main is the first one tagged MainCamera; screen pixels map onto the world through orthographicSize.</summary>

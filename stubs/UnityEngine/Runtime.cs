@@ -70,7 +70,7 @@ namespace UnityEngine
                 foreach (BoxCollider2D box in go.components.OfType<BoxCollider2D>())
                 {
                     if (!box.enabled) continue;
-                    Vector3 scale = go.transform.lossyScale, center = go.transform.position;
+                    Vector3 scale = go.transform.localScale, center = go.transform.position;
                     float cx = center.x + box.offset.x * scale.x, cy = center.y + box.offset.y * scale.y;
                     float hw = Math.Abs(box.size.x * scale.x) / 2f, hh = Math.Abs(box.size.y * scale.y) / 2f;
                     if (Math.Abs(origin.x - cx) <= hw && Math.Abs(origin.y - cy) <= hh) hits.Add(new RaycastHit2D { collider = box });

@@ -14,12 +14,10 @@ namespace UnityEngine.UI
     {
         public string text = "";
         public int fontSize = 14;
-        public Font font;
     }
 
     public class Image : Graphic
     {
-        public Sprite sprite;
         public float fillAmount = 1f;
     }
 
