@@ -80,7 +80,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 
 	public int levelPressedButtonDown = LEVEL_NEMA_DUGMETA;
 	public int levelPressedButtonUp = LEVEL_NEMA_DUGMETA;
-	public int dijalogPressedButtonDown;
 	private Vector3 pozicijaMisaPriPritisku;
 
 	// Polja Level klase koja manager cita i postavlja.
@@ -211,6 +210,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				{
 					// Yes: nivo se snima kao zapoceti (0), da bi ga mapa ponudila za nastavak.
 					case 1:
+						levelScript.MouseNotOverLeaveCurrentLevel();
 						levelScript.DodeliNedodeljenePoene();
 						levelScript.UpdateFileOAktivnomIgracu (indexAktivnogIgraca, 0);
 						levelScript.SetTimeOfAnimationLeaveCurrentLevelToZero();
@@ -219,6 +219,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 
 					// No.
 					case 2:
+						levelScript.MouseNotOverLeaveCurrentLevel();
 						levelScript.SetTimeOfAnimationLeaveCurrentLevelToZero();
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEAVE_CURRENT_LEVEL_NEVER_MIND_FADE_OUT;
 						break;
@@ -300,6 +301,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				// Continue.
 				if (DugmeDijaloga(levelScript.MouseOverLevelFinished, levelScript.MouseNotOverLevelFinished, levelScript.PritisnutoDugmeLevelFinished) == 1)
 				{
+					levelScript.MouseNotOverLevelFinished();
 					levelScript.SetTimeOfAnimationLevelFinishedToZero();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_COMPLETED_FADE_OUT;
 				}
@@ -350,6 +352,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				// Try Again.
 				if (DugmeDijaloga(levelScript.MouseOverTimesUp, levelScript.MouseNotOverTimesUp, levelScript.PritisnutoDugmeTimesUp) == 1)
 				{
+					levelScript.MouseNotOverTimesUp();
 					levelScript.SetTimeOfAnimationTimesUpToZero();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_TIMES_UP_FADE_OUT;
 				}
@@ -396,6 +399,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 
 				if (DugmeDijaloga(levelScript.MouseOverWatchOut, levelScript.MouseNotOverWatchOut, levelScript.PritisnutoDugmeWatchOut) == 1)
 				{
+					levelScript.MouseNotOverWatchOut();
 					levelScript.SetTimeOfAnimationWatchOutToZero();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_AKTIVIRAJ_WATCH_OUT_FADE_OUT;
 				}
@@ -423,6 +427,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				// Ok: tek SUBMIT uzima stanje toggle-a u mod igraca, koji se upisuje u fajl.
 				if (DugmeDijaloga(levelScript.MouseOverRelaxedMode, levelScript.MouseNotOverRelaxedMode, levelScript.PritisnutoDugmeRelaxedMode) == 1)
 				{
+					levelScript.MouseNotOverRelaxedMode();
 					levelTimedRelaxedModeScript.Submit();
 					levelScript.CurrentPlayerTimedRelaxedModeUpdate();
 					levelScript.UpisiUFilePromenuModaTimedRelaxedMode (indexAktivnogIgraca);
@@ -630,7 +635,7 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 	}
 
 	// Pogodci pod misem: u glavnoj slici, a kad je skrivena lokacija otvorena i u njoj (prvo oni).
-	private RaycastHit2D[] Pogodci()
+	protected override RaycastHit2D[] Pogodci()
 	{
 		Vector3 tacka = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 		RaycastHit2D[] pogodci = Physics2D.RaycastAll (tacka, Vector2.zero);
@@ -658,58 +663,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 		levelScript.SkrivenaPozadinaSetTimeOfAnimationFadeInToZero ();
 		stanjeIgranja = STANJE_IGRE_MANAGER_LEVEL;
 		return STANJE_IGRE_MANAGER_SKRIVENA_LOKACIJA_ZATVARANJE;
-	}
-
-	/// <summary>
-	/// Jedan frejm dijaloga: mouse over i klik. Vraca dugme na kome su i pritisak i otpustanje
-	/// (0 - nista nije kliknuto).
-	/// </summary>
-	protected int DugmeDijaloga(System.Func<GameObject, bool> mouseOver, System.Action mouseNotOver, System.Func<GameObject, int> pritisnutoDugme)
-	{
-		hits = Pogodci ();
-		bool jaOverSomeGameObjectsLocal = false;
-		for (int i = 0; i < hits.Length; i++) 
-		{
-			if(!jaOverSomeGameObjectsLocal && hits[i].collider != null)
-				jaOverSomeGameObjectsLocal = mouseOver (hits[i].collider.gameObject);
-		}
-
-		if (!jaOverSomeGameObjectsLocal)
-		{
-			mouseNotOver ();
-		}
-
-		int pressedButtonUpLocal = 0;
-
-		if (Input.GetMouseButtonDown(0))
-		{
-			dijalogPressedButtonDown = 0;
-			for (int i = 0; i < hits.Length; i++) 
-			{
-				if(dijalogPressedButtonDown == 0)
-					dijalogPressedButtonDown = pritisnutoDugme (hits[i].collider.gameObject);
-			}
-		}
-
-		if (Input.GetMouseButtonUp(0))
-		{
-			int dijalogPressedButtonUp = 0;
-			for (int i = 0; i < hits.Length; i++) 
-			{
-				if(dijalogPressedButtonUp == 0)
-					dijalogPressedButtonUp = pritisnutoDugme (hits[i].collider.gameObject);
-			}
-
-			if(dijalogPressedButtonUp != 0 && dijalogPressedButtonDown == dijalogPressedButtonUp)
-			{
-				pressedButtonUpLocal = dijalogPressedButtonUp;
-				SoundManager.instance.PlaySingle(fxMenuPressedButton);
-				mouseNotOver ();
-			}
-			dijalogPressedButtonDown = 0;
-		}
-
-		return pressedButtonUpLocal;
 	}
 
 	// Predmeti koji se traze se biraju (ili uzimaju iz fajla) i level se pali iz mraka.

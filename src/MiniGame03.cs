@@ -82,7 +82,7 @@ public partial class MiniGame03 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenje
 	const int KRAJNJA_KOORDINATA_X_PRIKAZ_POENA = -SIRINA_KAMERE / 2 + 135;	
 	const int KRAJNJA_KOORDINATA_Y_PRIKAZ_POENA= VISINA_KAMERE/2 - 64 + 32 - 20;
 	
-	public int currentPlayerBrojPoena;
+	int currentPlayerBrojPoena;
 
 	public int currentPlayerPreostaloVreme;
 	float currentPlayerFloatPreostaloVreme; //u sekundama

@@ -103,11 +103,10 @@ public class MiniGame03ManagerScript : MiniGameManagerScript
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_POWER_ELEMENT_ILI_WRONG_CLICK_SA_MENIJA:
-				switch (DugmeDijaloga (miniGame03Script.MouseOverObjasnjenjePrviNivo, miniGame03Script.MouseNotOverObjasnjenjePrviNivo, miniGame03Script.PritisnutoDugmeObjasnjenjePrviNivo, ref objasnjenjePrviNivoPressedButtonDown, ref objasnjenjePrviNivoPressedButtonUp)) 
+				switch (DugmeDijaloga (miniGame03Script.MouseOverObjasnjenjePrviNivo, miniGame03Script.MouseNotOverObjasnjenjePrviNivo, miniGame03Script.PritisnutoDugmeObjasnjenjePrviNivo)) 
 				{
 					// Ok: u fajlu se belezi da je ovo objasnjenje vidjeno.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						miniGame03Script.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
 						miniGame03Script.MouseNotOverObjasnjenjePrviNivo();
 						if (objasnjenjePowerElement)

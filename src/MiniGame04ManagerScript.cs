@@ -29,14 +29,29 @@ public class MiniGame04ManagerScript : MiniGameTrazenjeNizovaManagerScript
 		}
 	}
 
-	protected override bool AnimiranjePoena => miniGame04Script.animiranjePoena;
-	protected override bool AnimiranjeScore => miniGame04Script.animiranjeScore;
-	protected override int PreostaloVreme => miniGame04Script.currentPlayerPreostaloVreme;
-	protected override int TimedRelaxedMode => miniGame04Script.currentPlayerTimedRelaxedMode;
-	protected override bool WatchOutJeAktiviran { get => miniGame04Script.watchOutJeAktiviran; set => miniGame04Script.watchOutJeAktiviran = value; }
+	protected override bool AnimiranjePoena { get { return miniGame04Script.animiranjePoena; } }
+	protected override bool AnimiranjeScore { get { return miniGame04Script.animiranjeScore; } }
+	protected override int PreostaloVreme { get { return miniGame04Script.currentPlayerPreostaloVreme; } }
+	protected override int TimedRelaxedMode { get { return miniGame04Script.currentPlayerTimedRelaxedMode; } }
+	protected override bool WatchOutJeAktiviran { get { return miniGame04Script.watchOutJeAktiviran; } set { miniGame04Script.watchOutJeAktiviran = value; } }
 
-	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx) => miniGame04Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
-	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx) => miniGame04Script.PronadjiDrugiAktivniElement(index, xxx);
-	protected override void NacrtajZaokruzivanje() => miniGame04Script.NacrtajZaokruzivanje();
-	protected override void AzurirajDaJeOtpustenoDugme() => miniGame04Script.AzurirajDaJeOtpustenoDugme();
+	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx)
+	{
+		return miniGame04Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
+	}
+
+	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx)
+	{
+		miniGame04Script.PronadjiDrugiAktivniElement(index, xxx);
+	}
+
+	protected override void NacrtajZaokruzivanje()
+	{
+		miniGame04Script.NacrtajZaokruzivanje();
+	}
+
+	protected override void AzurirajDaJeOtpustenoDugme()
+	{
+		miniGame04Script.AzurirajDaJeOtpustenoDugme();
+	}
 }

@@ -24,14 +24,29 @@ public class MiniGame14ManagerScript : MiniGameTrazenjeNizovaManagerScript
 		miniGame14Script.stringRELAXED = GameManager.stringRELAXED;
 	}
 
-	protected override bool AnimiranjePoena => miniGame14Script.animiranjePoena;
-	protected override bool AnimiranjeScore => miniGame14Script.animiranjeScore;
-	protected override int PreostaloVreme => miniGame14Script.currentPlayerPreostaloVreme;
-	protected override int TimedRelaxedMode => miniGame14Script.currentPlayerTimedRelaxedMode;
-	protected override bool WatchOutJeAktiviran { get => miniGame14Script.watchOutJeAktiviran; set => miniGame14Script.watchOutJeAktiviran = value; }
+	protected override bool AnimiranjePoena { get { return miniGame14Script.animiranjePoena; } }
+	protected override bool AnimiranjeScore { get { return miniGame14Script.animiranjeScore; } }
+	protected override int PreostaloVreme { get { return miniGame14Script.currentPlayerPreostaloVreme; } }
+	protected override int TimedRelaxedMode { get { return miniGame14Script.currentPlayerTimedRelaxedMode; } }
+	protected override bool WatchOutJeAktiviran { get { return miniGame14Script.watchOutJeAktiviran; } set { miniGame14Script.watchOutJeAktiviran = value; } }
 
-	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx) => miniGame14Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
-	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx) => miniGame14Script.PronadjiDrugiAktivniElement(index, xxx);
-	protected override void NacrtajZaokruzivanje() => miniGame14Script.NacrtajZaokruzivanje();
-	protected override void AzurirajDaJeOtpustenoDugme() => miniGame14Script.AzurirajDaJeOtpustenoDugme();
+	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx)
+	{
+		return miniGame14Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
+	}
+
+	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx)
+	{
+		miniGame14Script.PronadjiDrugiAktivniElement(index, xxx);
+	}
+
+	protected override void NacrtajZaokruzivanje()
+	{
+		miniGame14Script.NacrtajZaokruzivanje();
+	}
+
+	protected override void AzurirajDaJeOtpustenoDugme()
+	{
+		miniGame14Script.AzurirajDaJeOtpustenoDugme();
+	}
 }

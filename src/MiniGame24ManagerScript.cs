@@ -24,14 +24,29 @@ public class MiniGame24ManagerScript : MiniGameTrazenjeNizovaManagerScript
 		miniGame24Script.stringRELAXED = GameManager.stringRELAXED;
 	}
 
-	protected override bool AnimiranjePoena => miniGame24Script.animiranjePoena;
-	protected override bool AnimiranjeScore => miniGame24Script.animiranjeScore;
-	protected override int PreostaloVreme => miniGame24Script.currentPlayerPreostaloVreme;
-	protected override int TimedRelaxedMode => miniGame24Script.currentPlayerTimedRelaxedMode;
-	protected override bool WatchOutJeAktiviran { get => miniGame24Script.watchOutJeAktiviran; set => miniGame24Script.watchOutJeAktiviran = value; }
+	protected override bool AnimiranjePoena { get { return miniGame24Script.animiranjePoena; } }
+	protected override bool AnimiranjeScore { get { return miniGame24Script.animiranjeScore; } }
+	protected override int PreostaloVreme { get { return miniGame24Script.currentPlayerPreostaloVreme; } }
+	protected override int TimedRelaxedMode { get { return miniGame24Script.currentPlayerTimedRelaxedMode; } }
+	protected override bool WatchOutJeAktiviran { get { return miniGame24Script.watchOutJeAktiviran; } set { miniGame24Script.watchOutJeAktiviran = value; } }
 
-	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx) => miniGame24Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
-	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx) => miniGame24Script.PronadjiDrugiAktivniElement(index, xxx);
-	protected override void NacrtajZaokruzivanje() => miniGame24Script.NacrtajZaokruzivanje();
-	protected override void AzurirajDaJeOtpustenoDugme() => miniGame24Script.AzurirajDaJeOtpustenoDugme();
+	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx)
+	{
+		return miniGame24Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
+	}
+
+	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx)
+	{
+		miniGame24Script.PronadjiDrugiAktivniElement(index, xxx);
+	}
+
+	protected override void NacrtajZaokruzivanje()
+	{
+		miniGame24Script.NacrtajZaokruzivanje();
+	}
+
+	protected override void AzurirajDaJeOtpustenoDugme()
+	{
+		miniGame24Script.AzurirajDaJeOtpustenoDugme();
+	}
 }

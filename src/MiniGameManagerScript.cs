@@ -76,27 +76,6 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 	public int miniGamePressedButtonDown;
 	public int miniGamePressedButtonUp;
 
-	public int leaveCurrentLevelPressedButtonDown;
-	public int leaveCurrentLevelPressedButtonUp;
-
-	public int watchOutPressedButtonDown;
-	public int watchOutPressedButtonUp;
-
-	public int relaxedModePressedButtonDown;
-	public int relaxedModePressedButtonUp;
-
-	public int timesUpPressedButtonDown;
-	public int timesUpPressedButtonUp;
-
-	public int levelFinishedPressedButtonDown;
-	public int levelFinishedPressedButtonUp;
-
-	public int objasnjenjePrviNivoPressedButtonDown;
-	public int objasnjenjePrviNivoPressedButtonUp;
-
-	public int skipPressedButtonDown;
-	public int skipPressedButtonUp;
-
 	/// <summary>
 	/// The mini game's own states: the play state STANJE_IGRE_MANAGER_MINI_GAME and those of its
 	/// mechanic. Runs for every state the common part does not handle.
@@ -161,18 +140,16 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_SKIP_SA_MENIJA:
-				switch (DugmeDijaloga (miniGameScript.MouseOverSkip, miniGameScript.MouseNotOverSkip, miniGameScript.PritisnutoDugmeSkip, ref skipPressedButtonDown, ref skipPressedButtonUp)) 
+				switch (DugmeDijaloga (miniGameScript.MouseOverSkip, miniGameScript.MouseNotOverSkip, miniGameScript.PritisnutoDugmeSkip)) 
 				{
 					// Skip.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						miniGameScript.SetTimeOfAnimationSkipToZero();
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_ZATAMNJENJE_ZA_SKIP;
 						break;
 					
 					// Never mind.
 					case 2:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						miniGameScript.SetTimeOfAnimationSkipToZero();
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_ZATAMNJENJE_ZA_NEVER_MIND;
 						break;
@@ -224,11 +201,10 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				break;
 				
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_LEAVE_CURRENT_LEVEL_SA_MENIJA:
-				switch (DugmeDijaloga (miniGameScript.MouseOverLeaveCurrentLevel, miniGameScript.MouseNotOverLeaveCurrentLevel, miniGameScript.PritisnutoDugmeLeaveCurrentLevel, ref leaveCurrentLevelPressedButtonDown, ref leaveCurrentLevelPressedButtonUp)) 
+				switch (DugmeDijaloga (miniGameScript.MouseOverLeaveCurrentLevel, miniGameScript.MouseNotOverLeaveCurrentLevel, miniGameScript.PritisnutoDugmeLeaveCurrentLevel)) 
 				{
 					// Back to main menu: the level is saved as it stands, to be continued.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						currentPlayerStanjeIgre = 2;
 						currentPlayerTalk = 0;
 							
@@ -240,7 +216,6 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 					
 					// Never mind.
 					case 2:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						miniGameScript.SetTimeOfAnimationLeaveCurrentLevelToZero();
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEAVE_CURRENT_LEVEL_NEVER_MIND_FADE_OUT;
 						break;
@@ -318,11 +293,10 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				break;
 				
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_COMPLETED_CONTINUE:
-				switch (DugmeDijaloga (miniGameScript.MouseOverLevelFinished, miniGameScript.MouseNotOverLevelFinished, miniGameScript.PritisnutoDugmeLevelFinished, ref levelFinishedPressedButtonDown, ref levelFinishedPressedButtonUp)) 
+				switch (DugmeDijaloga (miniGameScript.MouseOverLevelFinished, miniGameScript.MouseNotOverLevelFinished, miniGameScript.PritisnutoDugmeLevelFinished)) 
 				{
 					// Continue.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_COMPLETED_FADE_OUT;
 						break;
 				}
@@ -372,11 +346,10 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				break;
 				
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_TIMES_UP_SA_MENIJA:
-				switch (DugmeDijaloga (miniGameScript.MouseOverTimesUp, miniGameScript.MouseNotOverTimesUp, miniGameScript.PritisnutoDugmeTimesUp, ref timesUpPressedButtonDown, ref timesUpPressedButtonUp)) 
+				switch (DugmeDijaloga (miniGameScript.MouseOverTimesUp, miniGameScript.MouseNotOverTimesUp, miniGameScript.PritisnutoDugmeTimesUp)) 
 				{
 					// Try again.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_TIMES_UP_FADE_OUT;
 						break;
 				}
@@ -429,11 +402,10 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_AKTIVIRAJ_WATCH_OUT_SA_MENIJA:
 				miniGameScript.AnimirajStrelicuWatchOut();
 				
-				switch (DugmeDijaloga (miniGameScript.MouseOverWatchOut, miniGameScript.MouseNotOverWatchOut, miniGameScript.PritisnutoDugmeWatchOut, ref watchOutPressedButtonDown, ref watchOutPressedButtonUp)) 
+				switch (DugmeDijaloga (miniGameScript.MouseOverWatchOut, miniGameScript.MouseNotOverWatchOut, miniGameScript.PritisnutoDugmeWatchOut)) 
 				{
 					// Ok
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						miniGameScript.SetTimeOfAnimationWatchOutToZero();
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_AKTIVIRAJ_WATCH_OUT_FADE_OUT;
 						break;
@@ -460,7 +432,7 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				break;
 				
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_RELAXED_MODE_SA_MENIJA:
-				int timedRelaxedModePressedButtonUp = DugmeDijaloga (miniGameScript.MouseOverRelaxedMode, miniGameScript.MouseNotOverRelaxedMode, miniGameScript.PritisnutoDugmeRelaxedMode, ref relaxedModePressedButtonDown, ref relaxedModePressedButtonUp);
+				int timedRelaxedModePressedButtonUp = DugmeDijaloga (miniGameScript.MouseOverRelaxedMode, miniGameScript.MouseNotOverRelaxedMode, miniGameScript.PritisnutoDugmeRelaxedMode);
 				
 				miniGameScript.CurrentPlayerTimedRelaxedModeUpdate();
 
@@ -468,7 +440,6 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				{
 					// Ok je SUBMIT dijaloga: izbor sa toggle-a postaje mod igraca i upisuje se u fajl.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						levelTimedRelaxedModeScript.Submit ();
 						miniGameScript.CurrentPlayerTimedRelaxedModeUpdate();
 						miniGameScript.UpisiUFilePromenuModaTimedRelaxedMode (indexAktivnogIgraca);
@@ -501,11 +472,10 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				break;
 
 			case STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_SA_MENIJA:
-				switch (DugmeDijaloga (objasnjenjePrviNivoScript.MouseOverObjasnjenjePrviNivo, objasnjenjePrviNivoScript.MouseNotOverObjasnjenjePrviNivo, objasnjenjePrviNivoScript.PritisnutoDugmeObjasnjenjePrviNivo, ref objasnjenjePrviNivoPressedButtonDown, ref objasnjenjePrviNivoPressedButtonUp)) 
+				switch (DugmeDijaloga (objasnjenjePrviNivoScript.MouseOverObjasnjenjePrviNivo, objasnjenjePrviNivoScript.MouseNotOverObjasnjenjePrviNivo, objasnjenjePrviNivoScript.PritisnutoDugmeObjasnjenjePrviNivo)) 
 				{
 					// Ok: u fajlu se belezi da je objasnjenje vidjeno, pa se vise ne prikazuje.
 					case 1:
-						SoundManager.instance.PlaySingle(fxMenuPressedButton);
 						objasnjenjePrviNivoScript.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
 						objasnjenjePrviNivoScript.MouseNotOverObjasnjenjePrviNivo();
 						objasnjenjePrviNivoScript.PostaviUFajluDaJeObjasnjenPrviNivo(indexAktivnogIgraca);
@@ -526,82 +496,6 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 				ObradiStanjeMiniIgre ();
 				break;
 		}
-	}
-
-	/// <summary>
-	/// One frame of a dialog: hover over its buttons, then press and release. Returns the button
-	/// (1, 2 ...) when the release lands on the button that was pressed, else 0; the pair of
-	/// fields given keeps the pressed button between frames and is cleared on a choice or on a
-	/// release over nothing.
-	/// </summary>
-	protected int DugmeDijaloga (System.Func<GameObject, bool> mouseOverDijalog, System.Action mouseNotOverDijalog, System.Func<GameObject, int> pritisnutoDugmeDijalog, ref int pressedButtonDown, ref int pressedButtonUp)
-	{
-		hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-		bool jaOverSomeGameObjectsLocal;
-		
-		jaOverSomeGameObjectsLocal = false;
-		for (int i = 0; i < hits.Length; i++) 
-		{
-			if(!jaOverSomeGameObjectsLocal && hits[i].collider != null)
-				jaOverSomeGameObjectsLocal = mouseOverDijalog (hits[i].collider.gameObject);
-		}
-		
-		if (!jaOverSomeGameObjectsLocal)
-		{
-			mouseNotOverDijalog ();
-		}
-		
-		int pressedButtonDownTemp = 0;
-		int pressedButtonUpTemp = 0;
-		
-		int pressedButtonUpLocal = 0;
-		
-		if (Input.GetMouseButtonDown(0)) // Left-click.
-		{
-			hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-			
-			for (int i = 0; i < hits.Length; i++) 
-			{
-				if(pressedButtonDownTemp == 0)
-				{
-					pressedButtonDownTemp = pritisnutoDugmeDijalog(hits[i].collider.gameObject);
-					pressedButtonDown = pressedButtonDownTemp;
-				} 
-			}
-		}
-		
-		if (Input.GetMouseButtonUp(0)) // Left-click.
-		{
-			hits = Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
-			
-			for (int i = 0; i < hits.Length; i++) 
-			{
-				if(pressedButtonUpTemp == 0)
-				{
-					pressedButtonUpTemp = pritisnutoDugmeDijalog(hits[i].collider.gameObject);
-					pressedButtonUp = pressedButtonUpTemp;
-					
-					if(pressedButtonDown == pressedButtonUp)
-					{
-						pressedButtonUpLocal = pressedButtonUp;
-					} 
-				}
-			}
-			
-			if (pressedButtonUpTemp == 0) 
-			{
-				pressedButtonUp = 0;
-				pressedButtonDown = 0;
-			}
-		}
-
-		if (pressedButtonUpLocal != 0)
-		{
-			pressedButtonUp = 0;
-			pressedButtonDown = 0;
-		}
-
-		return pressedButtonUpLocal;
 	}
 
 	/// <summary>

@@ -54,6 +54,8 @@ public abstract class ZajednickiManagerScript : MonoBehaviour
 
 	protected RaycastHit2D[] hits;
 
+	public int dijalogPressedButtonDown;
+
 	// Povezuje klasu nivoa, postavlja pocetno stanje i priprema nivo ugasen; prvi Update ga pokrece
 	// sa podacima igraca.
 	protected abstract void InitGame ();
@@ -96,6 +98,63 @@ public abstract class ZajednickiManagerScript : MonoBehaviour
 		dbgText.text = System.Convert.ToString (stanjeIgreGameManager);
 
 		ObradiStanje ();
+	}
+
+	// Pogodci pod misem.
+	protected virtual RaycastHit2D[] Pogodci()
+	{
+		return Physics2D.RaycastAll (Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+	}
+
+	/// <summary>
+	/// Jedan frejm dijaloga: mouse over i klik. Vraca dugme na kome su i pritisak i otpustanje
+	/// (0 - nista nije kliknuto); izbor pusta zvuk dugmeta.
+	/// </summary>
+	protected int DugmeDijaloga(System.Func<GameObject, bool> mouseOver, System.Action mouseNotOver, System.Func<GameObject, int> pritisnutoDugme)
+	{
+		hits = Pogodci ();
+		bool jaOverSomeGameObjectsLocal = false;
+		for (int i = 0; i < hits.Length; i++) 
+		{
+			if(!jaOverSomeGameObjectsLocal && hits[i].collider != null)
+				jaOverSomeGameObjectsLocal = mouseOver (hits[i].collider.gameObject);
+		}
+
+		if (!jaOverSomeGameObjectsLocal)
+		{
+			mouseNotOver ();
+		}
+
+		int pressedButtonUpLocal = 0;
+
+		if (Input.GetMouseButtonDown(0))
+		{
+			dijalogPressedButtonDown = 0;
+			for (int i = 0; i < hits.Length; i++) 
+			{
+				if(dijalogPressedButtonDown == 0)
+					dijalogPressedButtonDown = pritisnutoDugme (hits[i].collider.gameObject);
+			}
+		}
+
+		if (Input.GetMouseButtonUp(0))
+		{
+			int dijalogPressedButtonUp = 0;
+			for (int i = 0; i < hits.Length; i++) 
+			{
+				if(dijalogPressedButtonUp == 0)
+					dijalogPressedButtonUp = pritisnutoDugme (hits[i].collider.gameObject);
+			}
+
+			if(dijalogPressedButtonUp != 0 && dijalogPressedButtonDown == dijalogPressedButtonUp)
+			{
+				pressedButtonUpLocal = dijalogPressedButtonUp;
+				SoundManager.instance.PlaySingle(fxMenuPressedButton);
+			}
+			dijalogPressedButtonDown = 0;
+		}
+
+		return pressedButtonUpLocal;
 	}
 
 	/// <summary>
