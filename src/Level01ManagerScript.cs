@@ -61,7 +61,6 @@ public class Level01ManagerScript : LevelManagerScript
 				// Ok: u fajlu igraca se pamti da je objasnjeno, pa se vise ne prikazuje.
 				if (DugmeDijaloga(level01Script.MouseOverObjasnjenjePrviNivo, level01Script.MouseNotOverObjasnjenjePrviNivo, level01Script.PritisnutoDugmeObjasnjenjePrviNivo) == 1)
 				{
-					level01Script.MouseNotOverObjasnjenjePrviNivo();
 					level01Script.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
 					level01Script.PostaviUFajluDaJeObjasnjenPrviNivo(indexAktivnogIgraca);
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_OBJASNJENJE_PRVI_NIVO_FADE_OUT;

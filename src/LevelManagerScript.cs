@@ -210,7 +210,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				{
 					// Yes: nivo se snima kao zapoceti (0), da bi ga mapa ponudila za nastavak.
 					case 1:
-						levelScript.MouseNotOverLeaveCurrentLevel();
 						levelScript.DodeliNedodeljenePoene();
 						levelScript.UpdateFileOAktivnomIgracu (indexAktivnogIgraca, 0);
 						levelScript.SetTimeOfAnimationLeaveCurrentLevelToZero();
@@ -219,7 +218,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 
 					// No.
 					case 2:
-						levelScript.MouseNotOverLeaveCurrentLevel();
 						levelScript.SetTimeOfAnimationLeaveCurrentLevelToZero();
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEAVE_CURRENT_LEVEL_NEVER_MIND_FADE_OUT;
 						break;
@@ -301,7 +299,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				// Continue.
 				if (DugmeDijaloga(levelScript.MouseOverLevelFinished, levelScript.MouseNotOverLevelFinished, levelScript.PritisnutoDugmeLevelFinished) == 1)
 				{
-					levelScript.MouseNotOverLevelFinished();
 					levelScript.SetTimeOfAnimationLevelFinishedToZero();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_COMPLETED_FADE_OUT;
 				}
@@ -352,7 +349,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				// Try Again.
 				if (DugmeDijaloga(levelScript.MouseOverTimesUp, levelScript.MouseNotOverTimesUp, levelScript.PritisnutoDugmeTimesUp) == 1)
 				{
-					levelScript.MouseNotOverTimesUp();
 					levelScript.SetTimeOfAnimationTimesUpToZero();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_TIMES_UP_FADE_OUT;
 				}
@@ -399,7 +395,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 
 				if (DugmeDijaloga(levelScript.MouseOverWatchOut, levelScript.MouseNotOverWatchOut, levelScript.PritisnutoDugmeWatchOut) == 1)
 				{
-					levelScript.MouseNotOverWatchOut();
 					levelScript.SetTimeOfAnimationWatchOutToZero();
 					stanjeIgreGameManager = STANJE_IGRE_MANAGER_LEVEL_AKTIVIRAJ_WATCH_OUT_FADE_OUT;
 				}
@@ -427,7 +422,6 @@ public abstract class LevelManagerScript : ZajednickiManagerScript
 				// Ok: tek SUBMIT uzima stanje toggle-a u mod igraca, koji se upisuje u fajl.
 				if (DugmeDijaloga(levelScript.MouseOverRelaxedMode, levelScript.MouseNotOverRelaxedMode, levelScript.PritisnutoDugmeRelaxedMode) == 1)
 				{
-					levelScript.MouseNotOverRelaxedMode();
 					levelTimedRelaxedModeScript.Submit();
 					levelScript.CurrentPlayerTimedRelaxedModeUpdate();
 					levelScript.UpisiUFilePromenuModaTimedRelaxedMode (indexAktivnogIgraca);

@@ -108,7 +108,6 @@ public class MiniGame03ManagerScript : MiniGameManagerScript
 					// Ok: u fajlu se belezi da je ovo objasnjenje vidjeno.
 					case 1:
 						miniGame03Script.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
-						miniGame03Script.MouseNotOverObjasnjenjePrviNivo();
 						if (objasnjenjePowerElement)
 							miniGame03Script.PostaviUFajluDaJeObjasnjenPrviNivoPowerElement(indexAktivnogIgraca);
 						else

@@ -477,7 +477,6 @@ public abstract class MiniGameManagerScript : ZajednickiManagerScript
 					// Ok: u fajlu se belezi da je objasnjenje vidjeno, pa se vise ne prikazuje.
 					case 1:
 						objasnjenjePrviNivoScript.SetTimeOfAnimationObjasnjenjePrviNivoToZero();
-						objasnjenjePrviNivoScript.MouseNotOverObjasnjenjePrviNivo();
 						objasnjenjePrviNivoScript.PostaviUFajluDaJeObjasnjenPrviNivo(indexAktivnogIgraca);
 						stanjeIgreGameManager = STANJE_IGRE_MANAGER_MINI_GAME_LEVEL_OBJASNJENJE_PRVI_NIVO_FADE_OUT;
 						break;

@@ -108,7 +108,7 @@ public abstract class ZajednickiManagerScript : MonoBehaviour
 
 	/// <summary>
 	/// Jedan frejm dijaloga: mouse over i klik. Vraca dugme na kome su i pritisak i otpustanje
-	/// (0 - nista nije kliknuto); izbor pusta zvuk dugmeta.
+	/// (0 - nista nije kliknuto); izbor pusta zvuk dugmeta i gasi mouse over.
 	/// </summary>
 	protected int DugmeDijaloga(System.Func<GameObject, bool> mouseOver, System.Action mouseNotOver, System.Func<GameObject, int> pritisnutoDugme)
 	{
@@ -150,6 +150,7 @@ public abstract class ZajednickiManagerScript : MonoBehaviour
 			{
 				pressedButtonUpLocal = dijalogPressedButtonUp;
 				SoundManager.instance.PlaySingle(fxMenuPressedButton);
+				mouseNotOver ();
 			}
 			dijalogPressedButtonDown = 0;
 		}
