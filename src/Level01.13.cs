@@ -260,11 +260,10 @@ public partial class Level01 : MonoBehaviour {
 			LokalizujPrikazTextScore(brojPoenaKojiSePrikazujuUScore);
 			textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
-			// The remaining time is split using UKUPAN_BROJ_PREDMETA as the divisor. For example,
-			// with a divisor of 60 and 125 left, this gives 2 and 5, shown as 02:05. The display
-			// is only correct while that constant holds the number of seconds per minute.
-			int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-			int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+			// The remaining time is split using 60 seconds per minute as the divisor. For example,
+			// with 125 left, this gives 2 and 5, shown as 02:05.
+			int minuti = vremeKojeSePrikazujeUTime / 60;
+			int sekunde = vremeKojeSePrikazujeUTime % 60;
 			int sekundeJedinice = sekunde % 10;
 			int sekundeDesetice = sekunde / 10;
 			int minutiJedinice = minuti % 10;
