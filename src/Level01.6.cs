@@ -552,9 +552,9 @@ public partial class Level01 : MonoBehaviour
 				// 1. The font is reset to 40 afterwards anyway.
 				scoreLabela = 1 + 0.5f*Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
 				
-				// The font size is the pulse scale times WATCH_OUT_TRECI_RED_KOORDINATA_Y, cast
+				// The font size is the pulse scale times the default 40, cast
 				// down to int.
-				textScore.fontSize = (int) (scoreLabela * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int) (scoreLabela * 40);
 			}	
 		}	
 	}
@@ -576,8 +576,8 @@ public partial class Level01 : MonoBehaviour
 			// Dropping the float would lose every part-second frame.
 			currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-			int ukupanBrojSekundi = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int ostatakZaMinute = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int ukupanBrojSekundi = currentPlayerPreostaloVreme / 60;
+			int ostatakZaMinute = currentPlayerPreostaloVreme % 60;
 			
 			
 			int cifraJedinicaSekunde;
