@@ -387,11 +387,11 @@ public partial class Level02 : MonoBehaviour
 			LokalizujPrikazTextScore(brojPoenaKojiSePrikazujuUScore);	//PP ovde uvek ide int
 			textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
-			// The minutes and seconds split divides by UKUPAN_BROJ_PREDMETA. The m, l, k, j digits
+			// The minutes and seconds split divides by 60. The m, l, k, j digits
 			// assume both minutes and seconds stay below 100. For example, 125 with a divisor of
 			// 60 gives 02:05.
-			int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;					
-			int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+			int minuti = vremeKojeSePrikazujeUTime / 60;					
+			int sekunde = vremeKojeSePrikazujeUTime % 60;
 			int j = sekunde % 10;
 			//Gadje drugu cifru sekundi u time levcompl meniju
 			int k = sekunde / 10;
