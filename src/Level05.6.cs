@@ -248,7 +248,7 @@ public partial class Level05 : MonoBehaviour {
 
 					// Alpha drops by 0.5 per second after 5 s and is clamped at 0. Starting from
 					// alpha 1, the star is invisible exactly at 7 s, when this phase ends.
-					float alphaFraktal = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0]-(5f))/(2.0f);
+					float alphaFraktal = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i]-(5f))/(2.0f);
 					if(alphaFraktal <= 0){
 						alphaFraktal = 0;
 					}
