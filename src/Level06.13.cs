@@ -411,11 +411,11 @@ public partial class Level06 : MonoBehaviour {
 			textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted); // Prikaz trenutnog broja osvojenih poena levela u textLevelCompleted.
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 			
-			// The remaining time is split into digit pairs using UKUPAN_BROJ_PREDMETA as the
-			// divisor. With divisor D, a value of D*m + s shows m as the first pair and s as the
+			// The remaining time is split into digit pairs using 60 as the
+			// divisor. A value of 60*m + s shows m as the first pair and s as the
 			// second.
-			int vreme1522 = vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA;
-			int vreme1522OstatakOd60 = vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA;
+			int vreme1522 = vremeKojeSePrikazujeUTime/60;
+			int vreme1522OstatakOd60 = vremeKojeSePrikazujeUTime%60;
 			int vreme1522SekundeOstatakOd60Jedinice = vreme1522OstatakOd60%10;
 			int vreme1522SekundeOstatakOd60Desetice = vreme1522OstatakOd60/10;
 			int vreme1522MinutiJedinice = vreme1522%10;
