@@ -158,8 +158,8 @@ public partial class Level06 : MonoBehaviour {
             textTime.text = stringRELAXED;
         }
         else {
-            int trenutnoVremeMinuts = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int trenutnoVremeSeconds = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int trenutnoVremeMinuts = currentPlayerPreostaloVreme / 60;
+            int trenutnoVremeSeconds = currentPlayerPreostaloVreme % 60;
             // The time is split into single digits so minutes and seconds always show two
             // characters each, e.g. 7 becomes "07".
             int seconds1 = trenutnoVremeSeconds % 10;
@@ -245,8 +245,8 @@ public partial class Level06 : MonoBehaviour {
             textTime.text = stringRELAXED;
         }
         else {
-            int trenutnoVremeMinuts = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int trenutnoVremeSeconds = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int trenutnoVremeMinuts = currentPlayerPreostaloVreme / 60;
+            int trenutnoVremeSeconds = currentPlayerPreostaloVreme % 60;
             int seconds1 = trenutnoVremeSeconds % 10;
             int seconds10 = trenutnoVremeSeconds / 10;
             int minuts1 = trenutnoVremeMinuts % 10;
