@@ -412,8 +412,8 @@ public partial class Level08 : MonoBehaviour
 	{
 		if(brojPoena > 999)
 		{
-			int pomocnaHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int pomocnaHiljada = brojPoena / 1000;
+			brojPoena %= 1000;
 			// Each lower digit is printed on its own, so leading zeros survive. For example, a
 			// remainder of 5 shows as "005".
 			int pomocnaStotina = brojPoena / 100;
@@ -433,8 +433,8 @@ public partial class Level08 : MonoBehaviour
 	{
 		if(brojPoena > 999)
 		{
-			int pomocnaHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int pomocnaHiljada = brojPoena / 1000;
+			brojPoena %= 1000;
 			int pomocnaStotina = brojPoena / 100;
 			brojPoena %= 100;
 			int pomocnaDesetica = brojPoena/10;
