@@ -270,7 +270,7 @@ public partial class Level10 : MonoBehaviour {
 						trenutnaPozicijaYZvezdiceZaHint[i] =
 							krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 	
-						float small = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;						
+						float small = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;						
 						
 						// The alpha is kept at 0 or above once the fade has finished.
 						if(small <= 0.0f)
