@@ -474,7 +474,7 @@ public partial class Level11 : MonoBehaviour
             {
                 // 3.14 approximates pi, so the sine ends very close to 0 at 0.5 s.
                 float zoom = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(zoom * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(zoom * 40);
             }
         }
     }
