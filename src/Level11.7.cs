@@ -245,7 +245,7 @@ public partial class Level11 : MonoBehaviour
 
                     // Fades out over two seconds after the five-second mark. For example, at 6 s
                     // the alpha drops by 0.5 and at 7 s by 1. It is clamped below at zero.
-                    float vrednostAlpha1 = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[0] - 5) / 2);
+                    float vrednostAlpha1 = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5) / 2);
                     if(vrednostAlpha1 <= 0)
                     {
                         vrednostAlpha1 = 0;
