@@ -483,9 +483,8 @@ public partial class Level12 : MonoBehaviour
                 // s it is 1 + 0.5 * sin(1.57), which is about 1.5.
                 float skala = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
 
-                // The pulse is scaled from WATCH_OUT_TRECI_RED_KOORDINATA_Y, not from the resting
-                // size of 40.
-                textScore.fontSize = (int)(skala * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                // The pulse is scaled from the resting size of 40.
+                textScore.fontSize = (int)(skala * 40);
             }
 
 
