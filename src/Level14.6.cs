@@ -538,9 +538,9 @@ public void AnimirajScore ()
             // not reach exactly 1 before the reset to 40.
             scaleZaText = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
 
-            // The font size is the scale times WATCH_OUT_TRECI_RED_KOORDINATA_Y, cut to an
+            // The font size is the scale times the resting size 40, cut to an
             // integer.
-            textScore.fontSize = (int) (scaleZaText * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+            textScore.fontSize = (int) (scaleZaText * 40.0f);
         }
     }
 }
