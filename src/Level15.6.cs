@@ -442,8 +442,8 @@ public partial class Level15 : MonoBehaviour
             {
                 //NASTAVAK ANIMACIJE ZA VIZUELNI EFEKAT ZUMIRANJA SCORA
                 float _rat = 1f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                // The base size here comes from WATCH_OUT_TRECI_RED_KOORDINATA_Y, not from 40.
-                textScore.fontSize = (int)(_rat * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                // The base size here is the normal size 40.
+                textScore.fontSize = (int)(_rat * 40f);
             }
         }
 
