@@ -137,9 +137,9 @@ public partial class Level15 : MonoBehaviour
         int cifraDesetica;
         // This time field is four characters at 33 to 36. The reader decodes them as 600, 60, 10
         // and 1 times each digit, so "0130" reads back as 90.
-        i = brojL % UKUPAN_BROJ_PREDMETA;
+        i = brojL % 60;
 
-        cifraDesetica = brojL / UKUPAN_BROJ_PREDMETA;
+        cifraDesetica = brojL / 60;
         pocetnaCifraIspred = cifraDesetica / 10; cifraDesetica %= 10;
         jedinicaDesetice = cifraDesetica;
 
