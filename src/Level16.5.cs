@@ -486,9 +486,9 @@ public partial class Level16 : MonoBehaviour
                 // and returns to about 1. The local name hides the field vrednostZumiranja.
                 float vrednostZumiranja = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
 
-                // The font size is the factor times WATCH_OUT_TRECI_RED_KOORDINATA_Y. When the
+                // The font size is the factor times the base size 40. When the
                 // pulse ends, it is set back to 40.
-                textScore.fontSize = (int)(vrednostZumiranja * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(vrednostZumiranja * 40);
             }
         }
 
@@ -509,8 +509,8 @@ public partial class Level16 : MonoBehaviour
             currentPlayerFloatPreostaloVreme -= Time.deltaTime;
             currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-            int s = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int mincx = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int s = currentPlayerPreostaloVreme / 60;
+            int mincx = currentPlayerPreostaloVreme % 60;
 
             int mincxc = mincx % 10;
             int mincxd = mincx / 10;
