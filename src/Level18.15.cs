@@ -426,8 +426,8 @@ public partial class Level18 : MonoBehaviour
         {
             // Scores of 999 or less return here without touching textScore, so whatever text it
             // already shows stays on screen.
-            int d1_broja = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int d1_broja = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int d2_broja = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int d3_broja = brojPoena / 10;
@@ -446,8 +446,8 @@ public partial class Level18 : MonoBehaviour
         {
             // The same split as for the score text; below 1000 textLevelCompleted is left as it
             // is.
-            int d1_broja = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int d1_broja = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int d2_broja = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int d3_broja = brojPoena / 10;
