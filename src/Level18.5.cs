@@ -179,11 +179,11 @@ public partial class Level18 : MonoBehaviour {
 			else
 			{
 				// The remaining time is split into minutes and seconds by dividing by
-				// UKUPAN_BROJ_PREDMETA. For example, with a divisor of 60, 125 becomes 2 and 5 and
+				// 60. For example, with a divisor of 60, 125 becomes 2 and 5 and
 				// is shown as "02:05". Only two digits of minutes are shown, so a quotient of 100
 				// or more would lose its leading digit.
-				int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-				int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+				int minuti = currentPlayerPreostaloVreme/60;
+				int sekunde = currentPlayerPreostaloVreme%60;
 
 				int cifraJedinica = sekunde%10;
 				int cifraDeseta = sekunde/10;
@@ -282,8 +282,8 @@ public partial class Level18 : MonoBehaviour {
 			{
 				// Same minutes:seconds split as in LevelOdaberiKojiPredmetiSeTraze. For example,
 				// with a divisor of 60, 125 is shown as "02:05".
-				int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-				int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+				int minuti = currentPlayerPreostaloVreme/60;
+				int sekunde = currentPlayerPreostaloVreme%60;
 
 				int cifraJedinica = sekunde%10;
 				int cifraDeseta = sekunde/10;
