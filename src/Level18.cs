@@ -6,10 +6,10 @@ using UnityEngine.UI;
 public partial class Level18 : MonoBehaviour, ILevelScript {
 
 	/// <summary>
-	/// Static, so it is read once when the type is first initialized and shared by every Level18
-	/// instance, not per level load.
+	/// Static and shared by every Level18 instance; each file read or write sets it to
+	/// Application.persistentDataPath first.
 	/// </summary>
-	public static string docpath = Application.persistentDataPath;
+	public static string docpath;
 
 	public Camera kameraZaSkrivenuPozadinu;
 
