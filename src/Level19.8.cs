@@ -434,7 +434,7 @@ public partial class Level19 : MonoBehaviour
         }
 
         // osvojen broj zvezdica aktivnog igraca za trenutni level:
-        currentPlayerOsvojenBrojZvezdica = pisiLiniju[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - '0';
+        currentPlayerOsvojenBrojZvezdica = pisiLiniju[300 + brojLevela - 1] - '0';
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {
             // Index i is read from 600 + 3*i as three digits. It is stored both in the working
