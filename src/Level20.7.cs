@@ -251,7 +251,7 @@ public partial class Level20 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[f]=krajnjaPozicijaXHint-vrednostZumiranja*50f*Mathf.Sin(2f*timeOfAnimationHint3[f]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[f]=krajnjaPozicijaYHint-vrednostZumiranja*50f*Mathf.Cos(2f*timeOfAnimationHint3[f]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					
-					float alphaZvezdica1=alphaZvezdiceZaHint[f]-((timeOfAnimationHint3[0]-5)/2f);
+					float alphaZvezdica1=alphaZvezdiceZaHint[f]-((timeOfAnimationHint3[f]-5)/2f);
 					
 					
 					if(alphaZvezdica1<=0){
