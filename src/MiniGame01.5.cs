@@ -33,11 +33,11 @@ public partial class MiniGame01 : MonoBehaviour
             zvezdicaResenNivo[i].SetActive(true);
             zvezdicaResenNivo[i].transform.localPosition = new Vector3(pozicijaXZvezdicaResenNivo[i], pozicijaYZvezdicaResenNivo[i], 1);
             // Stars come in triples and only the middle one (i % 3 == 1) decides rotation. For i =
-            // 4, blok is 2, so the middle stars 7, 10 and 13 are compared and the triple 9..11 is
+            // 4, blok is 0, so the middle stars 1, 4 and 7 are compared and the triple 3..5 is
             // rotated.
             if (i % 3 == 1)
             {
-                int blok = i / 3 + 1;
+                int blok = i / 3 - 1;
                 // Triples near the start and end of the path are forced straight at angle 0.
                 if (i < 4 || i > ukupanBrojZvezdicaKojeTrebaPostaviti - 7)
                 {
@@ -207,9 +207,10 @@ public partial class MiniGame01 : MonoBehaviour
                         izrotiran = true;
                     }
                 }
+                zvezdicaResenNivo[i - 1].transform.localEulerAngles = new Vector3(0, 0, rotacijaZvezdiceResenNivo[i - 1]);
             }
-            // The triple being rotated always has higher indices than i (9..11 when i is 4). Its
-            // angles are therefore already set when the loop reaches those stars and applies them
+            // The triple being rotated is i - 1..i + 1 (3..5 when i is 4). Star i - 1 was already
+            // placed, so it is turned again above; stars i and i + 1 get their angles applied
             // here.
             zvezdicaResenNivo[i].transform.localEulerAngles = new Vector3(0, 0, rotacijaZvezdiceResenNivo[i]);
             // Starts fully transparent. AnimirajZvezdiceResenNivo later sets white with a rising
