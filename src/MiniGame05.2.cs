@@ -435,7 +435,7 @@ public partial class MiniGame05 : MonoBehaviour {
                 krajnjaPozicijaYElemenataUspesnostRanijihPokusaja[indexRanijegPokusaja];
             trenutnaPozicijaXElemenataUspesnostRanijihPokusaja[indexRanijegPokusaja] =
                 krajnjaPozicijaXElemenataUspesnostRanijihPokusaja[indexRanijegPokusaja];
-            trenutnaPozicijaXElemenataUspesnostRanijihPokusaja[indexRanijegPokusaja] =
+            trenutnaPozicijaYElemenataUspesnostRanijihPokusaja[indexRanijegPokusaja] =
                 krajnjaPozicijaYElemenataUspesnostRanijihPokusaja[indexRanijegPokusaja];
         }
 
