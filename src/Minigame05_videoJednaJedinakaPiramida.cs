@@ -781,8 +781,8 @@ public partial class MiniGame05 : MonoBehaviour
             // Splits the score into a leading part and three single digits, each converted on its
             // own so the lower places keep their zeros. For example, a remainder of 45 after the
             // first division prints as "045" behind the separator.
-            int hiljade = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int hiljade = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int stotice = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int desetice = brojPoena / 10;
@@ -798,8 +798,8 @@ public partial class MiniGame05 : MonoBehaviour
         // Same split as for textScore. Scores of 999 or less leave textLevelCompleted unchanged.
         if (brojPoena > 999)
         {
-            int hiljade = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int hiljade = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int stotice = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int desetice = brojPoena / 10;
