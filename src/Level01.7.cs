@@ -231,10 +231,10 @@ public partial class Level01 : MonoBehaviour
 
 					trenutnaPozicijaXZvezdiceZaHint[ii] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2 * timeOfAnimationHint3[ii] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[ii] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[ii] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					// Fade uses star 0's timer, so all stars fade together: alpha drops by 1 per 2
+					// Each star fades on its own timer: alpha drops by 1 per 2
 					// seconds after 5 s, e.g. a 1.0 alpha reaches 0.5 at 6 s. The result is
 					// clamped at 0 below.
-					float alphaZvezdiceOdnos = alphaZvezdiceZaHint[ii] - (timeOfAnimationHint3[0] - 5) / 2;
+					float alphaZvezdiceOdnos = alphaZvezdiceZaHint[ii] - (timeOfAnimationHint3[ii] - 5) / 2;
 					if (alphaZvezdiceOdnos <= 0)
 					{
 						alphaZvezdiceOdnos = 0;

@@ -246,10 +246,9 @@ public partial class Level02 : MonoBehaviour
                 {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2) ;
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    // The fade reads timeOfAnimationHint3[0] for every star, so all of them fade
-                    // by star 0's timer; the alpha drops by 0.5 per second after the 5 s mark and
+                    // Each star fades on its own timer; the alpha drops by 0.5 per second after the 5 s mark and
                     // is clamped at 0.
-                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5.0f) / 2.0f;
+                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5.0f) / 2.0f;
                     if (alpha <= 0)
                     {
                         alpha = 0;

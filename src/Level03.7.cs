@@ -274,11 +274,10 @@ public partial class Level03 : MonoBehaviour
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2.0f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-                    // The fade reads timeOfAnimationHint3[0] for every star, so all stars fade on
-                    // star 0's clock. Alpha drops by 0.5 per second after 5 seconds. For example,
+                    // Each star fades on its own clock. Alpha drops by 0.5 per second after 5 seconds. For example,
                     // with a base alpha of 1 and the clock at 6, alpha is 0.5. The value is
                     // clamped at 0 below.
-                    float alphaZvezdice = alphaZvezdiceZaHint[i] - (((timeOfAnimationHint3[0]) - 5) / 2);
+                    float alphaZvezdice = alphaZvezdiceZaHint[i] - (((timeOfAnimationHint3[i]) - 5) / 2);
 
                     if (alphaZvezdice <= 0)
                     {

@@ -261,7 +261,7 @@ public partial class Level04: MonoBehaviour
                     // With the starting value near 5, alpha drops by 0.5 per second after that.
                     // For example, an alpha of 1 reaches 0 after 2 more seconds, about when the
                     // 7-second limit below hides the star.
-                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) * 0.5f;
+                    float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) * 0.5f;
                     // Clamped so the colour never gets a negative alpha.
                     if (alpha <= 0)
                     {

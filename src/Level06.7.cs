@@ -234,8 +234,8 @@ public partial class Level06 : MonoBehaviour
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
 					// Alpha falls linearly by 1 per 2 s after the 5 s mark and is clamped at 0.
-					// The fade is driven by star 0's clock for every star.
-					float alphaDebljina = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[0] - 5f) / 2f);	
+					// Each star fades on its own clock.
+					float alphaDebljina = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5f) / 2f);	
 					if(alphaDebljina <= 0f)
 					{
 						alphaDebljina = 0;

@@ -244,10 +244,9 @@ public partial class Level07 : MonoBehaviour
                 {
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    // The fade reads star 0's clock for every star, so all eight fade together,
-                    // losing 0.5 alpha per second from 5 seconds on, and reach 0 by 7 seconds when
+                    // Each star fades on its own clock, losing 0.5 alpha per second from 5 seconds on, and reaches 0 by 7 seconds when
                     // alpha starts at 1 or less.
-                    float d = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+                    float d = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
                     if (d <= 0) { d = 0; }
 
                     zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0f);

@@ -230,7 +230,7 @@ public partial class Level08 : MonoBehaviour
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin((float)(2 * timeOfAnimationHint3[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos((float)(2 * timeOfAnimationHint3[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// postepeni nestanak
-					float alpha = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[0] - 5) / 2);
+					float alpha = alphaZvezdiceZaHint[i] - ((timeOfAnimationHint3[i] - 5) / 2);
 					if (alpha <= 0)
 						alpha = 0;
 

@@ -292,7 +292,7 @@ public partial class Level09 : MonoBehaviour
 
                         //ZVEZDICE-Alpha
 
-                        float levelAlphaHint3 = alphaZvezdiceZaHint[j] - (timeOfAnimationHint3[0] - 5) / 2;
+                        float levelAlphaHint3 = alphaZvezdiceZaHint[j] - (timeOfAnimationHint3[j] - 5) / 2;
 
                         if (levelAlphaHint3 <= 0.0f)
                         {

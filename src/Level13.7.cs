@@ -227,9 +227,9 @@ public partial class Level13 : MonoBehaviour {
 					
 					float tempA;
 					// Alpha drops by 0.5 per second past 5 s and is clamped at 0. Phase 3 ends at
-					// 7 s, by which time alpha has fallen by 1. This reads star 0's clock for
-					// every star.
-					tempA=alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[0]-5f)/2f;
+					// 7 s, by which time alpha has fallen by 1. Each star uses its own
+					// clock.
+					tempA=alphaZvezdiceZaHint[i]-(timeOfAnimationHint3[i]-5f)/2f;
 					
 					if(tempA<=0) {
 						tempA=0;

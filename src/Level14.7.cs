@@ -280,7 +280,7 @@ public partial class Level14 : MonoBehaviour
 					
 					// Alpha drops by 0.5 per second past the 5 s mark and is clamped at 0. Phase 3
 					// stops at 7 s, which gives a 2 s fade from an alpha of 1.
-					float alphaRed = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f)/2.0f;
+					float alphaRed = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f)/2.0f;
 					if (alphaRed <= 0f)
 					{
 						alphaRed = 0f;

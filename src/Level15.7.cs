@@ -199,9 +199,8 @@ public partial class Level15 : MonoBehaviour {
 				} else if (animacija3HintUToku[i]) {
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					// The fade reads timeOfAnimationHint3[0], not [i], so every star fades on star
-					// 0's clock. The 2 in the divisor means about 2 s from alpha to 0.
-					float dodatakSjaja = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5) / (float) 2;
+					// Each star fades on its own clock. The 2 in the divisor means about 2 s from alpha to 0.
+					float dodatakSjaja = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5) / (float) 2;
 					if (dodatakSjaja <= 0) {
 						dodatakSjaja = 0;
 					}

@@ -245,9 +245,9 @@ public partial class Level16 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2.0f*timeOfAnimationHint3[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					
-					// The fade reads star 0's clock for every star. With alpha 1, the value is 1
+					// Each star fades on its own clock. With alpha 1, the value is 1
 					// at 5 s and reaches 0 at 7 s; it is clamped so it never goes negative.
-					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f)/2f;
+					float alpha = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f)/2f;
 					
 					if(alpha <= 0)
 					{

@@ -284,7 +284,7 @@ public partial class Level17 : MonoBehaviour
 					
 					// Alpha drops by 0.5 per second after the 5 s mark. A base alpha of 1 reaches
 					// 0 at 7 s, when the star is switched off.
-					float transparency = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+					float transparency = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
 					if(transparency <= 0f)
 					transparency = 0f;
 					

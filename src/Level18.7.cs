@@ -277,10 +277,9 @@ public partial class Level18 : MonoBehaviour
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2f * timeOfAnimationHint3[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);	
 					
 					
-					// Fade-out reads timeOfAnimationHint3[0] for every star, so all eight stars
-					// fade together on the first star's clock. Alpha drops by 0.5 per second after
+					// Each star fades out on its own clock. Alpha drops by 0.5 per second after
 					// 5 seconds, e.g. starting alpha 1 reaches 0 at 7 seconds.
-					float alphaVrednostTekuceZvezdice = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[0] - 5f) / 2f;
+					float alphaVrednostTekuceZvezdice = alphaZvezdiceZaHint[i] - (timeOfAnimationHint3[i] - 5f) / 2f;
 					
 					if(alphaVrednostTekuceZvezdice <= 0f)
 						alphaVrednostTekuceZvezdice = 0f;

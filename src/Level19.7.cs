@@ -197,7 +197,7 @@ public partial class Level19 : MonoBehaviour {
 						trenutnaPozicijaYZvezdiceZaHint[k] = krajnjaPozicijaYHint - vrednostZumiranja*50f * Mathf.Cos (2 * timeOfAnimationHint3[k] / (VREME_OKRETANJA_ZVEZDICE_HINT2));
 						
 						//alpha
-						float alphaFactorAnimatedHint = alphaZvezdiceZaHint[k] - (timeOfAnimationHint3[0]-5)/2f;
+						float alphaFactorAnimatedHint = alphaZvezdiceZaHint[k] - (timeOfAnimationHint3[k]-5)/2f;
 						if(alphaFactorAnimatedHint<=0){
 							alphaFactorAnimatedHint=0f;
 						}
