@@ -68,6 +68,24 @@ public class MiniGame01Tests
         Assert.NotEqual('0', file[301]);                    // stars of map level 2
     }
 
+    // A board whose only way snakes through all fifty pieces, turning at each row's end: the longest
+    // path the star trail can take. Piece 12 (centre (630, 266)), where it turns down, has its middle
+    // star moved 20 units inward.
+    [Fact]
+    public void APathThroughEveryPieceFinishesTheRoundWithItsStarsAtTheCorners()
+    {
+        string data = MiniGameTests.NewPlayerWithMapOpenTo(2);
+        GameRun.Host(data, StartLevel2.Concat(MiniGameTests.ExplanationOkThenLeaveYes).ToArray());
+        for (int piece = 3; piece <= 52; piece++)
+            MiniGameTests.WriteAt(data, 3000 + 2 * piece, new[] { 12, 22, 13, 23, 32, 42, 33, 43 }.Contains(piece) ? "22" : "10");
+
+        string output = GameRun.Host(data, MiniGameTests.ContinueSavedGame.Concat(SolvingClicks(MiniGameTests.PlayerFile(data)))
+            .Concat(new[] { "frames 400", "show mustraZvezdicaResenNivo" }).ToArray());
+
+        Assert.Contains("state 110600\nstate 110601\nstate 110602\n", output);
+        Assert.Contains("mustraZvezdicaResenNivo(Clone) (610, 246)", output);
+    }
+
     [Fact]
     public void AClickTurnsOnlyThePieceClickedOneStepAndTheEndsDoNotTurn()
     {
