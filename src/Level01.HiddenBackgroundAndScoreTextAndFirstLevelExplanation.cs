@@ -587,9 +587,9 @@ public partial class Level01 : MonoBehaviour {
 			// Three digits follow the separator, each written on its own, so zeros are kept.
 			// Example: a remainder of 45 prints as "045". This holds only while the remainder from
 			// this division stays below 1000.
-			int poenNaStotine=brojPoena/(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED);
+			int poenNaStotine=brojPoena/1000;
 			
-			brojPoena=brojPoena%(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED);
+			brojPoena=brojPoena%1000;
 			
 			
 			int poenNaDesetice=brojPoena/100;
@@ -618,9 +618,9 @@ public partial class Level01 : MonoBehaviour {
 		if (brojPoena>999)
 		{
 			
-			int poenNaStotine=brojPoena/(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED);
+			int poenNaStotine=brojPoena/1000;
 			
-			brojPoena=brojPoena%(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED);
+			brojPoena=brojPoena%1000;
 			
 			
 			int poenNaDesetice=brojPoena/100;

@@ -60,28 +60,28 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[7] = "Starfish";
-		brojPoenaPredmeta[7] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[7] = 400;
 		PREDMET_KOORDINATA_X[7] = 142.0f;
 		PREDMET_KOORDINATA_Y[7] = -219f;
 		gdeSeNalaziPredmet[7] = 0;
 		
 		
 		imenaSvihPredmeta[8] = "Lips";
-		brojPoenaPredmeta[8] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[8] = 400;
 		PREDMET_KOORDINATA_X[8] = 637.0f;
 		PREDMET_KOORDINATA_Y[8] = 381f;
 		gdeSeNalaziPredmet[8] = 0;
 		
 		
 		imenaSvihPredmeta[9] = "Sock";
-		brojPoenaPredmeta[9] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[9] = 400;
 		PREDMET_KOORDINATA_X[9] = 612.0f;
 		PREDMET_KOORDINATA_Y[9] = 262f;
 		gdeSeNalaziPredmet[9] = 0;
 		
 		
 		imenaSvihPredmeta[10] = "Carnival Mask";
-		brojPoenaPredmeta[10] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[10] = 400;
 		PREDMET_KOORDINATA_X[10] = 612.0f;
 		PREDMET_KOORDINATA_Y[10] = 62f;
 		gdeSeNalaziPredmet[10] = 0;
@@ -95,7 +95,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[12] = "Ribbon";
-		brojPoenaPredmeta[12] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[12] = 400;
 		PREDMET_KOORDINATA_X[12] = -559.0f;
 		PREDMET_KOORDINATA_Y[12] = 379f;
 		gdeSeNalaziPredmet[12] = 0;
@@ -116,7 +116,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[15] = "Envelope";
-		brojPoenaPredmeta[15] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[15] = 400;
 		PREDMET_KOORDINATA_X[15] = 284.0f;
 		PREDMET_KOORDINATA_Y[15] = 214f;
 		gdeSeNalaziPredmet[15] = 0;
@@ -137,14 +137,14 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[18] = "Bat";
-		brojPoenaPredmeta[18] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[18] = 400;
 		PREDMET_KOORDINATA_X[18] = 888.0f;
 		PREDMET_KOORDINATA_Y[18] = 46f;
 		gdeSeNalaziPredmet[18] = 0;
 		
 		
 		imenaSvihPredmeta[19] = "Tie";
-		brojPoenaPredmeta[19] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[19] = 400;
 		PREDMET_KOORDINATA_X[19] = 250.0f;
 		PREDMET_KOORDINATA_Y[19] = -223f;
 		gdeSeNalaziPredmet[19] = 0;
@@ -160,7 +160,7 @@ public partial class Level01 : MonoBehaviour {
 		imenaSvihPredmeta[21] = "Candy Cane";
 		brojPoenaPredmeta[21] = 250;
 		PREDMET_KOORDINATA_X[21] = -615.0f;
-		PREDMET_KOORDINATA_Y[21] = ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y[21] = 170.0f;
 		gdeSeNalaziPredmet[21] = 0;
 		
 		
@@ -172,7 +172,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[23] = "Snowflake";
-		brojPoenaPredmeta[23] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[23] = 400;
 		PREDMET_KOORDINATA_X[23] = 928.0f;
 		PREDMET_KOORDINATA_Y[23] = 210f;
 		gdeSeNalaziPredmet[23] = 0;
@@ -202,7 +202,7 @@ public partial class Level01 : MonoBehaviour {
 		imenaSvihPredmeta[27] = "Owl";
 		brojPoenaPredmeta[27] = 250;
 		PREDMET_KOORDINATA_X[27] = -650.0f;
-		PREDMET_KOORDINATA_Y[27] = UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR;
+		PREDMET_KOORDINATA_Y[27] = 15.0f;
 		gdeSeNalaziPredmet[27] = 0;
 		
 		
@@ -222,7 +222,7 @@ public partial class Level01 : MonoBehaviour {
 
 
 		imenaSvihPredmeta[30] = "Dragonfly";
-		brojPoenaPredmeta[30] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[30] = 400;
 		PREDMET_KOORDINATA_X[30] = 799.0f;
 		PREDMET_KOORDINATA_Y[30] = -199f;
 		gdeSeNalaziPredmet[30] = 0;
@@ -300,21 +300,21 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[41] = "Icicle";
-		brojPoenaPredmeta[41] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[41] = 400;
 		PREDMET_KOORDINATA_X[41] = -363.0f;
 		PREDMET_KOORDINATA_Y[41] = 278f;
 		gdeSeNalaziPredmet[41] = 0;
 		
 		
 		imenaSvihPredmeta[42] = "Safety Pin";
-		brojPoenaPredmeta[42] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[42] = 400;
 		PREDMET_KOORDINATA_X[42] = -780.0f;
 		PREDMET_KOORDINATA_Y[42] = -74f;
 		gdeSeNalaziPredmet[42] = 0;
 		
 		
 		imenaSvihPredmeta[43] = "Bone";
-		brojPoenaPredmeta[43] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[43] = 400;
 		PREDMET_KOORDINATA_X[43] = 620.0f;
 		PREDMET_KOORDINATA_Y[43] = -218f;
 		gdeSeNalaziPredmet[43] = 0;
@@ -370,7 +370,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[51] = "Belt";
-		brojPoenaPredmeta[51] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[51] = 400;
 		PREDMET_KOORDINATA_X[51] = -95.0f;
 		PREDMET_KOORDINATA_Y[51] = 14f;
 		gdeSeNalaziPredmet[51] = 1;
@@ -398,14 +398,14 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[55] = "Spider";
-		brojPoenaPredmeta[55] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[55] = 400;
 		PREDMET_KOORDINATA_X[55] = 49.0f;
 		PREDMET_KOORDINATA_Y[55] = -39f;
 		gdeSeNalaziPredmet[55] = 1;
 		
 		
 		imenaSvihPredmeta[56] = "Rose";
-		brojPoenaPredmeta[56] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[56] = 400;
 		PREDMET_KOORDINATA_X[56] = 108.0f;
 		PREDMET_KOORDINATA_Y[56] = 32f;
 		gdeSeNalaziPredmet[56] = 1;
@@ -419,14 +419,14 @@ public partial class Level01 : MonoBehaviour {
 		
 		
 		imenaSvihPredmeta[58] = "Daisy";
-		brojPoenaPredmeta[58] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[58] = 400;
 		PREDMET_KOORDINATA_X[58] = 3.0f;
 		PREDMET_KOORDINATA_Y[58] = -152f;
 		gdeSeNalaziPredmet[58] = 1;
 		
 		
 		imenaSvihPredmeta[59] = "Wi-Fi Icon";
-		brojPoenaPredmeta[59] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[59] = 400;
 		PREDMET_KOORDINATA_X[59] = 10.0f;
 		PREDMET_KOORDINATA_Y[59] = -282f;
 		gdeSeNalaziPredmet[59] = 1;
@@ -580,9 +580,9 @@ public partial class Level01 : MonoBehaviour {
 			
 			
 			// The raw time is stretched, not used as is: it becomes
-			// MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER times (1.5 + raw time). The 1.5 keeps
+			// 0.2 times (1.5 + raw time). The 1.5 keeps
 			// even a point that starts right at the target from getting a zero duration.
-			vremeAnimiranjaPoena[i] = Level01.MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER*
+			vremeAnimiranjaPoena[i] = 0.2f*
 										(1.5f + vremeAnimiranjaPoena[i]);
 		}
 		

@@ -171,8 +171,8 @@ public partial class Level01 : MonoBehaviour {
 		else {//TIMED MODE
 			// The remaining time is split into two two-digit fields by the divisor and remainder
 			// shown here, each padded to two digits by splitting it into tens and units.
-			int prviDeoVremena = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int drugiDeoVremena = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int prviDeoVremena = currentPlayerPreostaloVreme / 60;
+			int drugiDeoVremena = currentPlayerPreostaloVreme % 60;
 			int drugiDeoVremenaJedinice = drugiDeoVremena % 10;
 			int drugiDeoVremenaDesetice = drugiDeoVremena / 10;
 			int prviDeoVremenaJedinice = prviDeoVremena % 10;
@@ -270,8 +270,8 @@ public partial class Level01 : MonoBehaviour {
 			textTime.text = stringRELAXED;
 		}
 		else {//TIMED MODE
-			int prviDeoVremena = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int drugiDeoVremena = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int prviDeoVremena = currentPlayerPreostaloVreme / 60;
+			int drugiDeoVremena = currentPlayerPreostaloVreme % 60;
 			int drugiDeoVremenaJedinice = drugiDeoVremena % 10;
 			int drugiDeoVremenaDesetice = drugiDeoVremena / 10;
 			int prviDeoVremenaJedinice = prviDeoVremena % 10;

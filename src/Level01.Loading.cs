@@ -80,7 +80,7 @@ public partial class Level01 : MonoBehaviour
         }
 
         // Picks the score popup prefab by the item's point value: 100 uses index 0, 250 index 1,
-        // and a value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU index 2; any other value falls
+        // and 400 index 2; any other value falls
         // back to index 0.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
@@ -93,7 +93,7 @@ public partial class Level01 : MonoBehaviour
             {
                 brojac = 1;
             }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 brojac = 2;
             }

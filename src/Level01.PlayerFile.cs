@@ -112,8 +112,8 @@ public partial class Level01 : MonoBehaviour {
 		int izbaciZaRestoDel;
 		// Four time digits go to characters 33 to 36. The read side decodes them as minutes and
 		// seconds (600, 60, 10, 1), for example "0230" reads as 150.
-		izbaciZaRestoDel = tempMax % UKUPAN_BROJ_PREDMETA;
-		restoDelj = tempMax / UKUPAN_BROJ_PREDMETA;
+		izbaciZaRestoDel = tempMax % 60;
+		restoDelj = tempMax / 60;
 		maxH = restoDelj / 10;
 		restoDelj %= 10;
 		maxD = restoDelj;

@@ -377,8 +377,8 @@ public partial class Level02 : MonoBehaviour
         {
             // The part before the separator is the quotient. The remainder is split into three
             // digits so that zeros are kept: a remainder of 45 gives 0, 4, 5 and shows as "045".
-            int stotine = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int stotine = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int desetice = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int jedinice = brojPoena / 10;
@@ -396,8 +396,8 @@ public partial class Level02 : MonoBehaviour
     {
         if (brojPoena > 999)
         {
-            int stotine = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int stotine = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int desetice = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int jedinice = brojPoena / 10;

@@ -20,9 +20,7 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[0] = 0;
 		
 		imenaSvihPredmeta[1] = "Fork";
-		// Some items take their point value from VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU rather than a
-		// literal number, so changing that constant also changes the score of every such item.
-		brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[1] = 400;
 		PREDMET_KOORDINATA_X[1] = -255; PREDMET_KOORDINATA_Y[1] = 13;
 		gdeSeNalaziPredmet[1] = 0;
 		
@@ -37,7 +35,7 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[3] = 0;
 		
 		imenaSvihPredmeta[4] = "Metal Nail";
-		brojPoenaPredmeta[4] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[4] = 400;
 		PREDMET_KOORDINATA_X[4] = 882; PREDMET_KOORDINATA_Y[4] = -97;
 		gdeSeNalaziPredmet[4] = 0;
 		
@@ -57,14 +55,12 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[7] = 0;
 		
 		imenaSvihPredmeta[8] = "Croissant";
-		brojPoenaPredmeta[8] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-		// The X position here comes from MAX_PROMENA_VISINE_LETA_LEPTIRA, so this item moves
-		// whenever that constant is edited.
-		PREDMET_KOORDINATA_X[8] = MAX_PROMENA_VISINE_LETA_LEPTIRA; PREDMET_KOORDINATA_Y[8] = 141;
+		brojPoenaPredmeta[8] = 400;
+		PREDMET_KOORDINATA_X[8] = 80; PREDMET_KOORDINATA_Y[8] = 141;
 		gdeSeNalaziPredmet[8] = 0;
 		
 		imenaSvihPredmeta[9] = "Boxing Gloves";
-		brojPoenaPredmeta[9] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[9] = 400;
 		PREDMET_KOORDINATA_X[9] = -343; PREDMET_KOORDINATA_Y[9] = -83;
 		gdeSeNalaziPredmet[9] = 0;
 		
@@ -78,23 +74,18 @@ public partial class Level02 : MonoBehaviour
 		PREDMET_KOORDINATA_X[11] = -131; PREDMET_KOORDINATA_Y[11] = -59;
 		gdeSeNalaziPredmet[11] = 0;
 		
-		// This slot's index comes from UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE, and it sits between
-		// entries 11 and 13. If that constant changes, this entry moves to another slot and may
-		// overwrite one of them.
-		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "Diamond";
-		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 250;
-		PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = -687 ; PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 190;
-		gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 0;
+		imenaSvihPredmeta[12] = "Diamond";
+		brojPoenaPredmeta[12] = 250;
+		PREDMET_KOORDINATA_X[12] = -687 ; PREDMET_KOORDINATA_Y[12] = 190;
+		gdeSeNalaziPredmet[12] = 0;
 		
 		imenaSvihPredmeta[13] = "Handsaw";
 		brojPoenaPredmeta[13] = 250;
-		// The Y position is taken from RELAXED_MODE_OK_KOORDINATA_Y, so this item follows any edit
-		// to that constant.
-		PREDMET_KOORDINATA_X[13] = -16; PREDMET_KOORDINATA_Y[13] = RELAXED_MODE_OK_KOORDINATA_Y;
+		PREDMET_KOORDINATA_X[13] = -16; PREDMET_KOORDINATA_Y[13] = -210;
 		gdeSeNalaziPredmet[13] = 0;
 		
 		imenaSvihPredmeta[14] = "Carton Box";
-		brojPoenaPredmeta[14] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[14] = 400;
 		PREDMET_KOORDINATA_X[14] = 688; PREDMET_KOORDINATA_Y[14] = -112;
 		gdeSeNalaziPredmet[14] = 0;
 		
@@ -104,7 +95,7 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[15] = 0;
 		
 		imenaSvihPredmeta[16] = "Bottle Opener";
-		brojPoenaPredmeta[16] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[16] = 400;
 		PREDMET_KOORDINATA_X[16] = 942; PREDMET_KOORDINATA_Y[16] = -75;
 		gdeSeNalaziPredmet[16] = 0;
 		
@@ -124,7 +115,7 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[19] = 0;
 		
 		imenaSvihPredmeta[20] = "Anchor";
-		brojPoenaPredmeta[20] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[20] = 400;
 		PREDMET_KOORDINATA_X[20] = -348; PREDMET_KOORDINATA_Y[20] = 497;
 		gdeSeNalaziPredmet[20] = 0;
 		
@@ -134,8 +125,8 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[21] = 0;
 		
 		imenaSvihPredmeta[22] = "Treble Clef";
-		brojPoenaPredmeta[22] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-		PREDMET_KOORDINATA_X[22] = -934; PREDMET_KOORDINATA_Y[22] = WATCH_OUT_PRVI_RED_KOORDINATA_Y;
+		brojPoenaPredmeta[22] = 400;
+		PREDMET_KOORDINATA_X[22] = -934; PREDMET_KOORDINATA_Y[22] = 160;
 		gdeSeNalaziPredmet[22] = 0;
 		
 		imenaSvihPredmeta[23] = "Parachute";
@@ -165,7 +156,7 @@ public partial class Level02 : MonoBehaviour
 		
 		imenaSvihPredmeta[28] = "Lifesaver";
 		brojPoenaPredmeta[28] = 250;
-		PREDMET_KOORDINATA_X[28] = 949; PREDMET_KOORDINATA_Y[28] = AMPLITUDA_PUTANJE_ZVEZDICE_SCORE_TIME;
+		PREDMET_KOORDINATA_X[28] = 949; PREDMET_KOORDINATA_Y[28] = 500;
 		gdeSeNalaziPredmet[28] = 0;
 		
 		imenaSvihPredmeta[29] = "Cookie"; 
@@ -173,35 +164,33 @@ public partial class Level02 : MonoBehaviour
 		PREDMET_KOORDINATA_X[29] = 424; PREDMET_KOORDINATA_Y[29] = -92;
 		gdeSeNalaziPredmet[29] = 0;
 		
-		// The index comes from MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE, and the entry sits between 29
-		// and 31. If that constant changes, this entry moves to another slot.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = "Magnifying Glass";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 221; PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = -90;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 0;
+		imenaSvihPredmeta[30] = "Magnifying Glass";
+		brojPoenaPredmeta[30] = 250;
+		PREDMET_KOORDINATA_X[30] = 221; PREDMET_KOORDINATA_Y[30] = -90;
+		gdeSeNalaziPredmet[30] = 0;
 		
 		imenaSvihPredmeta[31] = "Chalk";
-		brojPoenaPredmeta[31] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-		PREDMET_KOORDINATA_X[31] = -577; PREDMET_KOORDINATA_Y[31] = RELAXED_MODE_TOGLE_KOORDINATA_Y;
+		brojPoenaPredmeta[31] = 400;
+		PREDMET_KOORDINATA_X[31] = -577; PREDMET_KOORDINATA_Y[31] = -120;
 		gdeSeNalaziPredmet[31] = 0;
 		
 		imenaSvihPredmeta[32] = "Claw Mark";
-		brojPoenaPredmeta[32] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[32] = 400;
 		PREDMET_KOORDINATA_X[32] = 570; PREDMET_KOORDINATA_Y[32] = -70;
 		gdeSeNalaziPredmet[32] = 0;
 		
 		imenaSvihPredmeta[33] = "Razor Blade";
-		brojPoenaPredmeta[33] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[33] = 400;
 		PREDMET_KOORDINATA_X[33] = -940; PREDMET_KOORDINATA_Y[33] = 497;
 		gdeSeNalaziPredmet[33] = 0;
 		
 		imenaSvihPredmeta[34] = "Horseshoe";
-		brojPoenaPredmeta[34] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[34] = 400;
 		PREDMET_KOORDINATA_X[34] = -824; PREDMET_KOORDINATA_Y[34] = 314;
 		gdeSeNalaziPredmet[34] = 0;
 		
 		imenaSvihPredmeta[35] = "Wallet";
-		brojPoenaPredmeta[35] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[35] = 400;
 		PREDMET_KOORDINATA_X[35] = -688; PREDMET_KOORDINATA_Y[35] = -276;
 		gdeSeNalaziPredmet[35] = 0;
 		
@@ -241,19 +230,19 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[42] = 0;
 		
 		imenaSvihPredmeta[43] = "Hat";
-		brojPoenaPredmeta[43] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[43] = 400;
 		PREDMET_KOORDINATA_X[43] = -600; PREDMET_KOORDINATA_Y[43] = -224;
 		gdeSeNalaziPredmet[43] = 0;
 		
 		imenaSvihPredmeta[44] = "Ladder";
-		brojPoenaPredmeta[44] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[44] = 400;
 		PREDMET_KOORDINATA_X[44] = 605; PREDMET_KOORDINATA_Y[44] = 190;
 		gdeSeNalaziPredmet[44] = 0;
 		
 		//Ovde krece region na redove od 45-59
 		
 		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI] = "Broom";
-		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI] = 400;
 		PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI] = 5; PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI] = 261;
 		gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI] = 1;
 		
@@ -268,22 +257,19 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[47] = 1;
 		
 		imenaSvihPredmeta[48] = "Ballpoint Pen";
-		brojPoenaPredmeta[48] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[48] = 400;
 		PREDMET_KOORDINATA_X[48] = -149; PREDMET_KOORDINATA_Y[48] = -251;
 		gdeSeNalaziPredmet[48] = 1;
 		
 		imenaSvihPredmeta[49] = "Coffee Bean";
-		brojPoenaPredmeta[49] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[49] = 400;
 		PREDMET_KOORDINATA_X[49] = 469; PREDMET_KOORDINATA_Y[49] = 248;
 		gdeSeNalaziPredmet[49] = 1;
 		
-		// The index comes from MAX_BROJ_ZVEZDICA_PO_POENU, and the entry sits between 49 and 51.
-		// The same constant also sets the sparkle count per score below, so changing it affects
-		// both.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = "Watch";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = 250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_PO_POENU] = -121; PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_PO_POENU] = -121;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_PO_POENU] = 1;
+		imenaSvihPredmeta[50] = "Watch";
+		brojPoenaPredmeta[50] = 250;
+		PREDMET_KOORDINATA_X[50] = -121; PREDMET_KOORDINATA_Y[50] = -121;
+		gdeSeNalaziPredmet[50] = 1;
 		
 		imenaSvihPredmeta[51] = "Padlock";
 		brojPoenaPredmeta[51] = 250;
@@ -296,14 +282,13 @@ public partial class Level02 : MonoBehaviour
 		gdeSeNalaziPredmet[52] = 1;
 		
 		imenaSvihPredmeta[53] = "Broccoli";
-		brojPoenaPredmeta[53] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[53] = 400;
 		PREDMET_KOORDINATA_X[53] = -213; PREDMET_KOORDINATA_Y[53] = 188;
 		gdeSeNalaziPredmet[53] = 1;
 		
 		imenaSvihPredmeta[54] = "Tennis Ball";
 		brojPoenaPredmeta[54] = 250;
-		// The X position here comes from a constant whose name ends in _Y.
-		PREDMET_KOORDINATA_X[54] = WATCH_OUT_OK_KOORDINATA_Y; PREDMET_KOORDINATA_Y[54] = 72;
+		PREDMET_KOORDINATA_X[54] = -140; PREDMET_KOORDINATA_Y[54] = 72;
 		gdeSeNalaziPredmet[54] = 1;
 		
 		imenaSvihPredmeta[55] = "Statue Of Liberty";

@@ -163,11 +163,9 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            // The divisor is the item count, so this splits total time into minutes and seconds
-            // only when UKUPAN_BROJ_PREDMETA equals sixty; changing the item count changes the
-            // clock display as well.
-            int vremeKojePreostaje = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int bojacVremenaIspisa2 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            // Dividing by 60 splits the total time into minutes and seconds.
+            int vremeKojePreostaje = currentPlayerPreostaloVreme / 60;
+            int bojacVremenaIspisa2 = currentPlayerPreostaloVreme % 60;
             int sekundeJedinice = bojacVremenaIspisa2 % 10;
             int sekundeDesetice = bojacVremenaIspisa2 / 10;
             int minutiJedinice = vremeKojePreostaje % 10;
@@ -261,8 +259,8 @@ public partial class Level02 : MonoBehaviour
         }
         else
         {
-            int pomocnaPromenljiva = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int zeljenaBojaIspisa3 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int pomocnaPromenljiva = currentPlayerPreostaloVreme / 60;
+            int zeljenaBojaIspisa3 = currentPlayerPreostaloVreme % 60;
             int sekundeJedinice = zeljenaBojaIspisa3 % 10;
             int sekundeDesetice = zeljenaBojaIspisa3 / 10;
             int minutiJedinice = pomocnaPromenljiva % 10;

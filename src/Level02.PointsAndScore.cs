@@ -509,7 +509,7 @@ public partial class Level02 : MonoBehaviour
                 // 3.14 approximates pi, so the sine runs one half-wave over the 0.5 s.
                 float stepan = 1.0f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
                 // The truncation to int makes the size move in whole steps.
-                textScore.fontSize = (int)(stepan*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(stepan*40);
             }
         }
     }
@@ -534,8 +534,8 @@ public partial class Level02 : MonoBehaviour
                     // accumulate. The int copy is used only for display.
                     currentPlayerPreostaloVreme = (int)(currentPlayerFloatPreostaloVreme);
 
-                    int min = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-                    int sec = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+                    int min = currentPlayerPreostaloVreme/60;
+                    int sec = currentPlayerPreostaloVreme%60;
                     
                     // Splits the values into tens and ones so that each always shows two digits,
                     // for example 5 becomes "05".

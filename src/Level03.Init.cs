@@ -353,7 +353,7 @@ public partial class Level03 : MonoBehaviour {
 			alphaZvezdiceZaHint[i] = 1 - shiftaj;
 		}
 		// velicina za sve zvezdice za hint
-		sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
+		sizeZvezdiceZaHint[0] = 0.9f;
 		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
 		sizeZvezdiceZaHint[2] = 0.5f;
 		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;

@@ -79,9 +79,7 @@ public partial class Level03 : MonoBehaviour
         //STEERING WHEEL
         imenaSvihPredmeta[9] = "Steering Wheel";
         brojPoenaPredmeta[9] = 400;
-        // This X position is borrowed from a layout constant for another UI element rather than
-        // written as a number, so changing that constant moves this item too.
-        PREDMET_KOORDINATA_X[9] = RELAXED_MODE_TOGLE_KOORDINATA_X;
+        PREDMET_KOORDINATA_X[9] = 487.0f;
         PREDMET_KOORDINATA_Y[9] = -76.0f;
         gdeSeNalaziPredmet[9] = 0;
 
@@ -145,9 +143,7 @@ public partial class Level03 : MonoBehaviour
         //BINOCULARS
         imenaSvihPredmeta[18] = "Binoculars";
         brojPoenaPredmeta[18] = 250;
-        // The X position is taken from a shared layout constant, so this item moves whenever that
-        // constant changes.
-        PREDMET_KOORDINATA_X[18] = RELAXED_MODE_PETI_RED_KOORDINATA_X;
+        PREDMET_KOORDINATA_X[18] = 657.0f;
         PREDMET_KOORDINATA_Y[18] = 113.0f;
         gdeSeNalaziPredmet[18] = 0;
 
@@ -274,9 +270,7 @@ public partial class Level03 : MonoBehaviour
         //FRIES
         imenaSvihPredmeta[36] = "French Fries";
         brojPoenaPredmeta[36] = 250;
-        // The X position comes from a constant used for the level-completed star, so it is tied to
-        // that layout.
-        PREDMET_KOORDINATA_X[36] = ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X;
+        PREDMET_KOORDINATA_X[36] = 170.0f;
         PREDMET_KOORDINATA_Y[36] = 4.0f;
         gdeSeNalaziPredmet[36] = 0;
 
@@ -341,9 +335,7 @@ public partial class Level03 : MonoBehaviour
         imenaSvihPredmeta[45] = "Crane";
         brojPoenaPredmeta[45] = 250;
         PREDMET_KOORDINATA_X[45] = 432.0f;
-        // Only the Y position comes from a shared layout constant; the X position is written
-        // directly.
-        PREDMET_KOORDINATA_Y[45] = WATCH_OUT_PRVI_RED_KOORDINATA_Y;
+        PREDMET_KOORDINATA_Y[45] = 160.0f;
         // The value 1 marks an item on the hidden background and 0 marks one on the main picture.
         // Coordinates for items marked 1 are relative to the hidden background.
         gdeSeNalaziPredmet[45] = 1;//Skrivena pozadiona
@@ -567,10 +559,10 @@ public partial class Level03 : MonoBehaviour
             float pocetnoStrmo = Mathf.Sqrt(del_x * del_x + del_y * del_y);
             vremeAnimiranjaPoena[i] = pocetnoStrmo / BRZINA_POMERANJA_POENA;
             // The raw time is offset by 1.5 and then scaled by
-            // MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER, so even a label starting at (-887,
-            // 491) gets 1.5 times that constant and never zero. Example: a raw time of 2.0 with a
-            // constant of 0.1 becomes 0.1 * 3.5 = 0.35.
-            vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+            // 0.2, so even a label starting at (-887,
+            // 491) gets 0.3 and never zero. Example: a raw time of 2.0
+            // becomes 0.2 * 3.5 = 0.7.
+            vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
         }
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)

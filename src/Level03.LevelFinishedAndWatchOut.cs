@@ -288,11 +288,11 @@ public partial class Level03 : MonoBehaviour {
 				textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
 				LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 				
-				// The shown time is split using UKUPAN_BROJ_PREDMETA as the divisor into two whole
+				// The shown time is split using 60 as the divisor into two whole
 				// digits and two remainder digits. Both parts are assumed to stay below 100,
 				// otherwise the leading digit gets wider than one character.
-				int playerVremeSekunde = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-				int playerVremeFrejmovi = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+				int playerVremeSekunde = vremeKojeSePrikazujeUTime / 60;
+				int playerVremeFrejmovi = vremeKojeSePrikazujeUTime % 60;
 				int playerDecime = playerVremeFrejmovi % 10;
 				int playerJedinice = playerVremeFrejmovi / 10;
 				int playerDesetice = playerVremeSekunde % 10;

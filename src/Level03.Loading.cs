@@ -95,14 +95,14 @@ public partial class Level03 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Point value 100 uses prefab 0, 250 uses prefab 1, and
-            // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU uses prefab 2. Any other value falls back to
+            // 400 uses prefab 2. Any other value falls back to
             // prefab 0.
             int whichTypeOfPoenToShow = 0;
             if (brojPoenaPredmeta[i] == 100)
                 whichTypeOfPoenToShow = 0;
             if (brojPoenaPredmeta[i] == 250)
                 whichTypeOfPoenToShow = 1;
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
                 whichTypeOfPoenToShow = 2;
             prikazPoena[i] = Instantiate(mustraPrikazPoena[whichTypeOfPoenToShow], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity) as GameObject;
             // Each item gets a point display in both areas. The hidden-area copy is shifted by the

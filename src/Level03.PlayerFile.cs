@@ -140,7 +140,7 @@ public partial class Level03 : MonoBehaviour {
         }
         
         int brojMinuta, brojSekundi;
-        brojSekundi = br%(UKUPAN_BROJ_PREDMETA);
+        brojSekundi = br%60;
         brojMinuta = (br)/60;
         prviBroj = brojMinuta/10;
         brojMinuta = brojMinuta%10;

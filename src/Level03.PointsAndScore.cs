@@ -536,10 +536,10 @@ public partial class Level03 : MonoBehaviour
             else//ako se ne zavrsava vreme animacije
             {
                 // This is a half sine over the 0.5 s pulse, so the font grows and shrinks back. At
-                // 0.25 s, k reaches 1.5, giving 1.5 * WATCH_OUT_TRECI_RED_KOORDINATA_Y. At 0 s and
+                // 0.25 s, k reaches 1.5, giving 1.5 * 40. At 0 s and
                 // 0.5 s, k is 1.
                 float k = 1f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(k * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(k * 40);
             }
 
         }
@@ -561,8 +561,8 @@ public partial class Level03 : MonoBehaviour
             currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
             //u sekundama
-            int imin = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int isec = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int imin = currentPlayerPreostaloVreme / 60;
+            int isec = currentPlayerPreostaloVreme % 60;
 
             // Each value is split into a tens digit and a units digit, so single-digit values are
             // shown with a leading zero. For example, 7 is shown as 0 and 7.

@@ -427,8 +427,8 @@ public partial class Level04 : MonoBehaviour
         {
             // Digits below the thousands are taken one at a time so that inner zeros stay. For
             // example, a remainder of 5 is shown as "005", not "5".
-            int brojPoenaPrva4Cifre = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int brojPoenaPrva4Cifre = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int brojPoena2Cifre = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int brojPoena3Cifre = brojPoena / 10;
@@ -443,8 +443,8 @@ public partial class Level04 : MonoBehaviour
         // Same rule as the score: values of 999 or less do not change textLevelCompleted.
         if (brojPoena > 999)
         {
-            int brojPoenaPrva4Cifre = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int brojPoenaPrva4Cifre = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int brojPoena2Cifre = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int brojPoena3Cifre = brojPoena / 10;

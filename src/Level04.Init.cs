@@ -275,7 +275,7 @@ public partial class Level04 : MonoBehaviour
         }
         // Star 0 takes its size from the item-label width constant; the rest shrink down the trail
         // to 0.3.
-        sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
+        sizeZvezdiceZaHint[0] = 0.9f;
         sizeZvezdiceZaHint[1] = 0.7f;
         sizeZvezdiceZaHint[2] = 0.5f;
         sizeZvezdiceZaHint[3] = 0.4f;

@@ -59,7 +59,7 @@ public partial class Level04 : MonoBehaviour {
 		// Items given this constant are worth 400 points. The same number is also used as the time
 		// deducted per second, so changing the constant changes both values. The other items are
 		// worth 250 or 100.
-		brojPoenaPredmeta[0] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[0] = 400;
 
 		PREDMET_KOORDINATA_X[0] = -484f;
 		PREDMET_KOORDINATA_Y[0] = 169f;
@@ -68,7 +68,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[1] = "Bottle Opener";
 
-		brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[1] = 400;
 
 		PREDMET_KOORDINATA_X[1] = -476f;
 		PREDMET_KOORDINATA_Y[1] = -259f;
@@ -77,7 +77,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[2] = "Paper Clip";
 
-		brojPoenaPredmeta[2] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[2] = 400;
 
 		PREDMET_KOORDINATA_X[2] = 821f;
 		PREDMET_KOORDINATA_Y[2] = 62f;
@@ -104,7 +104,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[5] = "Earring";
 
-		brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[5] = 400;
 
 		PREDMET_KOORDINATA_X[5] = -429f;
 		PREDMET_KOORDINATA_Y[5] = 419f;
@@ -167,7 +167,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[12] = "Basket";
 
-		brojPoenaPredmeta[12] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[12] = 400;
 
 		PREDMET_KOORDINATA_X[12] = 149f;
 		PREDMET_KOORDINATA_Y[12] = 299f;
@@ -293,7 +293,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[26] = "Anchor";
 
-		brojPoenaPredmeta[26] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[26] = 400;
 
 		PREDMET_KOORDINATA_X[26] = -337f;
 		PREDMET_KOORDINATA_Y[26] = 125f;
@@ -329,7 +329,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[30] = "Adhesive Bandage";
 
-		brojPoenaPredmeta[30] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[30] = 400;
 
 		PREDMET_KOORDINATA_X[30] = 31f;
 		PREDMET_KOORDINATA_Y[30] = -53f;
@@ -338,7 +338,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[31] = "Dagger";
 
-		brojPoenaPredmeta[31] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[31] = 400;
 
 		PREDMET_KOORDINATA_X[31] = 892f;
 		PREDMET_KOORDINATA_Y[31] = -272f;
@@ -401,7 +401,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[38] = "Sailing Boat";
 
-		brojPoenaPredmeta[38] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[38] = 400;
 
 		PREDMET_KOORDINATA_X[38] = -93f;
 		PREDMET_KOORDINATA_Y[38] = 125f;
@@ -428,7 +428,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[41] = "Letter M";
 
-		brojPoenaPredmeta[41] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[41] = 400;
 
 		PREDMET_KOORDINATA_X[41] = -590f;
 		PREDMET_KOORDINATA_Y[41] = -101f;
@@ -446,7 +446,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[43] = "Adjustable Wrench";
 
-		brojPoenaPredmeta[43] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[43] = 400;
 
 		PREDMET_KOORDINATA_X[43] = -566f;
 		PREDMET_KOORDINATA_Y[43] = 369f;
@@ -455,7 +455,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[44] = "Pipe";
 
-		brojPoenaPredmeta[44] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[44] = 400;
 
 		PREDMET_KOORDINATA_X[44] = -55f;
 		PREDMET_KOORDINATA_Y[44] = 417f;
@@ -464,7 +464,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[45] = "Drumstick";
 
-		brojPoenaPredmeta[45] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[45] = 400;
 
 		PREDMET_KOORDINATA_X[45] = -450f;
 		PREDMET_KOORDINATA_Y[45] = -83f;
@@ -482,7 +482,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[47] = "Crayon";
 
-		brojPoenaPredmeta[47] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[47] = 400;
 
 		PREDMET_KOORDINATA_X[47] = 9f;
 		PREDMET_KOORDINATA_Y[47] = 38f;
@@ -491,7 +491,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[48] = "Pan Flute";
 
-		brojPoenaPredmeta[48] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[48] = 400;
 
 		PREDMET_KOORDINATA_X[48] = 301f;
 		PREDMET_KOORDINATA_Y[48] = -5f;
@@ -554,7 +554,7 @@ public partial class Level04 : MonoBehaviour {
 
 		imenaSvihPredmeta[55] = "Bug";
 
-		brojPoenaPredmeta[55] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[55] = 400;
 
 		PREDMET_KOORDINATA_X[55] = 236f;
 		PREDMET_KOORDINATA_Y[55] = -182f;
@@ -593,9 +593,7 @@ public partial class Level04 : MonoBehaviour {
 		brojPoenaPredmeta[59] = 250;
 
 		PREDMET_KOORDINATA_X[59] = -354f;
-		// This y coordinate reuses the relaxed-mode toggle constant of -120. Changing that
-		// constant therefore moves this item too.
-		PREDMET_KOORDINATA_Y[59] = RELAXED_MODE_TOGLE_KOORDINATA_Y;
+		PREDMET_KOORDINATA_Y[59] = -120f;
 
 		gdeSeNalaziPredmet[59] = 1;
 
@@ -727,10 +725,8 @@ public partial class Level04 : MonoBehaviour {
 			vremeAnimiranjaPoena [i] = rastojanjeIzmedju2Koordinate / BRZINA_POMERANJA_POENA;
 
 			// The raw time is then rescaled to 0.2 * (1.5 + t). Continuing the example, 0.43 s
-			// becomes about 0.39 s, and an item at the target still gets 0.3 s. The constant
-			// borrowed here is the one named after the butterfly's turn delay, so changing it also
-			// changes every point flight.
-			vremeAnimiranjaPoena [i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			// becomes about 0.39 s, and an item at the target still gets 0.3 s.
+			vremeAnimiranjaPoena [i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 
 		}
 

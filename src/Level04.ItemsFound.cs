@@ -264,8 +264,8 @@ public partial class Level04 : MonoBehaviour {
 		}
 		else 
 		{
-			int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme/60;
+			int sekunde = currentPlayerPreostaloVreme%60;
 			// Each digit is produced separately, so both fields always show two digits, for
 			// example 7 becomes "07".
 			int jedinicaSekundi = sekunde%10;
@@ -411,8 +411,8 @@ public partial class Level04 : MonoBehaviour {
 		}
 		else 
 		{
-			int minuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int sekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme/60;
+			int sekunde = currentPlayerPreostaloVreme%60;
 			int jedinicaSekundi = sekunde%10;
 			int desetkaSekundi = sekunde/10;
 			int jedinicaMinuti = minuti%10;

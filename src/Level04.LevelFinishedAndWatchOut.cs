@@ -387,11 +387,11 @@ public partial class Level04 : MonoBehaviour {
             textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
-            // The shown time is split into two two-digit fields using UKUPAN_BROJ_PREDMETA as the
-            // divisor. With a divisor of 60, 125 would show as 02:05. Values of 100 or more in the
+            // The shown time is split into two two-digit fields using 60 as the
+            // divisor, so 125 shows as 02:05. Values of 100 or more in the
             // first field give more than two digits.
-            int vremeCekanjaImaDvaDela = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-            int brojBezCelogDelaBroja = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+            int vremeCekanjaImaDvaDela = vremeKojeSePrikazujeUTime / 60;
+            int brojBezCelogDelaBroja = vremeKojeSePrikazujeUTime % 60;
             int jedinice = brojBezCelogDelaBroja % 10;
             int desetice = brojBezCelogDelaBroja / 10;
             int jediniceUMinutima = vremeCekanjaImaDvaDela % 10;

@@ -102,9 +102,8 @@ public partial class Level04 : MonoBehaviour {
         // USLOVNI UCITAVANJE PRIKAZA POENA
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
             // A point value of 100 picks marker prefab 0, 250 picks prefab 1, and
-            // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU picks prefab 2. Any other value stays on prefab
-            // 0. The checks are not exclusive, so if two constants were equal, the later check
-            // would win.
+            // 400 picks prefab 2. Any other value stays on prefab
+            // 0.
             int vrednost = 0;
             if (brojPoenaPredmeta[i] == 100)
                 vrednost = 0;
@@ -112,7 +111,7 @@ public partial class Level04 : MonoBehaviour {
             if (brojPoenaPredmeta[i] == 250)
                 vrednost = 1;
 
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
                 vrednost = 2;
 
             prikazPoena[i] = Instantiate(mustraPrikazPoena[vrednost], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);

@@ -131,8 +131,8 @@ public partial class Level04 : MonoBehaviour {
             //u pitanju je pauza, sacuvaj zaostalo vreme
             temp = currentPlayerPreostaloVreme;
         }
-        int t3 = temp % UKUPAN_BROJ_PREDMETA;
-        temp /= UKUPAN_BROJ_PREDMETA;
+        int t3 = temp % 60;
+        temp /= 60;
         int t1 = temp / 10;
         temp %= 10;
         int t2 = temp;

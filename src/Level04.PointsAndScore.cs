@@ -510,9 +510,8 @@ public partial class Level04 : MonoBehaviour
                 // s the factor is about 1.5, and at 0 s and 0.5 s it is 1.
                 float pozicijaX = 1.0f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
 
-                // The base size for the pulse comes from WATCH_OUT_TRECI_RED_KOORDINATA_Y, not
-                // from the constant 40 used at rest. The size truncates to an int.
-                textScore.fontSize = (int)((pozicijaX) * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                // The pulse scales the resting size of 40. The size truncates to an int.
+                textScore.fontSize = (int)((pozicijaX) * 40);
 
             }
 
@@ -537,8 +536,8 @@ public partial class Level04 : MonoBehaviour
             // example, 59.9 shows as 59.
             currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme; // Ovde dolazi do zaokruzivanja
 
-            int minutes = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int seconds = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int minutes = currentPlayerPreostaloVreme / 60;
+            int seconds = currentPlayerPreostaloVreme % 60;
 
             // Each part is written as two digits, tens then units, so a value such as 7 appears as
             // 07. This only holds while each part stays below 100.

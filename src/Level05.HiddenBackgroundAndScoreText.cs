@@ -399,8 +399,8 @@ public partial class Level05 : MonoBehaviour
 		// the separator.
 		if(brojPoena > 999)
 		{
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena        %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+            brojPoena        %= 1000;
             // Hundreds, tens and units are each printed as one digit, so zeros stay in place. For
             // example, 0 hundreds, 4 tens and 2 units print as 042 after the separator.
             int brojStotina = brojPoena / 100;
@@ -419,8 +419,8 @@ public partial class Level05 : MonoBehaviour
 		// display.
 		if(brojPoena > 999)
 		{
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena        %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+            brojPoena        %= 1000;
             int brojStotina = brojPoena / 100;
             brojPoena        %= 100;
             int brojDesetica = brojPoena / 10;

@@ -16,21 +16,19 @@ public partial class Level05 : MonoBehaviour
         gdeSeNalaziPredmet[0] = 0;
 
         imenaSvihPredmeta[1] = "Umbrella";
-        // Several items take their points from VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU instead of a
-        // literal. Their score changes whenever that time constant changes.
-        brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[1] = 400;
         PREDMET_KOORDINATA_X[1] = -706f;
         PREDMET_KOORDINATA_Y[1] = 38f;
         gdeSeNalaziPredmet[1] = 0;
 
         imenaSvihPredmeta[2] = "Fork";
-        brojPoenaPredmeta[2] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[2] = 400;
         PREDMET_KOORDINATA_X[2] = 739f;
         PREDMET_KOORDINATA_Y[2] = 296f;
         gdeSeNalaziPredmet[2] = 0;
 
         imenaSvihPredmeta[3] = "Baseball Bat";
-        brojPoenaPredmeta[3] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[3] = 400;
         PREDMET_KOORDINATA_X[3] = 960f;
         PREDMET_KOORDINATA_Y[3] = 149f;
         gdeSeNalaziPredmet[3] = 0;
@@ -42,7 +40,7 @@ public partial class Level05 : MonoBehaviour
         gdeSeNalaziPredmet[4] = 0;
 
         imenaSvihPredmeta[5] = "C-Clamp";
-        brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[5] = 400;
         PREDMET_KOORDINATA_X[5] = -488f;
         PREDMET_KOORDINATA_Y[5] = 180f;
         gdeSeNalaziPredmet[5] = 0;
@@ -83,14 +81,11 @@ public partial class Level05 : MonoBehaviour
         PREDMET_KOORDINATA_Y[11] = 194f;
         gdeSeNalaziPredmet[11] = 0;
 
-        // This index is written through UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE rather than a literal,
-        // so it lands on slot 12 only while that constant is 12. If the constant changes, this
-        // entry moves and slot 12 is left unset.
-        imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "Radiator";
-        brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 250;
-        PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 256f;
-        PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 187f;
-        gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 0;
+        imenaSvihPredmeta[12] = "Radiator";
+        brojPoenaPredmeta[12] = 250;
+        PREDMET_KOORDINATA_X[12] = 256f;
+        PREDMET_KOORDINATA_Y[12] = 187f;
+        gdeSeNalaziPredmet[12] = 0;
 
         imenaSvihPredmeta[13] = "Hand Fan";
         brojPoenaPredmeta[13] = 250;
@@ -99,7 +94,7 @@ public partial class Level05 : MonoBehaviour
         gdeSeNalaziPredmet[13] = 0;
 
         imenaSvihPredmeta[14] = "Floppy Disc Device";
-        brojPoenaPredmeta[14] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[14] = 400;
         PREDMET_KOORDINATA_X[14] = -535f;
         PREDMET_KOORDINATA_Y[14] = 301.5f;
         gdeSeNalaziPredmet[14] = 0;
@@ -125,13 +120,11 @@ public partial class Level05 : MonoBehaviour
         imenaSvihPredmeta[18] = "Cone Hat";
         brojPoenaPredmeta[18] = 250;
         PREDMET_KOORDINATA_X[18] = -34f;
-        // This Y coordinate is taken from UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR, so changing
-        // that animation time also moves this item.
-        PREDMET_KOORDINATA_Y[18] = UKUPNO_VREME_ANIMIRANJA_ZANIMACIJE_LEPTIR;
+        PREDMET_KOORDINATA_Y[18] = 15f;
         gdeSeNalaziPredmet[18] = 0;
 
         imenaSvihPredmeta[19] = "Mask";
-        brojPoenaPredmeta[19] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[19] = 400;
         PREDMET_KOORDINATA_X[19] = 256f;
         PREDMET_KOORDINATA_Y[19] = 284f;
         gdeSeNalaziPredmet[19] = 0;
@@ -173,7 +166,7 @@ public partial class Level05 : MonoBehaviour
         gdeSeNalaziPredmet[25] = 0;
 
         imenaSvihPredmeta[26] = "Spider";
-        brojPoenaPredmeta[26] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[26] = 400;
         PREDMET_KOORDINATA_X[26] = -904f;
         PREDMET_KOORDINATA_Y[26] = 250f;
         gdeSeNalaziPredmet[26] = 0;
@@ -185,7 +178,7 @@ public partial class Level05 : MonoBehaviour
         gdeSeNalaziPredmet[27] = 0;
 
         imenaSvihPredmeta[28] = "Cookie";
-        brojPoenaPredmeta[28] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[28] = 400;
         PREDMET_KOORDINATA_X[28] = -81f;
         PREDMET_KOORDINATA_Y[28] = 319f;
         gdeSeNalaziPredmet[28] = 0;
@@ -196,17 +189,14 @@ public partial class Level05 : MonoBehaviour
         PREDMET_KOORDINATA_Y[29] = 183f;
         gdeSeNalaziPredmet[29] = 0;
 
-        // MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE stands in for the index here, so this entry lands on
-        // slot 30 only while that constant is 30. Changing the star count for the hidden scene
-        // moves this item.
-        imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = "Bottle Stopper";
-        brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-        PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 43f;
-        PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 198f;
-        gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 0;
+        imenaSvihPredmeta[30] = "Bottle Stopper";
+        brojPoenaPredmeta[30] = 400;
+        PREDMET_KOORDINATA_X[30] = 43f;
+        PREDMET_KOORDINATA_Y[30] = 198f;
+        gdeSeNalaziPredmet[30] = 0;
 
         imenaSvihPredmeta[31] = "Wrench";
-        brojPoenaPredmeta[31] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[31] = 400;
         PREDMET_KOORDINATA_X[31] = -183f;
         PREDMET_KOORDINATA_Y[31] = 435f;
         gdeSeNalaziPredmet[31] = 0;
@@ -317,19 +307,16 @@ public partial class Level05 : MonoBehaviour
         gdeSeNalaziPredmet[48] = 1;
 
         imenaSvihPredmeta[49] = "Clover Leaf";
-        brojPoenaPredmeta[49] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[49] = 400;
         PREDMET_KOORDINATA_X[49] = -288f;
         PREDMET_KOORDINATA_Y[49] = 94f;
         gdeSeNalaziPredmet[49] = 1;
 
-        // Index 50 is taken from MAX_BROJ_ZVEZDICA_PO_POENU. That constant is also the inner count
-        // of the star loop at the end, so changing it moves this item as well as changing the star
-        // layout.
-        imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = "Fishing Lure";
-        brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-        PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_PO_POENU] = 423f;
-        PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_PO_POENU] = -215f;
-        gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_PO_POENU] = 1;
+        imenaSvihPredmeta[50] = "Fishing Lure";
+        brojPoenaPredmeta[50] = 400;
+        PREDMET_KOORDINATA_X[50] = 423f;
+        PREDMET_KOORDINATA_Y[50] = -215f;
+        gdeSeNalaziPredmet[50] = 1;
 
         imenaSvihPredmeta[51] = "Check";
         brojPoenaPredmeta[51] = 250;
@@ -492,8 +479,8 @@ public partial class Level05 : MonoBehaviour
 
         // Flight time of each score to the fixed point (-887, 491). The straight-line distance is
         // divided by BRZINA_POMERANJA_POENA, then the result plus 1.5 is multiplied by
-        // MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. For example, a score at (-887, 91) is 400
-        // away. At a speed of 400 the base time is 1, and the final time is 2.5 × that multiplier.
+        // 0.2. For example, a score at (-887, 91) is 400
+        // away. At a speed of 400 the base time is 1, and the final time is 2.5 × 0.2.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             float razlikaX = POEN_KOORDINATA_X[i] - (-887f);
@@ -505,7 +492,7 @@ public partial class Level05 : MonoBehaviour
 
             // The second assignment uses the value from the first one, so the two lines have to
             // stay in this order.
-            vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER *  (1.5f + vremeAnimiranjaPoena[i]);
+            vremeAnimiranjaPoena[i] = 0.2f *  (1.5f + vremeAnimiranjaPoena[i]);
         }
         
 

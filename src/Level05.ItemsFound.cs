@@ -203,8 +203,8 @@ public partial class Level05 : MonoBehaviour
         else
         {
             // machina za sekunde u pravi string
-            int vremeUSekundama = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int vremeUSekundamaModulo = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int vremeUSekundama = currentPlayerPreostaloVreme / 60;
+            int vremeUSekundamaModulo = currentPlayerPreostaloVreme % 60;
 
 
 
@@ -328,8 +328,8 @@ public partial class Level05 : MonoBehaviour
         else
         {
             // machina za sekunde u pravi string
-            int vremeUSekundama = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int vremeUSekundamaModulo = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int vremeUSekundama = currentPlayerPreostaloVreme / 60;
+            int vremeUSekundamaModulo = currentPlayerPreostaloVreme % 60;
             int skreiranoVremeMinute1 = vremeUSekundamaModulo % 10;
             int skreiranoVremeMinute2 = vremeUSekundamaModulo / 10;
             int skreiranoVremeSekunde1 = vremeUSekundama % 10;

@@ -427,8 +427,8 @@ public partial class Level05 : MonoBehaviour {
 			
 			// The digits below are zero-padded, e.g. 7 seconds gives desetice 0 and jedinice 7,
 			// which shows as "07".
-			int brojMinuta=(int)vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA;
-			int brojSekundi=(int)vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA;
+			int brojMinuta=(int)vremeKojeSePrikazujeUTime/60;
+			int brojSekundi=(int)vremeKojeSePrikazujeUTime%60;
 			
 			int jedinice=0;
 			int desetice=0;

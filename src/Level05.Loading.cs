@@ -108,7 +108,7 @@ public partial class Level05 : MonoBehaviour
       			    int j=0;
 					
 					// The point value picks the marker prefab: 100 gives index 0, 250 gives index
-					// 1, and a value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU gives index 2.
+					// 1, and 400 gives index 2.
 					// Any other value keeps index 0. If two of these values were equal, the later
 					// check would win.
 					if(brojPoenaPredmeta[i]==100)
@@ -121,7 +121,7 @@ public partial class Level05 : MonoBehaviour
 					   j=1;
 					}
 					
-					if(brojPoenaPredmeta[i]==VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+					if(brojPoenaPredmeta[i]==400)
 					{
 					   j=2;
 					}

@@ -135,8 +135,8 @@ public partial class Level05 : MonoBehaviour
 			int minuti;
 			// Four digits go to positions 33-36. The loader weighs them 600, 60, 10 and 1, so
 			// "0305" reads back as 185.
-			int sekunde = vrednost % UKUPAN_BROJ_PREDMETA;
-			minuti = vrednost / UKUPAN_BROJ_PREDMETA;
+			int sekunde = vrednost % 60;
+			minuti = vrednost / 60;
 			cifra1 = minuti / 10;
 			minuti = minuti % 10;
 			cifra2 = minuti;
@@ -190,13 +190,13 @@ public partial class Level05 : MonoBehaviour
 			}
 		}
 		//14. stavka
-		for (int poz = 220; poz < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; poz++)
+		for (int poz = 220; poz < 300; poz++)
 		{
 			novi += stari[poz];
 		}
 
 		// There is one star character per level, starting at
-		// MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED. Only the current level can change, and only
+		// 300. Only the current level can change, and only
 		// on finish when more stars were won than were stored.
 		for (int nivo = 0; nivo < UKUPAN_BROJ_NIVOA; nivo++)
 		{
@@ -204,20 +204,20 @@ public partial class Level05 : MonoBehaviour
 			{
 				if (zavrsen == 1) {
 					// The star count must be 0-9 to fit its single character.
-					int sacuvaneZvezdice = stari[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + nivo] - 48;
+					int sacuvaneZvezdice = stari[300 + nivo] - 48;
 					if (currentPlayerOsvojenBrojZvezdica > sacuvaneZvezdice) {
 						novi += Convert.ToString (currentPlayerOsvojenBrojZvezdica);
 					} else {
-						novi += stari [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + nivo];
+						novi += stari [300 + nivo];
 					}
 				} else {
-					novi += stari [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + nivo];
+					novi += stari [300 + nivo];
 				}
 			}
 			else
 			{
 				//dodaje se postojeci broj zvezdica za dati nivo iz fajla
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + nivo];
+				novi += stari[300 + nivo];
 			}
 		}
 		//16. stavka
@@ -225,7 +225,7 @@ public partial class Level05 : MonoBehaviour
 
 			// On finish, the sought-item indices at 600 onward are copied unchanged rather than
 			// taken from memory.
-			for (int poz = 420; poz < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; poz++) {
+			for (int poz = 420; poz < 1000; poz++) {
 				novi += stari [poz];
 			}
 
@@ -250,26 +250,26 @@ public partial class Level05 : MonoBehaviour
 
 			}
 
-			for (int poz = 636; poz < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; poz++) {
+			for (int poz = 636; poz < 1000; poz++) {
 				novi += stari [poz];
 			}
 
 		}
 
 		// Each level owns a ten-character best-score slot starting at
-		// MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED. The first seven characters are the score.
+		// 1000. The first seven characters are the score.
 		for (int nivo = 0; nivo < UKUPAN_BROJ_NIVOA; nivo++)
 		{
 			//igrac zavrsava nivo
 			if (nivo == brojLevela - 1 && zavrsen == 1)
 			{
-				int rekord = 1000000 * (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo] - 48) +
-					100000 * (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 1] - 48)
-					+ 10000 * (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 2] - 48) +
-					1000 * (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 3] - 48)
-					+ 100 * (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 4] - 48) +
-					10 * (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 5] - 48)
-					+ (stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 6] - 48);
+				int rekord = 1000000 * (stari[1000 + 10 * nivo] - 48) +
+					100000 * (stari[1000 + 10 * nivo + 1] - 48)
+					+ 10000 * (stari[1000 + 10 * nivo + 2] - 48) +
+					1000 * (stari[1000 + 10 * nivo + 3] - 48)
+					+ 100 * (stari[1000 + 10 * nivo + 4] - 48) +
+					10 * (stari[1000 + 10 * nivo + 5] - 48)
+					+ (stari[1000 + 10 * nivo + 6] - 48);
 				// A new record writes seven digits plus "000" so the slot stays ten wide. Any old
 				// content in the last three characters is discarded.
 				if (currentPlayerBrojPoena > rekord)
@@ -301,31 +301,31 @@ public partial class Level05 : MonoBehaviour
 				}
 				else
 				{
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 1];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 2];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 3];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 4];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 5];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 6];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 7];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 8];
-					novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 9];
+					novi += stari[1000 + 10 * nivo];
+					novi += stari[1000 + 10 * nivo + 1];
+					novi += stari[1000 + 10 * nivo + 2];
+					novi += stari[1000 + 10 * nivo + 3];
+					novi += stari[1000 + 10 * nivo + 4];
+					novi += stari[1000 + 10 * nivo + 5];
+					novi += stari[1000 + 10 * nivo + 6];
+					novi += stari[1000 + 10 * nivo + 7];
+					novi += stari[1000 + 10 * nivo + 8];
+					novi += stari[1000 + 10 * nivo + 9];
 				}
 			}
 			//igrac je otvorio stranicu sa izborom nivoa da bi presao na neki nivo, ili je igrac zatvorio aplikaciju za vreme igranja nivoa
 			else
 			{
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 1];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 2];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 3];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 4];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 5];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 6];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 7];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 8];
-				novi += stari[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * nivo + 9];
+				novi += stari[1000 + 10 * nivo];
+				novi += stari[1000 + 10 * nivo + 1];
+				novi += stari[1000 + 10 * nivo + 2];
+				novi += stari[1000 + 10 * nivo + 3];
+				novi += stari[1000 + 10 * nivo + 4];
+				novi += stari[1000 + 10 * nivo + 5];
+				novi += stari[1000 + 10 * nivo + 6];
+				novi += stari[1000 + 10 * nivo + 7];
+				novi += stari[1000 + 10 * nivo + 8];
+				novi += stari[1000 + 10 * nivo + 9];
 			}
 
 
@@ -382,7 +382,7 @@ public partial class Level05 : MonoBehaviour
 		}
 
 		// brojLevela must already be set, since it picks this level's star character.
-		currentPlayerOsvojenBrojZvezdica = sadrzaj[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - 48;
+		currentPlayerOsvojenBrojZvezdica = sadrzaj[300 + brojLevela - 1] - 48;
 
 		//od sloga 600 indeksi predmeta koji se traze, po tri cifre
 		for (int predmet = 0; predmet < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; predmet++)

@@ -515,10 +515,10 @@ public partial class Level05: MonoBehaviour
             else
             {
                 // Half a sine wave: the scale goes from 1 up to 1.5 at t = 0.25 and back to 1 at
-                // 0.5. The result is multiplied by WATCH_OUT_TRECI_RED_KOORDINATA_Y and cut to a
+                // 0.5. The result is multiplied by 40 and cut to a
                 // whole font size.
                 float vrednostZumiranjaScore = 1f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-                textScore.fontSize = (int)(vrednostZumiranjaScore * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(vrednostZumiranjaScore * 40);
             }
         }
     }
@@ -542,10 +542,10 @@ public partial class Level05: MonoBehaviour
           // passed.
           currentPlayerPreostaloVreme = (int)(currentPlayerFloatPreostaloVreme);
 
-          // The whole value is split by UKUPAN_BROJ_PREDMETA into two parts, and each part is
+          // The whole value is split by 60 into two parts, and each part is
           // shown as two digits.
-          int preostaliSekunds = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-          int preostaliMiliSec = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+          int preostaliSekunds = currentPlayerPreostaloVreme / 60;
+          int preostaliMiliSec = currentPlayerPreostaloVreme % 60;
           int jedinicaMiliSec = preostaliMiliSec % 10;
           int desetkaMiliSec = preostaliMiliSec / 10;
           int jedinicaSec = preostaliSekunds % 10;
