@@ -13,44 +13,44 @@ public partial class Level02 : MonoBehaviour {
 		// every sought item.
 		PostaviSkaliranjeIspisaPredmeta();
 
-		pozadina = Instantiate (mustraPozadina, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		podlogaZaHint = Instantiate (mustraPodlogaZaHint, new Vector3(-927.0f, -512.0f, 0), Quaternion.identity) as GameObject;
+		pozadina = Instantiate (mustraPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		podlogaZaHint = Instantiate (mustraPodlogaZaHint, new Vector3(-927.0f, -512.0f, 0), Quaternion.identity);
 
-		hintHint = Instantiate (mustraHint [0], new Vector3(-927.0f, -512.0f, 0), Quaternion.identity) as GameObject;
+		hintHint = Instantiate (mustraHint [0], new Vector3(-927.0f, -512.0f, 0), Quaternion.identity);
 
-		podlogaZaImenaPredmeta = Instantiate (mustraPodlogaZaImenaPredmeta, new Vector3(0, -480, 0), Quaternion.identity) as GameObject;
-		zoomIn = Instantiate (mustraZoomIn [0], new Vector3(928.0f, -480.0f, 0), Quaternion.identity) as GameObject;
-		zoomInSkrivenaLokacija = Instantiate (mustraZoomIn [0], new Vector3(928.0f, -480.0f, 0), Quaternion.identity) as GameObject;
-		backToMainMenu = Instantiate (mustraBackToMainMenu [0], new Vector3(928.0f, -544.0f, 0), Quaternion.identity) as GameObject;
+		podlogaZaImenaPredmeta = Instantiate (mustraPodlogaZaImenaPredmeta, new Vector3(0, -480, 0), Quaternion.identity);
+		zoomIn = Instantiate (mustraZoomIn [0], new Vector3(928.0f, -480.0f, 0), Quaternion.identity);
+		zoomInSkrivenaLokacija = Instantiate (mustraZoomIn [0], new Vector3(928.0f, -480.0f, 0), Quaternion.identity);
+		backToMainMenu = Instantiate (mustraBackToMainMenu [0], new Vector3(928.0f, -544.0f, 0), Quaternion.identity);
 
-		score = Instantiate (mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity) as GameObject;
+		score = Instantiate (mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity);
 		// The score and time texts are moved here and moved again in LevelAktiviraj, so both
 		// places must change together.
 		textScore.transform.localPosition = new Vector3(-887.0f, 491.0f, 0);
 
-		time = Instantiate (mustraTime, new Vector3(697.0f, 544, 0), Quaternion.identity) as GameObject;
+		time = Instantiate (mustraTime, new Vector3(697.0f, 544, 0), Quaternion.identity);
 		textTime.transform.localPosition = new Vector3(587.0f, 491.0f, 0);
 	
-		portDoSkrivenePozadine = Instantiate (mustraPortDoSkrivenePozadine [0], new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-		krugZaVaranjePortaSkrivenePozadine = Instantiate (mustraKrugZaVaranje, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+		portDoSkrivenePozadine = Instantiate (mustraPortDoSkrivenePozadine [0], new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
+		krugZaVaranjePortaSkrivenePozadine = Instantiate (mustraKrugZaVaranje, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
 
-		skrivenaPozadina = Instantiate (mustraSkrivenaPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity) as GameObject;
-		okvirSkrivenePozadine = Instantiate (mustraOkvirSkrivenePozadine, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity) as GameObject;
+		skrivenaPozadina = Instantiate (mustraSkrivenaPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity);
+		okvirSkrivenePozadine = Instantiate (mustraOkvirSkrivenePozadine, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity);
 
 		for (int zvezdiceSkrivePoz = 0; zvezdiceSkrivePoz < MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; zvezdiceSkrivePoz++)
-			zvezdiceZaPortDoSkrivenePozadine [zvezdiceSkrivePoz] = Instantiate (mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+			zvezdiceZaPortDoSkrivenePozadine [zvezdiceSkrivePoz] = Instantiate (mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
 
 		for (int predm = 0; predm < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; predm++)
-			predmeti [predm] = Instantiate (mustraPredmeti [predm], new Vector3(PREDMET_KOORDINATA_X[predm], PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity) as GameObject;
+			predmeti [predm] = Instantiate (mustraPredmeti [predm], new Vector3(PREDMET_KOORDINATA_X[predm], PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity);
 
 		// Items at or past the main-scene count belong to the hidden area. They are shifted right
 		// by POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU so they sit on the hidden background.
 		for (int predm = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; predm < UKUPAN_BROJ_PREDMETA; predm++)
-			predmeti [predm] = Instantiate (mustraPredmeti [predm], new Vector3(PREDMET_KOORDINATA_X[predm]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity) as GameObject;
+			predmeti [predm] = Instantiate (mustraPredmeti [predm], new Vector3(PREDMET_KOORDINATA_X[predm]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity);
 
 		for (int predm = 0; predm < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; predm++)
 		{
-			krugZaVaranje [predm] = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[predm], PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity) as GameObject;
+			krugZaVaranje [predm] = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[predm], PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity);
 			if (predm >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)
 				krugZaVaranje [predm].GetComponent<Renderer>().sortingLayerName = "New Layer 4";
 			else
@@ -62,7 +62,7 @@ public partial class Level02 : MonoBehaviour {
 		// goes on "New Layer 4".
 		for (int predm = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; predm < UKUPAN_BROJ_PREDMETA; predm++)
 		{
-			krugZaVaranje [predm] = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[predm]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity) as GameObject;
+			krugZaVaranje [predm] = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[predm]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[predm], 0), Quaternion.identity);
 			if (predm >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)
 				krugZaVaranje [predm].GetComponent<Renderer>().sortingLayerName = "New Layer 4";
 			else
@@ -90,9 +90,9 @@ public partial class Level02 : MonoBehaviour {
 		// location.
 		for (int hintZvezdiceCounter = 0; hintZvezdiceCounter < 8; hintZvezdiceCounter++){
 
-			zvezdicaZaHint[hintZvezdiceCounter] = Instantiate (mustraZvezdicaZaHint, new Vector3(-927.0f, -512.0f, 0), Quaternion.identity) as GameObject;
+			zvezdicaZaHint[hintZvezdiceCounter] = Instantiate (mustraZvezdicaZaHint, new Vector3(-927.0f, -512.0f, 0), Quaternion.identity);
 			zvezdicaZaHint[hintZvezdiceCounter].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[hintZvezdiceCounter], vrednostZumiranja * sizeZvezdiceZaHint[hintZvezdiceCounter], 0);
-			zvezdicaZaHintSkriveneLokacije[hintZvezdiceCounter] = Instantiate (mustraZvezdicaZaHint, new Vector3(9073.0f, -512.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+			zvezdicaZaHintSkriveneLokacije[hintZvezdiceCounter] = Instantiate (mustraZvezdicaZaHint, new Vector3(9073.0f, -512.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 			zvezdicaZaHintSkriveneLokacije[hintZvezdiceCounter].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint[hintZvezdiceCounter], vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint[hintZvezdiceCounter], 0);
 
 		
@@ -112,11 +112,11 @@ public partial class Level02 : MonoBehaviour {
 			if (brojPoenaPredmeta [predm] == 500) {
 				indeksZaPrikazPoena = 2;
 			}
-			prikazPoena [predm] = Instantiate (mustraPrikazPoena [indeksZaPrikazPoena], new Vector3(POEN_KOORDINATA_X[predm], POEN_KOORDINATA_Y[predm], 0), Quaternion.identity) as GameObject;
+			prikazPoena [predm] = Instantiate (mustraPrikazPoena [indeksZaPrikazPoena], new Vector3(POEN_KOORDINATA_X[predm], POEN_KOORDINATA_Y[predm], 0), Quaternion.identity);
 			// Hidden-area copies of the point displays are moved right by the hidden-area camera X
 			// and down by KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE. The other "SkrivenaLokacija"
 			// dialogs below use the same offset.
-			prikazPoenaSkrivenaLokacija [predm] = Instantiate (mustraPrikazPoena [indeksZaPrikazPoena], new Vector3(POEN_KOORDINATA_X[predm]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[predm]-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+			prikazPoenaSkrivenaLokacija [predm] = Instantiate (mustraPrikazPoena [indeksZaPrikazPoena], new Vector3(POEN_KOORDINATA_X[predm]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[predm]-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
 		}
 
@@ -124,60 +124,60 @@ public partial class Level02 : MonoBehaviour {
 		// placed at z = 1.
 		for (int zvezdicaPoen = 0; zvezdicaPoen < 3000; zvezdicaPoen++)
 		{
-			prikazZvezdicaPoen [zvezdicaPoen] = Instantiate (mustraZvezdicaPoen, new Vector3(0, 0, 1), Quaternion.identity) as GameObject;
-			prikazZvezdicaPoenSkrivenaLokacija [zvezdicaPoen] = Instantiate (mustraZvezdicaPoen, new Vector3(0, 0, 1), Quaternion.identity) as GameObject;
+			prikazZvezdicaPoen [zvezdicaPoen] = Instantiate (mustraZvezdicaPoen, new Vector3(0, 0, 1), Quaternion.identity);
+			prikazZvezdicaPoenSkrivenaLokacija [zvezdicaPoen] = Instantiate (mustraZvezdicaPoen, new Vector3(0, 0, 1), Quaternion.identity);
 		}
 
-		zanimacijaLeptir = Instantiate (mustraZanimacijaLeptir, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		zanimacijaLeptirBlue = Instantiate (mustraZanimacijaLeptirBlue, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
+		zanimacijaLeptir = Instantiate (mustraZanimacijaLeptir, new Vector3(0, 0, 0), Quaternion.identity);
+		zanimacijaLeptirBlue = Instantiate (mustraZanimacijaLeptirBlue, new Vector3(0, 0, 0), Quaternion.identity);
 		zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1);
 		zanimacijaLeptirBlue.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1);
 
 		// LEAVE CURRENT LEVEL
-		leaveCurrentLevelPozadina = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		leaveCurrentLevelPozadina = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
-		leaveCurrentLevelYes = Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160, 0), Quaternion.identity) as GameObject;
-		leaveCurrentLevelYesSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3(9865.0f, -160-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		leaveCurrentLevelYes = Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160, 0), Quaternion.identity);
+		leaveCurrentLevelYesSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3(9865.0f, -160-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
-		leaveCurrentLevelNo = Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160, 0), Quaternion.identity) as GameObject;
-		leaveCurrentLevelNoSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3(10135.0f, -160-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		leaveCurrentLevelNo = Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160, 0), Quaternion.identity);
+		leaveCurrentLevelNoSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3(10135.0f, -160-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
 		// TIME'S UP
-		timesUpPozadina = Instantiate (mustraTimesUpPozadina, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		timesUpPozadinaSkrivenaLokacija = Instantiate (mustraTimesUpPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		timesUpPozadina = Instantiate (mustraTimesUpPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		timesUpPozadinaSkrivenaLokacija = Instantiate (mustraTimesUpPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
-		timesUpTryAgain = Instantiate (mustraTimesUpTryAgain [0], new Vector3(0, -190, 0), Quaternion.identity) as GameObject;
-		timesUpTryAgainSkrivenaLokacija = Instantiate (mustraTimesUpTryAgain [0], new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		timesUpTryAgain = Instantiate (mustraTimesUpTryAgain [0], new Vector3(0, -190, 0), Quaternion.identity);
+		timesUpTryAgainSkrivenaLokacija = Instantiate (mustraTimesUpTryAgain [0], new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
 		// LEVEL FINISHED
-		levelFinishedPozadina = Instantiate (mustraLevelFinishedPozadina, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		levelFinishedContinue = Instantiate (mustraLevelFinishedContinue [0], new Vector3(0, -190, 0), Quaternion.identity) as GameObject;
+		levelFinishedPozadina = Instantiate (mustraLevelFinishedPozadina, new Vector3(0, 0, 0), Quaternion.identity);
+		levelFinishedContinue = Instantiate (mustraLevelFinishedContinue [0], new Vector3(0, -190, 0), Quaternion.identity);
 
 		// WATCH OUT
-		watchOutPozadina = Instantiate (mustraWatchOutPozadina, new Vector3(687.0f, 50.0f, 0), Quaternion.identity) as GameObject;
-		watchOutPozadinaSkrivenaLokacija = Instantiate (mustraWatchOutPozadina, new Vector3(10687.0f, 50.0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		watchOutPozadina = Instantiate (mustraWatchOutPozadina, new Vector3(687.0f, 50.0f, 0), Quaternion.identity);
+		watchOutPozadinaSkrivenaLokacija = Instantiate (mustraWatchOutPozadina, new Vector3(10687.0f, 50.0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
-		watchOutOK = Instantiate (mustraWatchOutOK [0], new Vector3(687.0f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-		watchOutOKSkrivenaLokacija = Instantiate (mustraWatchOutOK [0], new Vector3(10687.0f, WATCH_OUT_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		watchOutOK = Instantiate (mustraWatchOutOK [0], new Vector3(687.0f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
+		watchOutOKSkrivenaLokacija = Instantiate (mustraWatchOutOK [0], new Vector3(10687.0f, WATCH_OUT_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
-		watchOutStrelica = Instantiate (mustraWatchOutStrelica, new Vector3(697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+		watchOutStrelica = Instantiate (mustraWatchOutStrelica, new Vector3(697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
 		// The arrow is rotated 180 degrees around Z in both locations.
 		watchOutStrelica.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 180.0f);
-		watchOutStrelicaSkrivenaLokacija = Instantiate (mustraWatchOutStrelica, new Vector3(10697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		watchOutStrelicaSkrivenaLokacija = Instantiate (mustraWatchOutStrelica, new Vector3(10697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 		watchOutStrelicaSkrivenaLokacija.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 180.0f);
 
 
 
 		// RELAXED MODE
-		relaxedModePozadina = Instantiate (mustraRelaxedModePozadina, new Vector3(597.0f, 50.0f, 0), Quaternion.identity) as GameObject;
-		relaxedModePozadinaSkrivenaLokacija = Instantiate (mustraRelaxedModePozadina, new Vector3(10597.0f, 50.0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		relaxedModePozadina = Instantiate (mustraRelaxedModePozadina, new Vector3(597.0f, 50.0f, 0), Quaternion.identity);
+		relaxedModePozadinaSkrivenaLokacija = Instantiate (mustraRelaxedModePozadina, new Vector3(10597.0f, 50.0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
-		relaxedModeOK = Instantiate (mustraRelaxedModeOK [0], new Vector3(597.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-		relaxedModeOKSkrivenaLokacija = Instantiate (mustraRelaxedModeOK [0], new Vector3(10597.0f, RELAXED_MODE_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity) as GameObject;
+		relaxedModeOK = Instantiate (mustraRelaxedModeOK [0], new Vector3(597.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
+		relaxedModeOKSkrivenaLokacija = Instantiate (mustraRelaxedModeOK [0], new Vector3(10597.0f, RELAXED_MODE_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
 
 		// The hidden-area toggle sits 42 units higher than the offset alone would put it.
-		relaxedModeToggleSkrivenaLokacija = Instantiate (mustraRelaxedModeToggleSkrivenaLokacija [0], new Vector3(10357.0f, RELAXED_MODE_TOGLE_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42.0f, 0), Quaternion.identity) as GameObject;
+		relaxedModeToggleSkrivenaLokacija = Instantiate (mustraRelaxedModeToggleSkrivenaLokacija [0], new Vector3(10357.0f, RELAXED_MODE_TOGLE_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42.0f, 0), Quaternion.identity);
 
 		levelTimedRelaxedModeToggle.transform.localPosition = new Vector3(RELAXED_MODE_TOGLE_KOORDINATA_X, RELAXED_MODE_TOGLE_KOORDINATA_Y, 0);
 		// A value of 0 means the toggle is off and uses sprite 0; any other value turns it on and
@@ -191,13 +191,13 @@ public partial class Level02 : MonoBehaviour {
 			relaxedModeToggleSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeToggleSkrivenaLokacija [1].GetComponent<SpriteRenderer>().sprite;
 		}
 
-		zvezdica1Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity) as GameObject;
-		zvezdica2Velika = Instantiate (mustraZvezdicaVelika, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		zvezdica3Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity) as GameObject;
+		zvezdica1Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity);
+		zvezdica2Velika = Instantiate (mustraZvezdicaVelika, new Vector3(0, 0, 0), Quaternion.identity);
+		zvezdica3Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity);
 
-		zvezdica1VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity) as GameObject;
-		zvezdica2VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;
-		zvezdica3VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity) as GameObject;
+		zvezdica1VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity);
+		zvezdica2VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(0, 0, 0), Quaternion.identity);
+		zvezdica3VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0), Quaternion.identity);
 
 		// Stars 1 and 3 tilt by 20 degrees in opposite directions, and their ghost copies match
 		// them. Star 2 stays at the origin without rotation.
@@ -208,16 +208,16 @@ public partial class Level02 : MonoBehaviour {
 		zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(-0.0f, 0.0f, -20.0f);
 
 		for (int zvezdicaScoreBrojac = 0; zvezdicaScoreBrojac < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; zvezdicaScoreBrojac++)
-			zvezdicaScore [zvezdicaScoreBrojac] = Instantiate (mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity) as GameObject;
+			zvezdicaScore [zvezdicaScoreBrojac] = Instantiate (mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544, 0), Quaternion.identity);
 		
 		for (int zvezdicaTimeBrojac = 0; zvezdicaTimeBrojac < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; zvezdicaTimeBrojac++)
-			zvezdicaTime [zvezdicaTimeBrojac] = Instantiate (mustraZvezdicaTime, new Vector3(697.0f, 544, 0), Quaternion.identity) as GameObject;
+			zvezdicaTime [zvezdicaTimeBrojac] = Instantiate (mustraZvezdicaTime, new Vector3(697.0f, 544, 0), Quaternion.identity);
 
 
 		textLevelCompleted.transform.localPosition = new Vector3(TEXT_LEVEL_COMPLETED_KOORDINATA_X, 115.0f, 0);
 
-		klikUPrazno = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0), Quaternion.identity) as GameObject;
-		klikUPraznoSkriveneLokacije = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0), Quaternion.identity) as GameObject;
+		klikUPrazno = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0), Quaternion.identity);
+		klikUPraznoSkriveneLokacije = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0), Quaternion.identity);
 
 
 	}
