@@ -36,9 +36,9 @@ public partial class Level06 : MonoBehaviour
         float tempViewPortWidth = tempVelicinaKameraRect*SIRINA_SKRIVENE_POZADINE/SIRINA_EKRANA;
         float tempViewPortHeight = tempVelicinaKameraRect*VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;
         // Centers the viewport on the current position. Half the width is subtracted so the rect
-        // grows evenly around that point. X is offset by the backdrop width, but Y is offset by a
-        // fixed 576 instead of the backdrop height.
-        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+        // grows evenly around that point. X and Y are offset by half the screen width and height,
+        // 1024 and 576.
+        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + 1024f)/SIRINA_EKRANA;
         float tempViewPortY = (-0.5f)*tempViewPortHeight + (aktuelnaPozicijaYSkrivenePozadine + 576f)/VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(tempViewPortX, tempViewPortY, tempViewPortWidth, tempViewPortHeight);
@@ -73,7 +73,7 @@ public partial class Level06 : MonoBehaviour
 
         float tempViewPortWidth = tempVelicinaKameraRect*SIRINA_SKRIVENE_POZADINE/SIRINA_EKRANA;
         float tempViewPortHeight = tempVelicinaKameraRect*VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;
-        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + 1024f)/SIRINA_EKRANA;
         float tempViewPortY = (-0.5f)*tempViewPortHeight + (aktuelnaPozicijaYSkrivenePozadine + 576f)/VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(tempViewPortX, tempViewPortY, tempViewPortWidth, tempViewPortHeight);
@@ -374,11 +374,10 @@ public partial class Level06 : MonoBehaviour
         // for them.
         if (brojPoena > 999)
         {
-            // Splits off everything above the last three digits by dividing by
-            // MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED, so the output has three digits after the
-            // separator only when that constant is 1000; with 1000, 12345 gives 12, then 345.
-            int prvaCifraHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            // Splits off everything above the last three digits by dividing by 1000, so the
+            // output has three digits after the separator; 12345 gives 12, then 345.
+            int prvaCifraHiljada = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             
             // Hundreds, tens and units are each printed as a single digit, so zeros stay in place:
             // 1005 with a divisor of 1000 becomes "1" + separator + "005".
@@ -399,10 +398,9 @@ public partial class Level06 : MonoBehaviour
         // Same split as the score text. Below 1000 the level-completed text is left unchanged.
         if (brojPoena > 999)
         {
-            // Depends on MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED the same way as the score
-            // version, so both texts change together if that constant changes.
-            int prvaCifraHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            // Splits by 1000 the same way as the score version.
+            int prvaCifraHiljada = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             
             int cifraStotina = brojPoena / 100;
             brojPoena = brojPoena % 100;

@@ -295,13 +295,12 @@ public partial class Level06 : MonoBehaviour
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512f;
 			alphaZvezdiceZaHint[i] = 1f - odlozen_alpha;			
 		}
-		// Sizes 0, 1, 3 and 4 are taken from other constants and are not fixed numbers, so
-		// changing those constants also changes the hint trail.
-		sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
-		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+		// The hint stars shrink along the trail, from 0.9 for star 0 to 0.3 for the last three.
+		sizeZvezdiceZaHint[0] = 0.9f;
+		sizeZvezdiceZaHint[1] = 0.7f;
 		sizeZvezdiceZaHint[2] = 0.5f;
-		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-		sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+		sizeZvezdiceZaHint[3] = 0.4f;
+		sizeZvezdiceZaHint[4] = 0.35f;
 		sizeZvezdiceZaHint[5] = 0.3f;
 		sizeZvezdiceZaHint[6] = 0.3f;
 		sizeZvezdiceZaHint[7] = 0.3f;

@@ -521,9 +521,9 @@ public partial class Level06 : MonoBehaviour
                 else {
 
                     float promenaVelicineSlova = (1f + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f));
-                    // The factor scales WATCH_OUT_TRECI_RED_KOORDINATA_Y, not 40, so the pulse
-                    // base is that value and only the reset at the end returns to 40.
-                    textScore.fontSize = (int)(promenaVelicineSlova*WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                    // The factor scales the base size 40, the size the reset at the end
+                    // returns to.
+                    textScore.fontSize = (int)(promenaVelicineSlova*40);
                   
                 }
             }
@@ -550,11 +550,10 @@ public partial class Level06 : MonoBehaviour
                 currentPlayerFloatPreostaloVreme -= Time.deltaTime;
                 currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
                
-                // The whole seconds are split by UKUPAN_BROJ_PREDMETA into two two-digit groups,
-                // for example 7385 with a divisor of 100 gives 73 and 85, shown as 73:85 after the
-                // prefix.
-                int sekundi = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-                int milisekundi = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+                // The whole seconds are split by 60 into minutes and seconds, two digits each,
+                // for example 125 gives 2 and 5, shown as 02:05 after the prefix.
+                int sekundi = currentPlayerPreostaloVreme / 60;
+                int milisekundi = currentPlayerPreostaloVreme % 60;
                 int milisekundiDrugaCifra = milisekundi % 10;
                 int milisekundiPrvaCifra = milisekundi / 10;
                 int sekundiDrugaCifra = sekundi % 10;

@@ -201,8 +201,8 @@ public partial class Level07 : MonoBehaviour
         }
         else
         {
-            int numberMinutaZaIspis = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int numberSekundiZaIspis = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int numberMinutaZaIspis = currentPlayerPreostaloVreme / 60;
+            int numberSekundiZaIspis = currentPlayerPreostaloVreme % 60;
 
             // Each value is split into tens and units so that each part always prints as two
             // digits. For example, 7 prints as "0" followed by "7".
@@ -323,8 +323,8 @@ public partial class Level07 : MonoBehaviour
         }
         else
         {
-            int numberMinutaZaIspis = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int numberSekundiZaIspis = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int numberMinutaZaIspis = currentPlayerPreostaloVreme / 60;
+            int numberSekundiZaIspis = currentPlayerPreostaloVreme % 60;
 
             int numberSekundiZaIspisPrvaCifraZaIspis = numberSekundiZaIspis % 10;  
             int numberSekundiZaIspisDrugaCifraZaIspis = numberSekundiZaIspis / 10;

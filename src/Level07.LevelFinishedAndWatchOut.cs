@@ -467,8 +467,8 @@ public partial class Level07 : MonoBehaviour
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
 			
-			int sekunde = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA; //59 / 60 => 0, 119 / 60 => 1, 155 / 60 => 2, 179 / 60 => 2
-			int ostatakDelenja = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA; //59 / 60 => 59, 119 / 60 => 59, 155 / 60 => 35, 179 / 60 => 59
+			int sekunde = vremeKojeSePrikazujeUTime / 60; //59 / 60 => 0, 119 / 60 => 1, 155 / 60 => 2, 179 / 60 => 2
+			int ostatakDelenja = vremeKojeSePrikazujeUTime % 60; //59 / 60 => 59, 119 / 60 => 59, 155 / 60 => 35, 179 / 60 => 59
 			
 			// Four digits are shown: two from the quotient and two from the remainder. A quotient
 			// of 100 or more would lose its hundreds digit.

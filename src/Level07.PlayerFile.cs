@@ -103,8 +103,8 @@ public partial class Level07: MonoBehaviour
         int s33 = currentBrojPoena / 10000;
         currentBrojPoena = currentBrojPoena % 10000;
 
-        int s44 = currentBrojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-        currentBrojPoena = currentBrojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+        int s44 = currentBrojPoena / 1000;
+        currentBrojPoena = currentBrojPoena % 1000;
         int s55 = currentBrojPoena / 100;
         currentBrojPoena = currentBrojPoena % 100;
         int s66 = currentBrojPoena / 10;
@@ -209,9 +209,8 @@ public partial class Level07: MonoBehaviour
             }
         }
 
-        // Copies the gap between the item block and the star block, which starts at offset
-        // MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED.
-        for (int i = 220; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        // Copies the gap between the item block and the star block, which starts at offset 300.
+        for (int i = 220; i < 300; i++)
         {
             noviTekst = noviTekst + tekst[i];
         }
@@ -224,24 +223,24 @@ public partial class Level07: MonoBehaviour
             {
                 if (levelZavrsen == 1)
                 {
-                    int currentNumberOfStars = tekst[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - 48;
+                    int currentNumberOfStars = tekst[300 + i] - 48;
                     if (currentPlayerOsvojenBrojZvezdica > currentNumberOfStars)
                     {
                         noviTekst = noviTekst + Convert.ToString(currentPlayerOsvojenBrojZvezdica);
                     }
                     else
                     {
-                        noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                        noviTekst = noviTekst + tekst[300 + i];
                     }
                 }
                 else
                 {
-                    noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                    noviTekst = noviTekst + tekst[300 + i];
                 }
             }
             else
             {
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                noviTekst = noviTekst + tekst[300 + i];
             }
         }
         
@@ -291,9 +290,8 @@ public partial class Level07: MonoBehaviour
 
         }
 
-        // Best scores take ten characters per level, starting at offset
-        // MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED: a seven-digit score followed by three more
-        // characters.
+        // Best scores take ten characters per level, starting at offset 1000: a seven-digit
+        // score followed by three more characters.
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
 
@@ -302,13 +300,13 @@ public partial class Level07: MonoBehaviour
             // score is strictly higher. A tie keeps the old ten characters.
             if (i == brojLevela - 1 && levelZavrsen == 1)
             {
-                int currentNumberOfPoints = 1000000 * (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i] - 48) +
-                                            100000 * (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1] - 48) +
-                                            10000 * (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2] - 48) +
-                                            1000 * (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3] - 48) +
-                                            100 * (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4] - 48) +
-                                            10 * (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5] - 48) +
-                                            (tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6] - 48);
+                int currentNumberOfPoints = 1000000 * (tekst[1000 + 10 * i] - 48) +
+                                            100000 * (tekst[1000 + 10 * i + 1] - 48) +
+                                            10000 * (tekst[1000 + 10 * i + 2] - 48) +
+                                            1000 * (tekst[1000 + 10 * i + 3] - 48) +
+                                            100 * (tekst[1000 + 10 * i + 4] - 48) +
+                                            10 * (tekst[1000 + 10 * i + 5] - 48) +
+                                            (tekst[1000 + 10 * i + 6] - 48);
 
                 if (currentPlayerBrojPoena > currentNumberOfPoints)
                 {
@@ -320,8 +318,8 @@ public partial class Level07: MonoBehaviour
                     s33 = currentBrojPoena / 10000;
                     currentBrojPoena = currentBrojPoena % 10000;
 
-                    s44 = currentBrojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-                    currentBrojPoena = currentBrojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+                    s44 = currentBrojPoena / 1000;
+                    currentBrojPoena = currentBrojPoena % 1000;
                     s55 = currentBrojPoena / 100;
                     currentBrojPoena = currentBrojPoena % 100;
                     s66 = currentBrojPoena / 10;
@@ -342,30 +340,30 @@ public partial class Level07: MonoBehaviour
                 }
                 else
                 {
-                	noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-	                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                	noviTekst = noviTekst + tekst[1000 + 10 * i];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 1];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 2];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 3];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 4];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 5];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 6];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 7];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 8];
+	                noviTekst = noviTekst + tekst[1000 + 10 * i + 9];
                 }
             }
             else
             {
-            	noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                noviTekst = noviTekst + tekst[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+            	noviTekst = noviTekst + tekst[1000 + 10 * i];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 1];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 2];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 3];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 4];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 5];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 6];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 7];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 8];
+                noviTekst = noviTekst + tekst[1000 + 10 * i + 9];
             }
         }
 
@@ -434,7 +432,7 @@ public partial class Level07: MonoBehaviour
         }
 
         // Reads only the current level's star digit.
-        currentPlayerOsvojenBrojZvezdica = text[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - 48;
+        currentPlayerOsvojenBrojZvezdica = text[300 + brojLevela - 1] - 48;
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {

@@ -380,10 +380,9 @@ public partial class Level07 : MonoBehaviour {
             }
             else {
                 // The factor follows half a sine wave over 0.5 s. It starts at 1, peaks at 1.5 at
-                // 0.25 s and returns to about 1, and it is scaled by
-                // WATCH_OUT_TRECI_RED_KOORDINATA_Y.
+                // 0.25 s and returns to about 1, and it scales the base size 40.
                 float current_font_size = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / (0.5f));
-                textScore.fontSize = (int)(current_font_size * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+                textScore.fontSize = (int)(current_font_size * 40);
             }
         }
     }
@@ -399,8 +398,8 @@ public partial class Level07 : MonoBehaviour {
             // 59.9 shows as 59.
             currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-            int minutes = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA; //vrednost minuta
-            int seconds = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA; //vrednost sekundi
+            int minutes = currentPlayerPreostaloVreme / 60; //vrednost minuta
+            int seconds = currentPlayerPreostaloVreme % 60; //vrednost sekundi
             // Each part is split into tens and units so it always prints as two digits.
             int a_seconds = seconds % 10;
             int d_seconds = seconds / 10;

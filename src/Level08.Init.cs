@@ -31,21 +31,20 @@ public partial class Level08 : MonoBehaviour {
 
 
 	/// <summary>
-	/// These arrays hold one entry per two items, so with an odd UKUPAN_BROJ_PREDMETA the integer
-	/// division drops the remainder.
+	/// These arrays hold one entry for each of the 30 port stars.
 	/// </summary>
-	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] trenutnaPozicijaXZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] trenutnaPozicijaYZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] pomerajXZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] pomerajYZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] vremeAnimiranjaZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] scaleZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private float[] alphaZvezdiceSkrivenePozadine = new float[UKUPAN_BROJ_PREDMETA / 2];
-	private bool[] animiranjeUTokuZvezdiceSkrivenePozadine = new bool[UKUPAN_BROJ_PREDMETA / 2];
+	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_X = new float[30];
+	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_KOORDINATA_Y = new float[30];
+	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_X = new float[30];
+	private float[] ZVEZDICA_PORTA_DO_SKRIVENE_POZADINE_UVECAN_KOORDINATA_Y = new float[30];
+	private float[] trenutnaPozicijaXZvezdiceSkrivenePozadine = new float[30];
+	private float[] trenutnaPozicijaYZvezdiceSkrivenePozadine = new float[30];
+	private float[] pomerajXZvezdiceSkrivenePozadine = new float[30];
+	private float[] pomerajYZvezdiceSkrivenePozadine = new float[30];
+	private float[] vremeAnimiranjaZvezdiceSkrivenePozadine = new float[30];
+	private float[] scaleZvezdiceSkrivenePozadine = new float[30];
+	private float[] alphaZvezdiceSkrivenePozadine = new float[30];
+	private bool[] animiranjeUTokuZvezdiceSkrivenePozadine = new bool[30];
 
 
 	private float[] TEXT_PREDMETA_KOORDINATA_X = new float[12];
@@ -164,7 +163,7 @@ public partial class Level08 : MonoBehaviour {
 	private GameObject[] krugZaVaranje = new GameObject[UKUPAN_BROJ_PREDMETA];
 
 
-	private GameObject[] zvezdiceZaPortDoSkrivenePozadine = new GameObject[UKUPAN_BROJ_PREDMETA / 2];
+	private GameObject[] zvezdiceZaPortDoSkrivenePozadine = new GameObject[30];
 
 
 	private GameObject[] prikazPoena = new GameObject[UKUPAN_BROJ_PREDMETA];
@@ -229,7 +228,7 @@ public partial class Level08 : MonoBehaviour {
 
 		// The viewport rect is in normalized screen units, so the port position is divided by the
 		// screen size. The integer part works out to 1024 / 2 + 32 * 2 = 576 before the division.
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 1024 / 2 + 32 * 2) / VISINA_EKRANA;
 		// A zero-width, zero-height rect collapses the viewport to a single point, so this camera
 		// draws nothing until its rect is enlarged.
@@ -257,7 +256,7 @@ public partial class Level08 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.orthographicSize = 384.0f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 1024 / 2 + 32 * 2) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0.0f, 0.0f);
 
@@ -297,11 +296,11 @@ public partial class Level08 : MonoBehaviour {
 			alphaZvezdiceZaHint [k] = 1 - alphaIzracunata;
 		}
 
-		sizeZvezdiceZaHint [0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA; //0.9.
-		sizeZvezdiceZaHint [1] = SCALE_NORMAL_LEPTIR;
+		sizeZvezdiceZaHint [0] = 0.9f;
+		sizeZvezdiceZaHint [1] = 0.7f;
 		sizeZvezdiceZaHint [2] = 0.5f;
-		sizeZvezdiceZaHint [3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO; //0.4;
-		sizeZvezdiceZaHint [4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE; //0.35.
+		sizeZvezdiceZaHint [3] = 0.4f;
+		sizeZvezdiceZaHint [4] = 0.35f;
 		sizeZvezdiceZaHint [5] = 0.3f;
 		sizeZvezdiceZaHint [6] = 0.3f;
 		sizeZvezdiceZaHint [7] = 0.3f;

@@ -157,12 +157,10 @@ public partial class Level08 : MonoBehaviour {
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			// The divisor here is UKUPAN_BROJ_PREDMETA, not a fixed 60, so the minutes and seconds
-			// split is only right while that constant equals the seconds per minute. The remainder
-			// is taken by multiply and subtract, e.g. 185 remaining with a divisor of 60 gives 3
-			// and 5, shown as 03:05.
-			int prthi = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int shundr = currentPlayerPreostaloVreme - prthi * UKUPAN_BROJ_PREDMETA;
+			// The remaining seconds are split by 60 into minutes and seconds. The remainder is
+			// taken by multiply and subtract, e.g. 185 remaining gives 3 and 5, shown as 03:05.
+			int prthi = currentPlayerPreostaloVreme / 60;
+			int shundr = currentPlayerPreostaloVreme - prthi * 60;
 			// Each part is split into two decimal digits, tens and units, so values above 99 lose
 			// their higher digits on screen.
 			int s1 = shundr % 10;
@@ -261,8 +259,8 @@ public partial class Level08 : MonoBehaviour {
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			int prthi = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int shundr = currentPlayerPreostaloVreme - prthi * UKUPAN_BROJ_PREDMETA;
+			int prthi = currentPlayerPreostaloVreme / 60;
+			int shundr = currentPlayerPreostaloVreme - prthi * 60;
 			int s1 = shundr % 10;
 			int s2 = (shundr - s1) / 10;
 			int m1 = prthi % 10;

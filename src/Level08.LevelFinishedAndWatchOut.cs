@@ -392,11 +392,11 @@ using UnityEngine.UI; // ovo je za tekst
 			
 			if(currentPlayerTimedRelaxedMode == 0)
 			{
-				// UKUPAN_BROJ_PREDMETA is used as the number of time units per second. The seconds
-				// and the remainder are each shown as two digits, so values of 100 or more lose
-				// their leading digit.
-				int brojSekundi = vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA;
-				int brojStovki = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+				// The remaining seconds are split by 60 into minutes (brojSekundi) and seconds
+				// (brojStovki). Each is shown as two digits, so values of 100 or more lose their
+				// leading digit.
+				int brojSekundi = vremeKojeSePrikazujeUTime/60;
+				int brojStovki = vremeKojeSePrikazujeUTime % 60;
 								
 				int pomocna1 = brojStovki % 10;
 				int pomocna2 = brojStovki / 10;

@@ -130,11 +130,10 @@ public partial class Level08 : MonoBehaviour
 		else {
 			pomocniBroj=currentPlayerPreostaloVreme;
 		}
-		// The time is split by UKUPAN_BROJ_PREDMETA into two two-digit parts at 33..36, while the
-		// loader rebuilds it as 600*d0+60*d1+10*d2+d3, i.e. minutes and seconds; this round-trips
-		// only when UKUPAN_BROJ_PREDMETA is 60, e.g. 125 gives "0205" and reads back as 125.
-		int pomocniBroj2 = pomocniBroj % UKUPAN_BROJ_PREDMETA;
-		pomocniInt = pomocniBroj / UKUPAN_BROJ_PREDMETA;
+		// The time is split by 60 into minutes and seconds, two digits each at 33..36, and the
+		// loader rebuilds it as 600*d0+60*d1+10*d2+d3, e.g. 125 gives "0205" and reads back as 125.
+		int pomocniBroj2 = pomocniBroj % 60;
+		pomocniInt = pomocniBroj / 60;
 		temp = pomocniInt / 10;
 		pomocniInt %= 10;
 		temp1=pomocniInt;

@@ -470,7 +470,7 @@ public partial class Level08 : MonoBehaviour {
 				// The font size follows half a sine wave over 0.5 s. The factor rises from 1 to
 				// 1.5 at 0.25 s and falls back near 1, after which the size is reset to 40.
 				float delta = 1 + 0.5f * (Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f));
-				textScore.fontSize = (int)(delta * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(delta * 40);
 			}
 		}
 		
@@ -492,8 +492,8 @@ public partial class Level08 : MonoBehaviour {
 			// Casting to int truncates toward zero. For example, 59.9 s left becomes 59.
 			currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 			
-			int preostaloVremeMinuti = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int preostaloVremeSekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int preostaloVremeMinuti = currentPlayerPreostaloVreme/60;
+			int preostaloVremeSekunde = currentPlayerPreostaloVreme%60;
 			
 			// Each digit is shown separately, so every field is printed as exactly two characters.
 			int sekundeJedinice = preostaloVremeSekunde%10;

@@ -477,13 +477,13 @@ public partial class Level08 : MonoBehaviour {
 
     /// <summary>
     /// A viewport rect with zero width and height gives the inner-scene camera no screen area. Its
-    /// origin is the port position shifted by SIRINA_SKRIVENE_POZADINE on X and 576 on Y, divided
+    /// origin is the port position shifted by 1024 on X and 576 on Y, divided
     /// by the screen size to give 0..1 viewport units.
     /// </summary>
     public void SkrivenaPozadinaScaleToZero()
     {
     	kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
-        float xCoord = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xCoord = (pocetnaPozicijaXSkrivenePozadine + 1024f) / SIRINA_EKRANA;
         float yCoord = (pocetnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(xCoord, yCoord, 0f, 0f);
     }

@@ -236,7 +236,7 @@ public partial class Level09 : MonoBehaviour{
 		// The viewport rect uses normalized 0..1 coordinates, so the pixel corner of the hidden
 		// area is divided by the screen size. For example, with a screen width of 2048 and a right
 		// edge at 1024, x becomes 0.5.
-		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2) / SIRINA_EKRANA;
 		// The Y port coordinate is measured from the screen centre, so adding half the screen
 		// height shifts it to a bottom-based value before it is normalized.
 		float	gornjiCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
@@ -260,7 +260,7 @@ public partial class Level09 : MonoBehaviour{
 		// repeated, so after this call it keeps whatever state the camera last had.
 		kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2) / SIRINA_EKRANA;
 		float	gornjiCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect (desniCelijomJeZatvorenEkran, gornjiCelijomJeZatvorenEkran, 0, 0);
 
@@ -307,13 +307,12 @@ public partial class Level09 : MonoBehaviour{
 			alphaZvezdiceZaHint[i] = 1.0f - alpha;
 		}
 
-		// These entries copy other constants as sizes, so changing those constants also changes
-		// the hint star sizes.
-		sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
-		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+		// The hint stars shrink along the trail, from 0.9 for star 0 to 0.3 for the last three.
+		sizeZvezdiceZaHint[0] = 0.9f;
+		sizeZvezdiceZaHint[1] = 0.7f;
 		sizeZvezdiceZaHint[2] = 0.5f;
-		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-		sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+		sizeZvezdiceZaHint[3] = 0.4f;
+		sizeZvezdiceZaHint[4] = 0.35f;
 		sizeZvezdiceZaHint[5] = 0.3f;
 		sizeZvezdiceZaHint[6] = 0.3f;
 		sizeZvezdiceZaHint[7] = 0.3f;	// maksimalan broj hinta 7

@@ -360,17 +360,17 @@ public partial class Level09 : MonoBehaviour
             textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
-            // UKUPAN_BROJ_PREDMETA acts as the number of time units per second. The quotient gives
-            // whole seconds and the remainder gives the fraction.
-            int vremeSeconds = vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA;
-            int vremeCenti = vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA;
+            // The remaining seconds are split by 60. Despite the names, vremeSeconds holds the
+            // minutes and vremeCenti the seconds.
+            int vremeSeconds = vremeKojeSePrikazujeUTime/60;
+            int vremeCenti = vremeKojeSePrikazujeUTime%60;
             // Despite the names, vremeCentiDesetice holds the ones digit and vremeCentiJedinice
-            // the tens digit. The text below prints tens then ones, giving the "SS:FF" layout.
+            // the tens digit. The text below prints tens then ones, giving the "MM:SS" layout.
             int vremeCentiDesetice = vremeCenti%10;
             int vremeCentiJedinice = vremeCenti/10;
             
             int vremeSecondsDesetice = vremeSeconds%10;
-            // Seconds of 100 or more give a two-digit tens value here, so the field widens instead
+            // Minutes of 100 or more give a two-digit tens value here, so the field widens instead
             // of wrapping.
             int vremeSecondsStotice = vremeSeconds/10;            
             

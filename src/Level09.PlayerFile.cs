@@ -131,12 +131,12 @@ public partial class Level09 : MonoBehaviour {
         {
             value = currentPlayerPreostaloVreme;
         }
-        // The time is stored as four digits, minutes then seconds, with UKUPAN_BROJ_PREDMETA (60)
+        // The time is stored as four digits, minutes then seconds, with 60
         // as the divisor. For example, 754 seconds becomes 12 minutes 34 seconds and is written as
         // "1234". UzmiPodatkeOProgresuIgracaIzFajla reads it back as 600*1 + 60*2 + 10*3 + 4 =
         // 754. Times of 6000 seconds or more need a fifth digit and would shift every later field.
-        int value2 = value%UKUPAN_BROJ_PREDMETA;
-        desethiljade = (int)(value / UKUPAN_BROJ_PREDMETA);
+        int value2 = value%60;
+        desethiljade = (int)(value / 60);
         desetica = (int)(desethiljade/10);
         desethiljade %= 10;
         stotina = desethiljade;

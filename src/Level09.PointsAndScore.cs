@@ -366,7 +366,7 @@ public partial class Level09 : MonoBehaviour
 				// at 1.5 at 0.25 s, and comes back to about 1.0 at the end, after which the size
 				// snaps back to 40.
 				float zoomScore = 1.0f + 0.5f * Mathf.Sin (3.14f * timeOfAnimationScore / 0.5f);
-				textScore.fontSize = (int)(zoomScore * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(zoomScore * 40);
 			}
 		}
 	}
@@ -385,8 +385,8 @@ public partial class Level09 : MonoBehaviour
 				// Truncating toward zero means the display shows the whole seconds left. The float
 				// keeps the fractional part between frames.
 				currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
-				int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-				int sekunde = (currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
+				int minuti = currentPlayerPreostaloVreme / 60;
+				int sekunde = (currentPlayerPreostaloVreme % 60);
 				int sekundeJedinice = sekunde % 10;
 				int sekundeDesetice = sekunde / 10;
 				int minutiJedinice = minuti % 10;

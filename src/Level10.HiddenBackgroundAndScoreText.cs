@@ -37,7 +37,7 @@ public partial class Level10 : MonoBehaviour {
 		float height = scaleko*(float)VISINA_SKRIVENE_POZADINE/(float)VISINA_EKRANA;
 		// Half the width is subtracted so that the rect stays centred on the animated point while
 		// it grows.
-		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2.0f)/SIRINA_EKRANA;
 		float y = -0.5f*height + (aktuelnaPozicijaYSkrivenePozadine+VISINA_EKRANA/2.0f)/VISINA_EKRANA;
 	
 		kameraZaSkrivenuPozadinu.rect = new Rect(x,y,width,height);
@@ -72,7 +72,7 @@ public partial class Level10 : MonoBehaviour {
 		
 		float width = scaleko*(float)SIRINA_SKRIVENE_POZADINE/(float)SIRINA_EKRANA;
 		float height = scaleko*(float)VISINA_SKRIVENE_POZADINE/(float)VISINA_EKRANA;
-		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2.0f)/SIRINA_EKRANA;
 		float y = -0.5f*height + (aktuelnaPozicijaYSkrivenePozadine+VISINA_EKRANA/2.0f)/VISINA_EKRANA;
 	
 		kameraZaSkrivenuPozadinu.rect = new Rect(x,y,width,height);
@@ -392,8 +392,8 @@ public partial class Level10 : MonoBehaviour {
 		// are always printed, so inner zeros are kept after the separator.
 		if(brojPoena > 999) //onda imamo vise od 3 cifre
 		{
-			Int32 hiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			Int32 hiljada = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			Int32 stotina = brojPoena / 100;
 			brojPoena = brojPoena % 100;
 			Int32 desetica = brojPoena / 10;
@@ -409,8 +409,8 @@ public partial class Level10 : MonoBehaviour {
 		// Same split as LokalizujPrikazTextScore, but this writes to textLevelCompleted.
 		if(brojPoena > 999) //onda imamo vise od 3 cifre
 		{
-			Int32 hiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			Int32 hiljada = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			Int32 stotina = brojPoena / 100;
 			brojPoena = brojPoena % 100;
 			Int32 desetica = brojPoena / 10;

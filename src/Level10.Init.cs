@@ -193,7 +193,7 @@ public partial class Level10 : MonoBehaviour {
 		// The z of -10 keeps the camera in front of the background, which sits at z 0.
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 		//SetanjeViewporta za skrivenu kameru i grafiku
-		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+1024f)/SIRINA_EKRANA;
 		float adDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y+576)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(acDo, adDo, 0, 0);
 
@@ -213,7 +213,7 @@ public partial class Level10 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA/3.0f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 		//SetanjeViewporta za skrivenu kameru i grafiku
-		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+1024f)/SIRINA_EKRANA;
 		float adDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y+576)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(acDo, adDo, 0, 0);
 		
@@ -250,11 +250,11 @@ public partial class Level10 : MonoBehaviour {
 			trenutnaPozicijaYZvezdiceZaHint[i] = -512.0f;
 			alphaZvezdiceZaHint[i] = 1.0f - alphaPomeraj;
 		}
-		sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
-		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+		sizeZvezdiceZaHint[0] = 0.9f;
+		sizeZvezdiceZaHint[1] = 0.7f;
 		sizeZvezdiceZaHint[2] = 0.5f;
-		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-		sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+		sizeZvezdiceZaHint[3] = 0.4f;
+		sizeZvezdiceZaHint[4] = 0.35f;
 		sizeZvezdiceZaHint[5] = 0.3f;
 		sizeZvezdiceZaHint[6] = 0.3f;
 		sizeZvezdiceZaHint[7] = 0.3f;

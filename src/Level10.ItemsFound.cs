@@ -184,10 +184,10 @@ public partial class Level10 : MonoBehaviour
 		}
 		else
 		{
-			int celiDeoVremenaUSekundama = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int ostatakPrilikomDelenjaVremenaSaUkupnimBrojcemPredmeta = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-			int jedinice = ostatakPrilikomDelenjaVremenaSaUkupnimBrojcemPredmeta % 10;
-			int desetice = ostatakPrilikomDelenjaVremenaSaUkupnimBrojcemPredmeta / 10;
+			int celiDeoVremenaUSekundama = currentPlayerPreostaloVreme/60;
+			int ostatakPrilikomDelenjaVremenaSa60 = currentPlayerPreostaloVreme % 60;
+			int jedinice = ostatakPrilikomDelenjaVremenaSa60 % 10;
+			int desetice = ostatakPrilikomDelenjaVremenaSa60 / 10;
 			int jedinice2 = celiDeoVremenaUSekundama % 10;
 			int desetice2 = celiDeoVremenaUSekundama / 10;
 
@@ -289,10 +289,10 @@ public partial class Level10 : MonoBehaviour
 		}
 		else
 		{
-			int celiDeoVremenaUSekundama = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int ostatakPrilikomDelenjaVremenaSaUkupnimBrojcemPredmeta = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
-			int jedinice = ostatakPrilikomDelenjaVremenaSaUkupnimBrojcemPredmeta % 10;
-			int desetice = ostatakPrilikomDelenjaVremenaSaUkupnimBrojcemPredmeta / 10;
+			int celiDeoVremenaUSekundama = currentPlayerPreostaloVreme/60;
+			int ostatakPrilikomDelenjaVremenaSa60 = currentPlayerPreostaloVreme % 60;
+			int jedinice = ostatakPrilikomDelenjaVremenaSa60 % 10;
+			int desetice = ostatakPrilikomDelenjaVremenaSa60 / 10;
 			int jedinice2 = celiDeoVremenaUSekundama % 10;
 			int desetice2 = celiDeoVremenaUSekundama / 10;
 

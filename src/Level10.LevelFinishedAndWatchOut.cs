@@ -322,11 +322,11 @@ public partial class Level10 : MonoBehaviour {
 			textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
-			// Whole seconds split into minutes and seconds using UKUPAN_BROJ_PREDMETA as the
+			// Whole seconds split into minutes and seconds using 60 as the
 			// divisor, then each part split into tens and units so both print as two digits. The
 			// digit split only gives two characters per part while each part stays below 100.
-			int ukupanBrojMinuta = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-			int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+			int ukupanBrojMinuta = vremeKojeSePrikazujeUTime / 60;
+			int sekunde = vremeKojeSePrikazujeUTime % 60;
 			int sekundeJedinice = sekunde % 10;
 			int sekundeDecimale = sekunde / 10;
 			int minutiJedinice = ukupanBrojMinuta % 10;
