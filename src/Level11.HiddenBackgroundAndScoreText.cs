@@ -384,8 +384,8 @@ public partial class Level11 : MonoBehaviour
         // part and three digits, joined by the localized separator.
         if (brojPoena > 999)
         {
-            int hiljadePoenaLevel11 = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int hiljadePoenaLevel11 = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             // Each lower digit is written separately, so zeros keep their place and the last three
             // digits are always three characters.
             int stotinePoenaLevel11 = brojPoena / 100;
@@ -405,8 +405,8 @@ public partial class Level11 : MonoBehaviour
     {
         if (brojPoena > 999)
         {
-            int hiljadePoenaLevel11 = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int hiljadePoenaLevel11 = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int stotinePoenaLevel11 = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int desetinePoenaLevel11 = brojPoena / 10;

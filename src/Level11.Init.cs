@@ -270,13 +270,12 @@ public partial class Level11 : MonoBehaviour
             trenutnaPozicijaYZvezdiceZaHint[i] = -512;
             alphaZvezdiceZaHint[i] = alphaTemp;
         }
-        // The first five star sizes are taken from unrelated constants, so changing any of those
-        // constants also changes the size of that hint star.
-        sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
-        sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+        // The first five stars shrink from 0.9 to 0.35.
+        sizeZvezdiceZaHint[0] = 0.9f;
+        sizeZvezdiceZaHint[1] = 0.7f;
         sizeZvezdiceZaHint[2] = .5f;
-        sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-        sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+        sizeZvezdiceZaHint[3] = 0.4f;
+        sizeZvezdiceZaHint[4] = 0.35f;
 
         // Stars 5 to 7 share a fixed 0.3 size.
         sizeZvezdiceZaHint[5] = .3f;

@@ -20,9 +20,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[1] = "Baseball Bat";
 		
-		// This score is tied to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU rather than a literal.
-		// Changing that constant also changes what every item scored this way is worth.
-		brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[1] = 400;
 		
 		PREDMET_KOORDINATA_X[1] = 2f * 409.5f;
 		PREDMET_KOORDINATA_Y[1] = 2f * 138.5f;
@@ -32,7 +30,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[2] = "Knife";
 		
-		brojPoenaPredmeta[2] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[2] = 400;
 		
 		PREDMET_KOORDINATA_X[2] = 2f * 495.5f;
 		PREDMET_KOORDINATA_Y[2] = 2f * 127f;
@@ -42,7 +40,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[3] = "Paddle";
 		
-		brojPoenaPredmeta[3] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[3] = 400;
 		
 		PREDMET_KOORDINATA_X[3] = 2f * 467f;
 		PREDMET_KOORDINATA_Y[3] = 2f * -179.5f;
@@ -62,7 +60,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[5] = "Key";
 		
-		brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[5] = 400;
 		
 		PREDMET_KOORDINATA_X[5] = 2f * 145.5f;
 		PREDMET_KOORDINATA_Y[5] = 2f * -109f;
@@ -72,7 +70,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[6] = "Africa";
 		
-		brojPoenaPredmeta[6] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[6] = 400;
 		
 		PREDMET_KOORDINATA_X[6] = 2f * -89f;
 		PREDMET_KOORDINATA_Y[6] = 2f * 226f;
@@ -130,16 +128,14 @@ public partial class Level11 : MonoBehaviour {
 		gdeSeNalaziPredmet[11] = 0;
 
 		
-		// This index is whatever UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE holds, so changing that
-		// constant moves the Leaf entry. The lines around it assume it fills slot 12.
-		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "Leaf";
+		imenaSvihPredmeta[12] = "Leaf";
 		
-		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 250;
+		brojPoenaPredmeta[12] = 250;
 		
-		PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 2f * 357.5f;
-		PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 2f * -116f;
+		PREDMET_KOORDINATA_X[12] = 2f * 357.5f;
+		PREDMET_KOORDINATA_Y[12] = 2f * -116f;
 		
-		gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 0;
+		gdeSeNalaziPredmet[12] = 0;
 		
 		
 		imenaSvihPredmeta[13] = "Check";
@@ -184,7 +180,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[17] = "Spade";
 		
-		brojPoenaPredmeta[17] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[17] = 400;
 		
 		PREDMET_KOORDINATA_X[17] = 2f * -411.5f;
 		PREDMET_KOORDINATA_Y[17] = 2f * -144f;
@@ -194,7 +190,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[18] = "Napkin";
 		
-		brojPoenaPredmeta[18] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[18] = 400;
 		
 		PREDMET_KOORDINATA_X[18] = 2f * -439.5f;
 		PREDMET_KOORDINATA_Y[18] = 2f * -58f;
@@ -254,7 +250,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[24] = "Pea Pod";
 		
-		brojPoenaPredmeta[24] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[24] = 400;
 		
 		PREDMET_KOORDINATA_X[24] = 2f * -365.5f;
 		PREDMET_KOORDINATA_Y[24] = 2f * -11f;
@@ -312,16 +308,14 @@ public partial class Level11 : MonoBehaviour {
 		gdeSeNalaziPredmet[29] = 0;
 		
 		
-		// The slot comes from MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE, and the neighbouring entries
-		// assume it is 30. Changing the constant relocates this item.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = "Remote Control";
+		imenaSvihPredmeta[30] = "Remote Control";
 		
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 250;
+		brojPoenaPredmeta[30] = 250;
 		
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 2f * 355.75f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 2f * 105.5f;
+		PREDMET_KOORDINATA_X[30] = 2f * 355.75f;
+		PREDMET_KOORDINATA_Y[30] = 2f * 105.5f;
 		
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 0;
+		gdeSeNalaziPredmet[30] = 0;
 		
 		
 		imenaSvihPredmeta[31] = "Envelope";
@@ -366,7 +360,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[35] = "Lips";
 		
-		brojPoenaPredmeta[35] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[35] = 400;
 		
 		PREDMET_KOORDINATA_X[35] = 2f * -412.5f;
 		PREDMET_KOORDINATA_Y[35] = 2f * -172.5f;
@@ -446,7 +440,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[43] = "Carrot";
 		
-		brojPoenaPredmeta[43] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[43] = 400;
 		
 		PREDMET_KOORDINATA_X[43] = 2f * 102f;
 		PREDMET_KOORDINATA_Y[43] = 2f * 35f;
@@ -516,16 +510,14 @@ public partial class Level11 : MonoBehaviour {
 		gdeSeNalaziPredmet[49] = 1;
 		
 		
-		// The slot comes from MAX_BROJ_ZVEZDICA_PO_POENU, and the neighbours assume it is 50. The
-		// same constant also sizes the sparkle blocks further down.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = "Photo Frame";
+		imenaSvihPredmeta[50] = "Photo Frame";
 		
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[50] = 400;
 		
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_PO_POENU] = 2f * 23.5f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_PO_POENU] = 2f * 92.5f;
+		PREDMET_KOORDINATA_X[50] = 2f * 23.5f;
+		PREDMET_KOORDINATA_Y[50] = 2f * 92.5f;
 		
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_PO_POENU] = 1;
+		gdeSeNalaziPredmet[50] = 1;
 		
 
 		imenaSvihPredmeta[51] = "Colosseum";
@@ -590,7 +582,7 @@ public partial class Level11 : MonoBehaviour {
 		
 		imenaSvihPredmeta[57] = "Earring";
 		
-		brojPoenaPredmeta[57] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[57] = 400;
 		
 		PREDMET_KOORDINATA_X[57] = 2f * 111f;
 		PREDMET_KOORDINATA_Y[57] = 2f * -68f;

@@ -180,8 +180,8 @@ public partial class Level11: MonoBehaviour {
 
             // Splits the remaining time into two whole parts. Each part is then printed as two
             // digits, tens first, so single digits get a leading zero.
-            int preostaloToMinG = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int preostaloToSecG = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int preostaloToMinG = currentPlayerPreostaloVreme / 60;
+            int preostaloToSecG = currentPlayerPreostaloVreme % 60;
 
             // For example, 7 gives tens 0 and ones 7, which prints as "07".
             int prvaCifraSekundiG = preostaloToSecG % 10;
@@ -302,8 +302,8 @@ public partial class Level11: MonoBehaviour {
 
         else {  //Timed
 
-            int preostaloToMinG = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int preostaloToSecG = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int preostaloToMinG = currentPlayerPreostaloVreme / 60;
+            int preostaloToSecG = currentPlayerPreostaloVreme % 60;
 
             int prvaCifraSekundiG = preostaloToSecG % 10;
             int drugaCifraSekundiG = preostaloToSecG / 10;

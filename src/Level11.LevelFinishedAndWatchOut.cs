@@ -406,10 +406,9 @@ public partial class Level11 : MonoBehaviour
             textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
-            const int VREME_JEDNANA_DO_9_DO_6000 = UKUPAN_BROJ_PREDMETA;
-            // The shown time is split into a quotient and a remainder by UKUPAN_BROJ_PREDMETA, and
-            // each part is printed as exactly two digits. For example, with a divisor of 60, 125
-            // gives 02:05. Parts of 100 or more would print more than two characters.
+            const int VREME_JEDNANA_DO_9_DO_6000 = 60;
+            // The shown time is split into a quotient and a remainder by 60, and each part is
+            // printed as exactly two digits. For example, 125 gives 02:05. Parts of 100 or more would print more than two characters.
             int vremeZaPodelu1 = vremeKojeSePrikazujeUTime / VREME_JEDNANA_DO_9_DO_6000;
             int vremeZaPodelu2 = vremeKojeSePrikazujeUTime % VREME_JEDNANA_DO_9_DO_6000;
 

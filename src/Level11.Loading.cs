@@ -86,9 +86,8 @@ public partial class Level11 : MonoBehaviour
             {
                 II = 1;
             }
-            // An item whose point value equals VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU gets the third
-            // template.
-            if(brojPoenaPredmeta[I] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            // An item worth 400 points gets the third template.
+            if(brojPoenaPredmeta[I] == 400)
             {
                 II = 2;
             }

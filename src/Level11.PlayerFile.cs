@@ -81,12 +81,11 @@ public partial class Level11 : MonoBehaviour {
         a = currentPlayerBrojPoena;
         int desethiljade, hiljade, stotine2, desetice2, jedinice2, jedinice2buduceZvezdice, desetice2buduceZvezdice, stotine3buduceZvezde;
         // Splits the score into the seven digits at indices 26 to 32 that
-        // UzmiPodatkeOProgresuIgracaIzFajla reads with weights 1000000 down to 1. This matches
-        // decimal digits only if MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED is 1000.
+        // UzmiPodatkeOProgresuIgracaIzFajla reads with weights 1000000 down to 1.
         desethiljade = a / 1000000; a = a % 1000000;
         hiljade = a / 100000; a = a % 100000;
         stotine2 = a / 10000; a = a % 10000;
-        stotine3buduceZvezde = a / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; a = a % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+        stotine3buduceZvezde = a / 1000; a = a % 1000;
         desetice2buduceZvezdice = a / 100; a = a % 100;
         jedinice2buduceZvezdice = a / 10; a = a % 10;
         desetice2 = a;
@@ -278,7 +277,7 @@ public partial class Level11 : MonoBehaviour {
                     desethiljade = a / 1000000; a = a % 1000000;
                     hiljade = a / 100000; a = a % 100000;
                     stotine2 = a / 10000; a = a % 10000;
-                    stotine3buduceZvezde = a / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; a = a % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+                    stotine3buduceZvezde = a / 1000; a = a % 1000;
                     desetice2buduceZvezdice = a / 100; a = a % 100;
                     jedinice2buduceZvezdice = a / 10; a = a % 10;
                     desetice2 = a;

@@ -498,8 +498,8 @@ public partial class Level11 : MonoBehaviour
                 // before it turns negative.
                 currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-                int sekunde = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-                int hundredths = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+                int sekunde = currentPlayerPreostaloVreme / 60;
+                int hundredths = currentPlayerPreostaloVreme % 60;
 
                 int hundredthsOnes = hundredths % 10;
                 int hundredthsTens = hundredths / 10;

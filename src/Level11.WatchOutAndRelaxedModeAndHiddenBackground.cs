@@ -446,7 +446,7 @@ public partial class Level11 : MonoBehaviour
             // Scale uses the same curve, so the ripple grows and shrinks in step with its opacity.
             float novaSkala = Mathf.Sin(3.14159f * timeOfAnimationKlikUPrazno / UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO);
             //novaSkala = sin(PI * t / T)
-            if (novaSkala < 0) novaSkala = MIN_RGB_VREDNOST;
+            if (novaSkala < 0) novaSkala = 0;
 
             // The first frame past the total time ends the ripple, resets its timer and hides both
             // copies. Beyond that point sin is negative, which is why the values above are

@@ -460,8 +460,8 @@ public partial class Level12 : MonoBehaviour {
         {
             // tretman za prikaz hiljade
 
-            int prvacifra = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int prvacifra = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
 
             // The remaining digits are each written separately, so leading zeros survive. For
             // example, 1005 is shown as 1, the separator, then 005.
@@ -486,8 +486,8 @@ public partial class Level12 : MonoBehaviour {
         {
             // tretman za prikaz hiljade
 
-            int prvacifra = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int prvacifra = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
 
             int drugacifra = brojPoena / 100;
             brojPoena = brojPoena % 100;

@@ -250,12 +250,11 @@ public partial class Level12 : MonoBehaviour
         }
         else            // U slucaju da je Timed mode ukljucen
         {
-            // Time is split by dividing by UKUPAN_BROJ_PREDMETA, not by a fixed 60 or 100, so the
-            // display depends on that constant. For example, with a value of 100, 1234 shows as
+            // Time is split into minutes and seconds by dividing by 60. For example, 754 shows as
             // 12:34. Each part is then split into tens and units digits.
-            int sekunde2CifreInteger = (int)(currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA);
+            int sekunde2CifreInteger = (int)(currentPlayerPreostaloVreme / 60);
 
-            int milisekunde2CifreInteger = (int)(currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
+            int milisekunde2CifreInteger = (int)(currentPlayerPreostaloVreme % 60);
 
             // Despite the names, the "10" variable holds the units digit and the "1" variable
             // holds the tens digit. They are joined tens first.
@@ -409,9 +408,9 @@ public partial class Level12 : MonoBehaviour
         {
 
 
-            int sekunde2CifreInteger = (int)(currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA);
+            int sekunde2CifreInteger = (int)(currentPlayerPreostaloVreme / 60);
 
-            int milisekunde2CifreInteger = (int)(currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA);
+            int milisekunde2CifreInteger = (int)(currentPlayerPreostaloVreme % 60);
 
             int milisekunde2CifreInteger10 = milisekunde2CifreInteger % 10;
             int milisekunde2CifreInteger1 = milisekunde2CifreInteger / 10;

@@ -394,11 +394,11 @@ public partial class Level12 : MonoBehaviour{
             textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
     
-            // vremeKojeSePrikazujeUTime counts UKUPAN_BROJ_PREDMETA units per whole second. The
-            // quotient is shown as seconds and the remainder after the colon, each split into a
+            // vremeKojeSePrikazujeUTime is split by 60. The quotient is shown before the colon and
+            // the remainder after it, each split into a
             // tens digit and a ones digit.
-            int vremeKojeSePrikazujeUTimeUSekundama = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-            int decimalnaVredKojaOstajeUDecimalama = (vremeKojeSePrikazujeUTime - vremeKojeSePrikazujeUTimeUSekundama*UKUPAN_BROJ_PREDMETA);
+            int vremeKojeSePrikazujeUTimeUSekundama = vremeKojeSePrikazujeUTime / 60;
+            int decimalnaVredKojaOstajeUDecimalama = (vremeKojeSePrikazujeUTime - vremeKojeSePrikazujeUTimeUSekundama*60);
             int jedinicaDec = decimalnaVredKojaOstajeUDecimalama % 10;
             int desetkaDec = decimalnaVredKojaOstajeUDecimalama / 10;
             int jedinicaSek = vremeKojeSePrikazujeUTimeUSekundama%10;

@@ -212,8 +212,8 @@ public partial class Level12 : MonoBehaviour {
             }
         }
 
-        // u sadrzajCopija ide indeks 220 do MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED - 1
-        for (int i = 220; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
+        // u sadrzajCopija ide indeks 220 do 300 - 1
+        for (int i = 220; i < 300; i++) {
             sadrzajCopija += HASH_sa_fajla[i];
         }
 
@@ -227,7 +227,7 @@ public partial class Level12 : MonoBehaviour {
                 if (tempLevelZavrsen == 1)
                 {
                     int previousSpriteLevel;
-                    previousSpriteLevel = HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - 48;
+                    previousSpriteLevel = HASH_sa_fajla[300 + i] - 48;
                     // Stars only rise. A worse result keeps the saved count, so the best result
                     // per level is kept.
                     if (currentPlayerOsvojenBrojZvezdica > previousSpriteLevel)
@@ -236,24 +236,24 @@ public partial class Level12 : MonoBehaviour {
                     }
                     else
                     {
-                        sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                        sadrzajCopija += HASH_sa_fajla[300 + i];
                     }
                 }
                 else
                 {
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                    sadrzajCopija += HASH_sa_fajla[300 + i];
                 }
             }
             else
             {
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                sadrzajCopija += HASH_sa_fajla[300 + i];
             }
         }
 
-        // u sadrzajCopija ide indeks 420 do MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED - 1
+        // u sadrzajCopija ide indeks 420 do 1000 - 1
         if (tempLevelZavrsen == 1)
         {
-            for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+            for (int i = 420; i < 1000; i++)
             {
                 sadrzajCopija += HASH_sa_fajla[i];
             }
@@ -282,7 +282,7 @@ public partial class Level12 : MonoBehaviour {
                 sadrzajCopija += Convert.ToString(jed);
             }
 
-            for (int i = 636; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
+            for (int i = 636; i < 1000; i++) {
                 sadrzajCopija += HASH_sa_fajla[i];
             }
         }
@@ -297,19 +297,19 @@ public partial class Level12 : MonoBehaviour {
                 int tempMAX_SCORE_POINTS;
                 // Rebuilds the saved seven-digit best score from ASCII digits so it can be
                 // compared with the current score.
-                tempMAX_SCORE_POINTS = 1000000 * (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i] - 48) +
-                    100000 * (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1] - 48) +
-                    10000 * (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2] - 48) +
-                    1000 * (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3] - 48) +
-                    100 * (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4] - 48) +
-                    10 * (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5] - 48) +
-                    (HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6] - 48);
+                tempMAX_SCORE_POINTS = 1000000 * (HASH_sa_fajla[1000 + 10 * i] - 48) +
+                    100000 * (HASH_sa_fajla[1000 + 10 * i + 1] - 48) +
+                    10000 * (HASH_sa_fajla[1000 + 10 * i + 2] - 48) +
+                    1000 * (HASH_sa_fajla[1000 + 10 * i + 3] - 48) +
+                    100 * (HASH_sa_fajla[1000 + 10 * i + 4] - 48) +
+                    10 * (HASH_sa_fajla[1000 + 10 * i + 5] - 48) +
+                    (HASH_sa_fajla[1000 + 10 * i + 6] - 48);
 
                 // A higher score replaces the best and zeroes the three trailing characters. An
                 // equal or lower score keeps all ten characters as saved.
                 if (currentPlayerBrojPoena > tempMAX_SCORE_POINTS)
                 {
-                    // promenimo sekvencu od indeksa MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i, upisemo currentPlayerBrojPoena
+                    // promenimo sekvencu od indeksa 1000 + 10 * i, upisemo currentPlayerBrojPoena
                     temp = currentPlayerBrojPoena;
                     cetiri = temp / 1000000;
 
@@ -342,30 +342,30 @@ public partial class Level12 : MonoBehaviour {
                 }
                 else
                 {
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                    sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 1];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 2];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 3];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 4];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 5];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 6];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 7];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 8];
+                    sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 9];
                 }
             }
             else
             {
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                sadrzajCopija += HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 1];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 2];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 3];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 4];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 5];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 6];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 7];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 8];
+                sadrzajCopija += HASH_sa_fajla[1000 + 10 * i + 9];
             }
         }
 
@@ -416,7 +416,7 @@ public partial class Level12 : MonoBehaviour {
         }
 
         // azuriranje OSVOJENOG BROJA ZVEZDICA U SCORE LEVEL COMPLETED
-        currentPlayerOsvojenBrojZvezdica = HASH_sa_fajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - 48;
+        currentPlayerOsvojenBrojZvezdica = HASH_sa_fajla[300 + brojLevela - 1] - 48;
 
         // za Timed Mode, kao i za nizKojiPamtiIndexe
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++) {

@@ -385,8 +385,8 @@ public partial class Level13 : MonoBehaviour
         // Values of 999 or below leave the text untouched, so the caller must already have set it.
         if (brojPoena > 999)
         {
-            int hiljade = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int hiljade = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             // The three lower digits are printed separately so that leading zeros are kept. For
             // example, a remainder of 5 becomes "005" after the separator.
             int stotice = brojPoena / 100;
@@ -403,8 +403,8 @@ public partial class Level13 : MonoBehaviour
         // level-completed text instead. Values of 999 or below are left as they are.
         if (brojPoena > 999)
         {
-            int hiljade = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            int hiljade = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             int stotice = brojPoena / 100;
             brojPoena = brojPoena % 100;
             int desetice = brojPoena / 10;

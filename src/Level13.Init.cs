@@ -339,15 +339,14 @@ public partial class Level13 : MonoBehaviour
             alphaZvezdiceZaHint[i] = 1f - alpha;
         }
 
-        // The eight slots take mixed values, some from unrelated constants; each slot keeps its
-        // own starting size and they must not be assumed equal.
-        sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
-        sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+        // Each of the eight slots keeps its own starting size; they must not be assumed equal.
+        sizeZvezdiceZaHint[0] = 0.9f;
+        sizeZvezdiceZaHint[1] = 0.7f;
         sizeZvezdiceZaHint[2] = 0.5f;
 
-        sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
+        sizeZvezdiceZaHint[3] = 0.4f;
 
-        sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+        sizeZvezdiceZaHint[4] = 0.35f;
         sizeZvezdiceZaHint[5] = 0.3f;
         sizeZvezdiceZaHint[6] = 0.3f;
         sizeZvezdiceZaHint[7] = 0.3f;

@@ -20,21 +20,19 @@ public partial class Level13 : MonoBehaviour {
 		gdeSeNalaziPredmet[0] = 0;
 
 		imenaSvihPredmeta[1] = "Sword";
-		// This point value follows VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU, so changing that constant
-		// also changes the score for every object that uses it.
-		brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[1] = 400;
 		PREDMET_KOORDINATA_X[1] = -826f;
 		PREDMET_KOORDINATA_Y[1] = 117f;
 		gdeSeNalaziPredmet[1] = 0;
 
 		imenaSvihPredmeta[2] = "Rope";
-		brojPoenaPredmeta[2] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[2] = 400;
 		PREDMET_KOORDINATA_X[2] = 84f;
 		PREDMET_KOORDINATA_Y[2] = 126f;
 		gdeSeNalaziPredmet[2] = 0;
 
 		imenaSvihPredmeta[3] = "Wrench";
-		brojPoenaPredmeta[3] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[3] = 400;
 		PREDMET_KOORDINATA_X[3] = 488f;
 		PREDMET_KOORDINATA_Y[3] = 113f;
 		gdeSeNalaziPredmet[3] = 0;
@@ -46,25 +44,25 @@ public partial class Level13 : MonoBehaviour {
 		gdeSeNalaziPredmet[4] = 0;
 
 		imenaSvihPredmeta[5] = "Pea Pod";
-		brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[5] = 400;
 		PREDMET_KOORDINATA_X[5] = -238f;
 		PREDMET_KOORDINATA_Y[5] = 288f;
 		gdeSeNalaziPredmet[5] = 0;
 
 		imenaSvihPredmeta[6] = "Bullet";
-		brojPoenaPredmeta[6] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[6] = 400;
 		PREDMET_KOORDINATA_X[6] = 908f;
 		PREDMET_KOORDINATA_Y[6] = 322f;
 		gdeSeNalaziPredmet[6] = 0;
 
 		imenaSvihPredmeta[7] = "Hot Pepper";
-		brojPoenaPredmeta[7] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[7] = 400;
 		PREDMET_KOORDINATA_X[7] = -113f;
 		PREDMET_KOORDINATA_Y[7] = 437f;
 		gdeSeNalaziPredmet[7] = 0;
 
 		imenaSvihPredmeta[8] = "Glove";
-		brojPoenaPredmeta[8] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[8] = 400;
 		PREDMET_KOORDINATA_X[8] = 681f;
 		PREDMET_KOORDINATA_Y[8] = 90f;
 		gdeSeNalaziPredmet[8] = 0;
@@ -87,14 +85,11 @@ public partial class Level13 : MonoBehaviour {
 		PREDMET_KOORDINATA_Y[11] = 304f;
 		gdeSeNalaziPredmet[11] = 0;
 
-		// This slot is indexed through UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE, not a literal. It lands
-		// between entries 11 and 13 only while that constant is 12. If the constant changes, this
-		// entry moves and overwrites another object.
-		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "Snowflake";
-		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-		PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = -622f;
-		PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = -266f;
-		gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 0;
+		imenaSvihPredmeta[12] = "Snowflake";
+		brojPoenaPredmeta[12] = 400;
+		PREDMET_KOORDINATA_X[12] = -622f;
+		PREDMET_KOORDINATA_Y[12] = -266f;
+		gdeSeNalaziPredmet[12] = 0;
 
 		imenaSvihPredmeta[13] = "Shuttlecock";
 		brojPoenaPredmeta[13] = 250;
@@ -110,9 +105,7 @@ public partial class Level13 : MonoBehaviour {
 
 		imenaSvihPredmeta[15] = "Eiffel Tower";
 		brojPoenaPredmeta[15] = 100;
-		// The X position comes from POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, so this
-		// object moves whenever that constant changes.
-		PREDMET_KOORDINATA_X[15] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X;
+		PREDMET_KOORDINATA_X[15] = -697f;
 		PREDMET_KOORDINATA_Y[15] = 303f;
 		gdeSeNalaziPredmet[15] = 0;
 
@@ -160,7 +153,7 @@ public partial class Level13 : MonoBehaviour {
 		gdeSeNalaziPredmet[22] = 0;
 
 		imenaSvihPredmeta[23] = "GPS Icon";
-		brojPoenaPredmeta[23] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[23] = 400;
 		PREDMET_KOORDINATA_X[23] = 168f;
 		PREDMET_KOORDINATA_Y[23] = 76f;
 		gdeSeNalaziPredmet[23] = 0;
@@ -203,13 +196,11 @@ public partial class Level13 : MonoBehaviour {
 		PREDMET_KOORDINATA_Y[29] = 270f;
 		gdeSeNalaziPredmet[29] = 0;
 
-		// This slot is indexed through MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE and fills slot 30 only
-		// while that constant equals 30.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = "Snail";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = -332f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 127f;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 0;
+		imenaSvihPredmeta[30] = "Snail";
+		brojPoenaPredmeta[30] = 400;
+		PREDMET_KOORDINATA_X[30] = -332f;
+		PREDMET_KOORDINATA_Y[30] = 127f;
+		gdeSeNalaziPredmet[30] = 0;
 
 		imenaSvihPredmeta[31] = "Recycle Symbol";
 		brojPoenaPredmeta[31] = 250;
@@ -224,7 +215,7 @@ public partial class Level13 : MonoBehaviour {
 		gdeSeNalaziPredmet[32] = 0;
 
 		imenaSvihPredmeta[33] = "Croissant";
-		brojPoenaPredmeta[33] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[33] = 400;
 		PREDMET_KOORDINATA_X[33] = 186f;
 		PREDMET_KOORDINATA_Y[33] = 145f;
 		gdeSeNalaziPredmet[33] = 0;
@@ -290,7 +281,7 @@ public partial class Level13 : MonoBehaviour {
 		gdeSeNalaziPredmet[43] = 0;
 
 		imenaSvihPredmeta[44] = "Seashell";
-		brojPoenaPredmeta[44] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[44] = 400;
 		PREDMET_KOORDINATA_X[44] = 923f;
 		PREDMET_KOORDINATA_Y[44] = 75f;
 		gdeSeNalaziPredmet[44] = 0;
@@ -328,40 +319,38 @@ public partial class Level13 : MonoBehaviour {
 		PREDMET_KOORDINATA_Y[49] = 334f;
 		gdeSeNalaziPredmet[49] = 1;
 
-		// This slot is indexed through MAX_BROJ_ZVEZDICA_PO_POENU and fills slot 50 only while
-		// that constant equals 50. The same constant also sets the star-block size further down.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = "Binoculars";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = 250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_PO_POENU] = -75f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_PO_POENU] = -39f;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_PO_POENU] = 1;
+		imenaSvihPredmeta[50] = "Binoculars";
+		brojPoenaPredmeta[50] = 250;
+		PREDMET_KOORDINATA_X[50] = -75f;
+		PREDMET_KOORDINATA_Y[50] = -39f;
+		gdeSeNalaziPredmet[50] = 1;
 
 		imenaSvihPredmeta[51] = "Squirrel";
-		brojPoenaPredmeta[51] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[51] = 400;
 		PREDMET_KOORDINATA_X[51] = 417f;
 		PREDMET_KOORDINATA_Y[51] = -53f;
 		gdeSeNalaziPredmet[51] = 1;
 
 		imenaSvihPredmeta[52] = "Speedometer";
-		brojPoenaPredmeta[52] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[52] = 400;
 		PREDMET_KOORDINATA_X[52] = 226f;
 		PREDMET_KOORDINATA_Y[52] = 251f;
 		gdeSeNalaziPredmet[52] = 1;
 
 		imenaSvihPredmeta[53] = "Starfish";
-		brojPoenaPredmeta[53] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[53] = 400;
 		PREDMET_KOORDINATA_X[53] = 283f;
 		PREDMET_KOORDINATA_Y[53] = -191f;
 		gdeSeNalaziPredmet[53] = 1;
 
 		imenaSvihPredmeta[54] = "Broccoli";
-		brojPoenaPredmeta[54] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[54] = 400;
 		PREDMET_KOORDINATA_X[54] = 26f;
 		PREDMET_KOORDINATA_Y[54] = 263f;
 		gdeSeNalaziPredmet[54] = 1;
 
 		imenaSvihPredmeta[55] = "Dart";
-		brojPoenaPredmeta[55] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[55] = 400;
 		PREDMET_KOORDINATA_X[55] = 93f;
 		PREDMET_KOORDINATA_Y[55] = 9f;
 		gdeSeNalaziPredmet[55] = 1;
@@ -373,13 +362,13 @@ public partial class Level13 : MonoBehaviour {
 		gdeSeNalaziPredmet[56] = 1;
 
 		imenaSvihPredmeta[57] = "Carrot";
-		brojPoenaPredmeta[57] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[57] = 400;
 		PREDMET_KOORDINATA_X[57] = -164f;
 		PREDMET_KOORDINATA_Y[57] = -194f;
 		gdeSeNalaziPredmet[57] = 1;
 
 		imenaSvihPredmeta[58] = "Safety Pin";
-		brojPoenaPredmeta[58] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[58] = 400;
 		PREDMET_KOORDINATA_X[58] = 386f;
 		PREDMET_KOORDINATA_Y[58] = -105f;
 		gdeSeNalaziPredmet[58] = 1;

@@ -170,11 +170,10 @@ public partial class Level13 : MonoBehaviour
 			textTime.text = stringRELAXED;
 		}
 		else{
-			// Remaining time is split by UKUPAN_BROJ_PREDMETA into a quotient and a remainder,
-			// each printed as tens digit then units digit. If that constant were 100, then 1234
-			// would show as "12:34".
-			int sekunde = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int milisekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			// Remaining time is split by 60 into a quotient and a remainder, each printed as tens
+			// digit then units digit, so 754 shows as "12:34".
+			int sekunde = currentPlayerPreostaloVreme/60;
+			int milisekunde = currentPlayerPreostaloVreme%60;
 			int milisekunde1 = milisekunde%10;
 			int milisekunde10 = milisekunde/10;
 			int sekunde1 = sekunde%10;
@@ -275,8 +274,8 @@ public partial class Level13 : MonoBehaviour
 		}
 		else{
 			// Same time formatting as in LevelOdaberiKojiPredmetiSeTraze.
-			int sekunde = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int milisekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int sekunde = currentPlayerPreostaloVreme/60;
+			int milisekunde = currentPlayerPreostaloVreme%60;
 			int milisekunde1 = milisekunde%10;
 			int milisekunde10 = milisekunde/10;
 			int sekunde1 = sekunde%10;

@@ -403,10 +403,9 @@ public partial class Level13: MonoBehaviour
 			textLevelCompleted.text=System.Convert.ToString(brojPoenaIgracaLevelCompleted);
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
-			// The displayed time is split by UKUPAN_BROJ_PREDMETA into a whole part and a
-			// remainder. Each part is then shown as two digits.
-			int sekunde=(int)(vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA);
-			int deseti=vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA;
+			// The displayed time is split by 60 into a whole part and a remainder. Each part is then shown as two digits.
+			int sekunde=(int)(vremeKojeSePrikazujeUTime/60);
+			int deseti=vremeKojeSePrikazujeUTime%60;
 
 			int jedinice=deseti%10;
 			int desetice=deseti/10;

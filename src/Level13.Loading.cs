@@ -109,9 +109,8 @@ public partial class Level13 : MonoBehaviour
         {
             int switchVrednost = 0;
 
-            // These are separate ifs, not else-ifs, so the last match wins. If
-            // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals 100 or 250, prefab 2 is chosen. Any other
-            // point value falls back to prefab 0.
+            // 100 points picks prefab 0, 250 prefab 1 and 400 prefab 2. Any other point value falls
+            // back to prefab 0.
             if (brojPoenaPredmeta[i] == 100)
             {
                 switchVrednost = 0;
@@ -120,7 +119,7 @@ public partial class Level13 : MonoBehaviour
             {
                 switchVrednost = 1;
             }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 switchVrednost = 2;
             }

@@ -122,11 +122,11 @@ public partial class Level13 : MonoBehaviour {
 			temp = currentPlayerPreostaloVreme;
 		}
 		int temp2;
-		// Dividing by UKUPAN_BROJ_PREDMETA, which is 60, splits seconds into minutes and seconds.
+		// Dividing by 60 splits seconds into minutes and seconds.
 		// 754 seconds gives 12 and 34, stored in chars 33-36 as "1234". The loader reads them back
 		// as 600*1 + 60*2 + 10*3 + 4 = 754.
-		int preostaloMinuta = temp/UKUPAN_BROJ_PREDMETA;
-		int preostaloSekundi = temp%UKUPAN_BROJ_PREDMETA; 
+		int preostaloMinuta = temp/60;
+		int preostaloSekundi = temp%60; 
 
 		temp2 = preostaloMinuta;
 

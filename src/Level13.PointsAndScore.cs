@@ -401,7 +401,7 @@ public partial class Level13 : MonoBehaviour
 				// One half sine wave over 0.5 s. The factor goes 1 → 1.5 at 0.25 s and back to
 				// about 1 at 0.5 s.
 				float scaleScore = 1f + 0.5f * Mathf.Sin (3.14f * timeOfAnimationScore / 0.5f);
-				textScore.fontSize = (int)(scaleScore * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(scaleScore * 40);
 			}  
 		}
 	}
@@ -417,8 +417,8 @@ public partial class Level13 : MonoBehaviour
 			currentPlayerFloatPreostaloVreme -= Time.deltaTime;
 			//konverzija na minute/sekunde
 			currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
-			int sekunde = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int milisekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int sekunde = currentPlayerPreostaloVreme / 60;
+			int milisekunde = currentPlayerPreostaloVreme % 60;
 			int milisekundeJedinice = milisekunde % 10;
 			int milisekundeDesetice = milisekunde / 10;
 			int sekundeJedinice = sekunde % 10;

@@ -258,13 +258,12 @@ public partial class Level14 : MonoBehaviour {
 
 
 
-        // Sizes 0 and 4 come from shared constants, while the rest are fixed scales. The trail
-        // gets smaller toward the last stars.
-        sizeZvezdiceZaHint[0] = STANDARDNA_SIRINA_ZA_ISPIS_PREDMETA;
+        // The trail gets smaller toward the last stars.
+        sizeZvezdiceZaHint[0] = 0.9f;
         sizeZvezdiceZaHint[1] = 0.7f;
         sizeZvezdiceZaHint[2] = 0.5f;
         sizeZvezdiceZaHint[3] = 0.4f;
-        sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+        sizeZvezdiceZaHint[4] = 0.35f;
         sizeZvezdiceZaHint[5] = 0.3f;
         sizeZvezdiceZaHint[6] = 0.3f;
         sizeZvezdiceZaHint[7] = 0.3f;

@@ -156,11 +156,9 @@ public partial class Level14 : MonoBehaviour {
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			// Minutes and seconds are split by dividing by UKUPAN_BROJ_PREDMETA, not by 60, so the
-			// shown time matches a real clock only when that constant is 60; with 60 and 125 left
-			// it shows 02:05.
-			int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int sekunde = (int) currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			// Minutes and seconds are split by dividing by 60; with 125 left it shows 02:05.
+			int minuti = currentPlayerPreostaloVreme / 60;
+			int sekunde = (int) currentPlayerPreostaloVreme % 60;
 		
 			int cifraMinuti = minuti % 10;
 			int desetkaMinuti = minuti / 10;
@@ -256,10 +254,10 @@ public partial class Level14 : MonoBehaviour {
 			textTime.text = stringRELAXED;
 		} else {
 			// Same split as in LevelOdaberiKojiPredmetiSeTraze: the divisor is
-			// UKUPAN_BROJ_PREDMETA, and each part is printed as two digits, so a minute count of
+			// 60, and each part is printed as two digits, so a minute count of
 			// 100 or more loses its hundreds digit.
-			int minuti = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int sekunde = (int) currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int minuti = currentPlayerPreostaloVreme / 60;
+			int sekunde = (int) currentPlayerPreostaloVreme % 60;
 		
 			int cifraMinuti = minuti % 10;
 			int desetkaMinuti = minuti / 10;

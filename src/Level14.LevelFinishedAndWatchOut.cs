@@ -238,8 +238,8 @@ public partial class Level14 : MonoBehaviour {
             textLevelCompleted.text = System.Convert.ToString(brojPoenaIgracaLevelCompleted);
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 
-            int minuti = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-            int sekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+            int minuti = vremeKojeSePrikazujeUTime / 60;
+            int sekunde = vremeKojeSePrikazujeUTime % 60;
             if (currentPlayerTimedRelaxedMode == 0) {
                 textTime.text = stringTimeDveTacke + System.Convert.ToString(minuti / 10) + System.Convert.ToString(minuti % 10) + ":" + System.Convert.ToString(sekunde / 10) + System.Convert.ToString(sekunde % 10);
             }

@@ -79,7 +79,7 @@ public partial class Level14 : MonoBehaviour
             zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint[i], vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint[i], 0);
         }
         // Picks the point-marker prefab from the item's point value: 100 maps to prefab 0, 250 to
-        // 1, and a value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU to 2. Any other value falls
+        // 1, and 400 to 2. Any other value falls
         // back to prefab 0.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
@@ -88,7 +88,7 @@ public partial class Level14 : MonoBehaviour
                 brojCeLiJeTrafiliPredmetKoji100Poena = 0;
             if (brojPoenaPredmeta[i] == 250)
                 brojCeLiJeTrafiliPredmetKoji100Poena = 1;
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
                 brojCeLiJeTrafiliPredmetKoji100Poena = 2;
             prikazPoena[i] = Instantiate(mustraPrikazPoena[brojCeLiJeTrafiliPredmetKoji100Poena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity) as GameObject;
             // The hidden-area copy of a point marker gets both the X and the Y offset, unlike the

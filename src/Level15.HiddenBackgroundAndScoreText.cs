@@ -390,7 +390,7 @@ public void AnimirajZvezdiceSkrivenePozadine()
 
 /// <summary>
 /// Only values above 999 are rewritten. Smaller scores leave textScore unchanged. The part above
-/// MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED goes before the local separator. Hundreds, tens and
+/// 1000 goes before the local separator. Hundreds, tens and
 /// ones are then printed as one digit each, so zeros are kept: 1005 becomes "1", then the
 /// separator, then "005".
 /// </summary>
@@ -398,8 +398,8 @@ public void LokalizujPrikazTextScore(int brojPoena)
 {
 	if (brojPoena > 999)
 	{
-		int hiljade = brojPoena/MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-		brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+		int hiljade = brojPoena/1000;
+		brojPoena %= 1000;
 		int stotine = brojPoena/100;
 		brojPoena %= 100;
 		int desetice = brojPoena/10;
@@ -417,8 +417,8 @@ public void LokalizujPrikazTextLevelCompleted(int brojPoena)
 {
 	if (brojPoena > 999)
 	{
-		int hiljade = brojPoena/MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-		brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+		int hiljade = brojPoena/1000;
+		brojPoena %= 1000;
 		int stotine = brojPoena/100;
 		brojPoena %= 100;
 		int desetice = brojPoena/10;

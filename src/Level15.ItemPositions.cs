@@ -17,7 +17,7 @@ public partial class Level15 : MonoBehaviour
         // UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI, so that split and these flags have
         // to agree.
         imenaSvihPredmeta[0] = "Drumstick";           // 400
-        brojPoenaPredmeta[0] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[0] = 400;
         PREDMET_KOORDINATA_X[0] = -577.0f;
         PREDMET_KOORDINATA_Y[0] = -111.0f;
         gdeSeNalaziPredmet[0] = 0;
@@ -53,7 +53,7 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[5] = 0;
 
         imenaSvihPredmeta[6] = "Badge";            // 400
-        brojPoenaPredmeta[6] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[6] = 400; 
         PREDMET_KOORDINATA_X[6] = 658.0f;
         PREDMET_KOORDINATA_Y[6] = -252.0f;
         gdeSeNalaziPredmet[6] = 0;
@@ -71,7 +71,7 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[8] = 0;
 
         imenaSvihPredmeta[9] = "Baguette";             // 400
-        brojPoenaPredmeta[9] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[9] = 400;
         PREDMET_KOORDINATA_X[9] = 950.0f;   
         PREDMET_KOORDINATA_Y[9] = 68.0f;      
         gdeSeNalaziPredmet[9] = 0;
@@ -95,7 +95,7 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[12] = 0;
 
         imenaSvihPredmeta[13] = "Treble Clef";                   // 400
-        brojPoenaPredmeta[13] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;  
+        brojPoenaPredmeta[13] = 400;  
         PREDMET_KOORDINATA_X[13] = -393.0f;                                                    
         PREDMET_KOORDINATA_Y[13] = -179.0f;                                                    
         gdeSeNalaziPredmet[13] = 0;
@@ -109,7 +109,7 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[26] = 0;
 
         imenaSvihPredmeta[25] = "Heart";               // 400
-        brojPoenaPredmeta[25] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[25] = 400; 
         PREDMET_KOORDINATA_X[25] = -153.0f; 
         PREDMET_KOORDINATA_Y[25] = 33.0f; 
         gdeSeNalaziPredmet[25] = 0;
@@ -127,13 +127,13 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[23] = 0;
 
         imenaSvihPredmeta[22] = "Golf Ball";          // 400
-        brojPoenaPredmeta[22] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[22] = 400; 
         PREDMET_KOORDINATA_X[22] = 377.0f; 
         PREDMET_KOORDINATA_Y[22] = 417.0f; 
         gdeSeNalaziPredmet[22] = 0;
 
         imenaSvihPredmeta[21] = "Starfish";            // 400
-        brojPoenaPredmeta[21] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[21] = 400; 
         PREDMET_KOORDINATA_X[21] = 95.0f; 
         PREDMET_KOORDINATA_Y[21] = -157.0f; 
         gdeSeNalaziPredmet[21] = 0;
@@ -151,13 +151,13 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[19] = 0;
 
         imenaSvihPredmeta[18] = "Theatre Mask";       // 400
-        brojPoenaPredmeta[18] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[18] = 400; 
         PREDMET_KOORDINATA_X[18] = 783.0f; 
         PREDMET_KOORDINATA_Y[18] = 67.0f; 
         gdeSeNalaziPredmet[18] = 0;
 
         imenaSvihPredmeta[17] = "Oak Leaf";           // 400
-        brojPoenaPredmeta[17] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[17] = 400; 
         PREDMET_KOORDINATA_X[17] = -947.0f; 
         PREDMET_KOORDINATA_Y[17] = 490.0f; 
         gdeSeNalaziPredmet[17] = 0;
@@ -171,7 +171,7 @@ public partial class Level15 : MonoBehaviour
         imenaSvihPredmeta[15] = "Cone Hat";           // 250
         brojPoenaPredmeta[15] = 250; 
         PREDMET_KOORDINATA_X[15] = 289.0f; 
-        PREDMET_KOORDINATA_Y[15] = WATCH_OUT_TRECI_RED_KOORDINATA_Y; 
+        PREDMET_KOORDINATA_Y[15] = 40.0f; 
         gdeSeNalaziPredmet[15] = 0;
 
         imenaSvihPredmeta[14] = "Keyboard";           // 250
@@ -223,43 +223,43 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[33] = 0;
 
         imenaSvihPredmeta[34] = "Sailing Boat";               // 400
-        brojPoenaPredmeta[34] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[34] = 400; 
         PREDMET_KOORDINATA_X[34] = 786.0f; 
         PREDMET_KOORDINATA_Y[34] = -238.0f; 
         gdeSeNalaziPredmet[34] = 0;
 
         imenaSvihPredmeta[35] = "Airplane";                      // 400
-        brojPoenaPredmeta[35] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[35] = 400; 
         PREDMET_KOORDINATA_X[35] = 900.0f; 
         PREDMET_KOORDINATA_Y[35] = -245.0f; 
         gdeSeNalaziPredmet[35] = 0;
 
         imenaSvihPredmeta[36] = "Female Symbol";              // 400
-        brojPoenaPredmeta[36] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[36] = 400; 
         PREDMET_KOORDINATA_X[36] = -733.0f; 
         PREDMET_KOORDINATA_Y[36] = -335.0f; 
         gdeSeNalaziPredmet[36] = 0;
 
         imenaSvihPredmeta[37] = "Dart";                          // 400
-        brojPoenaPredmeta[37] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
-        PREDMET_KOORDINATA_X[37] = WATCH_OUT_OK_KOORDINATA_Y; 
+        brojPoenaPredmeta[37] = 400; 
+        PREDMET_KOORDINATA_X[37] = -140.0f; 
         PREDMET_KOORDINATA_Y[37] = -260.0f; 
         gdeSeNalaziPredmet[37] = 0;
 
         imenaSvihPredmeta[38] = "Adhesive Bandage";           // 400
-        brojPoenaPredmeta[38] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[38] = 400; 
         PREDMET_KOORDINATA_X[38] = 236.0f; 
         PREDMET_KOORDINATA_Y[38] = -149.0f; 
         gdeSeNalaziPredmet[38] = 0;
 
         imenaSvihPredmeta[39] = "Fish";                          // 400
-        brojPoenaPredmeta[39] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[39] = 400; 
         PREDMET_KOORDINATA_X[39] = 56.0f; 
         PREDMET_KOORDINATA_Y[39] = 270.0f; 
         gdeSeNalaziPredmet[39] = 0;
 
         imenaSvihPredmeta[40] = "Paper Clip";                    // 400
-        brojPoenaPredmeta[40] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[40] = 400; 
         PREDMET_KOORDINATA_X[40] = -921.0f; 
         PREDMET_KOORDINATA_Y[40] = 410.0f; 
         gdeSeNalaziPredmet[40] = 0;
@@ -273,7 +273,7 @@ public partial class Level15 : MonoBehaviour
         imenaSvihPredmeta[42] = "Tape Measure";                  // 250
         brojPoenaPredmeta[42] = 250; 
         PREDMET_KOORDINATA_X[42] = 855.0f; 
-        PREDMET_KOORDINATA_Y[42] = LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X; 
+        PREDMET_KOORDINATA_Y[42] = -135.0f; 
         gdeSeNalaziPredmet[42] = 0;
 
         imenaSvihPredmeta[43] = "Matchstick";                  // 250
@@ -283,13 +283,13 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[43] = 0;
 
         imenaSvihPredmeta[44] = "Fork";                          // 400
-        brojPoenaPredmeta[44] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[44] = 400; 
         PREDMET_KOORDINATA_X[44] = -906.0f; 
         PREDMET_KOORDINATA_Y[44] = 257.0f; 
         gdeSeNalaziPredmet[44] = 0;
 
         imenaSvihPredmeta[45] = "Candy Cane";                    // 400
-        brojPoenaPredmeta[45] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[45] = 400; 
         PREDMET_KOORDINATA_X[45] = 491.5f; 
         PREDMET_KOORDINATA_Y[45] = 52.0f; 
         // This is the first object with flag 1. From here to index 59 the coordinates are relative
@@ -317,7 +317,7 @@ public partial class Level15 : MonoBehaviour
 
         imenaSvihPredmeta[49] = "Bowling Pin";                    // 250
         brojPoenaPredmeta[49] = 250; 
-        PREDMET_KOORDINATA_X[49] = LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y;     
+        PREDMET_KOORDINATA_X[49] = -30.0f;     
         PREDMET_KOORDINATA_Y[49] = 32.0f;       
         gdeSeNalaziPredmet[49] = 1;
 
@@ -340,13 +340,13 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[52] = 1;
 
         imenaSvihPredmeta[53] = "Napkin";                        // 400 
-        brojPoenaPredmeta[53] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[53] = 400; 
         PREDMET_KOORDINATA_X[53] = -298.0f; 
         PREDMET_KOORDINATA_Y[53] = 313.0f; 
         gdeSeNalaziPredmet[53] = 1;
 
         imenaSvihPredmeta[54] = "Clover Leaf";                    // 400
-        brojPoenaPredmeta[54] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[54] = 400; 
         PREDMET_KOORDINATA_X[54] = -164.0f; 
         PREDMET_KOORDINATA_Y[54] = 329.0f; 
         gdeSeNalaziPredmet[54] = 1;
@@ -364,7 +364,7 @@ public partial class Level15 : MonoBehaviour
         gdeSeNalaziPredmet[56] = 1;
 
         imenaSvihPredmeta[57] = "Clothes Button";               // 400
-        brojPoenaPredmeta[57] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+        brojPoenaPredmeta[57] = 400; 
         PREDMET_KOORDINATA_X[57] = -368.0f; 
         PREDMET_KOORDINATA_Y[57] = -169.0f; 
         gdeSeNalaziPredmet[57] = 1;

@@ -181,10 +181,10 @@ public partial class Level15 : MonoBehaviour {
 		{
 			textTime.text = stringRELAXED;
 		}else{
-			// The remaining time is split into two two-digit fields. With a divisor of 100, a
-			// value of 1234 is shown as "12:34".
-			int vreme = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int milisekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			// The remaining time is split by 60 into two two-digit fields, so 754 is shown as
+			// "12:34".
+			int vreme = currentPlayerPreostaloVreme/60;
+			int milisekunde = currentPlayerPreostaloVreme%60;
 			int milisekundeJedinice = milisekunde%10;
 			int milisekundeDesetice = milisekunde/10;
 			int vremeJedinice = vreme%10;
@@ -290,8 +290,8 @@ public partial class Level15 : MonoBehaviour {
 		{
 			textTime.text = stringRELAXED;
 		}else{
-			int vreme = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int milisekunde = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int vreme = currentPlayerPreostaloVreme/60;
+			int milisekunde = currentPlayerPreostaloVreme%60;
 			int milisekundeJedinice = milisekunde%10;
 			int milisekundeDesetice = milisekunde/10;
 			int vremeJedinice = vreme%10;

@@ -412,10 +412,10 @@ public partial class Level15 : MonoBehaviour
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 			
 			// Remaining time units are split into whole seconds and a remainder using
-			// UKUPAN_BROJ_PREDMETA as the divisor. Each part is shown as exactly two digits, so
+			// 60 as the divisor. Each part is shown as exactly two digits, so
 			// values of 100 or more in either part lose digits.
-			int sekunde = vremeKojeSePrikazujeUTime/UKUPAN_BROJ_PREDMETA;
-			int frejmovi = vremeKojeSePrikazujeUTime%UKUPAN_BROJ_PREDMETA;
+			int sekunde = vremeKojeSePrikazujeUTime/60;
+			int frejmovi = vremeKojeSePrikazujeUTime%60;
 			
 			int frejmoviJedinice = frejmovi % 10;
 			int frejmoviDesetice = frejmovi / 10;

@@ -131,7 +131,7 @@ public partial class Level15 : MonoBehaviour {
             
             //0 ----->  predmet od 100 poena
             //1 ----->  predmet od 250 poena
-            //2 ----->  predmet ciji je broj poena jednak VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU
+            //2 ----->  predmet od 400 poena
             int prikazPoena_indeks_broj_poena = 0;
             if (brojPoenaPredmeta[i]  == 100) {
                 prikazPoena_indeks_broj_poena = 0;
@@ -141,7 +141,7 @@ public partial class Level15 : MonoBehaviour {
                 prikazPoena_indeks_broj_poena = 1;
             }
     
-            if (brojPoenaPredmeta[i]  == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+            if (brojPoenaPredmeta[i]  == 400) {
                 prikazPoena_indeks_broj_poena = 2;
             }
 

@@ -198,13 +198,13 @@ public partial class Level15 : MonoBehaviour
 
         // Starts right after the item pairs at 100 + 2 * UKUPAN_BROJ_PREDMETA. It copies
         // everything up to the per-level star table so that table keeps its offset.
-        for (i = 100 + 2 * UKUPAN_BROJ_PREDMETA; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i += 1)
+        for (i = 100 + 2 * UKUPAN_BROJ_PREDMETA; i < 300; i += 1)
         {
             pomocniString += stringSaPodacima[i];
         }
 
         // The star table holds one digit per level, starting at
-        // MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED. Only the current level's entry can change,
+        // 300. Only the current level's entry can change,
         // and only after an advert. It never goes down: the new star count is written only if it
         // beats the stored one.
         for (i = 0; i < UKUPAN_BROJ_NIVOA; i += 1)
@@ -213,24 +213,24 @@ public partial class Level15 : MonoBehaviour
             {
                 if (levelZavrsen == 1)
                 {
-                    int brzv = stringSaPodacima[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - '0';
+                    int brzv = stringSaPodacima[300 + i] - '0';
                     if (currentPlayerOsvojenBrojZvezdica > brzv)
                     {
                         pomocniString += System.Convert.ToString(currentPlayerOsvojenBrojZvezdica);
                     }
                     else
                     {
-                        pomocniString += stringSaPodacima[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED  + i];
+                        pomocniString += stringSaPodacima[300  + i];
                     }
                 }
                 else
                 {
-                    pomocniString += stringSaPodacima[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                    pomocniString += stringSaPodacima[300 + i];
                 }
             }
             else
             {
-                pomocniString += stringSaPodacima[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                pomocniString += stringSaPodacima[300 + i];
             }
         }
 
@@ -241,9 +241,9 @@ public partial class Level15 : MonoBehaviour
         if (levelZavrsen == 1)
         {
             // The hard-coded 420 assumes the star table ends there, that is,
-            // MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + UKUPAN_BROJ_NIVOA == 420. Otherwise
+            // 300 + UKUPAN_BROJ_NIVOA == 420. Otherwise
             // characters are skipped or duplicated.
-            for (int kk = 420; kk < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; kk += 1)
+            for (int kk = 420; kk < 1000; kk += 1)
             {
                 pomocniString += stringSaPodacima[kk];
             }
@@ -273,13 +273,13 @@ public partial class Level15 : MonoBehaviour
 
             // 636 assumes 600 + 3 * UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE == 636. The index list must
             // end exactly there.
-            for (int kk = 636; kk < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; kk += 1)
+            for (int kk = 636; kk < 1000; kk += 1)
             {
                 pomocniString += stringSaPodacima[kk];
             }
         }
 
-        // Each level has a 10-character record from MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED. All
+        // Each level has a 10-character record from 1000. All
         // records are copied verbatim except the current level's record after an advert.
         for (i = 0; i < UKUPAN_BROJ_NIVOA; i += 1)
         {
@@ -292,11 +292,11 @@ public partial class Level15 : MonoBehaviour
 
                     // Decodes the first seven characters of the record as the stored best score
                     // for this level.
-                    pbpomp = 1000000 * (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i)] - '0');
+                    pbpomp = 1000000 * (stringSaPodacima[(1000 + 10 * i)] - '0');
 
-                    pbpomp += 100000 * (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1)] - '0') + 10000 * (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2)] - '0');
-                    pbpomp += 1000 * (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3)] - '0') + 100 * (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4)] - '0');
-                    pbpomp += 10 * (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5)] - '0') + (stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6)] - '0');
+                    pbpomp += 100000 * (stringSaPodacima[(1000 + 10 * i + 1)] - '0') + 10000 * (stringSaPodacima[(1000 + 10 * i + 2)] - '0');
+                    pbpomp += 1000 * (stringSaPodacima[(1000 + 10 * i + 3)] - '0') + 100 * (stringSaPodacima[(1000 + 10 * i + 4)] - '0');
+                    pbpomp += 10 * (stringSaPodacima[(1000 + 10 * i + 5)] - '0') + (stringSaPodacima[(1000 + 10 * i + 6)] - '0');
 
 
                     // Replaces the record only on a strictly higher score. The new record is the
@@ -333,48 +333,48 @@ public partial class Level15 : MonoBehaviour
                     }
                     else
                     {
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8)];
-                        pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 1)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 2)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 3)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 4)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 5)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 6)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 7)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 8)];
+                        pomocniString += stringSaPodacima[(1000 + 10 * i + 9)];
 
                     }
 
                 }
                 else
                 {
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8)];
-                    pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 1)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 2)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 3)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 4)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 5)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 6)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 7)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 8)];
+                    pomocniString += stringSaPodacima[(1000 + 10 * i + 9)];
 
                 }
 
             }
             else
             {
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8)];
-                pomocniString += stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 1)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 2)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 3)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 4)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 5)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 6)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 7)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 8)];
+                pomocniString += stringSaPodacima[(1000 + 10 * i + 9)];
 
             }
         }
@@ -432,7 +432,7 @@ public partial class Level15 : MonoBehaviour
 
         // Reads the current level's one-digit star count. brojLevela must already be set and at
         // least 1, or this reads the wrong offset.
-        currentPlayerOsvojenBrojZvezdica = stringSaPodacima[(MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED) + (brojLevela - 1)] - '0';
+        currentPlayerOsvojenBrojZvezdica = stringSaPodacima[300 + (brojLevela - 1)] - '0';
 
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i += 1)

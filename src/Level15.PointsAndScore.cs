@@ -471,8 +471,8 @@ public partial class Level15 : MonoBehaviour
 
                 // The two halves of the display are built from a quotient and a remainder, each
                 // printed as two digits, tens first.
-                int _x = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-                int _r = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+                int _x = currentPlayerPreostaloVreme / 60;
+                int _r = currentPlayerPreostaloVreme % 60;
                 int _ri = _r % 10;
                 int _rii = _r / 10;
                 int _xi = _x % 10;
