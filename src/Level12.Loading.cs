@@ -13,57 +13,57 @@ public partial class Level12 : MonoBehaviour {
     // Must run before the label loop further down, which applies scaleIspisaPredmeta to each name.
     PostaviSkaliranjeIspisaPredmeta();
 
-      pozadina = (GameObject)Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      pozadina = Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 
-      podlogaZaHint = (GameObject)Instantiate(mustraPodlogaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
-      hintHint = (GameObject)Instantiate(mustraHint[0], new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
-
-
-      podlogaZaImenaPredmeta = (GameObject)Instantiate(mustraPodlogaZaImenaPredmeta, new Vector3(0.0f, -480.0f, 0.0f), Quaternion.identity);
-
-      zoomIn = (GameObject)Instantiate(mustraZoomIn[0], new Vector3(928.0f, -480.0f, 0.0f), Quaternion.identity);
-
-      zoomInSkrivenaLokacija = (GameObject)Instantiate(mustraZoomIn[0], new Vector3(928.0f, -480.0f, 0.0f), Quaternion.identity);
+      podlogaZaHint = Instantiate(mustraPodlogaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
+      hintHint = Instantiate(mustraHint[0], new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
 
 
-      backToMainMenu = (GameObject)Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity);
+      podlogaZaImenaPredmeta = Instantiate(mustraPodlogaZaImenaPredmeta, new Vector3(0.0f, -480.0f, 0.0f), Quaternion.identity);
 
-      score = (GameObject)Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
+      zoomIn = Instantiate(mustraZoomIn[0], new Vector3(928.0f, -480.0f, 0.0f), Quaternion.identity);
+
+      zoomInSkrivenaLokacija = Instantiate(mustraZoomIn[0], new Vector3(928.0f, -480.0f, 0.0f), Quaternion.identity);
+
+
+      backToMainMenu = Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity);
+
+      score = Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
       textScore.transform.localPosition = new Vector3(-887.0f, 544.0f - 53.0f, 0.0f);
 
-      time = (GameObject)Instantiate(mustraTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
+      time = Instantiate(mustraTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
       textTime.transform.localPosition = new Vector3(697.0f - 110.0f, 544.0f - 53.0f, 0.0f);
 
 
-      portDoSkrivenePozadine = (GameObject)Instantiate(mustraPortDoSkrivenePozadine[0], new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0.0f), Quaternion.identity);
+      portDoSkrivenePozadine = Instantiate(mustraPortDoSkrivenePozadine[0], new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0.0f), Quaternion.identity);
 
-      krugZaVaranjePortaSkrivenePozadine = (GameObject)Instantiate(mustraKrugZaVaranje, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0.0f), Quaternion.identity);
+      krugZaVaranjePortaSkrivenePozadine = Instantiate(mustraKrugZaVaranje, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0.0f), Quaternion.identity);
 
-      skrivenaPozadina = (GameObject)Instantiate(mustraSkrivenaPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, 0.0f), Quaternion.identity);
+      skrivenaPozadina = Instantiate(mustraSkrivenaPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, 0.0f), Quaternion.identity);
 
-      okvirSkrivenePozadine = (GameObject)Instantiate(mustraOkvirSkrivenePozadine, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, 0.0f), Quaternion.identity);
+      okvirSkrivenePozadine = Instantiate(mustraOkvirSkrivenePozadine, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, 0.0f), Quaternion.identity);
 
 
       for (int i=0; i<MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; i++) {
-        zvezdiceZaPortDoSkrivenePozadine[i] = (GameObject)Instantiate(mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0.0f), Quaternion.identity);
+        zvezdiceZaPortDoSkrivenePozadine[i] = Instantiate(mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0.0f), Quaternion.identity);
       }
 
 
       for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-        predmeti[i] = (GameObject)Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+        predmeti[i] = Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
       }
       // Items at or after UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI belong to the hidden
       // scene. They are shifted right by POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU so they sit under
       // that scene's camera, while their stored coordinates stay relative.
       for (int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++) {
-        predmeti[i] = (GameObject)Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+        predmeti[i] = Instantiate(mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
       }
 
 
       // Inside this loop i never reaches the main-scene count, so every circle created here gets
       // "New Layer 2". The branch for "New Layer 4" only takes effect in the next loop.
       for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-        krugZaVaranje[i] = (GameObject)Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+        krugZaVaranje[i] = Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
         if (i>=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI) {
           krugZaVaranje[i].GetComponent<Renderer>().sortingLayerName = "New Layer 4";
         } else {
@@ -73,7 +73,7 @@ public partial class Level12 : MonoBehaviour {
       // The hidden-scene circles use the same shifted X as their items, and they always land on
       // "New Layer 4".
       for (int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++) {
-        krugZaVaranje[i] = (GameObject)Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+        krugZaVaranje[i] = Instantiate(mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
         if (i>=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI) {
           krugZaVaranje[i].GetComponent<Renderer>().sortingLayerName = "New Layer 4";
         } else {
@@ -100,10 +100,10 @@ public partial class Level12 : MonoBehaviour {
       // zvezdicaZaHint arrays and sizeZvezdiceZaHint. Each star's scale is multiplied by the
       // current zoom value of its own scene.
       for (int i=0; i<8; i++) {
-        zvezdicaZaHint[i] = (GameObject)Instantiate(mustraZvezdicaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
+        zvezdicaZaHint[i] = Instantiate(mustraZvezdicaZaHint, new Vector3(-927.0f, -512.0f, 0.0f), Quaternion.identity);
         zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0.0f);
 
-        zvezdicaZaHintSkriveneLokacije[i] = (GameObject)Instantiate(mustraZvezdicaZaHint, new Vector3(9073.0f, -512.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+        zvezdicaZaHintSkriveneLokacije[i] = Instantiate(mustraZvezdicaZaHint, new Vector3(9073.0f, -512.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
         zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint[i], vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint[i], 0.0f);
       }
 
@@ -123,12 +123,12 @@ public partial class Level12 : MonoBehaviour {
           indikatorPoena=2;
         }
 
-        prikazPoena[i] = (GameObject)Instantiate(mustraPrikazPoena[indikatorPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
+        prikazPoena[i] = Instantiate(mustraPrikazPoena[indikatorPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0.0f), Quaternion.identity);
     
         // Hidden-scene pop-ups are offset by the hidden camera's X and lowered by
         // KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE. Many hidden-scene dialogs below use this same
         // offset pair.
-        prikazPoenaSkrivenaLokacija[i] = (GameObject)Instantiate(mustraPrikazPoena[indikatorPoena], new Vector3(POEN_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+        prikazPoenaSkrivenaLokacija[i] = Instantiate(mustraPrikazPoena[indikatorPoena], new Vector3(POEN_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
       }
 
 
@@ -136,62 +136,62 @@ public partial class Level12 : MonoBehaviour {
       // prikazZvezdicaPoen and the 3000-element coordinate loop in
       // PostaviKrajnjuPozicjiuElemenataZumiranja.
       for (int i=0; i<3000; i++) {
-        prikazZvezdicaPoen[i] = (GameObject)Instantiate(mustraZvezdicaPoen, new Vector3(0.0f, 0.0f, 1.0f), Quaternion.identity);
+        prikazZvezdicaPoen[i] = Instantiate(mustraZvezdicaPoen, new Vector3(0.0f, 0.0f, 1.0f), Quaternion.identity);
 
-        prikazZvezdicaPoenSkrivenaLokacija[i] = (GameObject)Instantiate(mustraZvezdicaPoen, new Vector3(0.0f, 0.0f, 1.0f), Quaternion.identity);
+        prikazZvezdicaPoenSkrivenaLokacija[i] = Instantiate(mustraZvezdicaPoen, new Vector3(0.0f, 0.0f, 1.0f), Quaternion.identity);
       }
 
-      zanimacijaLeptir = (GameObject)Instantiate(mustraZanimacijaLeptir, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-      zanimacijaLeptirBlue = (GameObject)Instantiate(mustraZanimacijaLeptirBlue, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      zanimacijaLeptir = Instantiate(mustraZanimacijaLeptir, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      zanimacijaLeptirBlue = Instantiate(mustraZanimacijaLeptirBlue, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 
       zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
       zanimacijaLeptirBlue.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
 
 
-      leaveCurrentLevelPozadina = (GameObject)Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      leaveCurrentLevelPozadina = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 
-      leaveCurrentLevelPozadinaSkrivenaLokacija = (GameObject)Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
-      leaveCurrentLevelYes = (GameObject)Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
+      leaveCurrentLevelYes = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
 
-      leaveCurrentLevelYesSkrivenaLokacija = (GameObject)Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(9865.0f, -160.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      leaveCurrentLevelYesSkrivenaLokacija = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(9865.0f, -160.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
-      leaveCurrentLevelNo = (GameObject)Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
+      leaveCurrentLevelNo = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
 
-      leaveCurrentLevelNoSkrivenaLokacija = (GameObject)Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(10135.0f, -160.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
-
-
-      timesUpPozadina = (GameObject)Instantiate(mustraTimesUpPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-      timesUpPozadinaSkrivenaLokacija = (GameObject)Instantiate(mustraTimesUpPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
-
-      timesUpTryAgain = (GameObject)Instantiate(mustraTimesUpTryAgain[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
-      timesUpTryAgainSkrivenaLokacija = (GameObject)Instantiate(mustraTimesUpTryAgain[0], new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      leaveCurrentLevelNoSkrivenaLokacija = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(10135.0f, -160.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
 
-      levelFinishedPozadina = (GameObject)Instantiate(mustraLevelFinishedPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-      levelFinishedContinue = (GameObject)Instantiate(mustraLevelFinishedContinue[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
+      timesUpPozadina = Instantiate(mustraTimesUpPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      timesUpPozadinaSkrivenaLokacija = Instantiate(mustraTimesUpPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+
+      timesUpTryAgain = Instantiate(mustraTimesUpTryAgain[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
+      timesUpTryAgainSkrivenaLokacija = Instantiate(mustraTimesUpTryAgain[0], new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
 
-      watchOutPozadina = (GameObject)Instantiate(mustraWatchOutPozadina, new Vector3(687.0f, 50.0f, 0.0f), Quaternion.identity);
-      watchOutPozadinaSkrivenaLokacija = (GameObject)Instantiate(mustraWatchOutPozadina, new Vector3(687.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 50.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      levelFinishedPozadina = Instantiate(mustraLevelFinishedPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      levelFinishedContinue = Instantiate(mustraLevelFinishedContinue[0], new Vector3(0.0f, -190.0f, 0.0f), Quaternion.identity);
 
-      watchOutOK = (GameObject)Instantiate(mustraWatchOutOK[0], new Vector3(687.0f, WATCH_OUT_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
-      watchOutOKSkrivenaLokacija = (GameObject)Instantiate(mustraWatchOutOK[0], new Vector3(687.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, WATCH_OUT_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
-      watchOutStrelica = (GameObject)Instantiate(mustraWatchOutStrelica, new Vector3(697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
+      watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(687.0f, 50.0f, 0.0f), Quaternion.identity);
+      watchOutPozadinaSkrivenaLokacija = Instantiate(mustraWatchOutPozadina, new Vector3(687.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 50.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+
+      watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(687.0f, WATCH_OUT_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
+      watchOutOKSkrivenaLokacija = Instantiate(mustraWatchOutOK[0], new Vector3(687.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, WATCH_OUT_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+
+      watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(697.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
       // The arrow prefab is rotated 180 degrees in both scenes.
       watchOutStrelica.transform.localEulerAngles  = new Vector3(0, 0, 180.0f);
-      watchOutStrelicaSkrivenaLokacija = (GameObject)Instantiate(mustraWatchOutStrelica, new Vector3(697.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, WATCH_OUT_STRELICA_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      watchOutStrelicaSkrivenaLokacija = Instantiate(mustraWatchOutStrelica, new Vector3(697.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, WATCH_OUT_STRELICA_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
       watchOutStrelicaSkrivenaLokacija.transform.localEulerAngles = new Vector3(0, 0, 180.0f);
 
 
-      relaxedModePozadina = (GameObject)Instantiate(mustraRelaxedModePozadina, new Vector3(597.0f, 50.0f, 0.0f), Quaternion.identity);
-      relaxedModePozadinaSkrivenaLokacija = (GameObject)Instantiate(mustraRelaxedModePozadina, new Vector3(597.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 50.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(597.0f, 50.0f, 0.0f), Quaternion.identity);
+      relaxedModePozadinaSkrivenaLokacija = Instantiate(mustraRelaxedModePozadina, new Vector3(597.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 50.0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
-      relaxedModeOK = (GameObject)Instantiate(mustraRelaxedModeOK[0], new Vector3(597.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
-      relaxedModeOKSkrivenaLokacija = (GameObject)Instantiate(mustraRelaxedModeOK[0], new Vector3(597.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, RELAXED_MODE_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
+      relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(597.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
+      relaxedModeOKSkrivenaLokacija = Instantiate(mustraRelaxedModeOK[0], new Vector3(597.0f + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, RELAXED_MODE_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0.0f), Quaternion.identity);
 
-      relaxedModeToggleSkrivenaLokacija = (GameObject)Instantiate(mustraRelaxedModeToggleSkrivenaLokacija[0], new Vector3(10357.0f, RELAXED_MODE_TOGLE_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42.0f, 0.0f), Quaternion.identity);
+      relaxedModeToggleSkrivenaLokacija = Instantiate(mustraRelaxedModeToggleSkrivenaLokacija[0], new Vector3(10357.0f, RELAXED_MODE_TOGLE_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42.0f, 0.0f), Quaternion.identity);
 
       levelTimedRelaxedModeToggle.transform.localPosition = new Vector3(RELAXED_MODE_TOGLE_KOORDINATA_X, RELAXED_MODE_TOGLE_KOORDINATA_Y, 0.0f);
 
@@ -207,15 +207,15 @@ public partial class Level12 : MonoBehaviour {
       }
 
 
-      zvezdica1Velika = (GameObject)Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+      zvezdica1Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
       // The middle star sits at the origin without rotation. The outer stars are tilted 20 degrees
       // toward it.
-      zvezdica2Velika = (GameObject)Instantiate(mustraZvezdicaVelika, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-      zvezdica3Velika = (GameObject)Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+      zvezdica2Velika = Instantiate(mustraZvezdicaVelika, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      zvezdica3Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
 
-      zvezdica1VelikaGhost = (GameObject)Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
-      zvezdica2VelikaGhost = (GameObject)Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
-      zvezdica3VelikaGhost = (GameObject)Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+      zvezdica1VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
+      zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+      zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40.0f, 0.0f), Quaternion.identity);
 
       zvezdica1Velika.transform.localEulerAngles = new Vector3(0, 0, 20.0f);
       zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, -20.0f);
@@ -225,19 +225,19 @@ public partial class Level12 : MonoBehaviour {
 
 
       for (int i=0; i<MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
-        zvezdicaScore[i] = (GameObject)Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
+        zvezdicaScore[i] = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
       }
       for (int i=0; i<MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
-        zvezdicaTime[i] = (GameObject)Instantiate(mustraZvezdicaTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
+        zvezdicaTime[i] = Instantiate(mustraZvezdicaTime, new Vector3(697.0f, 544.0f, 0.0f), Quaternion.identity);
       }
 
 
       textLevelCompleted.transform.localPosition = new Vector3(TEXT_LEVEL_COMPLETED_KOORDINATA_X, 115.0f, 0.0f);
 
 
-      klikUPrazno = (GameObject)Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoKoordinataX,klikUPraznoKoordinataY,0),Quaternion.identity);
+      klikUPrazno = Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoKoordinataX,klikUPraznoKoordinataY,0),Quaternion.identity);
 
-      klikUPraznoSkriveneLokacije = (GameObject)Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoSkriveneLokacijeKoordinataX,klikUPraznoSkriveneLokacijeKoordinataY,0),Quaternion.identity);
+      klikUPraznoSkriveneLokacije = Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoSkriveneLokacijeKoordinataX,klikUPraznoSkriveneLokacijeKoordinataY,0),Quaternion.identity);
 
   }
 

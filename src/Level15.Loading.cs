@@ -15,51 +15,51 @@ public partial class Level15 : MonoBehaviour {
        PostaviSkaliranjeIspisaPredmeta ();
 
         //Iscrtavamo pozadinu levela
-        pozadina = Instantiate (mustraPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        pozadina = Instantiate (mustraPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity);
 
         // The hint base, the hint icon and the hint picture share one point, so they overlap as
         // one control.
-        podlogaZaHint =  Instantiate (mustraPodlogaZaHint, new Vector3(-927f, -512f, 0f), Quaternion.identity) as GameObject;
+        podlogaZaHint =  Instantiate (mustraPodlogaZaHint, new Vector3(-927f, -512f, 0f), Quaternion.identity);
 
-        hintHint = Instantiate (mustraHint[0], new Vector3(-927f, -512f, 0f), Quaternion.identity) as GameObject;
+        hintHint = Instantiate (mustraHint[0], new Vector3(-927f, -512f, 0f), Quaternion.identity);
 
-        podlogaZaImenaPredmeta = Instantiate (mustraPodlogaZaImenaPredmeta, new Vector3(0f, -480f, 0f), Quaternion.identity) as GameObject;
+        podlogaZaImenaPredmeta = Instantiate (mustraPodlogaZaImenaPredmeta, new Vector3(0f, -480f, 0f), Quaternion.identity);
 
         //Iscrtavamo dugme za zumiranje
-        zoomIn = Instantiate (mustraZoomIn[0], new Vector3(928f, -480f, 0f), Quaternion.identity) as GameObject;
+        zoomIn = Instantiate (mustraZoomIn[0], new Vector3(928f, -480f, 0f), Quaternion.identity);
 
         //Iscrtavamo dugme za zumiranje skrivene lokacije
-        zoomInSkrivenaLokacija = Instantiate (mustraZoomIn[0], new Vector3(928f, -480f, 0f), Quaternion.identity) as GameObject;
+        zoomInSkrivenaLokacija = Instantiate (mustraZoomIn[0], new Vector3(928f, -480f, 0f), Quaternion.identity);
 
         //Iscrtavamo dugme za backing to Main Menu
-        backToMainMenu = Instantiate (mustraBackToMainMenu[0], new Vector3(928f, -544f, 0f), Quaternion.identity) as GameObject;
+        backToMainMenu = Instantiate (mustraBackToMainMenu[0], new Vector3(928f, -544f, 0f), Quaternion.identity);
 
 		//Iscrtavamo score
-        score = Instantiate (mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0f), Quaternion.identity) as GameObject;
+        score = Instantiate (mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0f), Quaternion.identity);
         // 480+11 places the text 11 units above the row at 480. LevelAktiviraj sets the same 491.
         textScore.transform.localPosition = new Vector3(-887f, 480f+11f, 0f);
 
 		//Iscrtavamo time
-        time = Instantiate (mustraTime, new Vector3(697f, 544f, 0f), Quaternion.identity) as GameObject;
+        time = Instantiate (mustraTime, new Vector3(697f, 544f, 0f), Quaternion.identity);
         textTime.transform.localPosition = new Vector3(587f, 480f+11f, 0f);
 
         //Iscrtavamo porta do skrivene pozadine
-        portDoSkrivenePozadine = Instantiate (mustraPortDoSkrivenePozadine[0], new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f), Quaternion.identity) as GameObject;
+        portDoSkrivenePozadine = Instantiate (mustraPortDoSkrivenePozadine[0], new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f), Quaternion.identity);
         // The cheat circle is placed exactly on the port so it marks it when turned on.
-        krugZaVaranjePortaSkrivenePozadine = Instantiate (mustraKrugZaVaranje, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f), Quaternion.identity) as GameObject;
+        krugZaVaranjePortaSkrivenePozadine = Instantiate (mustraKrugZaVaranje, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f), Quaternion.identity);
 
         //Iscrtavamo skrivenu pozadinu
-        skrivenaPozadina = Instantiate (mustraSkrivenaPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, 0f), Quaternion.identity) as GameObject;
-        okvirSkrivenePozadine = Instantiate (mustraOkvirSkrivenePozadine, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, 0f), Quaternion.identity) as GameObject;
+        skrivenaPozadina = Instantiate (mustraSkrivenaPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, 0f), Quaternion.identity);
+        okvirSkrivenePozadine = Instantiate (mustraOkvirSkrivenePozadine, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, 0f), Quaternion.identity);
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; i ++ ) {
             // All port stars start on the port. Their later positions are captured in
             // PostaviKrajnjuPozicjiuElemenataZumiranja.
-            zvezdiceZaPortDoSkrivenePozadine[i] = Instantiate (mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f), Quaternion.identity) as GameObject;
+            zvezdiceZaPortDoSkrivenePozadine[i] = Instantiate (mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f), Quaternion.identity);
         }
 
         //Instanciramo predmete na njihovu pocetnu poziciju u okviru glavne table
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-            predmeti[i]  = Instantiate (mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity) as GameObject;
+            predmeti[i]  = Instantiate (mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity);
         }
        
         //Instanciramo predmete na njihovu pocetnu poziciju u okviru porta do skrivene pozadine
@@ -68,12 +68,12 @@ public partial class Level15 : MonoBehaviour {
             // belong to the hidden room. Their stored X is relative to it, so the hidden-room
             // camera offset is added. PREDMET_KOORDINATA_X/Y must therefore hold
             // UKUPAN_BROJ_PREDMETA entries.
-            predmeti[i]  = Instantiate (mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity) as GameObject;
+            predmeti[i]  = Instantiate (mustraPredmeti[i], new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity);
         }
 
         //Krug za varanje na pocetnoj poziciji za predmete koji se nalaze u okviru glavne slike
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-            krugZaVaranje[i]  = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity) as GameObject;
+            krugZaVaranje[i]  = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity);
             if ((i >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)){ //ovo je predmeti za skrivenu pozadinu
                 krugZaVaranje[i].GetComponent<Renderer>().sortingLayerName = "New Layer 4";
             }
@@ -86,7 +86,7 @@ public partial class Level15 : MonoBehaviour {
 		for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
             // Cheat circles for hidden-room items use the same offset as the items, so each circle
             // sits over its item.
-            krugZaVaranje[i]  = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity) as GameObject;
+            krugZaVaranje[i]  = Instantiate (mustraKrugZaVaranje, new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y[i], 0f), Quaternion.identity);
 			if ((i >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)){ //ovo je predmeti za skrivenu pozadinu
 				krugZaVaranje[i].GetComponent<Renderer>().sortingLayerName = "New Layer 4";
 			}
@@ -116,13 +116,13 @@ public partial class Level15 : MonoBehaviour {
 
         //Iscrtavamo zvezdice za hint
         for (int i = 0; i < 8; i ++) {
-                zvezdicaZaHint[i] = Instantiate (mustraZvezdicaZaHint, new Vector3(-927f, -512f, 0f), Quaternion.identity) as GameObject;
+                zvezdicaZaHint[i] = Instantiate (mustraZvezdicaZaHint, new Vector3(-927f, -512f, 0f), Quaternion.identity);
                 // Hint stars are scaled by the current zoom factor, so their size depends on
                 // vrednostZumiranja at load time. The hidden-room set uses its own zoom factor.
                 zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja*sizeZvezdiceZaHint[i], vrednostZumiranja*sizeZvezdiceZaHint[i], 0f);
                 // The hidden-room hint stars sit at the hidden-room position, moved down by the
                 // same vertical offset used for the other hidden-room parts.
-                zvezdicaZaHintSkriveneLokacije[i] = Instantiate (mustraZvezdicaZaHint, new Vector3(9073f, -512f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
+                zvezdicaZaHintSkriveneLokacije[i] = Instantiate (mustraZvezdicaZaHint, new Vector3(9073f, -512f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
                 zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3(vrednostZumiranjaSkrivenaLokacija*sizeZvezdiceZaHint[i], vrednostZumiranjaSkrivenaLokacija*sizeZvezdiceZaHint[i], 0f);
         }
 
@@ -146,70 +146,70 @@ public partial class Level15 : MonoBehaviour {
             }
 
 			//Instanciramo prikaz poena na pocetnim pozicijama
-            prikazPoena[i] = Instantiate (mustraPrikazPoena[prikazPoena_indeks_broj_poena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity) as GameObject;
+            prikazPoena[i] = Instantiate (mustraPrikazPoena[prikazPoena_indeks_broj_poena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity);
 
             //Instanciramo prikaz poena na pocetnim pozicijama u okviru skrivene pozadine
-            prikazPoenaSkrivenaLokacija[i] = Instantiate (mustraPrikazPoena[prikazPoena_indeks_broj_poena], new Vector3(POEN_KOORDINATA_X[i]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[i]-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
+            prikazPoenaSkrivenaLokacija[i] = Instantiate (mustraPrikazPoena[prikazPoena_indeks_broj_poena], new Vector3(POEN_KOORDINATA_X[i]+POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y[i]-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
         }
 
         //Instanciramo zvezdice za prikaz poena, instanciramo maksimalan broj zvezdica koji je 3000
         for (int i = 0; i <  3000; i++) {
-            prikazZvezdicaPoen[i] = Instantiate (mustraZvezdicaPoen, new Vector3(0f, 0f, 1f), Quaternion.identity) as GameObject;
-            prikazZvezdicaPoenSkrivenaLokacija[i] = Instantiate (mustraZvezdicaPoen, new Vector3(0f, 0f, 1f), Quaternion.identity) as GameObject;
+            prikazZvezdicaPoen[i] = Instantiate (mustraZvezdicaPoen, new Vector3(0f, 0f, 1f), Quaternion.identity);
+            prikazZvezdicaPoenSkrivenaLokacija[i] = Instantiate (mustraZvezdicaPoen, new Vector3(0f, 0f, 1f), Quaternion.identity);
         }
 
         //Iscrtavamo zanimacije jednog i drugog leptira sa pocetnom kooridnatom (0f, 0f, 0f), i postavljamo vrednost scale-a za oba
         //leptira.
-        zanimacijaLeptir = Instantiate (mustraZanimacijaLeptir, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
-        zanimacijaLeptirBlue = Instantiate (mustraZanimacijaLeptirBlue, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
+        zanimacijaLeptir = Instantiate (mustraZanimacijaLeptir, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        zanimacijaLeptirBlue = Instantiate (mustraZanimacijaLeptirBlue, new Vector3(0f, 0f, 0f), Quaternion.identity);
         zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1f);
         zanimacijaLeptirBlue.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1f);
 
 		//Iscrtavamo komponente LeaveCurrentLevel ekrana
-        leaveCurrentLevelPozadina = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
-        leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
-        leaveCurrentLevelYes = Instantiate (mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0f), Quaternion.identity) as GameObject;
+        leaveCurrentLevelPozadina = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
+        leaveCurrentLevelYes = Instantiate (mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0f), Quaternion.identity);
         // The hidden-room Yes and No buttons use fixed X values inside the hidden room instead of
         // the constants used by the main-scene buttons.
-        leaveCurrentLevelYesSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelYes[0], new Vector3(9865f, -160f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
-        leaveCurrentLevelNo = Instantiate (mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0f), Quaternion.identity) as GameObject;
-        leaveCurrentLevelNoSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelNo[0], new Vector3(10135f, -160f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
+        leaveCurrentLevelYesSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelYes[0], new Vector3(9865f, -160f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
+        leaveCurrentLevelNo = Instantiate (mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0f), Quaternion.identity);
+        leaveCurrentLevelNoSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelNo[0], new Vector3(10135f, -160f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
 
         //Iscrtavamo komponente TimesUp ekrana
-        timesUpPozadina = Instantiate (mustraTimesUpPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
-        timesUpPozadinaSkrivenaLokacija = Instantiate (mustraTimesUpPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
-        timesUpTryAgain = Instantiate (mustraTimesUpTryAgain[0], new Vector3(0f, -190f, 0f), Quaternion.identity) as GameObject;
-        timesUpTryAgainSkrivenaLokacija = Instantiate (mustraTimesUpTryAgain[0], new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
+        timesUpPozadina = Instantiate (mustraTimesUpPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        timesUpPozadinaSkrivenaLokacija = Instantiate (mustraTimesUpPozadina, new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
+        timesUpTryAgain = Instantiate (mustraTimesUpTryAgain[0], new Vector3(0f, -190f, 0f), Quaternion.identity);
+        timesUpTryAgainSkrivenaLokacija = Instantiate (mustraTimesUpTryAgain[0], new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
 
         //Iscrtavamo componente LevelFinished ekrana za asetove koje prezentuju da je igrac uspeo da pronadje predmete unutar levela
-        levelFinishedPozadina = Instantiate (mustraLevelFinishedPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
-        levelFinishedContinue = Instantiate (mustraLevelFinishedContinue[0], new Vector3(0f, -190f, 0f), Quaternion.identity) as GameObject;
+        levelFinishedPozadina = Instantiate (mustraLevelFinishedPozadina, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        levelFinishedContinue = Instantiate (mustraLevelFinishedContinue[0], new Vector3(0f, -190f, 0f), Quaternion.identity);
 
         //Iscrtavamo komponente WatchOut ekrana
 
         //Iscrtavamo asetove koji se nalaze unutar glavne slike
-        watchOutPozadina = Instantiate (mustraWatchOutPozadina, new Vector3(687f, 50f, 0f), Quaternion.identity) as GameObject;
-        watchOutOK = Instantiate (mustraWatchOutOK[0], new Vector3(687f, WATCH_OUT_OK_KOORDINATA_Y, 0f), Quaternion.identity) as GameObject;
-        watchOutStrelica = Instantiate (mustraWatchOutStrelica, new Vector3(697f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0f), Quaternion.identity) as GameObject;
+        watchOutPozadina = Instantiate (mustraWatchOutPozadina, new Vector3(687f, 50f, 0f), Quaternion.identity);
+        watchOutOK = Instantiate (mustraWatchOutOK[0], new Vector3(687f, WATCH_OUT_OK_KOORDINATA_Y, 0f), Quaternion.identity);
+        watchOutStrelica = Instantiate (mustraWatchOutStrelica, new Vector3(697f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0f), Quaternion.identity);
         // The arrow is turned 180 degrees so it points the other way from the prefab.
         watchOutStrelica.transform.localEulerAngles = new Vector3(0f, 0f, 180f);
 
         //Iscrtavamo asetove koji se nalaze unutar skrivene slike
-        watchOutPozadinaSkrivenaLokacija = Instantiate (mustraWatchOutPozadina, new Vector3(10687f, 50f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
-        watchOutOKSkrivenaLokacija = Instantiate (mustraWatchOutOK[0], new Vector3(10687f, WATCH_OUT_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
-        watchOutStrelicaSkrivenaLokacija = Instantiate (mustraWatchOutStrelica, new Vector3(10697f, WATCH_OUT_STRELICA_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
+        watchOutPozadinaSkrivenaLokacija = Instantiate (mustraWatchOutPozadina, new Vector3(10687f, 50f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
+        watchOutOKSkrivenaLokacija = Instantiate (mustraWatchOutOK[0], new Vector3(10687f, WATCH_OUT_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
+        watchOutStrelicaSkrivenaLokacija = Instantiate (mustraWatchOutStrelica, new Vector3(10697f, WATCH_OUT_STRELICA_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
         watchOutStrelicaSkrivenaLokacija.transform.localEulerAngles = new Vector3(0f, 0f, 180f);
 
         //Iscrtavamo komponente RelaxedMode ekrana
-        relaxedModePozadina = Instantiate (mustraRelaxedModePozadina, new Vector3(597f, 50f, 0f), Quaternion.identity) as GameObject;
-        relaxedModeOK = Instantiate (mustraRelaxedModeOK[0], new Vector3(597f, RELAXED_MODE_OK_KOORDINATA_Y, 0f), Quaternion.identity) as GameObject;
+        relaxedModePozadina = Instantiate (mustraRelaxedModePozadina, new Vector3(597f, 50f, 0f), Quaternion.identity);
+        relaxedModeOK = Instantiate (mustraRelaxedModeOK[0], new Vector3(597f, RELAXED_MODE_OK_KOORDINATA_Y, 0f), Quaternion.identity);
 
         //Iscrtavamo asetove koji se nalaze unutar skrivene slike
-        relaxedModePozadinaSkrivenaLokacija = Instantiate (mustraRelaxedModePozadina, new Vector3(10597f, 50f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
-        relaxedModeOKSkrivenaLokacija = Instantiate (mustraRelaxedModeOK[0], new Vector3(10597f, RELAXED_MODE_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity) as GameObject;
+        relaxedModePozadinaSkrivenaLokacija = Instantiate (mustraRelaxedModePozadina, new Vector3(10597f, 50f-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
+        relaxedModeOKSkrivenaLokacija = Instantiate (mustraRelaxedModeOK[0], new Vector3(10597f, RELAXED_MODE_OK_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f), Quaternion.identity);
 
         //Iscrtavamo RelaxedMode toggle unutar skrivene lokacije i postavljamo poziciju toggle-a u levelu
-        relaxedModeToggleSkrivenaLokacija = Instantiate (mustraRelaxedModeToggleSkrivenaLokacija[0], new Vector3(10357f, RELAXED_MODE_TOGLE_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE+42f, 0f), Quaternion.identity) as GameObject;
+        relaxedModeToggleSkrivenaLokacija = Instantiate (mustraRelaxedModeToggleSkrivenaLokacija[0], new Vector3(10357f, RELAXED_MODE_TOGLE_KOORDINATA_Y-KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE+42f, 0f), Quaternion.identity);
         // The real UI toggle is only moved here. Its state is set just below from the player's
         // saved mode.
         levelTimedRelaxedModeToggle.transform.localPosition = new Vector3(RELAXED_MODE_TOGLE_KOORDINATA_X, RELAXED_MODE_TOGLE_KOORDINATA_Y, 0f);
@@ -229,14 +229,14 @@ public partial class Level15 : MonoBehaviour {
         //Instanciranje zvezdica za LEVEL COMPLETED
 
         //Instanciranje velikih zvezdica
-        zvezdica1Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity) as GameObject;
+        zvezdica1Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity);
         // The middle big star and its ghost start at the origin without tilt. The side stars are
         // tilted by +20 and -20 degrees.
-        zvezdica2Velika = Instantiate (mustraZvezdicaVelika, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
-        zvezdica3Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity) as GameObject;
-        zvezdica1VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity) as GameObject;
-        zvezdica2VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(0f, 0f, 0f), Quaternion.identity) as GameObject;
-        zvezdica3VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity) as GameObject;
+        zvezdica2Velika = Instantiate (mustraZvezdicaVelika, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        zvezdica3Velika = Instantiate (mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity);
+        zvezdica1VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity);
+        zvezdica2VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(0f, 0f, 0f), Quaternion.identity);
+        zvezdica3VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f), Quaternion.identity);
         zvezdica1Velika.transform.localEulerAngles = new Vector3 (0f, 0f, 20f);
         zvezdica3Velika.transform.localEulerAngles = new Vector3 (0f, 0f, -20f);
         zvezdica1VelikaGhost.transform.localEulerAngles = new Vector3 (0f, 0f, 20f);
@@ -246,21 +246,21 @@ public partial class Level15 : MonoBehaviour {
         //Instanciranje maksimalnog broja malih zvezdica (score)
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
             // The score and time stars start at the score and time counters at the top.
-            zvezdicaScore[i] = Instantiate (mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0f), Quaternion.identity) as GameObject;
+            zvezdicaScore[i] = Instantiate (mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0f), Quaternion.identity);
         }
 
         //Instanciranje maksimalnog broja malih zvezdica (time)
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
-            zvezdicaTime[i] = Instantiate (mustraZvezdicaTime, new Vector3(697f, 544f, 0f), Quaternion.identity) as GameObject;
+            zvezdicaTime[i] = Instantiate (mustraZvezdicaTime, new Vector3(697f, 544f, 0f), Quaternion.identity);
         }
 
         //Pozicija text-a LevelCompleted
         textLevelCompleted.transform.localPosition = new Vector3(TEXT_LEVEL_COMPLETED_KOORDINATA_X, 115f, 0f);
 
 		//Iscrtavamo klik u praznu prostoriju
-        klikUPrazno = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0f), Quaternion.identity) as GameObject;
+        klikUPrazno = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0f), Quaternion.identity);
         // The empty-click marker for the hidden room has its own coordinates.
-        klikUPraznoSkriveneLokacije = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0f), Quaternion.identity) as GameObject;
+        klikUPraznoSkriveneLokacije = Instantiate (mustraKlikUPrazno, new Vector3(klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0f), Quaternion.identity);
     }
 
     /// <summary>
