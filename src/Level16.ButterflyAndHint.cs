@@ -165,7 +165,7 @@ public partial class Level16 : MonoBehaviour {
 						// starts.
 						trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50f) * ((timeOfAnimationHint1[i]-i*KASNJENJE_ZVEZDICE)/2.0f) + vrednostZumiranja * 50f * Mathf.Sin(6.0f*Mathf.PI*(timeOfAnimationHint1[i]-i*KASNJENJE_ZVEZDICE)/2.0f);
 						
-						float alpha = alphaZvezdiceZaHint[i]	* (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));
+						float alpha = alphaZvezdiceZaHint[i]	* (0.7f + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));
 						
 						
 						zvezdicaZaHint[i].SetActive(true);						
@@ -215,7 +215,7 @@ public partial class Level16 : MonoBehaviour {
 					
 					// This reads timeOfAnimationHint1, which is 0 once phase 2 has started, so the
 					// pulse term here stays at 0.3*|cos(i*KASNJENJE_ZVEZDICE)|.
-					float alpha = alphaZvezdiceZaHint[i]	* (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));
+					float alpha = alphaZvezdiceZaHint[i]	* (0.7f + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));
 					
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);	
 					zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);	

@@ -478,8 +478,8 @@ public partial class Level16 : MonoBehaviour
 	{
 		if (brojPoena > 999)		// iznad 999
 		{
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;		// ako je broj izmedju 1 000 i 2 000 onda ce biti 1
-			int ostatak = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;		// ako je broj izmedju 1 000 i 2 000 onda ce biti 1
+			int ostatak = brojPoena % 1000;
 						
 			int brojStotina = ostatak / 100;
 			int ostatakStotine = ostatak % 100;
@@ -508,8 +508,8 @@ public partial class Level16 : MonoBehaviour
 	{
 		if (brojPoena > 999)		// iznad 999
 		{
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;		// ako je broj izmedju 1 000 i 2 000 onda ce biti 1
-			int ostatak = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;		// ako je broj izmedju 1 000 i 2 000 onda ce biti 1
+			int ostatak = brojPoena % 1000;
 						
 			int brojStotina = ostatak / 100;
 			int ostatakStotine = ostatak % 100;

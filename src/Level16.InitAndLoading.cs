@@ -275,7 +275,7 @@ public partial class Level16 : MonoBehaviour
 
             if (brojPoenaPredmeta[i] == 100) { imeMustre = 0; }
             if (brojPoenaPredmeta[i] == 250) { imeMustre = 1; }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) { imeMustre = 2; }
+            if (brojPoenaPredmeta[i] == 400) { imeMustre = 2; }
 
 
             prikazPoena[i] = Instantiate(mustraPrikazPoena[imeMustre], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);

@@ -22,9 +22,7 @@ public partial class Level16 : MonoBehaviour
 		imenaSvihPredmeta[0] = "Paddle";
 		// Point values used in this level are only 100, 250 and 400.
 		brojPoenaPredmeta[0] = 250;	
-		// Item 0 takes its X from the star starting position rather than from a literal like the
-		// others, so moving that constant also moves this item.
-		PREDMET_KOORDINATA_X[0] = POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X; 
+		PREDMET_KOORDINATA_X[0] = -697f; 
 	 	PREDMET_KOORDINATA_Y[0] = -100f; 
 	 	gdeSeNalaziPredmet[0] = 0;		
 	  
@@ -506,9 +504,9 @@ public partial class Level16 : MonoBehaviour
 			
 			// This overwrites the raw distance/speed value. The 1.5 term keeps a floor, so a
 			// marker already at the target still animates for 1.5 ×
-			// MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. Farther markers get proportionally
+			// 0.2. Farther markers get proportionally
 			// longer times.
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 		}
 
 		for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) 

@@ -157,8 +157,8 @@ public partial class Level16 : MonoBehaviour
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			int min10 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int sec = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int min10 = currentPlayerPreostaloVreme / 60;
+			int sec = currentPlayerPreostaloVreme % 60;
 			int sec1 = sec % 10;
 			int sec10 = sec / 10;
 			int min1 = min10 % 10;
@@ -243,8 +243,8 @@ public partial class Level16 : MonoBehaviour
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			int min10 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int sec = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int min10 = currentPlayerPreostaloVreme / 60;
+			int sec = currentPlayerPreostaloVreme % 60;
 			int sec1 = sec % 10;
 			int sec10 = sec / 10;
 			int min1 = min10 % 10;
@@ -442,7 +442,7 @@ public partial class Level16 : MonoBehaviour
 
 	/// <summary>
 	/// Returns a click code: -10 for nothing, 101 for hint, 109 for back-to-menu, 102 for zoom, the
-	/// item index for a sought and unfound main-picture item, or UKUPAN_BROJ_NIVOA for the
+	/// item index for a sought and unfound main-picture item, or 120 for the
 	/// hidden-location entrance. Checks run in order, so a later match overrides an earlier one.
 	/// </summary>
 	public int PritisnutoDugme (GameObject xxx)
@@ -463,7 +463,7 @@ public partial class Level16 : MonoBehaviour
 			}
 		}
 		if (portDoSkrivenePozadine == xxx) {
-			yyy = UKUPAN_BROJ_NIVOA;
+			yyy = 120;
 		}
 		return yyy;
 	}

@@ -354,9 +354,9 @@ public partial class Level16 : UnityEngine.MonoBehaviour
             this.currentPlayerDaLiJeNadjenDatiPredmet[i] = file[100 + 2 * i + 1] - 48;
         }
 
-        // MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED is 300, the start of the per-level star
-        // digits, so this reads the stars for brojLevela.
-        this.currentPlayerOsvojenBrojZvezdica = file[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + this.brojLevela - 1] - 48;
+        // Offset 300 is the start of the per-level star digits, so this reads the stars for
+        // brojLevela.
+        this.currentPlayerOsvojenBrojZvezdica = file[300 + this.brojLevela - 1] - 48;
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {

@@ -547,7 +547,7 @@ public partial class Level16 : MonoBehaviour
 
         scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-        if (brojRandoma < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (brojRandoma < 50)
         {
             redniBrojZanimacijeLeptir = 1;
 
@@ -566,7 +566,7 @@ public partial class Level16 : MonoBehaviour
             zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1);
         }
         // The two conditions are complementary, so exactly one butterfly is set up on each call.
-        if (brojRandoma >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (brojRandoma >= 50)
         {
             redniBrojZanimacijeLeptir = 2;
 

@@ -192,7 +192,7 @@ public partial class Level17 : MonoBehaviour
 																			* ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + 
 												vrednostZumiranja * 50f * Mathf.Sin(6f * Mathf.PI * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f);
 						
-						float transparency = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.30f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+						float transparency = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.30f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 						
 						zvezdicaZaHint[i].SetActive(true);
 						zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0f);
@@ -242,7 +242,7 @@ public partial class Level17 : MonoBehaviour
 					// VREME_OKRETANJA_ZVEZDICE_HINT2, so a larger constant means a slower orbit.
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					
-					float transparency = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.30f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+					float transparency = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.30f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 					
 					zvezdicaZaHint[i].SetActive(true);
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0f);

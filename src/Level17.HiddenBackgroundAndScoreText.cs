@@ -384,8 +384,8 @@ public partial class Level17 : MonoBehaviour
       // The divisor and remainder split off everything above the last three digits; the last three
       // are then taken one by one, so a middle zero still prints ("0" stays "0" in hundreds, tens
       // and ones) and the separator is always followed by exactly three digits.
-      int hiljade = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-      brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+      int hiljade = brojPoena / 1000;
+      brojPoena = brojPoena % 1000;
       int stotine = brojPoena / 100;
       brojPoena = brojPoena % 100;
       int desetice = brojPoena / 10;
@@ -402,8 +402,8 @@ public partial class Level17 : MonoBehaviour
     // digits always print as three characters after the separator.
     if (brojPoena > 999)
     {
-      int hiljade = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-      brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+      int hiljade = brojPoena / 1000;
+      brojPoena = brojPoena % 1000;
       int stotine = brojPoena / 100;
       brojPoena = brojPoena % 100;
       int desetice = brojPoena / 10;

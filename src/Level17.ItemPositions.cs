@@ -13,17 +13,15 @@ public partial class Level17 : MonoBehaviour {
 	public void PreuzmiPocetnePozicijePredmeta() {
 		// Svi predmeti, ukupno broj predmeta je UKUPAN_BROJ_PREDMETA
 		imenaSvihPredmeta[0] = "Spear";
-		// Some items take their score from a shared constant instead of a literal, so changing
-		// that constant changes their value too.
-		brojPoenaPredmeta[0] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[0] = 400;
 		PREDMET_KOORDINATA_X[0] = -762.5f;
 		PREDMET_KOORDINATA_Y[0] = 202.5f;
 		gdeSeNalaziPredmet[0] = 0;
 
 		imenaSvihPredmeta[1] = "Metal Nail";
-		brojPoenaPredmeta[1] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+		brojPoenaPredmeta[1] = 400;
 		PREDMET_KOORDINATA_X[1] = 931.0f;
-		PREDMET_KOORDINATA_Y[1] = LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y;
+		PREDMET_KOORDINATA_Y[1] = -30f;
 		gdeSeNalaziPredmet[1] = 0;
 
 		imenaSvihPredmeta[2] = "Candle";
@@ -46,7 +44,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[4] = 0;
 
 		imenaSvihPredmeta[5] = "Sword";
-		brojPoenaPredmeta[5] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[5] = 400; 
 		PREDMET_KOORDINATA_X[5] = 14.0f;
 		// From this index on, items live in the hidden scene. Their coordinates are relative to
 		// that scene, not to the main picture.
@@ -54,7 +52,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[5] = 0;
 
 		imenaSvihPredmeta[6] = "Paper Bag";
-		brojPoenaPredmeta[6] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[6] = 400; 
 		PREDMET_KOORDINATA_X[6] = 868.0f;
 		PREDMET_KOORDINATA_Y[6] = 75.0f;
 		gdeSeNalaziPredmet[6] = 0;
@@ -102,7 +100,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[13] = 0;
 
 		imenaSvihPredmeta[14] = "Ventilation";
-		brojPoenaPredmeta[14] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[14] = 400; 
 		PREDMET_KOORDINATA_X[14] = -321.0f;
 		PREDMET_KOORDINATA_Y[14] = 136.0f;
 		gdeSeNalaziPredmet[14] = 0;
@@ -156,7 +154,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[22] = 0;
 
 		imenaSvihPredmeta[23] = "Paper Clip";
-		brojPoenaPredmeta[23] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[23] = 400; 
 		PREDMET_KOORDINATA_X[23] = 395.0f;
 		PREDMET_KOORDINATA_Y[23] = 35.0f;
 		gdeSeNalaziPredmet[23] = 0;
@@ -192,7 +190,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[28] = 0;
 
 		imenaSvihPredmeta[29] = "Adhesive Bandage";
-		brojPoenaPredmeta[29] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[29] = 400; 
 		PREDMET_KOORDINATA_X[29] = 587f;
 		PREDMET_KOORDINATA_Y[29] = -338f;
 		gdeSeNalaziPredmet[29] = 0;
@@ -228,7 +226,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[34] = 0;
 
 		imenaSvihPredmeta[35] = "Airplane";
-		brojPoenaPredmeta[35] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[35] = 400; 
 		PREDMET_KOORDINATA_X[35] = 975f;
 		PREDMET_KOORDINATA_Y[35] = 310f;
 		gdeSeNalaziPredmet[35] = 0;
@@ -294,7 +292,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[45] = 1;
 
 		imenaSvihPredmeta[46] = "Napkin";
-		brojPoenaPredmeta[46] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[46] = 400; 
 		PREDMET_KOORDINATA_X[46] = -451f;
 		PREDMET_KOORDINATA_Y[46] = -116f;
 		gdeSeNalaziPredmet[46] = 1;
@@ -324,7 +322,7 @@ public partial class Level17 : MonoBehaviour {
 		gdeSeNalaziPredmet[50] = 1;
 
 		imenaSvihPredmeta[51] = "Pan Flute";
-		brojPoenaPredmeta[51] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[51] = 400; 
 		PREDMET_KOORDINATA_X[51] = 456f;
 		PREDMET_KOORDINATA_Y[51] = -75.0f;
 		gdeSeNalaziPredmet[51] = 1;
@@ -344,11 +342,11 @@ public partial class Level17 : MonoBehaviour {
 		imenaSvihPredmeta[54] = "Corkscrew";
 		brojPoenaPredmeta[54] = 250; 
 		PREDMET_KOORDINATA_X[54] = 79.0f;
-		PREDMET_KOORDINATA_Y[54] = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y[54] = 135f;
 		gdeSeNalaziPredmet[54] = 1;
 
 		imenaSvihPredmeta[55] = "Chocolate";
-		brojPoenaPredmeta[55] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU; 
+		brojPoenaPredmeta[55] = 400; 
 		PREDMET_KOORDINATA_X[55] = -409f;
 		PREDMET_KOORDINATA_Y[55] = 10f;
 		gdeSeNalaziPredmet[55] = 1;
@@ -478,13 +476,12 @@ public partial class Level17 : MonoBehaviour {
 			float pomYPoen = POEN_KOORDINATA_Y [i] - (491); // 491 je koordinata y polja 0. ETA
 
 			float udaljenostDoLeptira = Mathf.Sqrt (pomXPoen * pomXPoen + pomYPoen * pomYPoen);
-			// The raw time is replaced on the next line by
-			// MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5 + t). Even an item sitting on
-			// the target point therefore gets 1.5 times that minimum rather than zero.
+			// The raw time is replaced on the next line by 0.2 * (1.5 + t). Even an item sitting
+			// on the target point therefore gets 0.3 rather than zero.
 			vremeAnimiranjaPoena [i] = udaljenostDoLeptira * 1.0f / BRZINA_POMERANJA_POENA;
 
 			// vremeAnimiranjaPoena[i] -- usporavamo animaciju, jer brzina je tako velika, da nisu ispunjeni svi separatori
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 		}
 
 

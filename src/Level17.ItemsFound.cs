@@ -264,9 +264,9 @@ public partial class Level17 : MonoBehaviour {
 
 			// Splits the remaining time into two digit pairs for "prefix SS:hh". For example,
 			// quotient 7 and remainder 35 show as 07:35. The remainder always stays below
-			// UKUPAN_BROJ_PREDMETA, and a quotient of 100 or more prints more than two digits.
-			int sekundsa = (int)(currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA);
-			int milisekundsa = (int)(currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA);
+			// 60, and a quotient of 100 or more prints more than two digits.
+			int sekundsa = (int)(currentPlayerPreostaloVreme/60);
+			int milisekundsa = (int)(currentPlayerPreostaloVreme%60);
 		
 			int stotineMilisekundsaSatnica = (int)(milisekundsa%10);
 			int desetineMilisekundsaSatnica = (int)(milisekundsa/10);
@@ -428,8 +428,8 @@ public partial class Level17 : MonoBehaviour {
 		else{
 			
 			
-			int sekundsa = (int)(currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA);
-			int milisekundsa = (int)(currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA);
+			int sekundsa = (int)(currentPlayerPreostaloVreme/60);
+			int milisekundsa = (int)(currentPlayerPreostaloVreme%60);
 			
 			int stotineMilisekundsaSatnica = (int)(milisekundsa%10);
 			int desetineMilisekundsaSatnica = (int)(milisekundsa/10);
@@ -878,9 +878,9 @@ public partial class Level17 : MonoBehaviour {
 
 	/// <summary>
 	/// Maps a click to an action code: -10 for none, 101 for hint, 109 for back, 102 for zoom, an
-	/// item index for a sought unfound main-picture item, and UKUPAN_BROJ_NIVOA for the portal.
+	/// item index for a sought unfound main-picture item, and 120 for the portal.
 	/// Later checks overwrite earlier ones. Item indices must not reach 101, 102, 109 or
-	/// UKUPAN_BROJ_NIVOA, or they would be read as buttons.
+	/// 120, or they would be read as buttons.
 	/// </summary>
 	public int PritisnutoDugme(GameObject xxx)
 	{
@@ -920,7 +920,7 @@ public partial class Level17 : MonoBehaviour {
 		
 		if(portDoSkrivenePozadine == xxx)
 		{
-			vratiNam = UKUPAN_BROJ_NIVOA;
+			vratiNam = 120;
 		}
 			
 

@@ -402,8 +402,8 @@ public partial class Level17 : MonoBehaviour {
 			
 			// The quotient and the remainder are each split into a tens and a units digit, so each
 			// side always shows two digits; a quotient of 7 and a remainder of 5 give "07:05".
-			int vremeZaprikaz = vremeKojeSePrikazujeUTime/(UKUPAN_BROJ_PREDMETA);
-			int vremeMinAndSec = vremeKojeSePrikazujeUTime%(UKUPAN_BROJ_PREDMETA);
+			int vremeZaprikaz = vremeKojeSePrikazujeUTime/60;
+			int vremeMinAndSec = vremeKojeSePrikazujeUTime%60;
 			int vremeMinAndSecFinalA = vremeMinAndSec%10; 
 			int vremeMinAndSecFinalB = vremeMinAndSec/10;
 			int vremeFinalA = vremeZaprikaz%10; 

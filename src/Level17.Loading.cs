@@ -95,7 +95,7 @@ public partial class Level17: MonoBehaviour {
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
       int indeks = 0;
       // The points sprite is picked by value: 100 selects sprite 0, 250 selects sprite 1, and
-      // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU selects sprite 2. Any other value falls back to sprite
+      // 400 selects sprite 2. Any other value falls back to sprite
       // 0. The checks run in order, so a later match wins.
       if (brojPoenaPredmeta [i] == 100) {
         indeks = 0;
@@ -103,7 +103,7 @@ public partial class Level17: MonoBehaviour {
       if (brojPoenaPredmeta [i] == 250) {
         indeks = 1;
       }
-      if (brojPoenaPredmeta [i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+      if (brojPoenaPredmeta [i] == 400) {
         indeks = 2;
       }
       prikazPoena [i] = (GameObject) Instantiate (mustraPrikazPoena [indeks], new Vector3 (POEN_KOORDINATA_X [i], POEN_KOORDINATA_Y [i], 0), Quaternion.identity);

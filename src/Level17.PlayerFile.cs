@@ -416,9 +416,8 @@ public partial class Level17 : MonoBehaviour
             currentPlayerDaLiJeNadjenDatiPredmet[i] = citanje[100 + 2 * i + 1] - '0';
         }
 
-        // MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED is used here as the start offset of the
-        // per-level star digits. The writer places them at 300.
-        currentPlayerOsvojenBrojZvezdica = citanje[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - '0'; //-1 jer je indeks od 0 a brojLevela od 1
+        // 300 is the start offset of the per-level star digits, where the writer places them.
+        currentPlayerOsvojenBrojZvezdica = citanje[300 + brojLevela - 1] - '0'; //-1 jer je indeks od 0 a brojLevela od 1
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE; i++)
         {

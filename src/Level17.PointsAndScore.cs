@@ -385,9 +385,8 @@ public partial class Level17 : MonoBehaviour
 				// above 1 before the reset to 40.
 				float num = 3.14f * this.timeOfAnimationScore / 0.5f;
 				float num2 = 1f + 0.5f * Mathf.Sin(num);
-				// The base for the pulsed size is WATCH_OUT_TRECI_RED_KOORDINATA_Y, not the
-				// resting size of 40.
-				this.textScore.fontSize = (int)(num2 * (float)WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				// The base for the pulsed size is the resting size of 40.
+				this.textScore.fontSize = (int)(num2 * 40);
 			}
 		}
 	}
@@ -406,11 +405,11 @@ public partial class Level17 : MonoBehaviour
 			// displayed.
 			this.currentPlayerFloatPreostaloVreme -= Time.deltaTime;
 			this.currentPlayerPreostaloVreme = (int)this.currentPlayerFloatPreostaloVreme;
-			// The remaining time is split by UKUPAN_BROJ_PREDMETA into a quotient and a remainder.
+			// The remaining time is split by 60 into a quotient and a remainder.
 			// Each is printed as a tens digit and a units digit around ":". A quotient of 100 or
 			// more prints its tens part with more than one digit.
-			int num = this.currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int num2 = this.currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int num = this.currentPlayerPreostaloVreme / 60;
+			int num2 = this.currentPlayerPreostaloVreme % 60;
 			int num3 = num2 % 10;
 			int num4 = num2 / 10;
 			int num5 = num % 10;
@@ -419,7 +418,7 @@ public partial class Level17 : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// The draw is an integer in [0, 100). Below MAX_BROJ_ZVEZDICA_PO_POENU, the first butterfly
+	/// The draw is an integer in [0, 100). Below 50, the first butterfly
 	/// crosses from x = 1300 to -1300. Otherwise the blue one crosses from -1300 to 1300. The two
 	/// branches are mutually exclusive.
 	/// </summary>
@@ -432,7 +431,7 @@ public partial class Level17 : MonoBehaviour
 		// vremeNakonKogaSePojavljujeZanimacijaLeptir after this one starts.
 		this.protekloVremeOdPrethodneZanimacijeLeptir = 0f;
 		this.scaleLeptir = SCALE_NORMAL_LEPTIR * this.vrednostZumiranja;
-		if (num < MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (num < 50)
 		{
 			this.redniBrojZanimacijeLeptir = 1;
 			this.protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -446,7 +445,7 @@ public partial class Level17 : MonoBehaviour
 			this.zanimacijaLeptir.transform.localPosition = new Vector3(this.trenutnaPozicijaXZanimacijeLeptir, this.trenutnaPozicijaYZanimacijeLeptir, 0f);
 			this.zanimacijaLeptir.transform.localScale = new Vector3(this.scaleLeptir, this.scaleLeptir, 1f);
 		}
-		if (num >= MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (num >= 50)
 		{
 			this.redniBrojZanimacijeLeptir = 2;
 			this.protekloVremeNakonPromeneSmeraLeptira = 0f;

@@ -191,9 +191,8 @@ public partial class Level18 : MonoBehaviour
 							vrednostZumiranja * 50f * Mathf.Sin(6f * 3.141592f * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f);
 						
 						
-						// Alpha pulses between 1x and 1.3x of SCALE_NORMAL_LEPTIR times the star's
-						// base alpha.
-						float alphaVrednostTekuceZvezdice = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+						// Alpha pulses between 0.7 and 1.0 times the star's base alpha.
+						float alphaVrednostTekuceZvezdice = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 
 
 						zvezdicaZaHint[i].SetActive(true);
@@ -242,7 +241,7 @@ public partial class Level18 : MonoBehaviour
 					// Phase 2 still reads timeOfAnimationHint1[i], which was set to 0 on entering
 					// this phase, so the pulse term stays at the constant
 					// 0.3*|cos(i*KASNJENJE_ZVEZDICE)| here.
-					float alphaVrednostTekuceZvezdice = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+					float alphaVrednostTekuceZvezdice = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 					
 					
 					zvezdicaZaHint[i].SetActive(true);

@@ -494,10 +494,10 @@ public partial class Level18 : MonoBehaviour {
             // zero.
             vremeAnimiranjaPoena[i] = rastojanjePoenaIzoglaLeptira / BRZINA_POMERANJA_POENA;
             // The 1.5 is added before scaling, so even a pop-up starting at (-887, 491) gets a
-            // duration of 1.5 * MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. For Spear the
-            // duration is MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5 + 919 /
+            // duration of 1.5 * 0.2. For Spear the
+            // duration is 0.2 * (1.5 + 919 /
             // BRZINA_POMERANJA_POENA).
-            vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER *
+            vremeAnimiranjaPoena[i] = 0.2f *
                 (1.5f + vremeAnimiranjaPoena[i]);
         }
 

@@ -265,8 +265,7 @@ public partial class Level18 : MonoBehaviour
             // If the point value matches none of the cases, prefab 0 is used.
             int switchPoena = 0;
 
-            // These are separate ifs, not else-ifs. If VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals
-            // 100 or 250, the later test wins and prefab 2 is chosen.
+            // These are separate ifs, not else-ifs.
             if (brojPoenaPredmeta[i] == 100)
             {
                 switchPoena = 0;
@@ -275,9 +274,8 @@ public partial class Level18 : MonoBehaviour
             {
                 switchPoena = 1;
             }
-            // The third points prefab is picked when an item's value equals the time penalty
-            // constant.
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            // The third points prefab is picked for an item worth 400.
+            if (brojPoenaPredmeta[i] == 400)
             {
                 switchPoena = 2;
             }

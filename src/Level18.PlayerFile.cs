@@ -179,7 +179,7 @@ public partial class Level18 : MonoBehaviour
                 tekstZaUpis += Convert.ToString(currentPlayerDaLiJeNadjenDatiPredmet[i]);
             }
         }
-        for (int i = 220; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 220; i < 300; i++)
         {
             tekstZaUpis += playerText[i];
         }
@@ -214,7 +214,7 @@ public partial class Level18 : MonoBehaviour
 
         if (levelIstekao == 1)
         {
-            for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+            for (int i = 420; i < 1000; i++)
             {
                 tekstZaUpis += playerText[i];
             }
@@ -239,7 +239,7 @@ public partial class Level18 : MonoBehaviour
                 tekstZaUpis += Convert.ToString(desetice);
                 tekstZaUpis += Convert.ToString(jedinice);
             }
-            for (int i = 636; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+            for (int i = 636; i < 1000; i++)
             {
                 tekstZaUpis += playerText[i];
             }

@@ -435,7 +435,7 @@ public partial class Level18 : MonoBehaviour
 				// A half sine over 0.5 s: scale is 1 at the start, peaks at 1.5 at 0.25 s, and
 				// comes back near 1. The end branch then restores exactly 40.
 				float zumiranje = 1 + 0.5f*Mathf.Sin(3.14f*timeOfAnimationScore/0.5f);
-				textScore.fontSize = (int)(zumiranje*WATCH_OUT_TRECI_RED_KOORDINATA_Y);//40 := WATCH_OUT_TRECI_RED_KOORDINATA_Y pri skali 1
+				textScore.fontSize = (int)(zumiranje*40);//40 pri skali 1
 			}
 		}
 	}
@@ -469,14 +469,14 @@ public partial class Level18 : MonoBehaviour
 	public void  PostaviPocetneVrednostiZaZanimacijuLeptir()
 	{
 		// randomBroj is in [0, 100), so the left-flying butterfly is chosen with a chance of
-		// MAX_BROJ_ZVEZDICA_PO_POENU percent.
+		// 50 percent.
 		int randomBroj = UnityEngine.Random.Range(0, 100);//[0, 100)
 
 		zanimacijaUTokuLeptir = true;
 		timeOfAnimationZanimacijeLeptir = 0;
 		protekloVremeOdPrethodneZanimacijeLeptir = 0;
 		scaleLeptir = SCALE_NORMAL_LEPTIR*vrednostZumiranja;
-		if(randomBroj < MAX_BROJ_ZVEZDICA_PO_POENU)//LEVO
+		if(randomBroj < 50)//LEVO
 		{
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0;
@@ -497,7 +497,7 @@ public partial class Level18 : MonoBehaviour
 		}
 		// This is the exact complement of the test above, so exactly one butterfly starts per
 		// call.
-		if(randomBroj >= MAX_BROJ_ZVEZDICA_PO_POENU)//DESNO
+		if(randomBroj >= 50)//DESNO
 		{
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0;

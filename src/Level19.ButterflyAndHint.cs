@@ -127,7 +127,7 @@ public partial class Level19 : MonoBehaviour {
 								+ vrednostZumiranja * 50f * Mathf.Sin (2f * Mathf.PI * 3 * (timeOfAnimationHint1[k] - k*KASNJENJE_ZVEZDICE) / 2);
 							
 							//alpha treperenje i alpha
-							float alphaFactorAnimatedHint = alphaZvezdiceZaHint [k] * (SCALE_NORMAL_LEPTIR + Mathf.Abs (0.3f * Mathf.Cos (5 * timeOfAnimationHint1 [k] + k * KASNJENJE_ZVEZDICE)));
+							float alphaFactorAnimatedHint = alphaZvezdiceZaHint [k] * (0.7f + Mathf.Abs (0.3f * Mathf.Cos (5 * timeOfAnimationHint1 [k] + k * KASNJENJE_ZVEZDICE)));
 							
 							//trenutna zvezdica i trenutna zvezdica skrivene lokacije
 							zvezdicaZaHint [k].SetActive (true);
@@ -166,7 +166,7 @@ public partial class Level19 : MonoBehaviour {
 						trenutnaPozicijaYZvezdiceZaHint[k] = krajnjaPozicijaYHint - vrednostZumiranja*50f * Mathf.Cos (2 * timeOfAnimationHint2[k] / (VREME_OKRETANJA_ZVEZDICE_HINT2));
 					
 						//alpha treperenje i alpha
-						float alphaFactorAnimatedHint = alphaZvezdiceZaHint [k] * (SCALE_NORMAL_LEPTIR + Mathf.Abs (0.3f * Mathf.Cos (5 * timeOfAnimationHint1 [k] + k * KASNJENJE_ZVEZDICE)));
+						float alphaFactorAnimatedHint = alphaZvezdiceZaHint [k] * (0.7f + Mathf.Abs (0.3f * Mathf.Cos (5 * timeOfAnimationHint1 [k] + k * KASNJENJE_ZVEZDICE)));
 						
 						//trenutna zvezdica i trenutna zvezdica skrivene lokacije
 						zvezdicaZaHint[k].SetActive(true);

@@ -74,8 +74,7 @@ public partial class Level19 : MonoBehaviour {
 		imenaSvihPredmeta[9] = "Christmas Tree";
 		brojPoenaPredmeta[9] = 250;
 		PREDMET_KOORDINATA_X[9] = 285f;
-		// The Y value comes from a shared constant. Editing that constant moves this item as well.
-		PREDMET_KOORDINATA_Y[9] = MAX_PROMENA_VISINE_LETA_LEPTIRA;
+		PREDMET_KOORDINATA_Y[9] = 80f;
 		gdeSeNalaziPredmet[9] = 0;
 
 		imenaSvihPredmeta[10] = "Mail Box";
@@ -90,14 +89,11 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_Y[11] = 32f;
 		gdeSeNalaziPredmet[11] = 0;
 
-		// This slot is indexed by a named constant, not a literal. It only lands between 11 and 13
-		// while UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE equals 12. If that constant changes, this item
-		// moves to another slot and slot 12 is left unset.
-		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "Chocolate";
-		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 250;
-		PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = -732f;
-		PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 317f;
-		gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 0;
+		imenaSvihPredmeta[12] = "Chocolate";
+		brojPoenaPredmeta[12] = 250;
+		PREDMET_KOORDINATA_X[12] = -732f;
+		PREDMET_KOORDINATA_Y[12] = 317f;
+		gdeSeNalaziPredmet[12] = 0;
 
 		imenaSvihPredmeta[13] = "Hashtag Symbol";
 		brojPoenaPredmeta[13] = 400;
@@ -108,8 +104,7 @@ public partial class Level19 : MonoBehaviour {
 		imenaSvihPredmeta[14] = "Hat";
 		brojPoenaPredmeta[14] = 250;
 		PREDMET_KOORDINATA_X[14] = -294f;
-		// The Y value is read from a shared constant, so it follows any change to that constant.
-		PREDMET_KOORDINATA_Y[14] = RELAXED_MODE_TOGLE_KOORDINATA_Y;
+		PREDMET_KOORDINATA_Y[14] = -120f;
 		gdeSeNalaziPredmet[14] = 0;
 
 		imenaSvihPredmeta[15] = "Inflatable Chair";
@@ -202,13 +197,11 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_Y[29] = -34f;
 		gdeSeNalaziPredmet[29] = 0;
 
-		// Like slot 12, this only fills slot 30 while MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE equals
-		// 30. Changing that constant moves this item.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = "High Heel Shoe";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 966f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = -146f;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 0;
+		imenaSvihPredmeta[30] = "High Heel Shoe";
+		brojPoenaPredmeta[30] = 250;
+		PREDMET_KOORDINATA_X[30] = 966f;
+		PREDMET_KOORDINATA_Y[30] = -146f;
+		gdeSeNalaziPredmet[30] = 0;
 
 		imenaSvihPredmeta[31] = "Cat";
 		brojPoenaPredmeta[31] = 250;
@@ -329,14 +322,11 @@ public partial class Level19 : MonoBehaviour {
 		PREDMET_KOORDINATA_Y[49] = 70f;
 		gdeSeNalaziPredmet[49] = 1;
 
-		// This only fills slot 50 while MAX_BROJ_ZVEZDICA_PO_POENU equals 50. That same constant
-		// also sets how many stars the loop at the end creates per item, so changing it affects
-		// both.
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = "Dollar Sign";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] = 250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_PO_POENU] = -106f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_PO_POENU] = -20f;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_PO_POENU] = 1;
+		imenaSvihPredmeta[50] = "Dollar Sign";
+		brojPoenaPredmeta[50] = 250;
+		PREDMET_KOORDINATA_X[50] = -106f;
+		PREDMET_KOORDINATA_Y[50] = -20f;
+		gdeSeNalaziPredmet[50] = 1;
 
 		imenaSvihPredmeta[51] = "Snowflake";
 		brojPoenaPredmeta[51] = 400;

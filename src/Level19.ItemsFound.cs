@@ -266,8 +266,8 @@ public partial class Level19 : MonoBehaviour
         }
         else
         {
-            int sekundi = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int ostatak = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int sekundi = currentPlayerPreostaloVreme / 60;
+            int ostatak = currentPlayerPreostaloVreme % 60;
 
             int cifraK1 = ostatak % 10;
             int cifraD1 = ostatak / 10;
@@ -407,8 +407,8 @@ public partial class Level19 : MonoBehaviour
         }
         else
         {
-            int sekundi = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-            int ostatak = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+            int sekundi = currentPlayerPreostaloVreme / 60;
+            int ostatak = currentPlayerPreostaloVreme % 60;
 
             int cifraK1 = ostatak % 10;
             int cifraD1 = ostatak / 10;
@@ -767,7 +767,7 @@ public partial class Level19 : MonoBehaviour
 
         if (portDoSkrivenePozadine == xxx)
         {
-            daLiJePritisnutoDugme = UKUPAN_BROJ_NIVOA;
+            daLiJePritisnutoDugme = 120;
         }
 
         return daLiJePritisnutoDugme;

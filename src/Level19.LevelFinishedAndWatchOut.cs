@@ -333,10 +333,10 @@ public partial class Level19 : MonoBehaviour {
 			LokalizujPrikazTextScore (brojPoenaKojiSePrikazujuUScore);
 			textLevelCompleted.text = System.Convert.ToString (brojPoenaIgracaLevelCompleted);
 			LokalizujPrikazTextLevelCompleted (brojPoenaIgracaLevelCompleted);
-			// The quotient by UKUPAN_BROJ_PREDMETA gives the two digits before the colon and the
+			// The quotient by 60 gives the two digits before the colon and the
 			// remainder gives the two after it, each split into tens and units.
-			int jednaSekunda = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-			int deseticeSekundi = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+			int jednaSekunda = vremeKojeSePrikazujeUTime / 60;
+			int deseticeSekundi = vremeKojeSePrikazujeUTime % 60;
 
 			int jedinicaSekunda = deseticeSekundi % 10;
 			int desetica = deseticeSekundi / 10;

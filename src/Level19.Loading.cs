@@ -111,12 +111,12 @@ public partial class Level19 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
                 // Picks the point-popup prefab from the item's point value: 100 gives 0, 250 gives
-                // 1, the time-penalty value gives 2. Any other value falls back to 0, so
+                // 1, 400 gives 2. Any other value falls back to 0, so
                 // mustraPrikazPoena needs at least three entries.
                 int tipMustre = 0; //100 poena
                 if (brojPoenaPredmeta[i] == 100) tipMustre = 0;
                 if (brojPoenaPredmeta[i] == 250) tipMustre = 1;
-                if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) tipMustre = 2;
+                if (brojPoenaPredmeta[i] == 400) tipMustre = 2;
                 
                 // Every item gets a popup in both locations, whichever room the item is in.
                 prikazPoena[i] = Instantiate(mustraPrikazPoena[tipMustre], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f), Quaternion.identity);

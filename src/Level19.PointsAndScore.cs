@@ -445,11 +445,10 @@ public partial class Level19 : MonoBehaviour
 			else
 			{
 				// Font size pulses on a half-sine over 0.5 s: multiplier is 1 at t=0, 1.5 at
-				// t=0.25 and back to about 1 at t=0.5. The base size comes from
-				// WATCH_OUT_TRECI_RED_KOORDINATA_Y, while the reset after the pulse writes a fixed
-				// 40.
+				// t=0.25 and back to about 1 at t=0.5. The base size is 40,
+				// the same fixed size the reset after the pulse writes.
 				float multiplikator = 1f + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
-				textScore.fontSize = (int)(multiplikator * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)(multiplikator * 40);
 			}    
 		}
 	}
@@ -474,11 +473,10 @@ public partial class Level19 : MonoBehaviour
 				// negative, values down to -0.99 still show 0 and lower ones give negative digits.
 				currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
 
-				// The integer remaining time is split with UKUPAN_BROJ_PREDMETA as the divisor,
-				// not 60 or 100. If that count were 50, a value of 137 would show as 02:37; the
-				// two fields move together with that count.
-				int sekunde = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-				int milisekunde = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+				// The integer remaining time is split with 60 as the divisor, so a value of 137
+				// shows as 02:17.
+				int sekunde = currentPlayerPreostaloVreme / 60;
+				int milisekunde = currentPlayerPreostaloVreme % 60;
 
 				int drugaCifraMilisekundi = milisekunde % 10;
 				int prvaCifraMilisekundi = milisekunde / 10;
@@ -493,9 +491,8 @@ public partial class Level19 : MonoBehaviour
 			
 	public void PostaviPocetneVrednostiZaZanimacijuLeptir()
 	{
-		// The random value 0..99 is compared with MAX_BROJ_ZVEZDICA_PO_POENU, so that constant
-		// also sets the chance of the right-to-left butterfly; exactly one of the two branches
-		// runs.
+		// The random value 0..99 is compared with 50, so each butterfly has an even chance;
+		// exactly one of the two branches runs.
 		int nasumicniBrojIzmedju0i99KojiOznacavaKadaceKomadZanimacijeBitiNacrtan = UnityEngine.Random.Range(0,100);
 
 		zanimacijaUTokuLeptir = true;
@@ -503,7 +500,7 @@ public partial class Level19 : MonoBehaviour
 		protekloVremeOdPrethodneZanimacijeLeptir = 0f;
 		scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-		if (nasumicniBrojIzmedju0i99KojiOznacavaKadaceKomadZanimacijeBitiNacrtan < MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (nasumicniBrojIzmedju0i99KojiOznacavaKadaceKomadZanimacijeBitiNacrtan < 50)
 		{	
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -518,7 +515,7 @@ public partial class Level19 : MonoBehaviour
 			zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir,scaleLeptir,1f);
 		}
 
-		if (nasumicniBrojIzmedju0i99KojiOznacavaKadaceKomadZanimacijeBitiNacrtan >= MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (nasumicniBrojIzmedju0i99KojiOznacavaKadaceKomadZanimacijeBitiNacrtan >= 50)
 		{
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0f;

@@ -173,8 +173,8 @@ public partial class Level20 : MonoBehaviour {
 						trenutnaPozicijaYZvezdiceZaHint[f]=pocetnaPozicijaYHint+(krajnjaPozicijaYHint-pocetnaPozicijaYHint-50f)*((timeOfAnimationHint1[f]-f*KASNJENJE_ZVEZDICE)/2f)+vrednostZumiranja*50f*Mathf.Sin(18.849552f*(timeOfAnimationHint1[f]-f*KASNJENJE_ZVEZDICE)/2f);
 						
 						// The star's base alpha is scaled by a pulsing factor between
-						// SCALE_NORMAL_LEPTIR and that value plus 0.3.
-						float alphaZvezdica1=alphaZvezdiceZaHint[f]*(SCALE_NORMAL_LEPTIR+Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[f]+f*KASNJENJE_ZVEZDICE)));
+						// 0.7 and that value plus 0.3.
+						float alphaZvezdica1=alphaZvezdiceZaHint[f]*(0.7f+Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[f]+f*KASNJENJE_ZVEZDICE)));
 						
 						zvezdicaZaHint[f].SetActive(true);
 						zvezdicaZaHint[f].transform.localPosition=new Vector3(trenutnaPozicijaXZvezdiceZaHint[f],trenutnaPozicijaYZvezdiceZaHint[f],0f);
@@ -218,7 +218,7 @@ public partial class Level20 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[f]=krajnjaPozicijaXHint-vrednostZumiranja*50f*Mathf.Sin(2f*timeOfAnimationHint2[f]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[f]=krajnjaPozicijaYHint-vrednostZumiranja*50f*Mathf.Cos(2f*timeOfAnimationHint2[f]/VREME_OKRETANJA_ZVEZDICE_HINT2);
 
-					float alphaZvezdica1=alphaZvezdiceZaHint[f]*(SCALE_NORMAL_LEPTIR+Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[f]+f*KASNJENJE_ZVEZDICE)));
+					float alphaZvezdica1=alphaZvezdiceZaHint[f]*(0.7f+Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[f]+f*KASNJENJE_ZVEZDICE)));
 					
 					zvezdicaZaHint[f].SetActive(true);
 					zvezdicaZaHint[f].transform.localPosition=new Vector3(trenutnaPozicijaXZvezdiceZaHint[f],trenutnaPozicijaYZvezdiceZaHint[f],0f);

@@ -411,11 +411,11 @@ public partial class Level20 : MonoBehaviour
 		// already.
 		if(brojPoena > 999)
 		{
-			// The upper part is divided off by this constant. The lower three digits are then
+			// The upper part is divided off by 1000. The lower three digits are then
 			// split so that each digit prints separately, which keeps zeros: 1005 gives "1" +
-			// separator + "005" when the divisor is 1000.
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			// separator + "005".
+			int brojHiljada = brojPoena / 1000;
+			brojPoena %= 1000;
 			
 			int broj100 = brojPoena / 100;
 			brojPoena %= 100;
@@ -433,8 +433,8 @@ public partial class Level20 : MonoBehaviour
 	{
 		if(brojPoena > 999)
 		{
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena %= MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+			brojPoena %= 1000;
 			
 			int broj100 = brojPoena / 100;
 			brojPoena %= 100;

@@ -95,11 +95,11 @@ public partial class Level20 : MonoBehaviour {
 		gdeSeNalaziPredmet[11] = 0;
 
 		// 13
-		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "A Pair Of Compasses";
-		brojPoenaPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 400;
-		PREDMET_KOORDINATA_X[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 511.5f;
-		PREDMET_KOORDINATA_Y[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 472f;
-		gdeSeNalaziPredmet[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = 0;
+		imenaSvihPredmeta[12] = "A Pair Of Compasses";
+		brojPoenaPredmeta[12] = 400;
+		PREDMET_KOORDINATA_X[12] = 511.5f;
+		PREDMET_KOORDINATA_Y[12] = 472f;
+		gdeSeNalaziPredmet[12] = 0;
 
 		// 14
 		imenaSvihPredmeta[13] =	"Lightning Bolt";
@@ -223,11 +223,11 @@ public partial class Level20 : MonoBehaviour {
 		gdeSeNalaziPredmet[29] = 0;
 
 		// 31
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = "Baguette";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = -195f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 500f;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE] = 0;
+		imenaSvihPredmeta[30] = "Baguette";
+		brojPoenaPredmeta[30] = 250;
+		PREDMET_KOORDINATA_X[30] = -195f;
+		PREDMET_KOORDINATA_Y[30] = 500f;
+		gdeSeNalaziPredmet[30] = 0;
 
 		// 32
 		imenaSvihPredmeta[31] =	"Candle";
@@ -359,17 +359,15 @@ public partial class Level20 : MonoBehaviour {
 		imenaSvihPredmeta[49] =	"Baseball Ball";
 		brojPoenaPredmeta[49] =	250;
 		PREDMET_KOORDINATA_X[49] = 473.0f;
-		// The Y value is taken from LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, so editing that constant
-		// also moves this item.
-		PREDMET_KOORDINATA_Y[49] = LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y[49] = -135f;
 		gdeSeNalaziPredmet[49] = 1;
 
 		// 51
-		imenaSvihPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] =	"Parrot";
-		brojPoenaPredmeta[MAX_BROJ_ZVEZDICA_PO_POENU] =	250;
-		PREDMET_KOORDINATA_X[MAX_BROJ_ZVEZDICA_PO_POENU] = -173f;
-		PREDMET_KOORDINATA_Y[MAX_BROJ_ZVEZDICA_PO_POENU] = 303f;
-		gdeSeNalaziPredmet[MAX_BROJ_ZVEZDICA_PO_POENU] = 1;
+		imenaSvihPredmeta[50] =	"Parrot";
+		brojPoenaPredmeta[50] =	250;
+		PREDMET_KOORDINATA_X[50] = -173f;
+		PREDMET_KOORDINATA_Y[50] = 303f;
+		gdeSeNalaziPredmet[50] = 1;
 
 		// 52
 		imenaSvihPredmeta[51] =	"Walking Stick";

@@ -152,10 +152,10 @@ public partial class Level20 : MonoBehaviour {
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			// Minutes and seconds are taken by dividing by UKUPAN_BROJ_PREDMETA, not by 60, and
-			// each part is split into two digits. With a divisor of 60, 125 gives 02:05.
-			int temp1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int temp2 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			// Minutes and seconds are taken by dividing by 60, and each part is split into two
+			// digits, so 125 gives 02:05.
+			int temp1 = currentPlayerPreostaloVreme / 60;
+			int temp2 = currentPlayerPreostaloVreme % 60;
 			int s1 = temp2 % 10;
 			int s10 = (temp2 - s1) / 10;
 			int m1 = temp1 % 10;
@@ -251,8 +251,8 @@ public partial class Level20 : MonoBehaviour {
 		if (currentPlayerTimedRelaxedMode == 1) {
 			textTime.text = stringRELAXED;
 		} else {
-			int temp1 = currentPlayerPreostaloVreme / UKUPAN_BROJ_PREDMETA;
-			int temp2 = currentPlayerPreostaloVreme % UKUPAN_BROJ_PREDMETA;
+			int temp1 = currentPlayerPreostaloVreme / 60;
+			int temp2 = currentPlayerPreostaloVreme % 60;
 			int s1 = temp2 % 10;
 			int s10 = (temp2 - s1) / 10;
 			int m1 = temp1 % 10;
@@ -478,7 +478,7 @@ public partial class Level20 : MonoBehaviour {
 	/// <summary>
 	/// Later checks override earlier ones. Returns -10 when nothing matched, 101 for hint, 109 for
 	/// back and 102 for zoom, an item index for a searched and unfound main-picture item, and
-	/// UKUPAN_BROJ_NIVOA for the doorway.
+	/// 120 for the doorway.
 	/// </summary>
 	public int PritisnutoDugme (GameObject xxx) {
 		int rezultat = -10;
@@ -498,7 +498,7 @@ public partial class Level20 : MonoBehaviour {
 		}
 
 		if (portDoSkrivenePozadine == xxx) {
-			rezultat = UKUPAN_BROJ_NIVOA;
+			rezultat = 120;
 		}
 		return rezultat;
 	}

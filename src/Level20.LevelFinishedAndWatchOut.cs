@@ -387,10 +387,10 @@ public partial class Level20 : MonoBehaviour {
 			textLevelCompleted.text = Convert.ToString(brojPoenaIgracaLevelCompleted);			
 			LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
 			
-			// The time value is split by UKUPAN_BROJ_PREDMETA into a whole part and a remainder,
-			// each shown as two digits; for a divisor of 100, 2345 shows as 23:45.
-			int sekunde = vremeKojeSePrikazujeUTime / UKUPAN_BROJ_PREDMETA;
-			int decimilSekunde = vremeKojeSePrikazujeUTime % UKUPAN_BROJ_PREDMETA;
+			// The time value is split by 60 into a whole part and a remainder,
+			// each shown as two digits; 754 shows as 12:34.
+			int sekunde = vremeKojeSePrikazujeUTime / 60;
+			int decimilSekunde = vremeKojeSePrikazujeUTime % 60;
 			
 			int decimilSekundePrva = decimilSekunde % 10;
 			int decimilSekundeDruga = decimilSekunde / 10;

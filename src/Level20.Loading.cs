@@ -103,7 +103,7 @@ public partial class Level20 : MonoBehaviour
         }
 
         // Each item's point value picks which point prefab to show: 100 picks 0, 250 picks 1, and
-        // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU picks 2. Any other value falls back to prefab 0.
+        // 400 picks 2. Any other value falls back to prefab 0.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; ++i)
         {
             int pomocna = 0;
@@ -111,7 +111,7 @@ public partial class Level20 : MonoBehaviour
                 pomocna = 0;
             if (brojPoenaPredmeta[i] == 250)
                 pomocna = 1;
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
                 pomocna = 2;
 
             prikazPoena[i] = Instantiate(mustraPrikazPoena[pomocna], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);

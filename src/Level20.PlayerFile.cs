@@ -87,8 +87,8 @@ public partial class Level20 : MonoBehaviour
         pom = pom % 100000;
         desetinaPoena=pom/10000;
         pom = pom % 10000;
-        stotinaZvezdica = pom / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-        pom = pom % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+        stotinaZvezdica = pom / 1000;
+        pom = pom % 1000;
         desetinaZvezdica = pom / 100;
         pom = pom % 100;
         jedinicaZvezdica=pom/10;
@@ -123,8 +123,8 @@ public partial class Level20 : MonoBehaviour
             pom = currentPlayerPreostaloVreme;
         }
         int pom2;
-        int pom3 = pom % UKUPAN_BROJ_PREDMETA;
-        pom2 = pom / UKUPAN_BROJ_PREDMETA;
+        int pom3 = pom % 60;
+        pom2 = pom / 60;
         // Written as four digits at positions 33-36: tens and units of minutes, then tens and
         // units of seconds. UzmiPodatkeOProgresuIgracaIzFajla reads them back as 600*a + 60*b +
         // 10*c + d seconds, e.g. "1234" -> 754. A minute count of 100 or more does not fit.
@@ -215,7 +215,7 @@ public partial class Level20 : MonoBehaviour
         //"memcpy"
         if (levelElementUspeh == 1)
         {
-            for(int i=420;i<(MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED);i++)
+            for(int i=420;i<1000;i++)
             {
                 noviString += stariString[i];
             }
@@ -241,21 +241,21 @@ public partial class Level20 : MonoBehaviour
                 noviString += Convert.ToString(desetinaBrojLevela);
                 noviString += Convert.ToString(jedinicaBrojLevela);
             }
-            for (int i = 636; i < (MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED); i++)
+            for (int i = 636; i < 1000; i++)
             {
                 noviString += stariString[i];
             }
         }
 
         // One 10-character record per level, starting at
-        // MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED. The first seven digits are the best score. It
+        // 1000. The first seven digits are the best score. It
         // is replaced only when a completed level scores strictly higher; a tie keeps the old
         // record.
         for (int i=0;i<UKUPAN_BROJ_NIVOA;i++)
         {
             if(i== (brojLevela - 1) && levelElementUspeh == 1)
             {
-                if (currentPlayerBrojPoena > ( (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i] - '0') * 1000000 + (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10*i+1] - '0') * 100000 + (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10*i+2] - '0') * 10000 + (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10*i+3] - '0') * 1000 + (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4] - '0') * 100 + (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5] - '0') * 10 + (int)(stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6] - '0')) )
+                if (currentPlayerBrojPoena > ( (int)(stariString[1000 + 10 * i] - '0') * 1000000 + (int)(stariString[1000 + 10*i+1] - '0') * 100000 + (int)(stariString[1000 + 10*i+2] - '0') * 10000 + (int)(stariString[1000 + 10*i+3] - '0') * 1000 + (int)(stariString[1000 + 10 * i + 4] - '0') * 100 + (int)(stariString[1000 + 10 * i + 5] - '0') * 10 + (int)(stariString[1000 + 10 * i + 6] - '0')) )
                 {
                     pom = currentPlayerBrojPoena;
                     stotinaPoena = pom / 1000000;
@@ -264,8 +264,8 @@ public partial class Level20 : MonoBehaviour
                     pom = pom % 100000;
                     desetinaPoena = pom / 10000;
                     pom = pom % 10000;
-                    stotinaZvezdica = pom / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-                    pom = pom % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+                    stotinaZvezdica = pom / 1000;
+                    pom = pom % 1000;
                     desetinaZvezdica = pom / 100;
                     pom = pom % 100;
                     jedinicaZvezdica = pom / 10;
@@ -285,30 +285,30 @@ public partial class Level20 : MonoBehaviour
                 }
                 else
                 {
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10*i+1];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10*i+2];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10*i+3];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                    noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                    noviString += stariString[1000 + 10 * i];
+                    noviString += stariString[1000 + 10*i+1];
+                    noviString += stariString[1000 + 10*i+2];
+                    noviString += stariString[1000 + 10*i+3];
+                    noviString += stariString[1000 + 10 * i + 4];
+                    noviString += stariString[1000 + 10 * i + 5];
+                    noviString += stariString[1000 + 10 * i + 6];
+                    noviString += stariString[1000 + 10 * i + 7];
+                    noviString += stariString[1000 + 10 * i + 8];
+                    noviString += stariString[1000 + 10 * i + 9];
                 }
             }
             else
             {
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                noviString += stariString[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                noviString += stariString[1000 + 10 * i];
+                noviString += stariString[1000 + 10 * i + 1];
+                noviString += stariString[1000 + 10 * i + 2];
+                noviString += stariString[1000 + 10 * i + 3];
+                noviString += stariString[1000 + 10 * i + 4];
+                noviString += stariString[1000 + 10 * i + 5];
+                noviString += stariString[1000 + 10 * i + 6];
+                noviString += stariString[1000 + 10 * i + 7];
+                noviString += stariString[1000 + 10 * i + 8];
+                noviString += stariString[1000 + 10 * i + 9];
             }
         }
         // Everything from 2200 onward is copied verbatim, so any trailing data survives the

@@ -378,7 +378,7 @@ public partial class Level20 : MonoBehaviour {
 				// The factor goes from 1 up to 1.5 at 0.25 s and back to 1 at 0.5 s.
 				float faktorUvecanja = 1 + (0.5f * Mathf.Sin(3.14f * timeOfAnimationScore/0.5f));
 				
-				textScore.fontSize = (int)((faktorUvecanja) * WATCH_OUT_TRECI_RED_KOORDINATA_Y);
+				textScore.fontSize = (int)((faktorUvecanja) * 40);
 				
 			}
 		}
@@ -393,8 +393,8 @@ public partial class Level20 : MonoBehaviour {
 			// it.
 			currentPlayerFloatPreostaloVreme -= Time.deltaTime;
 			currentPlayerPreostaloVreme = (int)currentPlayerFloatPreostaloVreme;
-			int brojSekundi = currentPlayerPreostaloVreme/UKUPAN_BROJ_PREDMETA;
-			int brojMS = currentPlayerPreostaloVreme%UKUPAN_BROJ_PREDMETA;
+			int brojSekundi = currentPlayerPreostaloVreme/60;
+			int brojMS = currentPlayerPreostaloVreme%60;
 			int brojMSJedinice = brojMS%10;
 			int brojMSDesetice = brojMS/10;
 			int brojSekundiJedinice = brojSekundi%10;
@@ -408,7 +408,7 @@ public partial class Level20 : MonoBehaviour {
 	}
 	//======================ZANIMACIJA LEPTIR=================================
 	public void PostaviPocetneVrednostiZaZanimacijuLeptir(){
-		// rand is in 0 to 99. Values below MAX_BROJ_ZVEZDICA_PO_POENU choose the first butterfly,
+		// rand is in 0 to 99. Values below 50 choose the first butterfly,
 		// and all others choose the blue one.
 		int rand = Random.Range(0,100);//ZANIMACIJA LEPTIR
 		
@@ -418,7 +418,7 @@ public partial class Level20 : MonoBehaviour {
 		protekloVremeOdPrethodneZanimacijeLeptir = 0f;
 		// The butterfly size follows the current zoom.
 		scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
-		if(rand < MAX_BROJ_ZVEZDICA_PO_POENU){//ZANIMACIJA LEPTIR
+		if(rand < 50){//ZANIMACIJA LEPTIR
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0f;
 			
@@ -436,7 +436,7 @@ public partial class Level20 : MonoBehaviour {
 			zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir,scaleLeptir,1);
 		}
 		// These two conditions do not overlap, so exactly one butterfly is started.
-		if(rand >= MAX_BROJ_ZVEZDICA_PO_POENU){//ZANIMACIJA LEPTIR
+		if(rand >= 50){//ZANIMACIJA LEPTIR
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0f;
 			
