@@ -11,48 +11,48 @@ public partial class Level17: MonoBehaviour {
     PostaviSkaliranjeIspisaPredmeta ();
 
     //NA OVOJ OSNOVI SE UCITAVA POZADINA LEVELA PRVO, I OSTALI OBJEKTI LEVELA 
-    pozadina = (GameObject) Instantiate (mustraPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
+    pozadina = Instantiate (mustraPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
 
     //UCITAVAJU SE SVI OBJEKI KOJI CE BITI U GAME-PLAYU
-    podlogaZaHint = (GameObject) Instantiate (mustraPodlogaZaHint, new Vector3 (-927f, -512f, 0), Quaternion.identity);
+    podlogaZaHint = Instantiate (mustraPodlogaZaHint, new Vector3 (-927f, -512f, 0), Quaternion.identity);
     //SLIKA KOJA SE ISPITUJE ZA HINT
-    hintHint = (GameObject) Instantiate (mustraHint [0], new Vector3 (-927f, -512f, 0), Quaternion.identity);
-    podlogaZaImenaPredmeta = (GameObject) Instantiate (mustraPodlogaZaImenaPredmeta, new Vector3 (0, -480f, 0), Quaternion.identity);
-    zoomIn = (GameObject) Instantiate (mustraZoomIn [0], new Vector3 (928f, -480f, 0), Quaternion.identity);
+    hintHint = Instantiate (mustraHint [0], new Vector3 (-927f, -512f, 0), Quaternion.identity);
+    podlogaZaImenaPredmeta = Instantiate (mustraPodlogaZaImenaPredmeta, new Vector3 (0, -480f, 0), Quaternion.identity);
+    zoomIn = Instantiate (mustraZoomIn [0], new Vector3 (928f, -480f, 0), Quaternion.identity);
     // Both zoom buttons are created at the same spot. Only one is meant to be visible at a time,
     // and LevelAktiviraj switches the hidden-location one off.
-    zoomInSkrivenaLokacija = (GameObject) Instantiate (mustraZoomIn [0], new Vector3 (928f, -480f, 0), Quaternion.identity);
-    backToMainMenu = (GameObject) Instantiate (mustraBackToMainMenu [0], new Vector3 (928f, -544f, 0), Quaternion.identity);
-    score = (GameObject) Instantiate (mustraScore, new Vector3 (POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0), Quaternion.identity);
+    zoomInSkrivenaLokacija = Instantiate (mustraZoomIn [0], new Vector3 (928f, -480f, 0), Quaternion.identity);
+    backToMainMenu = Instantiate (mustraBackToMainMenu [0], new Vector3 (928f, -544f, 0), Quaternion.identity);
+    score = Instantiate (mustraScore, new Vector3 (POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0), Quaternion.identity);
     // The score and time texts are existing UI objects, so they are moved rather than
     // instantiated.
     textScore.transform.localPosition = new Vector3 (-887f, 491f, 0);
-    time = (GameObject) Instantiate (mustraTime, new Vector3 (697f, 544f, 0), Quaternion.identity);
+    time = Instantiate (mustraTime, new Vector3 (697f, 544f, 0), Quaternion.identity);
     textTime.transform.localPosition = new Vector3 (587f, 491f, 0);
-    portDoSkrivenePozadine = (GameObject) Instantiate (mustraPortDoSkrivenePozadine [0], new Vector3 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
+    portDoSkrivenePozadine = Instantiate (mustraPortDoSkrivenePozadine [0], new Vector3 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
     
     //KRUG ZA VARANJE ZA PORT DO SKRIVENE POZADINE
-    krugZaVaranjePortaSkrivenePozadine = (GameObject) Instantiate (mustraKrugZaVaranje, new Vector3 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
+    krugZaVaranjePortaSkrivenePozadine = Instantiate (mustraKrugZaVaranje, new Vector3 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
 
     //OBJEKTI SKRIVENE POZADINE
-    skrivenaPozadina = (GameObject) Instantiate (mustraSkrivenaPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity);
-    okvirSkrivenePozadine = (GameObject) Instantiate (mustraOkvirSkrivenePozadine, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity);
+    skrivenaPozadina = Instantiate (mustraSkrivenaPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity);
+    okvirSkrivenePozadine = Instantiate (mustraOkvirSkrivenePozadine, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, 0), Quaternion.identity);
     for (int i = 0; i < MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; i++) {
-      zvezdiceZaPortDoSkrivenePozadine[i] = (GameObject) Instantiate (mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
+      zvezdiceZaPortDoSkrivenePozadine[i] = Instantiate (mustraZvezdiceZaPortDoSkrivenePozadine, new Vector3 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0), Quaternion.identity);
     }
 
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-      predmeti[i] = (GameObject) Instantiate (mustraPredmeti[i], new Vector3 (PREDMET_KOORDINATA_X [i], PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
+      predmeti[i] = Instantiate (mustraPredmeti[i], new Vector3 (PREDMET_KOORDINATA_X [i], PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
     }  
     // SETOVANJE PREDMETA SKRIVENE POZADINE POMERENIH PO X OSI ZA POZICIJU KAMERE SKRIVENE POZADINE
     for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
       // Items past the main-picture count belong to the hidden background. They are offset by the
       // hidden-location camera X so that they appear inside that view.
-      predmeti[i] = (GameObject) Instantiate (mustraPredmeti[i], new Vector3 (PREDMET_KOORDINATA_X [i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
+      predmeti[i] = Instantiate (mustraPredmeti[i], new Vector3 (PREDMET_KOORDINATA_X [i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
     }
    
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-      krugZaVaranje[i] = (GameObject) Instantiate (mustraKrugZaVaranje, new Vector3 (PREDMET_KOORDINATA_X [i], PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
+      krugZaVaranje[i] = Instantiate (mustraKrugZaVaranje, new Vector3 (PREDMET_KOORDINATA_X [i], PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
       if (i >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI) {
         // KRUG ZA VARANJE PREDMETA SKRIVENE POZADINE SE NALAZI NA "NEW LAYER 4" 
         krugZaVaranje [i].GetComponent<Renderer> ().sortingLayerName = "New Layer 4";
@@ -63,7 +63,7 @@ public partial class Level17: MonoBehaviour {
     }  
     for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
       // The hidden-background cheat circles get the same camera X offset as their items.
-      krugZaVaranje[i] = (GameObject) Instantiate (mustraKrugZaVaranje, new Vector3 (PREDMET_KOORDINATA_X [i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
+      krugZaVaranje[i] = Instantiate (mustraKrugZaVaranje, new Vector3 (PREDMET_KOORDINATA_X [i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, PREDMET_KOORDINATA_Y [i], 0), Quaternion.identity);
       if (i >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI) {
         krugZaVaranje [i].GetComponent<Renderer> ().sortingLayerName = "New Layer 4";
       } else {
@@ -85,11 +85,11 @@ public partial class Level17: MonoBehaviour {
     // This fixed count of 8 hint stars must match the loop in LevelAktiviraj that hides them.
     for (int i = 0; i < 8; i++) {
       //MAX BROJ ZVEZDICA OKO KRUGA ZA HINT JE 8
-      zvezdicaZaHint [i] = (GameObject) Instantiate (mustraZvezdicaZaHint, new Vector3 (-927f, -512f, 0), Quaternion.identity);
+      zvezdicaZaHint [i] = Instantiate (mustraZvezdicaZaHint, new Vector3 (-927f, -512f, 0), Quaternion.identity);
       // Hint stars are scaled by the current zoom value. The hidden-location set uses its own zoom
       // value, so each view draws its stars at its own magnification.
       zvezdicaZaHint[i].transform.localScale = new Vector3 (vrednostZumiranja * sizeZvezdiceZaHint [i], vrednostZumiranja * sizeZvezdiceZaHint [i], 0);
-      zvezdicaZaHintSkriveneLokacije[i] = (GameObject) Instantiate (mustraZvezdicaZaHint, new Vector3 (9073f, -512f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+      zvezdicaZaHintSkriveneLokacije[i] = Instantiate (mustraZvezdicaZaHint, new Vector3 (9073f, -512f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
       zvezdicaZaHintSkriveneLokacije[i].transform.localScale = new Vector3 (vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint [i], vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint [i], 0);
     }
     for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
@@ -106,57 +106,57 @@ public partial class Level17: MonoBehaviour {
       if (brojPoenaPredmeta [i] == 400) {
         indeks = 2;
       }
-      prikazPoena [i] = (GameObject) Instantiate (mustraPrikazPoena [indeks], new Vector3 (POEN_KOORDINATA_X [i], POEN_KOORDINATA_Y [i], 0), Quaternion.identity);
+      prikazPoena [i] = Instantiate (mustraPrikazPoena [indeks], new Vector3 (POEN_KOORDINATA_X [i], POEN_KOORDINATA_Y [i], 0), Quaternion.identity);
       // Each points marker has a copy for the hidden location. The copy is shifted right by the
       // hidden-location camera X and down by KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, so it lines up
       // under that camera.
-      prikazPoenaSkrivenaLokacija[i] = (GameObject) Instantiate (mustraPrikazPoena [indeks], new Vector3 (POEN_KOORDINATA_X [i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y [i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+      prikazPoenaSkrivenaLokacija[i] = Instantiate (mustraPrikazPoena [indeks], new Vector3 (POEN_KOORDINATA_X [i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, POEN_KOORDINATA_Y [i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
     }   
     // The point-pickup stars are created in advance, all parked at the origin with z = 1. Each one
     // has a twin for the hidden location, and the zoom code copies the same count of 3000.
     for (int i = 0; i < 3000; i++) {
       // GRAFIKA KOJA SE AKTIVIRA KADA SE POKUPI POEN SE SVE DRZI NA NULI
-      prikazZvezdicaPoen [i] = (GameObject) Instantiate (mustraZvezdicaPoen, new Vector3 (0, 0, 1), Quaternion.identity);
-      prikazZvezdicaPoenSkrivenaLokacija[i] = (GameObject) Instantiate (mustraZvezdicaPoen, new Vector3 (0, 0, 1), Quaternion.identity);
+      prikazZvezdicaPoen [i] = Instantiate (mustraZvezdicaPoen, new Vector3 (0, 0, 1), Quaternion.identity);
+      prikazZvezdicaPoenSkrivenaLokacija[i] = Instantiate (mustraZvezdicaPoen, new Vector3 (0, 0, 1), Quaternion.identity);
     }       
     // ANIMACIJA LEPTIRA KOJI SE AKTIVIRA U SLUCAJU POKUPLJENOG POENA
-    zanimacijaLeptir = (GameObject) Instantiate (mustraZanimacijaLeptir, new Vector3 (0, 0, 0), Quaternion.identity);
-    zanimacijaLeptirBlue = (GameObject) Instantiate (mustraZanimacijaLeptirBlue, new Vector3 (0, 0, 0), Quaternion.identity);
+    zanimacijaLeptir = Instantiate (mustraZanimacijaLeptir, new Vector3 (0, 0, 0), Quaternion.identity);
+    zanimacijaLeptirBlue = Instantiate (mustraZanimacijaLeptirBlue, new Vector3 (0, 0, 0), Quaternion.identity);
     zanimacijaLeptir.transform.localScale = new Vector3 (scaleLeptir, scaleLeptir, 1);
     zanimacijaLeptirBlue.transform.localScale = new Vector3 (scaleLeptir, scaleLeptir, 1);
     // UCITAVANJE LEAVE CURRENT LEVEL ELEMENATA
-    leaveCurrentLevelPozadina = (GameObject) Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
+    leaveCurrentLevelPozadina = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
     // ELEMENTI ZA SKRIVENU LOKACIJU SE POMERAJU ZA POZICIJU KAMERE SKRIVENE POZADINE
-    leaveCurrentLevelPozadinaSkrivenaLokacija = (GameObject) Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0 - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    leaveCurrentLevelYes = (GameObject) Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3 (LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0), Quaternion.identity);
-    leaveCurrentLevelYesSkrivenaLokacija = (GameObject) Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3 (9865f, -160f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    leaveCurrentLevelNo = (GameObject) Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3 (LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0), Quaternion.identity);
-    leaveCurrentLevelNoSkrivenaLokacija = (GameObject) Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3 (10135f, -160f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0 - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    leaveCurrentLevelYes = Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3 (LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0), Quaternion.identity);
+    leaveCurrentLevelYesSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelYes [0], new Vector3 (9865f, -160f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    leaveCurrentLevelNo = Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3 (LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0), Quaternion.identity);
+    leaveCurrentLevelNoSkrivenaLokacija = Instantiate (mustraLeaveCurrentLevelNo [0], new Vector3 (10135f, -160f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
     // UCITAVANJE TIMES UP ELEMENATA
-    timesUpPozadina = (GameObject) Instantiate (mustraTimesUpPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
-    timesUpPozadinaSkrivenaLokacija = (GameObject) Instantiate (mustraTimesUpPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0 - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    timesUpTryAgain = (GameObject) Instantiate (mustraTimesUpTryAgain [0], new Vector3 (0, -190f, 0), Quaternion.identity);
-    timesUpTryAgainSkrivenaLokacija = (GameObject) Instantiate (mustraTimesUpTryAgain [0], new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    timesUpPozadina = Instantiate (mustraTimesUpPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
+    timesUpPozadinaSkrivenaLokacija = Instantiate (mustraTimesUpPozadina, new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0 - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    timesUpTryAgain = Instantiate (mustraTimesUpTryAgain [0], new Vector3 (0, -190f, 0), Quaternion.identity);
+    timesUpTryAgainSkrivenaLokacija = Instantiate (mustraTimesUpTryAgain [0], new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
     // UCITAVANJE LEVEL FINISHED ELEMENATA
-    levelFinishedPozadina = (GameObject) Instantiate (mustraLevelFinishedPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
-    levelFinishedContinue = (GameObject) Instantiate (mustraLevelFinishedContinue [0], new Vector3 (0, -190f, 0), Quaternion.identity);
+    levelFinishedPozadina = Instantiate (mustraLevelFinishedPozadina, new Vector3 (0, 0, 0), Quaternion.identity);
+    levelFinishedContinue = Instantiate (mustraLevelFinishedContinue [0], new Vector3 (0, -190f, 0), Quaternion.identity);
     // UCITAVANJE WATCH OUT ELEMENATA
-    watchOutPozadina = (GameObject) Instantiate (mustraWatchOutPozadina, new Vector3 (687f, 50f, 0), Quaternion.identity);
-    watchOutPozadinaSkrivenaLokacija = (GameObject) Instantiate (mustraWatchOutPozadina, new Vector3 (10687f, 50f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    watchOutOK = (GameObject) Instantiate (mustraWatchOutOK [0], new Vector3 (687f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
-    watchOutOKSkrivenaLokacija = (GameObject) Instantiate (mustraWatchOutOK [0], new Vector3 (10687f, WATCH_OUT_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    watchOutStrelica = (GameObject) Instantiate (mustraWatchOutStrelica, new Vector3 (697f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
+    watchOutPozadina = Instantiate (mustraWatchOutPozadina, new Vector3 (687f, 50f, 0), Quaternion.identity);
+    watchOutPozadinaSkrivenaLokacija = Instantiate (mustraWatchOutPozadina, new Vector3 (10687f, 50f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    watchOutOK = Instantiate (mustraWatchOutOK [0], new Vector3 (687f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
+    watchOutOKSkrivenaLokacija = Instantiate (mustraWatchOutOK [0], new Vector3 (10687f, WATCH_OUT_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    watchOutStrelica = Instantiate (mustraWatchOutStrelica, new Vector3 (697f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
     // The arrow sprite is turned 180 degrees so that it points the opposite way to how it is
     // drawn.
     watchOutStrelica.transform.localEulerAngles = new Vector3 (0, 0, 180);
-    watchOutStrelicaSkrivenaLokacija = (GameObject) Instantiate (mustraWatchOutStrelica, new Vector3 (10697f, WATCH_OUT_STRELICA_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    watchOutStrelicaSkrivenaLokacija = Instantiate (mustraWatchOutStrelica, new Vector3 (10697f, WATCH_OUT_STRELICA_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
     watchOutStrelicaSkrivenaLokacija.transform.localEulerAngles = new Vector3 (0, 0, 180);
     // UCITAVANJE RELAXED MODE ELEMENATA
-    relaxedModePozadina = (GameObject) Instantiate (mustraRelaxedModePozadina, new Vector3 (597f, 50f, 0), Quaternion.identity);
-    relaxedModePozadinaSkrivenaLokacija = (GameObject) Instantiate (mustraRelaxedModePozadina, new Vector3 (10597f, 50f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    relaxedModeOK = (GameObject) Instantiate (mustraRelaxedModeOK [0], new Vector3 (597f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
-    relaxedModeOKSkrivenaLokacija = (GameObject) Instantiate (mustraRelaxedModeOK [0], new Vector3 (10597f, RELAXED_MODE_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
-    relaxedModeToggleSkrivenaLokacija = (GameObject) Instantiate (mustraRelaxedModeToggleSkrivenaLokacija [0], new Vector3 (10357f, RELAXED_MODE_TOGLE_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42f, 0), Quaternion.identity);
+    relaxedModePozadina = Instantiate (mustraRelaxedModePozadina, new Vector3 (597f, 50f, 0), Quaternion.identity);
+    relaxedModePozadinaSkrivenaLokacija = Instantiate (mustraRelaxedModePozadina, new Vector3 (10597f, 50f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    relaxedModeOK = Instantiate (mustraRelaxedModeOK [0], new Vector3 (597f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
+    relaxedModeOKSkrivenaLokacija = Instantiate (mustraRelaxedModeOK [0], new Vector3 (10597f, RELAXED_MODE_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0), Quaternion.identity);
+    relaxedModeToggleSkrivenaLokacija = Instantiate (mustraRelaxedModeToggleSkrivenaLokacija [0], new Vector3 (10357f, RELAXED_MODE_TOGLE_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42f, 0), Quaternion.identity);
     levelTimedRelaxedModeToggle.transform.localPosition = new Vector3 (RELAXED_MODE_TOGLE_KOORDINATA_X, RELAXED_MODE_TOGLE_KOORDINATA_Y, 0);
     // The toggle and the hidden-location sprite follow the saved player setting. A value of 0
     // means off and shows sprite 0; any other value means on and shows sprite 1.
@@ -168,12 +168,12 @@ public partial class Level17: MonoBehaviour {
       relaxedModeToggleSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeToggleSkrivenaLokacija [1].GetComponent<SpriteRenderer> ().sprite;
     }
     // UCITAVANJE LEVEL-COMPLETED OBJEKTA 
-    zvezdica1Velika = (GameObject) Instantiate (mustraZvezdicaVelika, new Vector3 (ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
-    zvezdica2Velika = (GameObject) Instantiate (mustraZvezdicaVelika, new Vector3 (0, 0, 0), Quaternion.identity);
-    zvezdica3Velika = (GameObject) Instantiate (mustraZvezdicaVelika, new Vector3 (ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
-    zvezdica1VelikaGhost = (GameObject) Instantiate (mustraZvezdicaVelikaGhost, new Vector3 (ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
-    zvezdica2VelikaGhost = (GameObject) Instantiate (mustraZvezdicaVelikaGhost, new Vector3 (0, 0, 0), Quaternion.identity);
-    zvezdica3VelikaGhost = (GameObject) Instantiate (mustraZvezdicaVelikaGhost, new Vector3 (ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
+    zvezdica1Velika = Instantiate (mustraZvezdicaVelika, new Vector3 (ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
+    zvezdica2Velika = Instantiate (mustraZvezdicaVelika, new Vector3 (0, 0, 0), Quaternion.identity);
+    zvezdica3Velika = Instantiate (mustraZvezdicaVelika, new Vector3 (ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
+    zvezdica1VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3 (ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
+    zvezdica2VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3 (0, 0, 0), Quaternion.identity);
+    zvezdica3VelikaGhost = Instantiate (mustraZvezdicaVelikaGhost, new Vector3 (ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0), Quaternion.identity);
     // The outer big stars are tilted by plus and minus 20 degrees for the fan shape. Their ghost
     // copies get the same angles so they overlap exactly.
     zvezdica1Velika.transform.localEulerAngles = new Vector3 (0, 0, 20);
@@ -182,15 +182,15 @@ public partial class Level17: MonoBehaviour {
     zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3 (0, 0, -20);
     // UCITAVANJE ZVEZDICA U LEVEL-COMPLETED TEKSTU
     for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
-      zvezdicaScore[i] = (GameObject) Instantiate (mustraZvezdicaScore, new Vector3 (POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0), Quaternion.identity);
+      zvezdicaScore[i] = Instantiate (mustraZvezdicaScore, new Vector3 (POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0), Quaternion.identity);
     }
     for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
-      zvezdicaTime[i] = (GameObject) Instantiate (mustraZvezdicaTime, new Vector3 (697f, 544f, 0), Quaternion.identity);
+      zvezdicaTime[i] = Instantiate (mustraZvezdicaTime, new Vector3 (697f, 544f, 0), Quaternion.identity);
     }
     textLevelCompleted.transform.localPosition = new Vector3 (TEXT_LEVEL_COMPLETED_KOORDINATA_X, 115f, 0);
     // UCITAVANJE KLIK-U-PRAZNO INDIKATORA
-    klikUPrazno = (GameObject) Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0), Quaternion.identity);
-    klikUPraznoSkriveneLokacije = (GameObject) Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0), Quaternion.identity);
+    klikUPrazno = Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0), Quaternion.identity);
+    klikUPraznoSkriveneLokacije = Instantiate (mustraKlikUPrazno, new Vector3 (klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0), Quaternion.identity);
   }
   public void PostaviSkaliranjeIspisaPredmeta () {
     //RACUNANJE SKALIRANJA ISPISA PREDMETA NA OSNOVU PROSECNE SIRINE SLOVA

@@ -22,55 +22,47 @@ public partial class Level18 : MonoBehaviour
         // ubaci pozadinu
         pozadina = Instantiate(mustraPozadina,
                         new Vector3(0, 0, 0f),
-                        Quaternion.identity)
-                        as GameObject;
+                        Quaternion.identity);
 
         // ubaci PodlogaZaHint
         podlogaZaHint = Instantiate(mustraPodlogaZaHint,
                                         new Vector3(-927f, -512f, 0f),
-                                        Quaternion.identity)
-                                            as GameObject;
+                                        Quaternion.identity);
 
         // ubaci hintHint
         hintHint = Instantiate(mustraHint[0],
                             new Vector3(-927f, -512f, 0f),
-                            Quaternion.identity)
-                            as GameObject;
+                            Quaternion.identity);
 
 
         // ubaci PodlogaZaImenaPredmeta
         podlogaZaImenaPredmeta = Instantiate(mustraPodlogaZaImenaPredmeta,
                                                 new Vector3(0, -480f, 0f),
-                                                Quaternion.identity)
-                                                    as GameObject;
+                                                Quaternion.identity);
 
 
         // ubaci ZoomIn 
         zoomIn = Instantiate(mustraZoomIn[0],
                             new Vector3(928f, -480f, 0f),
-                            Quaternion.identity)
-                            as GameObject;
+                            Quaternion.identity);
 
 
         // ubacimo ga i za skrivenu lokaciju
         zoomInSkrivenaLokacija = Instantiate(mustraZoomIn[0],
                             new Vector3(928f, -480f, 0f),
-                            Quaternion.identity)
-                            as GameObject;
+                            Quaternion.identity);
 
 
         // ubaci BackToMainMenu
         backToMainMenu = Instantiate(mustraBackToMainMenu[0],
                                         new Vector3(928f, -544f, 0f),
-                                        Quaternion.identity)
-                                            as GameObject;
+                                        Quaternion.identity);
 
 
         // ubaci Score
         score = Instantiate(mustraScore,
                                 new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0f),
-                                Quaternion.identity)
-                                    as GameObject;
+                                Quaternion.identity);
         // Keep these values the same as the reset in LevelAktiviraj, or the score text will jump
         // when the level is activated.
         textScore.transform.localPosition = new Vector3(-887f, 491f, 0f);
@@ -78,8 +70,7 @@ public partial class Level18 : MonoBehaviour
         // ubaci Time
         time = Instantiate(mustraTime,
                                 new Vector3(697f, 544f, 0f),
-                                Quaternion.identity)
-                                    as GameObject;
+                                Quaternion.identity);
         // This position is also repeated in LevelAktiviraj. Change both together.
         textTime.transform.localPosition = new Vector3(587f, 491f, 0f);
        
@@ -88,31 +79,27 @@ public partial class Level18 : MonoBehaviour
         // ubaci port do skrivene pozadine
         portDoSkrivenePozadine = Instantiate(mustraPortDoSkrivenePozadine[0],
                                            new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f),
-                                           Quaternion.identity)
-                                                as GameObject;
+                                           Quaternion.identity);
 
 
         // staklo za varanje za port - isti prefabrikati kao u svim ostalim levelima
         krugZaVaranjePortaSkrivenePozadine = Instantiate(mustraKrugZaVaranje,
                                                    new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X,
                                                                PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f),
-                                                         Quaternion.identity)
-                                                             as GameObject;
+                                                         Quaternion.identity);
 
 
 
         // ubaci prefabrikat skrivene pozadine. On se nalazi na istoj visini kao glavna pozadina - isto y za bacanje pozadine
         skrivenaPozadina = Instantiate(mustraSkrivenaPozadina,
                                        new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, 0f),
-                                       Quaternion.identity)
-                                            as GameObject;
+                                       Quaternion.identity);
 
 
         // ubaci prefabrikat okvira skrivene pozadine
         okvirSkrivenePozadine = Instantiate(mustraOkvirSkrivenePozadine,
                                             new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, 0f),
-                                            Quaternion.identity)
-                                                as GameObject;
+                                            Quaternion.identity);
 
         // ubaci prefabrikate zvezdica za port do skrivene pozadine
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_SKRIVENE_POZADINE; i++)
@@ -123,8 +110,7 @@ public partial class Level18 : MonoBehaviour
             zvezdiceZaPortDoSkrivenePozadine[i] = Instantiate(mustraZvezdiceZaPortDoSkrivenePozadine,
                                                             new Vector3(PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X,
                                                                         PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y, 0f),
-                                                            Quaternion.identity)
-                                                                as GameObject;
+                                                            Quaternion.identity);
         }
 
         // ************* predmeti se ubacuju prvo u glavnu sliku, pa u skrivenu pozadinu, 
@@ -137,8 +123,7 @@ public partial class Level18 : MonoBehaviour
             // split.
             predmeti[i] = Instantiate(mustraPredmeti[i],
                                            new Vector3(PREDMET_KOORDINATA_X[i], PREDMET_KOORDINATA_Y[i], 0f),
-                                           Quaternion.identity)
-                                                as GameObject;
+                                           Quaternion.identity);
 
         }
 
@@ -152,8 +137,7 @@ public partial class Level18 : MonoBehaviour
             predmeti[i] = Instantiate(mustraPredmeti[i],
                                       new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,
                                                             PREDMET_KOORDINATA_Y[i], 0f),
-                                      Quaternion.identity)
-                                                as GameObject;
+                                      Quaternion.identity);
         }
         
 
@@ -167,8 +151,7 @@ public partial class Level18 : MonoBehaviour
             krugZaVaranje[i] = Instantiate(mustraKrugZaVaranje,
                                                 new Vector3(PREDMET_KOORDINATA_X[i],
                                                                 PREDMET_KOORDINATA_Y[i], 0f),
-                                                Quaternion.identity)
-                                                     as GameObject;
+                                                Quaternion.identity);
 
             // definisati sortlayer name objekta
             if (i >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)
@@ -192,8 +175,7 @@ public partial class Level18 : MonoBehaviour
             krugZaVaranje[i] = Instantiate(mustraKrugZaVaranje,
                                            new Vector3(PREDMET_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,
                                                         PREDMET_KOORDINATA_Y[i], 0f),
-                                           Quaternion.identity)
-                                              as GameObject;
+                                           Quaternion.identity);
 
             // definisati sortlayer name objekta
             if (i >= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)
@@ -239,8 +221,7 @@ public partial class Level18 : MonoBehaviour
             // in LevelAktiviraj.
             zvezdicaZaHint[i] = Instantiate(mustraZvezdicaZaHint,
                                       new Vector3(-927f, -512f, 0f),
-                                      Quaternion.identity)
-                                            as GameObject;
+                                      Quaternion.identity);
             // The star size is the zoom factor times the star's own size. For example, zoom 1.5
             // and size 0.4 give a scale of 0.6. Z is set to zero, which is harmless for flat
             // sprites.
@@ -250,8 +231,7 @@ public partial class Level18 : MonoBehaviour
             // ubacim i za skriveno mesto
             zvezdicaZaHintSkriveneLokacije[i] = Instantiate(mustraZvezdicaZaHint,
                                                               new Vector3(9073f, -512f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                                              Quaternion.identity)
-                                                                    as GameObject;
+                                                              Quaternion.identity);
 
             // Hidden-area stars use the hidden area's own zoom factor, so the two areas can be
             // zoomed differently.
@@ -283,16 +263,14 @@ public partial class Level18 : MonoBehaviour
             // ubacim prikaz poena za trazene predmete
             prikazPoena[i] = Instantiate(mustraPrikazPoena[switchPoena],
                                              new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0f),
-                                            Quaternion.identity)
-                                                as GameObject;
+                                            Quaternion.identity);
 
 
             // ubacim ih i za skrivenu lokaciju
             prikazPoenaSkrivenaLokacija[i] = Instantiate(mustraPrikazPoena[switchPoena],
                                                             new Vector3(POEN_KOORDINATA_X[i] + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,
                                                                         POEN_KOORDINATA_Y[i] - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                                            Quaternion.identity)
-                                                                as GameObject;
+                                                            Quaternion.identity);
         }
 
         // ubacim maksimalan broj zvezdica za objekat koji predstavlja zvezdicu za prikaz poena u odnosu na nadjeni predmet
@@ -303,29 +281,25 @@ public partial class Level18 : MonoBehaviour
             // counts and the array sizes must agree.
             prikazZvezdicaPoen[i] = Instantiate(mustraZvezdicaPoen,
                                                 new Vector3(0f, 0f, 1f),
-                                                Quaternion.identity)
-                                                    as GameObject;
+                                                Quaternion.identity);
 
             // The hidden pool starts at the same neutral spot. It is moved into place later, not
             // at creation.
             prikazZvezdicaPoenSkrivenaLokacija[i] = Instantiate(mustraZvezdicaPoen,
                                                    new Vector3(0f, 0f, 1f),
-                                                   Quaternion.identity)
-                                                       as GameObject;
+                                                   Quaternion.identity);
 
         }
 
         // ubaci zanimacijaLeptir
         zanimacijaLeptir = Instantiate(mustraZanimacijaLeptir,
                                        new Vector3(0f, 0f, 0f),
-                                       Quaternion.identity)
-                                            as GameObject;
+                                       Quaternion.identity);
 
         // ubaci plavog leptira
         zanimacijaLeptirBlue = Instantiate(mustraZanimacijaLeptirBlue,
                                            new Vector3(0f, 0f, 0f),
-                                           Quaternion.identity)
-                                                as GameObject;
+                                           Quaternion.identity);
 
         // Both butterflies share one scale value, so they stay the same size.
         zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1f);
@@ -336,36 +310,31 @@ public partial class Level18 : MonoBehaviour
         // za glavnu lokaciju
         leaveCurrentLevelPozadina = Instantiate(mustraLeaveCurrentLevelPozadina,
                                                 new Vector3(0f, 0f, 0f),
-                                                Quaternion.identity)
-                                                    as GameObject;
+                                                Quaternion.identity);
 
         // za skrivenu
         leaveCurrentLevelPozadinaSkrivenaLokacija = Instantiate(mustraLeaveCurrentLevelPozadina,
                                                                 new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,
                                                                             0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                                                Quaternion.identity)
-                                                                    as GameObject;
+                                                                Quaternion.identity);
 
         // ubaci leaveCurrentLevelYes
         leaveCurrentLevelYes = Instantiate(mustraLeaveCurrentLevelYes[0],
                                                 new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160f, 0f),
-                                                Quaternion.identity)
-                                                    as GameObject;
+                                                Quaternion.identity);
 
         // This is the hidden-area copy, shifted down by KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE like
         // the other hidden pop-ups.
         leaveCurrentLevelYesSkrivenaLokacija = Instantiate(mustraLeaveCurrentLevelYes[0],
                                                 new Vector3(9865f,
                                                            -160f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                                Quaternion.identity)
-                                                    as GameObject;
+                                                Quaternion.identity);
 
 
         // ubaci leaveCurrentLevelNo
         leaveCurrentLevelNo = Instantiate(mustraLeaveCurrentLevelNo[0],
                                             new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160f, 0f),
-                                            Quaternion.identity)
-                                                as GameObject;
+                                            Quaternion.identity);
 
         // The hidden-area "No" button uses its own fixed X instead of
         // LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X plus the offset, so keep it lined up with the Yes
@@ -373,83 +342,71 @@ public partial class Level18 : MonoBehaviour
         leaveCurrentLevelNoSkrivenaLokacija = Instantiate(mustraLeaveCurrentLevelNo[0],
                                                             new Vector3(10135f, 
                                                                         -160f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                                            Quaternion.identity)
-                                                                as GameObject;
+                                                            Quaternion.identity);
 
 
         // ubaci timesUpPozadina
         // u glavnoj
         timesUpPozadina = Instantiate(mustraTimesUpPozadina,
                                     new Vector3(0f, 0f, 0f),
-                                    Quaternion.identity)
-                                        as GameObject;
+                                    Quaternion.identity);
 
         // za skrivenu lokaciju
         timesUpPozadinaSkrivenaLokacija = Instantiate(mustraTimesUpPozadina,
                                    new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 
                                                 0f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                   Quaternion.identity)
-                                       as GameObject;
+                                   Quaternion.identity);
 
 
         // ubaci timesUpTryAgain
         timesUpTryAgain = Instantiate(mustraTimesUpTryAgain[0],
                                     new Vector3(0f, -190f, 0f),
-                                    Quaternion.identity)
-                                        as GameObject;
+                                    Quaternion.identity);
 
         // The hidden "Try again" button keeps the main-area -190 Y, moved down by the hidden Y
         // offset.
         timesUpTryAgainSkrivenaLokacija = Instantiate(mustraTimesUpTryAgain[0],
                             new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, -190f -KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                            Quaternion.identity)
-                                as GameObject;
+                            Quaternion.identity);
 
         // ubacim levelFinishedPozadina
         levelFinishedPozadina = Instantiate(mustraLevelFinishedPozadina,
                                             new Vector3(0f, 0f, 0f),
-                                            Quaternion.identity)
-                                                as GameObject;
+                                            Quaternion.identity);
 
         // ubacim levelFinishedContinue
         levelFinishedContinue = Instantiate(mustraLevelFinishedContinue[0],
                                             new Vector3(0f, -190f, 0f),
-                                            Quaternion.identity)
-                                                as GameObject;
+                                            Quaternion.identity);
 
         // ovde ubacujem watchOut, watchOutOK i watchOutStrelicu (i u skrivenu lokaciju)
 
         // ubaci watchOutPozadina
         watchOutPozadina = Instantiate(mustraWatchOutPozadina,
                                        new Vector3(687f, 50f, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // The hidden warning copy uses the main X plus a fixed 10000, not the camera constant.
         // Keep them aligned if either one changes.
         watchOutPozadinaSkrivenaLokacija = Instantiate(mustraWatchOutPozadina,
                                        new Vector3(10687f, 50f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // ubaci watchOutOK
         watchOutOK = Instantiate(mustraWatchOutOK[0],
                                        new Vector3(687f, WATCH_OUT_OK_KOORDINATA_Y, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // The OK button sits under the same hidden Y offset as its background.
         watchOutOKSkrivenaLokacija = Instantiate(mustraWatchOutOK[0],
                                                   new Vector3(10687f, WATCH_OUT_OK_KOORDINATA_Y -
                                                                       KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                                  Quaternion.identity)
-                                                 as GameObject;
+                                                  Quaternion.identity);
 
         // ubaci watchOutStrelica
         watchOutStrelica = Instantiate(mustraWatchOutStrelica,
                                        new Vector3(697f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // A 180 degree Z rotation turns the arrow around. The hidden copy below needs the same
         // rotation.
@@ -458,8 +415,7 @@ public partial class Level18 : MonoBehaviour
         watchOutStrelicaSkrivenaLokacija = Instantiate(mustraWatchOutStrelica,
                                        new Vector3(10697f, WATCH_OUT_STRELICA_KOORDINATA_Y -
                                                 KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // This matches the main arrow's rotation.
         watchOutStrelicaSkrivenaLokacija.transform.localEulerAngles = new Vector3(0f, 0f, 180f);
@@ -469,34 +425,29 @@ public partial class Level18 : MonoBehaviour
         // ubaci relaxedModePozadinu
         relaxedModePozadina = Instantiate(mustraRelaxedModePozadina,
                                        new Vector3(597f, 50f, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // The hidden relaxed-mode panel again uses a fixed 10000 X shift.
         relaxedModePozadinaSkrivenaLokacija = Instantiate(mustraRelaxedModePozadina,
                                        new Vector3(10597f, 50f - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // ubaci relaxedModeOK
         relaxedModeOK = Instantiate(mustraRelaxedModeOK[0],
                                        new Vector3(597f, RELAXED_MODE_OK_KOORDINATA_Y, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
         // The OK button follows its panel's hidden offset.
         relaxedModeOKSkrivenaLokacija = Instantiate(mustraRelaxedModeOK[0],
                                        new Vector3(10597f, RELAXED_MODE_OK_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 0f),
-                                       Quaternion.identity)
-                                           as GameObject;
+                                       Quaternion.identity);
 
 
         // ubaci relaxedModeToggle
         relaxedModeToggleSkrivenaLokacija = Instantiate(mustraRelaxedModeToggleSkrivenaLokacija[0],
                                       new Vector3(10357f,
                                                     RELAXED_MODE_TOGLE_KOORDINATA_Y - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE + 42f, 0f),
-                                                     Quaternion.identity)
-                                                         as GameObject;
+                                                     Quaternion.identity);
 
         // The main toggle is a UI Toggle that is moved, not instantiated. The hidden toggle is a
         // sprite object made above, 42 units higher.
@@ -525,32 +476,26 @@ public partial class Level18 : MonoBehaviour
         // zvezdice Velike na Level Finished, kao i njihovi slabi odsjaji
         zvezdica1Velika = Instantiate(mustraZvezdicaVelika,
                                      new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f),
-                                     Quaternion.identity)
-                                        as GameObject;
+                                     Quaternion.identity);
         // The middle star is placed at the origin, untilted, while the side stars sit at -40 Y.
         zvezdica2Velika = Instantiate(mustraZvezdicaVelika,
                                      new Vector3(0, 0f, 0f),
-                                     Quaternion.identity)
-                                        as GameObject;
+                                     Quaternion.identity);
         zvezdica3Velika = Instantiate(mustraZvezdicaVelika,
                                      new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f),
-                                     Quaternion.identity)
-                                        as GameObject;
+                                     Quaternion.identity);
 
         // Each ghost glow is placed and tilted like its bright star, so it lines up underneath it.
         zvezdica1VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost,
                                      new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f),
-                                     Quaternion.identity)
-                                        as GameObject;
+                                     Quaternion.identity);
 
         zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost,
                                      new Vector3(0, 0f, 0f),
-                                     Quaternion.identity)
-                                        as GameObject;
+                                     Quaternion.identity);
         zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost,
                                       new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40f, 0f),
-                                      Quaternion.identity)
-                                        as GameObject;
+                                      Quaternion.identity);
 
         // The side stars tilt 20 degrees outward, in mirror image. Ghosts use the same angles.
         zvezdica1Velika.transform.localEulerAngles = new Vector3(0f, 0f, 20f);
@@ -566,8 +511,7 @@ public partial class Level18 : MonoBehaviour
             // object.
             zvezdicaScore[i] = Instantiate(mustraZvezdicaScore,
                                               new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544f, 0f),
-                                              Quaternion.identity)
-                                                    as GameObject;
+                                              Quaternion.identity);
         }
 
         // ubaci zvezdice za time level completed ljuljuskanje
@@ -576,8 +520,7 @@ public partial class Level18 : MonoBehaviour
             // Time stars start on the time display at 697, 544, matching the time object.
             zvezdicaTime[i] = Instantiate(mustraZvezdicaTime,
                                               new Vector3(697f, 544f, 0f),
-                                              Quaternion.identity)
-                                                    as GameObject;
+                                              Quaternion.identity);
         }
 
         // Only X comes from a constant. The Y of 115 is fixed.
@@ -586,14 +529,12 @@ public partial class Level18 : MonoBehaviour
         // ubaci klikUPrazno za glavnu i skrivenu lokaciju
         klikUPrazno = Instantiate(mustraKlikUPrazno,
                                     new Vector3(klikUPraznoKoordinataX, klikUPraznoKoordinataY, 0),
-                                    Quaternion.identity)
-                                        as GameObject;
+                                    Quaternion.identity);
 
         // Each area gets its own empty-click catcher at its own coordinates.
         klikUPraznoSkriveneLokacije = Instantiate(mustraKlikUPrazno,
                                                     new Vector3(klikUPraznoSkriveneLokacijeKoordinataX, klikUPraznoSkriveneLokacijeKoordinataY, 0),
-                                                    Quaternion.identity)
-                                                        as GameObject;
+                                                    Quaternion.identity);
     }
 
     #region GamePlayUcitaj - pomoćni metodi
