@@ -1329,8 +1329,8 @@ public partial class MiniGame01 : MonoBehaviour {
 		aktuelnaPozicijaYPoen[0] = pozicijaYElementa[55];
 		
 		krajnjaPozicijaXPoen[0] = pocetnaPozicijaXPoen[0];
-		// Each point's target Y is its start Y plus MAX_BROJ_ZVEZDICA_PO_POENU.
-		krajnjaPozicijaYPoen[0] = pocetnaPozicijaYPoen[0] + MAX_BROJ_ZVEZDICA_PO_POENU;
+		// Each point's target Y is its start Y plus 50.
+		krajnjaPozicijaYPoen[0] = pocetnaPozicijaYPoen[0] + 50;
 
 		pozicijaXZvezdicaResenNivo[2]= pozicijaXElementa[55]-OFFSET_SUSEDNE_ZVEZDICE_RESEN_NIVO;
 		pozicijaYZvezdicaResenNivo[2]= pozicijaYElementa[55];
@@ -1378,7 +1378,7 @@ public partial class MiniGame01 : MonoBehaviour {
 			aktuelnaPozicijaYPoen[i] = pozicijaYZvezdicaResenNivo[3*i +1];
 			
 			krajnjaPozicijaXPoen[i] = pocetnaPozicijaXPoen[i];
-			krajnjaPozicijaYPoen[i] = pocetnaPozicijaYPoen[i] + MAX_BROJ_ZVEZDICA_PO_POENU;
+			krajnjaPozicijaYPoen[i] = pocetnaPozicijaYPoen[i] + 50;
 
 		}//for(int i=1; i<(brojac); i++){
 
@@ -1403,7 +1403,7 @@ public partial class MiniGame01 : MonoBehaviour {
 		aktuelnaPozicijaYPoen[brojac] = pozicijaYElementa[ 0];
 
 		krajnjaPozicijaXPoen[brojac] = pocetnaPozicijaXPoen[brojac];
-		krajnjaPozicijaYPoen[brojac] = pocetnaPozicijaYPoen[brojac] + MAX_BROJ_ZVEZDICA_PO_POENU;
+		krajnjaPozicijaYPoen[brojac] = pocetnaPozicijaYPoen[brojac] + 50;
 
 
 

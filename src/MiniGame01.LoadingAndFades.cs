@@ -13,7 +13,7 @@ public partial class MiniGame01 : MonoBehaviour {
 		
 		pozadina = Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
 		backToMainMenu = Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity) as GameObject;
-		score = Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity) as GameObject;
+		score = Instantiate(mustraScore, new Vector3(-889.0f, 544.0f, 0.0f), Quaternion.identity) as GameObject;
 		textScore.transform.localPosition = new Vector3(-1079.0f, 491.0f, 0.0f);
 		time = Instantiate(mustraTime, new Vector3(889.0f, 544.0f, 0.0f), Quaternion.identity) as GameObject;
 		textTime.transform.localPosition = new Vector3(779.0f, 491.0f, 0.0f);
@@ -41,7 +41,7 @@ public partial class MiniGame01 : MonoBehaviour {
 		watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(657.0f, 50.0f, 0.0f), Quaternion.identity) as GameObject;
 		watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657.0f, -140.0f, 0.0f), Quaternion.identity) as GameObject;
 		watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
-		watchOutStrelica.transform.localEulerAngles = new Vector3(0.0f, 0.0f, TIMES_UP_MENI_NASLOV_KOORDINATA_Y);
+		watchOutStrelica.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 180.0f);
 		relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587.0f, 50.0f, 0.0f), Quaternion.identity) as GameObject;
 		relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(587.0f, -200.0f, 0.0f), Quaternion.identity) as GameObject;
 		skipPozadina = Instantiate(mustraSkipPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;

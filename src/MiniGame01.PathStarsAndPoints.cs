@@ -65,9 +65,9 @@ public partial class MiniGame01 : MonoBehaviour
                     {
                         pozicijaXZvezdicaResenNivoNew[3 * (blok + 1) + 1] -= 20;
                         pozicijaYZvezdicaResenNivoNew[3 * (blok + 1) + 1] += 20;
-                        // These constants are used here as rotation angles in degrees.
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1)] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X;
+                        // These are rotation angles in degrees.
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1)] = 180;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = -135;
                         rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = -90;
                         izrotiran = true;
                     }
@@ -77,9 +77,9 @@ public partial class MiniGame01 : MonoBehaviour
                         && pozicijaXZvezdicaResenNivo[3 * (blok + 1) + 1] < pozicijaXZvezdicaResenNivo[3 * (blok + 2) + 1]
                         && pozicijaYZvezdicaResenNivo[3 * (blok + 1) + 1] == pozicijaYZvezdicaResenNivo[3 * (blok + 2) + 1])
                     {
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1)] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1)] = 180;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = 180;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = 180;
                         izrotiran = true;
                     }
 
@@ -90,8 +90,8 @@ public partial class MiniGame01 : MonoBehaviour
                     {
                         pozicijaXZvezdicaResenNivoNew[3 * (blok + 1) + 1] -= 20;
                         pozicijaYZvezdicaResenNivoNew[3 * (blok + 1) + 1] -= 20;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1)] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1)] = 180;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = 135;
                         rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = 90;
                         izrotiran = true;
                     }
@@ -104,8 +104,8 @@ public partial class MiniGame01 : MonoBehaviour
                         pozicijaXZvezdicaResenNivoNew[3 * (blok + 1) + 1] += 20;
                         pozicijaYZvezdicaResenNivoNew[3 * (blok + 1) + 1] += 20;
                         rotacijaZvezdiceResenNivo[3 * (blok + 1)] = 90;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = 135;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = 180;
                         izrotiran = true;
                     }
 
@@ -202,8 +202,8 @@ public partial class MiniGame01 : MonoBehaviour
                         pozicijaXZvezdicaResenNivoNew[3 * (blok + 1) + 1] += 20;
                         pozicijaYZvezdicaResenNivoNew[3 * (blok + 1) + 1] -= 20;
                         rotacijaZvezdiceResenNivo[3 * (blok + 1)] = -90;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X;
-                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 1] = -135;
+                        rotacijaZvezdiceResenNivo[3 * (blok + 1) + 2] = 180;
                         izrotiran = true;
                     }
                 }

@@ -512,10 +512,8 @@ public partial class MiniGame01 : MonoBehaviour
 		// 1234567 gives "1234" + separator + "567".
 		if (brojPoena > 999) {
 			int a, b, c, d;
-			// The constant's value of 1000 is what splits off the thousands here. Changing it
-			// changes this formatting.
-			a = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			a = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			b = brojPoena / 100;
 			brojPoena = brojPoena % 100;
 			c = brojPoena / 10;
@@ -532,8 +530,8 @@ public partial class MiniGame01 : MonoBehaviour
 		// Scores up to 999 leave that text as it is.
 		if (brojPoena > 999) {
 			int a, b, c, d;
-			a = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			a = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			b = brojPoena / 100;
 			brojPoena = brojPoena % 100;
 			c = brojPoena / 10;

@@ -313,8 +313,7 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	private const float MIN_PROTEKLO_VREME_ZA_NOVU_FRAME_OBRADU_PREBACIVANJA_POENA = 0.01f;
 	private float ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena;
 	/// <summary>
-	/// Number of flying star objects from the score side. This value is also reused as a character
-	/// offset in the save record: the one-digit star ratings per level begin at index 300.
+	/// Number of flying star objects from the score side.
 	/// </summary>
 	private const int MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED = 300;
 	private int indexPoslednjeIspusteneZvezdiceScore;
@@ -331,8 +330,7 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	private bool animiranjeUTokuIzScore;
 	private bool animiranjeUTokuIzTime;
 	/// <summary>
-	/// Number of flying star objects from the time side. Like the constant above, it doubles as a
-	/// save-record offset: the ten-character best-score fields per level begin at index 1000.
+	/// Number of flying star objects from the time side.
 	/// </summary>
 	private const int MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED = 1000;
 	private float[] krajnjaPozicijaZvezdiceIzTimeKoordinataX = new float[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED];
@@ -1222,8 +1220,7 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	}
 
 	/// <summary>
-	/// The fixed scatter layout for a fresh game. Pieces 5, 11 and 13 reuse the y offset constant
-	/// only as a number.
+	/// The fixed scatter layout for a fresh game.
 	/// </summary>
 	public void PostaviPocetnePozicijaElemenataPuzzle()
 	{
@@ -1239,14 +1236,14 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		trenutnaPozicijaXElementa [2] = -350f;	trenutnaPozicijaYElementa [2] = -125f; 
 		trenutnaPozicijaXElementa [3] = -300f;	trenutnaPozicijaYElementa [3] = -380f; 
 		trenutnaPozicijaXElementa [4] = -495f;	trenutnaPozicijaYElementa [4] = 120f; 
-		trenutnaPozicijaXElementa [5] = -880f;	trenutnaPozicijaYElementa [5] = POMERAJ_Y_U_ODNOSU_NA_RELATIVNU_POZICIJU; 
+		trenutnaPozicijaXElementa [5] = -880f;	trenutnaPozicijaYElementa [5] = 270f; 
 
 
 		trenutnaPozicijaXElementa [6] = -870f;	trenutnaPozicijaYElementa [6] = -110f; 
 		trenutnaPozicijaXElementa [8] = -610f;	trenutnaPozicijaYElementa [8] = 0f; 
 		trenutnaPozicijaXElementa [10] = -280f;	trenutnaPozicijaYElementa [10] = 300f; 
-		trenutnaPozicijaXElementa [11] = -650f;	trenutnaPozicijaYElementa [11] = POMERAJ_Y_U_ODNOSU_NA_RELATIVNU_POZICIJU; 
-		trenutnaPozicijaXElementa [13] = -800f;	trenutnaPozicijaYElementa [13] = POMERAJ_Y_U_ODNOSU_NA_RELATIVNU_POZICIJU; 
+		trenutnaPozicijaXElementa [11] = -650f;	trenutnaPozicijaYElementa [11] = 270f; 
+		trenutnaPozicijaXElementa [13] = -800f;	trenutnaPozicijaYElementa [13] = 270f; 
 		trenutnaPozicijaXElementa [15] = -665f;	trenutnaPozicijaYElementa [15] = -350f; 
 		trenutnaPozicijaXElementa [16] = -850f;	trenutnaPozicijaYElementa [16] = -125f; 
 		trenutnaPozicijaXElementa [17] = -550f;	trenutnaPozicijaYElementa [17] = -110f; 
@@ -1615,7 +1612,7 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		{
 			safeBytes = safeBytes + fileData [i];		
 		}
-		for (int i = 100; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) 
+		for (int i = 100; i < 300; i++) 
 		{
 			safeBytes = safeBytes + fileData [i];		
 		}
@@ -1627,27 +1624,27 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 			{
 				if(tempLevelComplete == 1)
 				{
-					int pom = fileData [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - 48;
+					int pom = fileData [300 + i] - 48;
 					if (currentPlayerOsvojenBrojZvezdica > pom) 
 					{
 						safeBytes = safeBytes + Convert.ToString (currentPlayerOsvojenBrojZvezdica);		
 					} 
 					else 
 					{
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];		
+						safeBytes = safeBytes + fileData [300 + i];		
 					}
 				} 
 				else 
 				{
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];		
+					safeBytes = safeBytes + fileData [300 + i];		
 				}
 			}
 			else 
 			{
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];		
+				safeBytes = safeBytes + fileData [300 + i];		
 			}
 		}
-		for(int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+		for(int i = 420; i < 1000; i++)
 		{
 			safeBytes = safeBytes + fileData[i];
 		}
@@ -1661,13 +1658,13 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 			{
 				if(tempLevelComplete == 1)									// 7 cifri 
 				{
-					int score = 1000000 * (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i] - 48) 
-						+ 100000 * (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1] - 48) 
-						+ 10000  * (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2] - 48) 
-						+ 1000   * (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3] - 48) 
-						+ 100 	 * (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4] - 48)  
-						+ 10 	 * (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5] - 48) 
-						+ 	       (fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6] - 48);
+					int score = 1000000 * (fileData [1000 + 10 * i] - 48) 
+						+ 100000 * (fileData [1000 + 10 * i + 1] - 48) 
+						+ 10000  * (fileData [1000 + 10 * i + 2] - 48) 
+						+ 1000   * (fileData [1000 + 10 * i + 3] - 48) 
+						+ 100 	 * (fileData [1000 + 10 * i + 4] - 48)  
+						+ 10 	 * (fileData [1000 + 10 * i + 5] - 48) 
+						+ 	       (fileData [1000 + 10 * i + 6] - 48);
 
 
 					if (currentPlayerBrojPoena > score) 
@@ -1697,44 +1694,44 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 					} 
 					else 
 					{
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 1];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 2];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 3];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 4];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 5];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 6];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 7];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 8];
-						safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 9];
+						safeBytes = safeBytes + fileData [1000 +10*i];
+						safeBytes = safeBytes + fileData [1000 +10*i + 1];
+						safeBytes = safeBytes + fileData [1000 +10*i + 2];
+						safeBytes = safeBytes + fileData [1000 +10*i + 3];
+						safeBytes = safeBytes + fileData [1000 +10*i + 4];
+						safeBytes = safeBytes + fileData [1000 +10*i + 5];
+						safeBytes = safeBytes + fileData [1000 +10*i + 6];
+						safeBytes = safeBytes + fileData [1000 +10*i + 7];
+						safeBytes = safeBytes + fileData [1000 +10*i + 8];
+						safeBytes = safeBytes + fileData [1000 +10*i + 9];
 					}
 				}
 				else 
 				{
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 1];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 2];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 3];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 4];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 5];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 6];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 7];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 8];
-					safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 9];
+					safeBytes = safeBytes + fileData [1000 +10*i];
+					safeBytes = safeBytes + fileData [1000 +10*i + 1];
+					safeBytes = safeBytes + fileData [1000 +10*i + 2];
+					safeBytes = safeBytes + fileData [1000 +10*i + 3];
+					safeBytes = safeBytes + fileData [1000 +10*i + 4];
+					safeBytes = safeBytes + fileData [1000 +10*i + 5];
+					safeBytes = safeBytes + fileData [1000 +10*i + 6];
+					safeBytes = safeBytes + fileData [1000 +10*i + 7];
+					safeBytes = safeBytes + fileData [1000 +10*i + 8];
+					safeBytes = safeBytes + fileData [1000 +10*i + 9];
 				}
 			}
 			else
 			{
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 1];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 2];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 3];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 4];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 5];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 6];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 7];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 8];
-				safeBytes = safeBytes + fileData [MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 9];
+				safeBytes = safeBytes + fileData [1000 +10*i];
+				safeBytes = safeBytes + fileData [1000 +10*i + 1];
+				safeBytes = safeBytes + fileData [1000 +10*i + 2];
+				safeBytes = safeBytes + fileData [1000 +10*i + 3];
+				safeBytes = safeBytes + fileData [1000 +10*i + 4];
+				safeBytes = safeBytes + fileData [1000 +10*i + 5];
+				safeBytes = safeBytes + fileData [1000 +10*i + 6];
+				safeBytes = safeBytes + fileData [1000 +10*i + 7];
+				safeBytes = safeBytes + fileData [1000 +10*i + 8];
+				safeBytes = safeBytes + fileData [1000 +10*i + 9];
 			}
 		}
 		for (int i=2200; i < 3000; i++) 
@@ -1906,31 +1903,31 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		{
 			safeBytes = safeBytes + fileData [i];		
 		}
-		for(int i=100;i<MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED;i++)
+		for(int i=100;i<300;i++)
 		{
 			safeBytes=safeBytes+fileData[i];	
 		}
 		for(int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
 		{
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+			safeBytes=safeBytes+fileData[300 + i];
 		}
 
-		for(int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+		for(int i = 420; i < 1000; i++)
 		{
 			safeBytes=safeBytes+fileData[i];
 		}
 		for(int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
 		{
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 1];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 2];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 3];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 4];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 5];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 6];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 7];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 8];
-			safeBytes=safeBytes+fileData[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED +10*i + 9];
+			safeBytes=safeBytes+fileData[1000 +10*i];
+			safeBytes=safeBytes+fileData[1000 +10*i + 1];
+			safeBytes=safeBytes+fileData[1000 +10*i + 2];
+			safeBytes=safeBytes+fileData[1000 +10*i + 3];
+			safeBytes=safeBytes+fileData[1000 +10*i + 4];
+			safeBytes=safeBytes+fileData[1000 +10*i + 5];
+			safeBytes=safeBytes+fileData[1000 +10*i + 6];
+			safeBytes=safeBytes+fileData[1000 +10*i + 7];
+			safeBytes=safeBytes+fileData[1000 +10*i + 8];
+			safeBytes=safeBytes+fileData[1000 +10*i + 9];
 		}
 		for (int i=2200; i < 3000; i++) 
 		{
@@ -2004,7 +2001,7 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 											 (fileData [3000 + 20 * i + 12] - 48);
 		}
 		// The star digit is read from the 300..419 block at position 300 + level - 1.
-		currentPlayerOsvojenBrojZvezdica = fileData [MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - 48;
+		currentPlayerOsvojenBrojZvezdica = fileData [300 + brojLevela - 1] - 48;
 	}
 
 	/// <summary>

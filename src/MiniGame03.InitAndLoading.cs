@@ -214,7 +214,7 @@ public partial class MiniGame03 : MonoBehaviour
         watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657, -140, 0), Quaternion.identity);
         watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
         // NAPUNI (ROTIRAJ) STRELICU ZA NAPUNI TIME
-        watchOutStrelica.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_NASLOV_KOORDINATA_Y);
+        watchOutStrelica.transform.localEulerAngles = new Vector3(0, 0, 180);
         // RELAXED MODE MODAL POSTAVKA
         relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587, 50, 0), Quaternion.identity);
         relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(587, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);

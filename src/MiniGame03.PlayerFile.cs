@@ -498,8 +498,8 @@ public partial class MiniGame03 : MonoBehaviour
     public void LokalizujPrikazTextScore(int brojPoena) {
         if (brojPoena > 999) {
             int a, b, c, d;
-            a = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            a = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             b = brojPoena / 100;
             brojPoena = brojPoena % 100;
             c = brojPoena / 10;
@@ -512,8 +512,8 @@ public partial class MiniGame03 : MonoBehaviour
     public void LokalizujPrikazTextLevelCompleted(int brojPoena) {
         if (brojPoena > 999) {
             int a, b, c, d;
-            a = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-            brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+            a = brojPoena / 1000;
+            brojPoena = brojPoena % 1000;
             b = brojPoena / 100;
             brojPoena = brojPoena % 100;
             c = brojPoena / 10;

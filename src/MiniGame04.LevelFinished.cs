@@ -479,10 +479,10 @@ public partial class MiniGame04 : MonoBehaviour
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
             int minuts = vremeKojeSePrikazujeUTime / 60;
             int seconds = vremeKojeSePrikazujeUTime % 60;
-            int seconds1 = seconds % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int seconds2 = seconds / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minuts1 = minuts % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int minuts2 = minuts / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int seconds1 = seconds % 10;
+            int seconds2 = seconds / 10;
+            int minuts1 = minuts % 10;
+            int minuts2 = minuts / 10;
             if (currentPlayerTimedRelaxedMode == 0) {//TIMED MODE
                 textTime.text = stringTimeDveTacke + (System.Convert.ToString (minuts2) + System.Convert.ToString (minuts1) + ":" + System.Convert.ToString (seconds2) + System.Convert.ToString (seconds1));
             }

@@ -104,11 +104,11 @@ public partial class MiniGame04 : MonoBehaviour {
             int min = currentPlayerPreostaloVreme / 60;
             int sec = currentPlayerPreostaloVreme % 60;
 
-            int sec1 = sec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int sec0 = sec / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int sec1 = sec % 10;
+            int sec0 = sec / 10;
 
-            int min1 = min % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int min0 = min / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int min1 = min % 10;
+            int min0 = min / 10;
 
             textTime.text = stringTimeDveTacke + Convert.ToString(min0) + Convert.ToString(min1) + ":" + Convert.ToString(sec0) + Convert.ToString(sec1);
         }
@@ -487,7 +487,7 @@ public partial class MiniGame04 : MonoBehaviour {
         pravacZaokruzivanja = VratiPravacZaokruzivanja(indexPrvogAktivnogElementa, indexDrugogAktivnogElementa);
         ugaoAktivniZaokruzeni1 = VratiUgaoZaokruzivanja(pravacZaokruzivanja);
         ugaoAktivniZaokruzeni2 = ugaoAktivniZaokruzeni1;
-        ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 +  TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+        ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 +  180;
 
         miniGameZaokruzenNizElemenata[3 * index].SetActive(true);
         miniGameZaokruzenNizElemenata[3 * index + 1].SetActive(true);
@@ -533,7 +533,7 @@ public partial class MiniGame04 : MonoBehaviour {
             pravacZaokruzivanja = VratiPravacZaokruzivanja(indexPrvogAktivnogElementa, indexDrugogAktivnogElementa);
             ugaoAktivniZaokruzeni1 = VratiUgaoZaokruzivanja(pravacZaokruzivanja);
             ugaoAktivniZaokruzeni2 = ugaoAktivniZaokruzeni1;
-            ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 + TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+            ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 + 180;
 
             miniGameAktivniZaokruzeni1.SetActive(true);
             miniGameAktivniZaokruzeni2.SetActive(true);

@@ -54,8 +54,7 @@ public partial class MiniGame04 : MonoBehaviour
         watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(657f, 50f, 0), Quaternion.identity);
         watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657f, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
         watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
-        // The arrow's Z rotation reuses this coordinate constant as an angle in degrees.
-        watchOutStrelica.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_NASLOV_KOORDINATA_Y);
+        watchOutStrelica.transform.localEulerAngles = new Vector3(0, 0, 180);
 
         relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587f, 50f, 0), Quaternion.identity);
         relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(587f, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
@@ -93,10 +92,10 @@ public partial class MiniGame04 : MonoBehaviour
         zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, -40, 0), Quaternion.identity);
 
         zvezdica1Velika.transform.localEulerAngles = new Vector3(0, 0, 20f);
-        zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+        zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, -20f);
 
         zvezdica1VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, 20f);
-        zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(-0, 0, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+        zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(-0, 0, -20f);
 
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
         {
@@ -463,9 +462,9 @@ public partial class MiniGame04 : MonoBehaviour
                 pravacZaokruzivanjaNadjenNizElemenata[3 * i + 2] = pravacZaokruzivanjaNadjenNizElemenata[3 * i];
                 ugaoZaokruzivanjaNadjenNizElemenata[3 * i] = VratiUgaoZaokruzivanja(pravacZaokruzivanjaNadjenNizElemenata[3 * i]);
                 ugaoZaokruzivanjaNadjenNizElemenata[3 * i + 1] = ugaoZaokruzivanjaNadjenNizElemenata[3 * i];
-                // The end ring uses the same angle plus the constant, so it is turned relative to
+                // The end ring uses the same angle plus 180, so it is turned relative to
                 // the start ring.
-                ugaoZaokruzivanjaNadjenNizElemenata[3 * i + 2] = ugaoZaokruzivanjaNadjenNizElemenata[3 * i] + TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+                ugaoZaokruzivanjaNadjenNizElemenata[3 * i + 2] = ugaoZaokruzivanjaNadjenNizElemenata[3 * i] + 180;
             }
             else
             {

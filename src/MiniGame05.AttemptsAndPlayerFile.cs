@@ -421,8 +421,8 @@ public partial class MiniGame05 : MonoBehaviour
         temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 100;
 
         int temMaxLevelBrojLeveliDesetice;
-        temMaxLevelBrojLeveliDesetice = (int)temMaxLevelBrojLeveli / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        temMaxLevelBrojLeveliDesetice = (int)temMaxLevelBrojLeveli / 10;
+        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10;
 
         int temMaxLevelBrojLeveliJedinice;
         temMaxLevelBrojLeveliJedinice = temMaxLevelBrojLeveli;
@@ -431,7 +431,7 @@ public partial class MiniGame05 : MonoBehaviour
         if (temp == 1)
         {
             // Preuzet maxLevel za korisnika
-            int tempMaxLevel = (s[20] - 48) * 100 + (s[21] - 48) * UKUPAN_BROJ_REDOVA_U_MENIJU + ((s[22] - 48));
+            int tempMaxLevel = (s[20] - 48) * 100 + (s[21] - 48) * 10 + ((s[22] - 48));
 
             // The stored maximum level is raised to brojLevela only when the player has reached or
             // passed it. A lower level never lowers the maximum.
@@ -463,8 +463,8 @@ public partial class MiniGame05 : MonoBehaviour
         temMaxLevelBrojLeveli = this.brojLevela;
         temMaxLevelBrojLeveliStotine = (int)temMaxLevelBrojLeveli / 100;
         temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 100;
-        temMaxLevelBrojLeveliDesetice = (int)temMaxLevelBrojLeveli / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        temMaxLevelBrojLeveliDesetice = (int)temMaxLevelBrojLeveli / 10;
+        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10;
         temMaxLevelBrojLeveliJedinice = temMaxLevelBrojLeveli;
 
         // In a completed run this field is zeroed. Otherwise the current level is kept as the
@@ -500,16 +500,16 @@ public partial class MiniGame05 : MonoBehaviour
         temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10000;
 
         int temMaxLevelBrojPoenaHiljada;
-        temMaxLevelBrojPoenaHiljada = (int)temMaxLevelBrojLeveli / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+        temMaxLevelBrojPoenaHiljada = (int)temMaxLevelBrojLeveli / 1000;
+        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 1000;
 
         int temMaxLevelBrojPoenaStotina;
         temMaxLevelBrojPoenaStotina = (int)temMaxLevelBrojLeveli / 100;
         temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 100;
 
         int temMaxLevelBrojPoenaDesetica;
-        temMaxLevelBrojPoenaDesetica = (int)temMaxLevelBrojLeveli / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        temMaxLevelBrojPoenaDesetica = (int)temMaxLevelBrojLeveli / 10;
+        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10;
 
         int temMaxLevelBrojPoenaJednica;
         temMaxLevelBrojPoenaJednica = temMaxLevelBrojLeveli;
@@ -546,14 +546,14 @@ public partial class MiniGame05 : MonoBehaviour
         temSec = temMaxLevelBrojLeveli % 60;
         temMaxLevelBrojLeveli = (int)temMaxLevelBrojLeveli / 60;
         int temBrojMinutaDesetice;
-        temBrojMinutaDesetice = (int)temMaxLevelBrojLeveli / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        temBrojMinutaDesetice = (int)temMaxLevelBrojLeveli / 10;
+        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10;
         int temBrojMinutaJedinice;
         temBrojMinutaJedinice = temMaxLevelBrojLeveli;
 
         int temBrojSec;
-        temBrojSec = (int)temSec / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        temSec = temSec % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        temBrojSec = (int)temSec / 10;
+        temSec = temSec % 10;
         int temBrojSecDesetice;
         temBrojSecDesetice = temBrojSec;
         int temBrojSecJedinice;
@@ -579,8 +579,8 @@ public partial class MiniGame05 : MonoBehaviour
         temMaxLevelBrojLeveli = this.brojLevela;
         temMaxLevelBrojLeveliStotine = (int)temMaxLevelBrojLeveli / 100;
         temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 100;
-        temMaxLevelBrojLeveliDesetice = (int)temMaxLevelBrojLeveli / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        temMaxLevelBrojLeveliDesetice = (int)temMaxLevelBrojLeveli / 10;
+        temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10;
         temMaxLevelBrojLeveliJedinice = temMaxLevelBrojLeveli;
         karakteristikeIgraca = karakteristikeIgraca + System.Convert.ToString(temMaxLevelBrojLeveliStotine);
         karakteristikeIgraca = karakteristikeIgraca + System.Convert.ToString(temMaxLevelBrojLeveliDesetice);
@@ -594,7 +594,7 @@ public partial class MiniGame05 : MonoBehaviour
 
 
         // brojaci za score mode
-        for (int i = 100; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 100; i < 300; i++)
         {
             karakteristikeIgraca = karakteristikeIgraca + s[i];
         }
@@ -609,27 +609,27 @@ public partial class MiniGame05 : MonoBehaviour
                 if (temp == 1)
                 {
                     // Subtracting 48 turns an ASCII digit into its value.
-                    int tempBrojZvezdicaIzScoreMode = (s[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - 48);
+                    int tempBrojZvezdicaIzScoreMode = (s[300 + i] - 48);
                     if (this.currentPlayerOsvojenBrojZvezdica > tempBrojZvezdicaIzScoreMode)
                     {
                         karakteristikeIgraca = karakteristikeIgraca + System.Convert.ToString(this.currentPlayerOsvojenBrojZvezdica);
                     }
                     else
                     {
-                        karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                        karakteristikeIgraca = karakteristikeIgraca + s[300 + i];
                     }
                 }
                 else
                 {
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                    karakteristikeIgraca = karakteristikeIgraca + s[300 + i];
                 }
             }
             else
             {
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                karakteristikeIgraca = karakteristikeIgraca + s[300 + i];
             }
         }
-        for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+        for (int i = 420; i < 1000; i++)
         {
             karakteristikeIgraca = karakteristikeIgraca + s[i];
         }
@@ -640,13 +640,13 @@ public partial class MiniGame05 : MonoBehaviour
             if (i == this.brojLevela - 1 && temp == 1) // Trenutno zavrseni level
             {
                 // populacija time moda za trenutni lvl
-                int pregledOstvarenog_rekorda = 1000000 * (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i] - 48)
-                 + 100000 * (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1] - 48)
-                + 10000 * (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2] - 48)
-                + MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED * (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3] - 48)
-                + 100 * (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4] - 48)
-                + UKUPAN_BROJ_REDOVA_U_MENIJU * (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5] - 48)
-                + (s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6] - 48);
+                int pregledOstvarenog_rekorda = 1000000 * (s[1000 + 10 * i] - 48)
+                 + 100000 * (s[1000 + 10 * i + 1] - 48)
+                + 10000 * (s[1000 + 10 * i + 2] - 48)
+                + 1000 * (s[1000 + 10 * i + 3] - 48)
+                + 100 * (s[1000 + 10 * i + 4] - 48)
+                + 10 * (s[1000 + 10 * i + 5] - 48)
+                + (s[1000 + 10 * i + 6] - 48);
 
                 // The stored record is replaced only when it is strictly beaten. A tie keeps the
                 // old block.
@@ -663,14 +663,14 @@ public partial class MiniGame05 : MonoBehaviour
                     temMaxLevelBrojPoenaDesetice = (int)temMaxLevelBrojLeveli / 10000;
                     temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10000;
 
-                    temMaxLevelBrojPoenaHiljada = (int)temMaxLevelBrojLeveli / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-                    temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+                    temMaxLevelBrojPoenaHiljada = (int)temMaxLevelBrojLeveli / 1000;
+                    temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 1000;
 
                     temMaxLevelBrojPoenaStotina = (int)temMaxLevelBrojLeveli / 100;
                     temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 100;
 
-                    temMaxLevelBrojPoenaDesetica = (int)temMaxLevelBrojLeveli / UKUPAN_BROJ_REDOVA_U_MENIJU;
-                    temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % UKUPAN_BROJ_REDOVA_U_MENIJU;
+                    temMaxLevelBrojPoenaDesetica = (int)temMaxLevelBrojLeveli / 10;
+                    temMaxLevelBrojLeveli = temMaxLevelBrojLeveli % 10;
 
                     temMaxLevelBrojPoenaJednica = temMaxLevelBrojLeveli;
 
@@ -688,30 +688,30 @@ public partial class MiniGame05 : MonoBehaviour
                 }
                 else
                 {
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 7];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 8];
-                    karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 9];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 1];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 2];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 3];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 4];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 5];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 6];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 7];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 8];
+                    karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 9];
                 }
             }
             else
             {
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 7];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 8];
-                karakteristikeIgraca = karakteristikeIgraca + s[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 9];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 1];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 2];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 3];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 4];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 5];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 6];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 7];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 8];
+                karakteristikeIgraca = karakteristikeIgraca + s[1000 + 10 * i + 9];
             }
 
         }

@@ -119,9 +119,9 @@ public partial class MiniGame05 : MonoBehaviour
 
         // These checks are independent ifs, not else-ifs. If two branches ever match the same
         // number, the later one wins.
-        if (brLevela == UKUPAN_BROJ_REDOVA_U_MENIJU)
+        if (brLevela == 10)
         {
-            brojLevela = UKUPAN_BROJ_REDOVA_U_MENIJU;
+            brojLevela = 10;
             TRENUTNI_BROJ_RAZLICITIH_ELEMENATA = 4;
             // This limit is in seconds, like UKUPNO_VREME_IGRANJA_TIMED_MODE. Here 4 * 60 = 240 s,
             // shown as 04:00.
@@ -309,7 +309,7 @@ public partial class MiniGame05 : MonoBehaviour
         watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
 
         watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
-        watchOutStrelica.transform.localEulerAngles = new Vector3(0,0,TIMES_UP_MENI_NASLOV_KOORDINATA_Y);
+        watchOutStrelica.transform.localEulerAngles = new Vector3(0,0,180);
 
 
         relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587, 0+ 50, 0), Quaternion.identity);
@@ -370,9 +370,9 @@ public partial class MiniGame05 : MonoBehaviour
 
 
         zvezdica1Velika.transform.localEulerAngles = new Vector3(0, 0, 51-31);
-        zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+        zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, -20);
         zvezdica1VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, 51-31 );
-        zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+        zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, -20);
 
 
 

@@ -191,7 +191,7 @@ public partial class MiniGame05 : MonoBehaviour {
 				// In timed mode, once no score points moved this pass (score drained or pass too
 				// short), leftover seconds drain instead; the seconds taken scale with elapsed
 				// time and are capped at what remains, so the shown time never goes negative.
-				int protekloOvogFramaUSekundama = (int)(OBJASNJENJE_PRVI_NIVO_PETI_RED_KOORDINATA_X * ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena);
+				int protekloOvogFramaUSekundama = (int)(400.0f * ukupnoProtekloVremeOdPrethodnogPrebacivanjaPoena);
 				if (protekloOvogFramaUSekundama > vremeKojeSePrikazujeUTime) {
 					protekloOvogFramaUSekundama = vremeKojeSePrikazujeUTime;
 				}
@@ -523,14 +523,14 @@ public partial class MiniGame05 : MonoBehaviour {
 			textLevelCompleted.text = System.Convert.ToString (brojPoenaIgracaLevelCompleted);
 			LokalizujPrikazTextLevelCompleted (brojPoenaIgracaLevelCompleted);
 
-			// Time is shown as mm:ss built digit by digit, with UKUPAN_BROJ_REDOVA_U_MENIJU as the
-			// base. For example, if that base is 10, 125 seconds shows as 02:05.
+			// Time is shown as mm:ss built digit by digit. For example, 125 seconds shows as
+			// 02:05.
 			int minuti = vremeKojeSePrikazujeUTime / 60;
 			int sekunde = vremeKojeSePrikazujeUTime % 60;
-			int sekunde1 = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU; 
-			int sekunde2 = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU; 
-			int minuti1 = minuti % UKUPAN_BROJ_REDOVA_U_MENIJU; 
-			int minuti2 = minuti / UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int sekunde1 = sekunde % 10; 
+			int sekunde2 = sekunde / 10; 
+			int minuti1 = minuti % 10; 
+			int minuti2 = minuti / 10;
 
 			if (currentPlayerTimedRelaxedMode == 0) {
 

@@ -116,10 +116,10 @@ public partial class MiniGame05 : MonoBehaviour
         }
         
         // The copy loops keep each character at its own index only while the ranges meet end to
-        // end. MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + UKUPAN_BROJ_NIVOA must equal 420, and
-        // MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * UKUPAN_BROJ_NIVOA must equal 2200, or
+        // end. 300 + UKUPAN_BROJ_NIVOA must equal 420, and 1000 + 10 * UKUPAN_BROJ_NIVOA must
+        // equal 2200, or
         // every later field shifts.
-        for (int brojac = 100; brojac < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; brojac++)
+        for (int brojac = 100; brojac < 300; brojac++)
         {
             upis += linijaIzFajla[brojac];
         }
@@ -127,10 +127,10 @@ public partial class MiniGame05 : MonoBehaviour
         // One star character per level, indexed from zero by level number minus one.
         for (int brojac = 0; brojac < UKUPAN_BROJ_NIVOA; brojac++)
         {
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojac];
+            upis += linijaIzFajla[300 + brojac];
         }
 
-        for (int brojac = 420; brojac < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; brojac++)
+        for (int brojac = 420; brojac < 1000; brojac++)
         {
             upis += linijaIzFajla[brojac];
         }
@@ -138,16 +138,16 @@ public partial class MiniGame05 : MonoBehaviour
         // Ten characters per level in this block, copied unchanged.
         for (int brojac = 0; brojac < UKUPAN_BROJ_NIVOA; brojac++)
         {
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 0];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 1];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 2];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 3];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 4];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 5];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 6];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 7];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 8];
-            upis += linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * brojac + 9];
+            upis += linijaIzFajla[1000 + 10 * brojac + 0];
+            upis += linijaIzFajla[1000 + 10 * brojac + 1];
+            upis += linijaIzFajla[1000 + 10 * brojac + 2];
+            upis += linijaIzFajla[1000 + 10 * brojac + 3];
+            upis += linijaIzFajla[1000 + 10 * brojac + 4];
+            upis += linijaIzFajla[1000 + 10 * brojac + 5];
+            upis += linijaIzFajla[1000 + 10 * brojac + 6];
+            upis += linijaIzFajla[1000 + 10 * brojac + 7];
+            upis += linijaIzFajla[1000 + 10 * brojac + 8];
+            upis += linijaIzFajla[1000 + 10 * brojac + 9];
         }
 
         for (int brojac = 2200; brojac < 3000; brojac++)
@@ -238,7 +238,7 @@ public partial class MiniGame05 : MonoBehaviour
         }
         // Levels are numbered from 1. A brojLevela of 0 would read the character just before the
         // star block.
-        currentPlayerOsvojenBrojZvezdica = linijaIzFajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - '0';
+        currentPlayerOsvojenBrojZvezdica = linijaIzFajla[300 + brojLevela - 1] - '0';
     }
 
     /// <summary>

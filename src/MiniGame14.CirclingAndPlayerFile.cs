@@ -95,13 +95,11 @@ public partial class MiniGame14 : MonoBehaviour
 		}
 		if (pravac == 5)
 		{
-			// The angle for this direction is read from a constant field instead of a literal, so
-			// changing that field also changes this rotation.
-			ret = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+			ret = 180;
 		}
 		if (pravac == 6)
         {
-            ret = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
+            ret = 135;
         }
 		if (pravac == 7)
 		{
@@ -360,9 +358,7 @@ public partial class MiniGame14 : MonoBehaviour
                 // 40.
                 float scaleFactor = 1 + 0.5f * Mathf.Sin(3.14f * timeOfAnimationScore / 0.5f);
                 
-                // The base size comes from the grid X-origin constant rather than from 40. The
-                // font returns to 40 only when the pulse ends.
-                textScore.fontSize = (int)(scaleFactor * KOORDINATA_X_NULTOG_ELEMENTA_MATRICE);
+                textScore.fontSize = (int)(scaleFactor * SCORE_VELICINA_FONTA);
             }
        }
 
@@ -712,7 +708,7 @@ public partial class MiniGame14 : MonoBehaviour
 
         //Osvojene Zvezdice
 
-        for (int i = 100; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 100; i < 300; i++)
         {
             currentPlayerNameEncodedInASCCI += podaci[i];
         }
@@ -726,7 +722,7 @@ public partial class MiniGame14 : MonoBehaviour
                     int proveraBroj;
                     // There is one character of stars per level, starting at the stars offset. It
                     // is replaced only on completion and only when the new count is higher.
-                    proveraBroj = podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - 48;
+                    proveraBroj = podaci[300 + i] - 48;
                     
                     if (currentPlayerOsvojenBrojZvezdica > proveraBroj)
                     {
@@ -734,21 +730,21 @@ public partial class MiniGame14 : MonoBehaviour
                     }
                     else
                     {
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                        currentPlayerNameEncodedInASCCI += podaci[300 + i];
                     }
                 }
                 else
                 {
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                    currentPlayerNameEncodedInASCCI += podaci[300 + i];
                 }
             }
             else
             {
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                currentPlayerNameEncodedInASCCI += podaci[300 + i];
             }
         }
 
-        for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+        for (int i = 420; i < 1000; i++)
         {
             currentPlayerNameEncodedInASCCI += podaci[i];
         }
@@ -763,7 +759,7 @@ public partial class MiniGame14 : MonoBehaviour
                     // Each level has a 10-character slot. The first 7 characters are the best
                     // score and the last 3 are copied through, or zeroed when a new best is
                     // written.
-                    proveraBroj = 1000000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i] - 48) + 100000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1] - 48) + 10000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2] - 48) + 1000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3] - 48) + 100 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4] - 48) + 10 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5] - 48) + 1 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6] - 48);
+                    proveraBroj = 1000000 * (podaci[1000 + 10 * i] - 48) + 100000 * (podaci[1000 + 10 * i + 1] - 48) + 10000 * (podaci[1000 + 10 * i + 2] - 48) + 1000 * (podaci[1000 + 10 * i + 3] - 48) + 100 * (podaci[1000 + 10 * i + 4] - 48) + 10 * (podaci[1000 + 10 * i + 5] - 48) + 1 * (podaci[1000 + 10 * i + 6] - 48);
                     
                     if (currentPlayerBrojPoena > proveraBroj)
                     {
@@ -794,44 +790,44 @@ public partial class MiniGame14 : MonoBehaviour
                     }
                     else
                     {
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 1];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 2];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 3];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 4];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 5];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 6];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 7];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 8];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 9];
                     }
                 }
                 else
                 {
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 1];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 2];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 3];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 4];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 5];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 6];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 7];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 8];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 9];
                 }
             }
             else
             {
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 1];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 2];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 3];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 4];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 5];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 6];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 7];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 8];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 9];
             }
         }
 

@@ -446,13 +446,10 @@ public partial class MiniGame14 : MonoBehaviour
             LokalizujPrikazTextLevelCompleted(brojPoenaIgracaLevelCompleted);
             int min = vremeKojeSePrikazujeUTime / 60;
             int sec = vremeKojeSePrikazujeUTime % 60;
-            // UKUPAN_BROJ_REDOVA_U_MENIJU is used here as the decimal base to split minutes and
-            // seconds into tens and ones digits. The clock is only correct while that constant
-            // equals 10.
-            int sec1 = sec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int sec10 = sec / UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int min1 = min % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int min10 = min / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int sec1 = sec % 10;
+            int sec10 = sec / 10;
+            int min1 = min % 10;
+            int min10 = min / 10;
             if (currentPlayerTimedRelaxedMode == 0) // Timed mode
                 textTime.text = stringTimeDveTacke + Convert.ToString(min10) + Convert.ToString(min1) + ":" + Convert.ToString(sec10) + Convert.ToString(sec1);
             // The run is finished only when no small star is flying, no batch is waiting, and no

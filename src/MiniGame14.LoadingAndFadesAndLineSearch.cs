@@ -141,11 +141,11 @@ public partial class MiniGame14 : MonoBehaviour {
             int sec = currentPlayerPreostaloVreme % 60;
 
             //Broj se razdvaja na cifre: ostatak pri deljenju daje nizu cifru, a celobrojno deljenje visu cifru.
-            int sec1 = sec % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int sec0 = sec / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int sec1 = sec % 10;
+            int sec0 = sec / 10;
 
-            int min1 = min % UKUPAN_BROJ_REDOVA_U_MENIJU;
-            int min0 = min / UKUPAN_BROJ_REDOVA_U_MENIJU;
+            int min1 = min % 10;
+            int min0 = min / 10;
 
             textTime.text = stringTimeDveTacke + Convert.ToString(min0) + Convert.ToString(min1) + ":" + Convert.ToString(sec0) + Convert.ToString(sec1);
         }
@@ -562,7 +562,7 @@ public partial class MiniGame14 : MonoBehaviour {
             temp = vrstaElementaMatricaElemenata[pocetniIndex + redniBrojElementa];
         }
         if (pravac == 2) {
-            temp = vrstaElementaMatricaElemenata[pocetniIndex + UKUPAN_BROJ_REDOVA_U_MENIJU * redniBrojElementa];
+            temp = vrstaElementaMatricaElemenata[pocetniIndex + 10 * redniBrojElementa];
         }
         if (pravac == 3) {
             temp = vrstaElementaMatricaElemenata[pocetniIndex + 9 * redniBrojElementa];
@@ -574,7 +574,7 @@ public partial class MiniGame14 : MonoBehaviour {
             temp = vrstaElementaMatricaElemenata[pocetniIndex - redniBrojElementa];
         }
         if (pravac == 6) {
-            temp = vrstaElementaMatricaElemenata[pocetniIndex - UKUPAN_BROJ_REDOVA_U_MENIJU * redniBrojElementa];
+            temp = vrstaElementaMatricaElemenata[pocetniIndex - 10 * redniBrojElementa];
         }
         if (pravac == 7) {
             temp = vrstaElementaMatricaElemenata[pocetniIndex - 9 * redniBrojElementa];
@@ -610,7 +610,7 @@ public partial class MiniGame14 : MonoBehaviour {
         pravacZaokruzivanja = VratiPravacZaokruzivanja(indexPrvogAktivnogElementa, indexDrugogAktivnogElementa);
         ugaoAktivniZaokruzeni1 = VratiUgaoZaokruzivanja(pravacZaokruzivanja);
         ugaoAktivniZaokruzeni2 = ugaoAktivniZaokruzeni1;
-        ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 +  TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+        ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 +  180;
         
         miniGameZaokruzenNizElemenata[3 * index].SetActive(true);
         miniGameZaokruzenNizElemenata[3 * index + 1].SetActive(true);
@@ -676,7 +676,7 @@ public partial class MiniGame14 : MonoBehaviour {
             pravacZaokruzivanja = VratiPravacZaokruzivanja(indexPrvogAktivnogElementa, indexDrugogAktivnogElementa);
             ugaoAktivniZaokruzeni1 = VratiUgaoZaokruzivanja(pravacZaokruzivanja);
             ugaoAktivniZaokruzeni2 = ugaoAktivniZaokruzeni1;
-            ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 + TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+            ugaoAktivniZaokruzeni3 = ugaoAktivniZaokruzeni1 + 180;
 
             miniGameAktivniZaokruzeni1.SetActive(true);
             miniGameAktivniZaokruzeni2.SetActive(true);

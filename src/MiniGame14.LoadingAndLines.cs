@@ -58,7 +58,7 @@ public partial class MiniGame14 : MonoBehaviour {
 		watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(657.0f, 50.0f, 0.0f), Quaternion.identity);
 		watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657.0f, WATCH_OUT_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
 		watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
-		watchOutStrelica.transform.localEulerAngles = new Vector3 (0.0f, 0.0f, TIMES_UP_MENI_NASLOV_KOORDINATA_Y);
+		watchOutStrelica.transform.localEulerAngles = new Vector3 (0.0f, 0.0f, 180.0f);
 
 		relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587.0f, 50.0f, 0.0f), Quaternion.identity);
 		relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(587.0f, RELAXED_MODE_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
@@ -89,9 +89,9 @@ public partial class MiniGame14 : MonoBehaviour {
 		zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 		zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, 0.0f - 50.0f + 10.0f, 0.0f), Quaternion.identity);
 		zvezdica1Velika.transform.localEulerAngles = new Vector3 (0.0f, 0.0f, 20.0f);
-		zvezdica3Velika.transform.localEulerAngles = new Vector3 (0.0f, 0.0f, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+		zvezdica3Velika.transform.localEulerAngles = new Vector3 (0.0f, 0.0f, -20.0f);
 		zvezdica1VelikaGhost.transform.localEulerAngles = new Vector3 (0.0f, 0.0f, 20.0f);
-		zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3 (-0.0f, 0.0f, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+		zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3 (-0.0f, 0.0f, -20.0f);
 
 		for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
 			zvezdicaScore [i] = Instantiate (mustraZvezdicaScore, new Vector3 (POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
@@ -195,7 +195,7 @@ public partial class MiniGame14 : MonoBehaviour {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + j];
 					}
 					if (pravacNizaElemenata [i] == 2) {
-						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + 10 * j];
 					}
 					if (pravacNizaElemenata [i] == 3) {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + 9 * j];
@@ -207,7 +207,7 @@ public partial class MiniGame14 : MonoBehaviour {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - j];
 					}
 					if (pravacNizaElemenata [i] == 6) {
-						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - 10 * j];
 					}
 					if (pravacNizaElemenata [i] == 7) {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - 9 * j];
@@ -354,7 +354,7 @@ public partial class MiniGame14 : MonoBehaviour {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + j];
 					}
 					if (pravacNizaElemenata [i] == 2) {
-						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + 10 * j];
 					}
 					if (pravacNizaElemenata [i] == 3) {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] + 9 * j];
@@ -366,7 +366,7 @@ public partial class MiniGame14 : MonoBehaviour {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - j];
 					}
 					if (pravacNizaElemenata [i] == 6) {
-						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - 10 * j];
 					}
 					if (pravacNizaElemenata [i] == 7) {
 						vrstaElementaUTrazeniNizElemenata [i * 7 + j] = vrstaElementaMatricaElemenata [9 * pocetniRedNizaElemenata [i] + pocetnaKolonaNizaElemenata [i] - 9 * j];
@@ -404,7 +404,7 @@ public partial class MiniGame14 : MonoBehaviour {
 				ugaoZaokruzivanjaNadjenNizElemenata [3 * i + 1] = ugaoZaokruzivanjaNadjenNizElemenata [3 * i];
 				// The end piece is turned by an extra fixed amount relative to the other two
 				// pieces.
-				ugaoZaokruzivanjaNadjenNizElemenata [3 * i + 2] = ugaoZaokruzivanjaNadjenNizElemenata [3 * i] + TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+				ugaoZaokruzivanjaNadjenNizElemenata [3 * i + 2] = ugaoZaokruzivanjaNadjenNizElemenata [3 * i] + 180;
 			} else {
 				krajnjaPozicijaXNadjenNizElemenata [3 * i] = 0.0f;
 				krajnjaPozicijaYNadjenNizElemenata [3 * i] = 0.0f;

@@ -32,14 +32,14 @@ public partial class MiniGame14 : MonoBehaviour
         int stoticeBrojReda = brojReda / 100;
 
         brojReda = brojReda % 100;
-        int deseticeBrojReda = brojReda / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int deseticeBrojReda = brojReda / 10;
 
-        brojReda = brojReda % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        brojReda = brojReda % 10;
         int jediniceBrojReda = brojReda;
 
         // Positions 20 to 22 hold a three-digit level number. The larger of the stored value and
         // brojLevela is written back, so this method never lowers it.
-        int brLevTimedRelaxedModeIzFajlaSkip = 100 * (textIzFajla[20] - '0') + UKUPAN_BROJ_REDOVA_U_MENIJU * (textIzFajla[21] - '0') + (textIzFajla[22] - '0');
+        int brLevTimedRelaxedModeIzFajlaSkip = 100 * (textIzFajla[20] - '0') + 10 * (textIzFajla[21] - '0') + (textIzFajla[22] - '0');
         if(brLevTimedRelaxedModeIzFajlaSkip > brojLevela)
         {
             text = text + textIzFajla[20];
@@ -58,9 +58,9 @@ public partial class MiniGame14 : MonoBehaviour
         stoticeBrojReda = brojReda / 100;
 
         brojReda = brojReda % 100;
-        deseticeBrojReda = brojReda / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        deseticeBrojReda = brojReda / 10;
 
-        brojReda = brojReda % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        brojReda = brojReda % 10;
         jediniceBrojReda = brojReda;
 
         // Positions 23 to 25 are written as "000".
@@ -73,17 +73,17 @@ public partial class MiniGame14 : MonoBehaviour
         text = text + "0000000";
 
         // Positions 33 to 36 hold the time as tens of minutes, minutes, tens of seconds and
-        // seconds. The reader weighs them 600, 60, UKUPAN_BROJ_REDOVA_U_MENIJU and 1 to get whole
+        // seconds. The reader weighs them 600, 60, 10 and 1 to get whole
         // seconds back. Each quotient must stay one character wide.
         brojReda = UKUPNO_VREME_IGRANJA_TIMED_MODE;
         int minute = brojReda / 60;
         int sekunde = brojReda % 60;
 
-        stoticeBrojReda = minute / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        minute = minute % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        stoticeBrojReda = minute / 10;
+        minute = minute % 10;
         deseticeBrojReda = minute;
-        jediniceBrojReda = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        sekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        jediniceBrojReda = sekunde / 10;
+        sekunde = sekunde % 10;
         int jediniceDesetinaSekunde = sekunde;
 
         text = text + System.Convert.ToString(stoticeBrojReda);
@@ -107,9 +107,9 @@ public partial class MiniGame14 : MonoBehaviour
         stoticeBrojReda = brojReda / 100;
 
         brojReda = brojReda % 100;
-        deseticeBrojReda = brojReda / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        deseticeBrojReda = brojReda / 10;
 
-        brojReda = brojReda % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        brojReda = brojReda % 10;
         jediniceBrojReda = brojReda;
 
         text = text + System.Convert.ToString(stoticeBrojReda);
@@ -121,40 +121,39 @@ public partial class MiniGame14 : MonoBehaviour
             text = text + textIzFajla[i];
         }
 
-        for (int i = 100; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 100; i < 300; i++)
         {
             text = text + textIzFajla[i];
         }
 
-        // One character per level, starting at MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED, holds
+        // One character per level, starting at 300, holds
         // the star count. The output stays aligned with the input only if this block ends exactly
         // at 420, where the next copy resumes.
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+            text = text + textIzFajla[300 + i];
         }
 
         // The same alignment rule applies here: the per-level blocks below must end exactly at
         // 2200.
-        for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+        for (int i = 420; i < 1000; i++)
         {
             text = text + textIzFajla[i];
         }
 
-        // Ten characters are taken per level at a stride of UKUPAN_BROJ_REDOVA_U_MENIJU. Positions
-        // are kept only while that stride equals the ten characters taken.
+        // Ten characters are taken per level at a stride of 10.
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 7];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 8];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 9];
+            text = text + textIzFajla[1000 + 10 * i];
+            text = text + textIzFajla[1000 + 10 * i + 1];
+            text = text + textIzFajla[1000 + 10 * i + 2];
+            text = text + textIzFajla[1000 + 10 * i + 3];
+            text = text + textIzFajla[1000 + 10 * i + 4];
+            text = text + textIzFajla[1000 + 10 * i + 5];
+            text = text + textIzFajla[1000 + 10 * i + 6];
+            text = text + textIzFajla[1000 + 10 * i + 7];
+            text = text + textIzFajla[1000 + 10 * i + 8];
+            text = text + textIzFajla[1000 + 10 * i + 9];
         }
 
 
@@ -186,12 +185,10 @@ public partial class MiniGame14 : MonoBehaviour
         docpath = Application.persistentDataPath;
         string textIzFajla = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 
-        // The score is seven digits, most significant first. The fourth and sixth weights are
-        // constants that also serve as a file offset and as the menu row count, so changing either
-        // constant changes how a stored score reads back.
-        currentPlayerBrojPoena = 1000000 * (textIzFajla[26] - '0') + 100000 * (textIzFajla[27] - '0') + 10000 * (textIzFajla[28] - '0') + MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED * (textIzFajla[29] - '0') + 100 * (textIzFajla[30] - '0') + UKUPAN_BROJ_REDOVA_U_MENIJU * (textIzFajla[31] - '0') + (textIzFajla[32] - '0');
+        // The score is seven digits, most significant first.
+        currentPlayerBrojPoena = 1000000 * (textIzFajla[26] - '0') + 100000 * (textIzFajla[27] - '0') + 10000 * (textIzFajla[28] - '0') + 1000 * (textIzFajla[29] - '0') + 100 * (textIzFajla[30] - '0') + 10 * (textIzFajla[31] - '0') + (textIzFajla[32] - '0');
         // This gives whole seconds: digits 0, 2, 0, 5 give 60 * 2 + 5 = 125.
-        currentPlayerPreostaloVreme = 600 * (textIzFajla[33] - '0') + 60 * (textIzFajla[34] - '0') + UKUPAN_BROJ_REDOVA_U_MENIJU * (textIzFajla[35] - '0') + (textIzFajla[36] - '0');
+        currentPlayerPreostaloVreme = 600 * (textIzFajla[33] - '0') + 60 * (textIzFajla[34] - '0') + 10 * (textIzFajla[35] - '0') + (textIzFajla[36] - '0');
         // The file keeps whole seconds only, so a resumed countdown starts on a whole second.
         currentPlayerFloatPreostaloVreme = (float)currentPlayerPreostaloVreme;
 
@@ -204,9 +201,9 @@ public partial class MiniGame14 : MonoBehaviour
         for(int i=0; i<BROJ_ELEMENATA; ++i)
         {
             // Two characters per board element from position 3000, the first weighted by
-            // UKUPAN_BROJ_REDOVA_U_MENIJU. The last one used is 3000 + 2 * BROJ_ELEMENATA - 1,
+            // 10. The last one used is 3000 + 2 * BROJ_ELEMENATA - 1,
             // which must stay below 3200, where the sequences start.
-            vrstaElementaMatricaElemenata[i] = (UKUPAN_BROJ_REDOVA_U_MENIJU) * (textIzFajla[3000 + 2 * i] - '0') + (textIzFajla[3000 + 2*i + 1] - '0');
+            vrstaElementaMatricaElemenata[i] = (10) * (textIzFajla[3000 + 2 * i] - '0') + (textIzFajla[3000 + 2*i + 1] - '0');
         }
 
         // Seven sequences of five single-digit characters from 3200: column, row, direction,
@@ -227,7 +224,7 @@ public partial class MiniGame14 : MonoBehaviour
         }
 
         // Levels are numbered from 1, so level 1 reads the first character of the star block.
-        currentPlayerOsvojenBrojZvezdica = textIzFajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - '0';
+        currentPlayerOsvojenBrojZvezdica = textIzFajla[300 + brojLevela - 1] - '0';
     }
 
     /// <summary>

@@ -11,10 +11,6 @@ using UnityEngine.SceneManagement;
 public partial class MiniGame14 : MonoBehaviour {
 
 	//posebno za Win Crawl
-	/// <summary>
-	/// This is the number of text rows in every menu. The score formatting below also uses it as
-	/// the divisor 10, so changing it changes how the digits are split.
-	/// </summary>
 
 
 	//	MINI GAME PRAVILA (WATCH OUT)
@@ -641,15 +637,14 @@ public partial class MiniGame14 : MonoBehaviour {
 			// 1000 is used as the thousands divisor. For example, 12345 gives 12 thousands and a
 			// remainder of 345. A score of 1234567 gets only one separator: "1234" + separator +
 			// "567".
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			// Each digit is converted on its own, so leading zeros are kept: 1005 becomes "1" +
 			// separator + "005".
 			int brojStotina = brojPoena / 100;
 			brojPoena = brojPoena % 100;
-			// Here UKUPAN_BROJ_REDOVA_U_MENIJU serves as 10 to split tens from units.
-			int brojDesetica = brojPoena / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			brojPoena = brojPoena % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int brojDesetica = brojPoena / 10;
+			brojPoena = brojPoena % 10;
 			int brojJedinica = brojPoena;
 			textScore.text = Convert.ToString(brojHiljada) + stringZaLokalizacijuHiljada + 
 				Convert.ToString(brojStotina) + Convert.ToString(brojDesetica) +
@@ -663,12 +658,12 @@ public partial class MiniGame14 : MonoBehaviour {
 		// Same split as LokalizujPrikazTextScore but writes to textLevelCompleted. Scores of 999
 		// or less leave it untouched.
 		if (brojPoena > 999) {
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			int brojStotina = brojPoena / 100;
 			brojPoena = brojPoena % 100;
-			int brojDesetica = brojPoena / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			brojPoena = brojPoena % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int brojDesetica = brojPoena / 10;
+			brojPoena = brojPoena % 10;
 			int brojJedinica = brojPoena;
 			textLevelCompleted.text = Convert.ToString(brojHiljada) + stringZaLokalizacijuHiljada + 
 				Convert.ToString(brojStotina) + Convert.ToString(brojDesetica) +

@@ -82,11 +82,11 @@ public partial class MiniGame24 : MonoBehaviour
 		}
 		if (pravac == 5)
 		{
-			ret = TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+			ret = 180;
 		}
 		if (pravac == 6)
         {
-            ret = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
+            ret = 135;
         }
 		if (pravac == 7)
 		{
@@ -605,7 +605,7 @@ public partial class MiniGame24 : MonoBehaviour
             currentPlayerNameEncodedInASCCI += podaci[i];
         }
 
-        for (int i = 100; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 100; i < 300; i++)
         {
             currentPlayerNameEncodedInASCCI += podaci[i];
         }
@@ -617,7 +617,7 @@ public partial class MiniGame24 : MonoBehaviour
                 if (temp == 1)
                 {
                     int proveraBroj;
-                    proveraBroj = podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i] - 48;
+                    proveraBroj = podaci[300 + i] - 48;
 
                     if (currentPlayerOsvojenBrojZvezdica > proveraBroj)
                     {
@@ -625,21 +625,21 @@ public partial class MiniGame24 : MonoBehaviour
                     }
                     else
                     {
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                        currentPlayerNameEncodedInASCCI += podaci[300 + i];
                     }
                 }
                 else
                 {
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                    currentPlayerNameEncodedInASCCI += podaci[300 + i];
                 }
             }
             else
             {
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+                currentPlayerNameEncodedInASCCI += podaci[300 + i];
             }
         }
 
-        for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+        for (int i = 420; i < 1000; i++)
         {
             currentPlayerNameEncodedInASCCI += podaci[i];
         }
@@ -651,7 +651,7 @@ public partial class MiniGame24 : MonoBehaviour
                 if (temp == 1)
                 {
                     int proveraBroj;
-                    proveraBroj = 1000000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i] - 48) + 100000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1] - 48) + 10000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2] - 48) + 1000 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3] - 48) + 100 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4] - 48) + 10 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5] - 48) + 1 * (podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6] - 48);
+                    proveraBroj = 1000000 * (podaci[1000 + 10 * i] - 48) + 100000 * (podaci[1000 + 10 * i + 1] - 48) + 10000 * (podaci[1000 + 10 * i + 2] - 48) + 1000 * (podaci[1000 + 10 * i + 3] - 48) + 100 * (podaci[1000 + 10 * i + 4] - 48) + 10 * (podaci[1000 + 10 * i + 5] - 48) + 1 * (podaci[1000 + 10 * i + 6] - 48);
 
                     if (currentPlayerBrojPoena > proveraBroj)
                     {
@@ -682,44 +682,44 @@ public partial class MiniGame24 : MonoBehaviour
                     }
                     else
                     {
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                        currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 1];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 2];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 3];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 4];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 5];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 6];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 7];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 8];
+                        currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 9];
                     }
                 }
                 else
                 {
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                    currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 1];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 2];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 3];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 4];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 5];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 6];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 7];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 8];
+                    currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 9];
                 }
             }
             else
             {
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 1];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 2];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 3];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 4];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 5];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 6];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 7];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 8];
-                currentPlayerNameEncodedInASCCI += podaci[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + 10 * i + 9];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 1];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 2];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 3];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 4];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 5];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 6];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 7];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 8];
+                currentPlayerNameEncodedInASCCI += podaci[1000 + 10 * i + 9];
             }
         }
 

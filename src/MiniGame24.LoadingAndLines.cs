@@ -78,9 +78,9 @@ public partial class MiniGame24 : MonoBehaviour
 
         watchOutStrelica = (GameObject)Instantiate(mustraWatchOutStrelica, new Vector3(889, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
 
-        // The arrow is rotated by the same constant that is added to the end marker's angle when
-        // found sequences are restored.
-        watchOutStrelica.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_NASLOV_KOORDINATA_Y);
+        // The arrow is turned by 180 degrees, the same offset that is added to the end marker's
+        // angle when found sequences are restored.
+        watchOutStrelica.transform.localEulerAngles = new Vector3(0, 0, 180);
 
         relaxedModePozadina = (GameObject)Instantiate(mustraRelaxedModePozadina, new Vector3(587, 50, 0), Quaternion.identity);
 
@@ -121,9 +121,9 @@ public partial class MiniGame24 : MonoBehaviour
         zvezdica1Velika.transform.localEulerAngles = new Vector3(0, 0, 20);
         // Stars 1 and 3 are tilted by different angles. Each ghost copy gets the same rotation as
         // its star, so the outline and the filled star line up.
-        zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+        zvezdica3Velika.transform.localEulerAngles = new Vector3(0, 0, -20);
         zvezdica1VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, 20);
-        zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, TIMES_UP_MENI_DRUGI_RED_KOORDINATA_Y);
+        zvezdica3VelikaGhost.transform.localEulerAngles = new Vector3(0, 0, -20);
 
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
         {
@@ -252,7 +252,7 @@ public partial class MiniGame24 : MonoBehaviour
                     if (pravacNizaElemenata[i] == 2)
                     {
                         // Direction 2 steps by +12 cells and direction 6 by -12. Direction 4 steps
-                        // by +UKUPAN_BROJ_REDOVA_U_MENIJU and direction 8 by the negative of that.
+                        // by +10 and direction 8 by -10.
                         vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] + 12 * j];
                     }
                     if (pravacNizaElemenata[i] == 3)
@@ -261,7 +261,7 @@ public partial class MiniGame24 : MonoBehaviour
                     }
                     if (pravacNizaElemenata[i] == 4)
                     {
-                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] + UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] + 10 * j];
                     }
                     if (pravacNizaElemenata[i] == 5)
                     {
@@ -279,7 +279,7 @@ public partial class MiniGame24 : MonoBehaviour
                     }
                     if (pravacNizaElemenata[i] == 8)
                     {
-                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] - UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] - 10 * j];
                     }
                 }
                 else
@@ -463,7 +463,7 @@ public partial class MiniGame24 : MonoBehaviour
                     }
                     if (pravacNizaElemenata[i] == 4)
                     {
-                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] + UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] + 10 * j];
                     }
                     if (pravacNizaElemenata[i] == 5)
                     {
@@ -479,7 +479,7 @@ public partial class MiniGame24 : MonoBehaviour
                     }
                     if (pravacNizaElemenata[i] == 8)
                     {
-                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] - UKUPAN_BROJ_REDOVA_U_MENIJU * j];
+                        vrstaElementaUTrazeniNizElemenata[i * 7 + j] = vrstaElementaMatricaElemenata[BROJ_KOLONA * pocetniRedNizaElemenata[i] + pocetnaKolonaNizaElemenata[i] - 10 * j];
                     }
                 }
                 else
@@ -518,9 +518,9 @@ public partial class MiniGame24 : MonoBehaviour
 
                 ugaoZaokruzivanjaNadjenNizElemenata[3*i] = VratiUgaoZaokruzivanja(pravacZaokruzivanjaNadjenNizElemenata[3*i]);
                 ugaoZaokruzivanjaNadjenNizElemenata[3*i + 1] = ugaoZaokruzivanjaNadjenNizElemenata[3*i];
-                // The end marker uses the same angle plus a constant offset, so it faces the other
+                // The end marker uses the same angle plus 180, so it faces the other
                 // way from the start marker.
-                ugaoZaokruzivanjaNadjenNizElemenata[3*i + 2] = ugaoZaokruzivanjaNadjenNizElemenata[3*i] + TIMES_UP_MENI_NASLOV_KOORDINATA_Y;
+                ugaoZaokruzivanjaNadjenNizElemenata[3*i + 2] = ugaoZaokruzivanjaNadjenNizElemenata[3*i] + 180;
             }
             else
             {

@@ -21,12 +21,12 @@ public partial class MiniGame24 : MonoBehaviour
         int stoticeBrojReda = brojReda / 100;
 
         brojReda = brojReda % 100;
-        int deseticeBrojReda = brojReda / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        int deseticeBrojReda = brojReda / 10;
 
-        brojReda = brojReda % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        brojReda = brojReda % 10;
         int jediniceBrojReda = brojReda;
 
-        int brLevTimedRelaxedModeIzFajlaSkip = 100 * (textIzFajla[20] - '0') + UKUPAN_BROJ_REDOVA_U_MENIJU * (textIzFajla[21] - '0') + (textIzFajla[22] - '0');
+        int brLevTimedRelaxedModeIzFajlaSkip = 100 * (textIzFajla[20] - '0') + 10 * (textIzFajla[21] - '0') + (textIzFajla[22] - '0');
         if(brLevTimedRelaxedModeIzFajlaSkip > brojLevela)
         {
             text = text + textIzFajla[20];
@@ -44,9 +44,9 @@ public partial class MiniGame24 : MonoBehaviour
         stoticeBrojReda = brojReda / 100;
 
         brojReda = brojReda % 100;
-        deseticeBrojReda = brojReda / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        deseticeBrojReda = brojReda / 10;
 
-        brojReda = brojReda % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        brojReda = brojReda % 10;
         jediniceBrojReda = brojReda;
 
         text = text + "0";
@@ -59,11 +59,11 @@ public partial class MiniGame24 : MonoBehaviour
         int minute = brojReda / 60;
         int sekunde = brojReda % 60;
 
-        stoticeBrojReda = minute / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        minute = minute % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        stoticeBrojReda = minute / 10;
+        minute = minute % 10;
         deseticeBrojReda = minute;
-        jediniceBrojReda = sekunde / UKUPAN_BROJ_REDOVA_U_MENIJU;
-        sekunde = sekunde % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        jediniceBrojReda = sekunde / 10;
+        sekunde = sekunde % 10;
         int jediniceDesetinaSekunde = sekunde;
 
         text = text + System.Convert.ToString(stoticeBrojReda);
@@ -82,9 +82,9 @@ public partial class MiniGame24 : MonoBehaviour
         stoticeBrojReda = brojReda / 100;
 
         brojReda = brojReda % 100;
-        deseticeBrojReda = brojReda / UKUPAN_BROJ_REDOVA_U_MENIJU;
+        deseticeBrojReda = brojReda / 10;
 
-        brojReda = brojReda % UKUPAN_BROJ_REDOVA_U_MENIJU;
+        brojReda = brojReda % 10;
         jediniceBrojReda = brojReda;
 
         text = text + System.Convert.ToString(stoticeBrojReda);
@@ -96,33 +96,33 @@ public partial class MiniGame24 : MonoBehaviour
             text = text + textIzFajla[i];
         }
 
-        for (int i = 100; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
+        for (int i = 100; i < 300; i++)
         {
             text = text + textIzFajla[i];
         }
 
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + i];
+            text = text + textIzFajla[300 + i];
         }
 
-        for (int i = 420; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
+        for (int i = 420; i < 1000; i++)
         {
             text = text + textIzFajla[i];
         }
 
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 1];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 2];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 3];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 4];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 5];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 6];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 7];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 8];
-            text = text + textIzFajla[MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED + UKUPAN_BROJ_REDOVA_U_MENIJU * i + 9];
+            text = text + textIzFajla[1000 + 10 * i];
+            text = text + textIzFajla[1000 + 10 * i + 1];
+            text = text + textIzFajla[1000 + 10 * i + 2];
+            text = text + textIzFajla[1000 + 10 * i + 3];
+            text = text + textIzFajla[1000 + 10 * i + 4];
+            text = text + textIzFajla[1000 + 10 * i + 5];
+            text = text + textIzFajla[1000 + 10 * i + 6];
+            text = text + textIzFajla[1000 + 10 * i + 7];
+            text = text + textIzFajla[1000 + 10 * i + 8];
+            text = text + textIzFajla[1000 + 10 * i + 9];
         }
 
         for (int i = 2200; i < 3000; i++)
@@ -143,8 +143,8 @@ public partial class MiniGame24 : MonoBehaviour
         docpath = Application.persistentDataPath;
         string textIzFajla = System.IO.File.ReadAllText(docpath + "/Player" + System.Convert.ToString(activePlayerIndex + 1) + ".text");
 
-        currentPlayerBrojPoena = 1000000 * (textIzFajla[26] - '0') + 100000 * (textIzFajla[27] - '0') + 10000 * (textIzFajla[28] - '0') + MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED * (textIzFajla[29] - '0') + 100 * (textIzFajla[30] - '0') + UKUPAN_BROJ_REDOVA_U_MENIJU * (textIzFajla[31] - '0') + (textIzFajla[32] - '0');
-        currentPlayerPreostaloVreme = 600 * (textIzFajla[33] - '0') + 60 * (textIzFajla[34] - '0') + UKUPAN_BROJ_REDOVA_U_MENIJU * (textIzFajla[35] - '0') + (textIzFajla[36] - '0');
+        currentPlayerBrojPoena = 1000000 * (textIzFajla[26] - '0') + 100000 * (textIzFajla[27] - '0') + 10000 * (textIzFajla[28] - '0') + 1000 * (textIzFajla[29] - '0') + 100 * (textIzFajla[30] - '0') + 10 * (textIzFajla[31] - '0') + (textIzFajla[32] - '0');
+        currentPlayerPreostaloVreme = 600 * (textIzFajla[33] - '0') + 60 * (textIzFajla[34] - '0') + 10 * (textIzFajla[35] - '0') + (textIzFajla[36] - '0');
         currentPlayerFloatPreostaloVreme = (float)currentPlayerPreostaloVreme;
 
         currentPlayerTimedRelaxedMode = (textIzFajla[37] - '0');
@@ -155,7 +155,7 @@ public partial class MiniGame24 : MonoBehaviour
 
         for(int i=0; i<BROJ_ELEMENATA; ++i)
         {
-            vrstaElementaMatricaElemenata[i] = (UKUPAN_BROJ_REDOVA_U_MENIJU) * (textIzFajla[3000 + 2 * i] - '0') + (textIzFajla[3000 + 2*i + 1] - '0');
+            vrstaElementaMatricaElemenata[i] = (10) * (textIzFajla[3000 + 2 * i] - '0') + (textIzFajla[3000 + 2*i + 1] - '0');
         }
 
         for(int i=0; i<BROJ_NIZOVA_ELEMENATA_KOJI_SE_TRAZE; ++i)
@@ -172,7 +172,7 @@ public partial class MiniGame24 : MonoBehaviour
                 nadjenNizElemenataKojiSeTraze[i] = true;
         }
 
-        currentPlayerOsvojenBrojZvezdica = textIzFajla[MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED + brojLevela - 1] - '0';
+        currentPlayerOsvojenBrojZvezdica = textIzFajla[300 + brojLevela - 1] - '0';
     }
 
     public void UzmiPodatkeOTimedRelaxedMode(int index)

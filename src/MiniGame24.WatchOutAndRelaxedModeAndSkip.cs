@@ -518,12 +518,12 @@ public partial class MiniGame24 : MonoBehaviour {
 
 	public void LokalizujPrikazTextScore(int brojPoena) {
 		if (brojPoena > 999) {
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			int brojStotina = brojPoena / 100;
 			brojPoena = brojPoena % 100;
-			int brojDesetica = brojPoena / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			brojPoena = brojPoena % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int brojDesetica = brojPoena / 10;
+			brojPoena = brojPoena % 10;
 			int brojJedinica = brojPoena;
 			textScore.text = Convert.ToString(brojHiljada) + stringZaLokalizacijuHiljada +
 				Convert.ToString(brojStotina) + Convert.ToString(brojDesetica) +
@@ -533,12 +533,12 @@ public partial class MiniGame24 : MonoBehaviour {
 
 	public void LokalizujPrikazTextLevelCompleted(int brojPoena) {
 		if (brojPoena > 999) {
-			int brojHiljada = brojPoena / MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
-			brojPoena = brojPoena % MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED;
+			int brojHiljada = brojPoena / 1000;
+			brojPoena = brojPoena % 1000;
 			int brojStotina = brojPoena / 100;
 			brojPoena = brojPoena % 100;
-			int brojDesetica = brojPoena / UKUPAN_BROJ_REDOVA_U_MENIJU;
-			brojPoena = brojPoena % UKUPAN_BROJ_REDOVA_U_MENIJU;
+			int brojDesetica = brojPoena / 10;
+			brojPoena = brojPoena % 10;
 			int brojJedinica = brojPoena;
 			textLevelCompleted.text = Convert.ToString(brojHiljada) + stringZaLokalizacijuHiljada +
 				Convert.ToString(brojStotina) + Convert.ToString(brojDesetica) +
