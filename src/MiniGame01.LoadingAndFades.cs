@@ -11,13 +11,13 @@ public partial class MiniGame01 : MonoBehaviour {
 		
 		//KREIRANJE MUSTRE IGRE
 		
-		pozadina = Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		backToMainMenu = Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity) as GameObject;
-		score = Instantiate(mustraScore, new Vector3(-889.0f, 544.0f, 0.0f), Quaternion.identity) as GameObject;
+		pozadina = Instantiate(mustraPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		backToMainMenu = Instantiate(mustraBackToMainMenu[0], new Vector3(928.0f, -544.0f, 0.0f), Quaternion.identity);
+		score = Instantiate(mustraScore, new Vector3(-889.0f, 544.0f, 0.0f), Quaternion.identity);
 		textScore.transform.localPosition = new Vector3(-1079.0f, 491.0f, 0.0f);
-		time = Instantiate(mustraTime, new Vector3(889.0f, 544.0f, 0.0f), Quaternion.identity) as GameObject;
+		time = Instantiate(mustraTime, new Vector3(889.0f, 544.0f, 0.0f), Quaternion.identity);
 		textTime.transform.localPosition = new Vector3(779.0f, 491.0f, 0.0f);
-		skip = Instantiate(mustraSkip[0], new Vector3(0.0f, 544.0f, 0.0f), Quaternion.identity) as GameObject;
+		skip = Instantiate(mustraSkip[0], new Vector3(0.0f, 544.0f, 0.0f), Quaternion.identity);
 		
 		//TEXT-OVI
 		
@@ -27,32 +27,32 @@ public partial class MiniGame01 : MonoBehaviour {
 		//KREIRANJE MINI GAME ELEMENATA
 		
 		for (int i=0; i<BROJ_ELEMENATA; i++)
-			miniGameElementi[i] = Instantiate(mustraMiniGameElementi[0], new Vector3(pozicijaXElementa[i], pozicijaYElementa[i], 0.0f), Quaternion.identity) as GameObject;
+			miniGameElementi[i] = Instantiate(mustraMiniGameElementi[0], new Vector3(pozicijaXElementa[i], pozicijaYElementa[i], 0.0f), Quaternion.identity);
 
 		//MENIJI U TOKU LEVEL-a
 		
-		leaveCurrentLevelPozadina = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		leaveCurrentLevelYes = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity) as GameObject;
-		leaveCurrentLevelNo = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity) as GameObject;
-		timesUpPozadina = Instantiate(mustraTimesUpPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		timesUpTryAgain = Instantiate(mustraTimesUpTryAgain[0], new Vector3(0.0f, -170.0f, 0.0f), Quaternion.identity) as GameObject;
-		levelFinishedPozadina = Instantiate(mustraLevelFinishedPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		levelFinishedContinue = Instantiate(mustraLevelFinishedContinue[0], new Vector3(0.0f, LEVEL_FINISHED_CONTINUE_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
-		watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(657.0f, 50.0f, 0.0f), Quaternion.identity) as GameObject;
-		watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657.0f, -140.0f, 0.0f), Quaternion.identity) as GameObject;
-		watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
+		leaveCurrentLevelPozadina = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		leaveCurrentLevelYes = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
+		leaveCurrentLevelNo = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, -160.0f, 0.0f), Quaternion.identity);
+		timesUpPozadina = Instantiate(mustraTimesUpPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		timesUpTryAgain = Instantiate(mustraTimesUpTryAgain[0], new Vector3(0.0f, -170.0f, 0.0f), Quaternion.identity);
+		levelFinishedPozadina = Instantiate(mustraLevelFinishedPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		levelFinishedContinue = Instantiate(mustraLevelFinishedContinue[0], new Vector3(0.0f, LEVEL_FINISHED_CONTINUE_KOORDINATA_Y, 0.0f), Quaternion.identity);
+		watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(657.0f, 50.0f, 0.0f), Quaternion.identity);
+		watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(657.0f, -140.0f, 0.0f), Quaternion.identity);
+		watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(889.0f, WATCH_OUT_STRELICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
 		watchOutStrelica.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 180.0f);
-		relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587.0f, 50.0f, 0.0f), Quaternion.identity) as GameObject;
-		relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(587.0f, -200.0f, 0.0f), Quaternion.identity) as GameObject;
-		skipPozadina = Instantiate(mustraSkipPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		skipSkip = Instantiate(mustraSkipSkip[0], new Vector3(0.0f, SKIP_SKIP_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
-		skipResume = Instantiate(mustraSkipResume[0], new Vector3(0.0f, SKIP_RESUME_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
+		relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(587.0f, 50.0f, 0.0f), Quaternion.identity);
+		relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(587.0f, -200.0f, 0.0f), Quaternion.identity);
+		skipPozadina = Instantiate(mustraSkipPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		skipSkip = Instantiate(mustraSkipSkip[0], new Vector3(0.0f, SKIP_SKIP_KOORDINATA_Y, 0.0f), Quaternion.identity);
+		skipResume = Instantiate(mustraSkipResume[0], new Vector3(0.0f, SKIP_RESUME_KOORDINATA_Y, 0.0f), Quaternion.identity);
 
 		//OBJASNJENJE PRVI NIVO
 		
-		objasnjenjePrviNivoPozadina = Instantiate(mustraObjasnjenjePrviNivoPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		objasnjenjePrviNivoSlicica = Instantiate(mustraObjasnjenjePrviNivoSlicica, new Vector3(0.0f, OBJASNJENJE_PRVI_NIVO_SLICICA_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
-		objasnjenjePrviNivoOK = Instantiate(mustraObjasnjenjePrviNivoOK[0], new Vector3(0.0f, OBJASNJENJE_PRVI_NIVO_OK_KOORDINATA_Y, 0.0f), Quaternion.identity) as GameObject;
+		objasnjenjePrviNivoPozadina = Instantiate(mustraObjasnjenjePrviNivoPozadina, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		objasnjenjePrviNivoSlicica = Instantiate(mustraObjasnjenjePrviNivoSlicica, new Vector3(0.0f, OBJASNJENJE_PRVI_NIVO_SLICICA_KOORDINATA_Y, 0.0f), Quaternion.identity);
+		objasnjenjePrviNivoOK = Instantiate(mustraObjasnjenjePrviNivoOK[0], new Vector3(0.0f, OBJASNJENJE_PRVI_NIVO_OK_KOORDINATA_Y, 0.0f), Quaternion.identity);
 		
 		//PARAMETRI LEVEL-a
 
@@ -66,19 +66,19 @@ public partial class MiniGame01 : MonoBehaviour {
 		//PRIKAZ REZULTATA
 		
 		for (int i=0; i<BROJ_POZICIJA_ZA_ZVEZDICE_ELEMENATA; i++)
-			zvezdicaResenNivo[i] = Instantiate(mustraZvezdicaResenNivo, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
+			zvezdicaResenNivo[i] = Instantiate(mustraZvezdicaResenNivo, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 		
 		for (int i=0; i<BROJ_ELEMENATA; i++)
-			prikazPoena[i] = Instantiate(mustraPrikazPoena, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
+			prikazPoena[i] = Instantiate(mustraPrikazPoena, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
 		
 		// The side stars sit 40 units lower than the middle one and are tilted by ±20 degrees.
 		// Each ghost copy uses the same pose so it lines up under its star.
-		zvezdica1Velika = Instantiate(mustraZvezdicaVelika, new Vector3(-170.0f, -40.0f, 0.0f), Quaternion.identity) as GameObject;
-		zvezdica2Velika = Instantiate(mustraZvezdicaVelika, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		zvezdica3Velika = Instantiate(mustraZvezdicaVelika, new Vector3(170.0f, -40.0f, 0.0f), Quaternion.identity) as GameObject;
-		zvezdica1VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(-170.0f, -40.0f, 0.0f), Quaternion.identity) as GameObject;
-		zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity) as GameObject;
-		zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(170.0f, -40.0f, 0.0f), Quaternion.identity) as GameObject;
+		zvezdica1Velika = Instantiate(mustraZvezdicaVelika, new Vector3(-170.0f, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica2Velika = Instantiate(mustraZvezdicaVelika, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		zvezdica3Velika = Instantiate(mustraZvezdicaVelika, new Vector3(170.0f, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica1VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(-170.0f, -40.0f, 0.0f), Quaternion.identity);
+		zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(0.0f, 0.0f, 0.0f), Quaternion.identity);
+		zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(170.0f, -40.0f, 0.0f), Quaternion.identity);
 		zvezdica1Velika.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 20.0f);
 		zvezdica3Velika.transform.localEulerAngles = new Vector3(0.0f, 0.0f, -20.0f);
 		zvezdica1VelikaGhost.transform.localEulerAngles = new Vector3(0.0f, 0.0f, 20.0f);
@@ -87,9 +87,9 @@ public partial class MiniGame01 : MonoBehaviour {
 		// All score and time stars start stacked on the Score and Time icons, at the same
 		// coordinates those icons are created with.
 		for (int i=0; i<MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++)
-			zvezdicaScore[i] = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity) as GameObject;
+			zvezdicaScore[i] = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, 544.0f, 0.0f), Quaternion.identity);
 		for (int i=0; i<MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++)
-			zvezdicaTime[i] = Instantiate(mustraZvezdicaTime, new Vector3(889.0f, 544.0f, 0.0f), Quaternion.identity) as GameObject;
+			zvezdicaTime[i] = Instantiate(mustraZvezdicaTime, new Vector3(889.0f, 544.0f, 0.0f), Quaternion.identity);
 
 		textLevelCompleted.transform.localPosition = new Vector3(130.0f, 115.0f, 0.0f);
 			

@@ -515,13 +515,13 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
     /// just show or hide these instances and recolour them.
     /// </summary>
     public void GamePlayUcitaj() {    
-        pozadina = Instantiate(mustraPozadina, new Vector3(POZADINA_KOORDINATA_X, POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;        
-        backToMainMenu = Instantiate(mustraBackToMainMenu[0], new Vector3(BACK_TO_MAIN_MENU_KOORDINATA_X, BACK_TO_MAIN_MENU_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        score = Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        pozadina = Instantiate(mustraPozadina, new Vector3(POZADINA_KOORDINATA_X, POZADINA_KOORDINATA_Y, 0), Quaternion.identity);        
+        backToMainMenu = Instantiate(mustraBackToMainMenu[0], new Vector3(BACK_TO_MAIN_MENU_KOORDINATA_X, BACK_TO_MAIN_MENU_KOORDINATA_Y, 0), Quaternion.identity);
+        score = Instantiate(mustraScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_Y, 0), Quaternion.identity);
         textScore.transform.localPosition = new Vector3(SCORE_KOORDINATA_X - SCORE_TEXT_POMERAJ_X, SCORE_KOORDINATA_Y - SCORE_TEXT_POMERAJ_Y , 0);
-        time = Instantiate(mustraTime, new Vector3(TIME_KOORDINATA_X, TIME_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        time = Instantiate(mustraTime, new Vector3(TIME_KOORDINATA_X, TIME_KOORDINATA_Y, 0), Quaternion.identity);
         textTime.transform.localPosition = new Vector3(TIME_KOORDINATA_X - TIME_TEXT_POMERAJ_X, TIME_KOORDINATA_Y - TIME_TEXT_POMERAJ_Y, 0);
-        skip = Instantiate(mustraSkip[0], new Vector3(SKIP_KOORDINATA_X, SKIP_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        skip = Instantiate(mustraSkip[0], new Vector3(SKIP_KOORDINATA_X, SKIP_KOORDINATA_Y, 0), Quaternion.identity);
         textScore.text = string.Empty;
         textTime.text = stringTimeDveTacke;
 
@@ -529,35 +529,35 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
             // At this point the position arrays are still all zero, so every tile starts at the
             // origin. PostaviElementeNaPreracunatimPozicijama later sets the real places.
-            miniGameElementi[i] = Instantiate(mustraMiniGameElementi[i], new Vector3(POZICIJA_ELEMENTA_KOORDINATA_X[i], POZICIJA_ELEMENTA_KOORDINATA_Y[i], 0), Quaternion.identity) as GameObject;           
+            miniGameElementi[i] = Instantiate(mustraMiniGameElementi[i], new Vector3(POZICIJA_ELEMENTA_KOORDINATA_X[i], POZICIJA_ELEMENTA_KOORDINATA_Y[i], 0), Quaternion.identity);           
         }
 
-        leaveCurrentLevelPozadina = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(LEAVE_CURRENT_LEVEL_POZADINA_KOORDINATA_X, LEAVE_CURRENT_LEVEL_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        leaveCurrentLevelYes = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, LEAVE_CURRENT_LEVEL_YES_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        leaveCurrentLevelNo = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, LEAVE_CURRENT_LEVEL_NO_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        leaveCurrentLevelPozadina = Instantiate(mustraLeaveCurrentLevelPozadina, new Vector3(LEAVE_CURRENT_LEVEL_POZADINA_KOORDINATA_X, LEAVE_CURRENT_LEVEL_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        leaveCurrentLevelYes = Instantiate(mustraLeaveCurrentLevelYes[0], new Vector3(LEAVE_CURRENT_LEVEL_YES_KOORDINATA_X, LEAVE_CURRENT_LEVEL_YES_KOORDINATA_Y, 0), Quaternion.identity);
+        leaveCurrentLevelNo = Instantiate(mustraLeaveCurrentLevelNo[0], new Vector3(LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X, LEAVE_CURRENT_LEVEL_NO_KOORDINATA_Y, 0), Quaternion.identity);
 
-        timesUpPozadina = Instantiate(mustraTimesUpPozadina, new Vector3(TIMES_UP_POZADINA_KOORDINATA_X, TIMES_UP_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        timesUpTryAgain = Instantiate(mustraTimesUpTryAgain[0], new Vector3(TIMES_UP_TRY_AGAIN_KOORDINATA_X, TIMES_UP_TRY_AGAIN_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        timesUpPozadina = Instantiate(mustraTimesUpPozadina, new Vector3(TIMES_UP_POZADINA_KOORDINATA_X, TIMES_UP_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        timesUpTryAgain = Instantiate(mustraTimesUpTryAgain[0], new Vector3(TIMES_UP_TRY_AGAIN_KOORDINATA_X, TIMES_UP_TRY_AGAIN_KOORDINATA_Y, 0), Quaternion.identity);
 
-        levelFinishedPozadina = Instantiate(mustraLevelFinishedPozadina, new Vector3(LEVEL_FINISHED_POZADINA_KOORDINATA_X, LEVEL_FINISHED_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        levelFinishedContinue = Instantiate(mustraLevelFinishedContinue[0], new Vector3(LEVEL_FINISHED_CONTINUE_KOORDINATA_X, LEVEL_FINISHED_CONTINUE_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        levelFinishedPozadina = Instantiate(mustraLevelFinishedPozadina, new Vector3(LEVEL_FINISHED_POZADINA_KOORDINATA_X, LEVEL_FINISHED_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        levelFinishedContinue = Instantiate(mustraLevelFinishedContinue[0], new Vector3(LEVEL_FINISHED_CONTINUE_KOORDINATA_X, LEVEL_FINISHED_CONTINUE_KOORDINATA_Y, 0), Quaternion.identity);
 
-        watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(WATCH_OUT_POZADINA_KOORDINATA_X, WATCH_OUT_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(WATCH_OUT_OK_KOORDINATA_X, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(WATCH_OUT_STRELICA_KOORDINATA_X, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        watchOutPozadina = Instantiate(mustraWatchOutPozadina, new Vector3(WATCH_OUT_POZADINA_KOORDINATA_X, WATCH_OUT_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        watchOutOK = Instantiate(mustraWatchOutOK[0], new Vector3(WATCH_OUT_OK_KOORDINATA_X, WATCH_OUT_OK_KOORDINATA_Y, 0), Quaternion.identity);
+        watchOutStrelica = Instantiate(mustraWatchOutStrelica, new Vector3(WATCH_OUT_STRELICA_KOORDINATA_X, WATCH_OUT_STRELICA_KOORDINATA_Y, 0), Quaternion.identity);
         // Turns the arrow by 180 degrees.
         watchOutStrelica.transform.localEulerAngles = new Vector3(0f, 0f, 180f);
 
-        relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(RELAXED_MODE_POZADINA_KOORDINATA_X, RELAXED_MODE_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(RELAXED_MODE_OK_KOORDINATA_X, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        relaxedModePozadina = Instantiate(mustraRelaxedModePozadina, new Vector3(RELAXED_MODE_POZADINA_KOORDINATA_X, RELAXED_MODE_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        relaxedModeOK = Instantiate(mustraRelaxedModeOK[0], new Vector3(RELAXED_MODE_OK_KOORDINATA_X, RELAXED_MODE_OK_KOORDINATA_Y, 0), Quaternion.identity);
 
-        skipPozadina = Instantiate(mustraSkipPozadina, new Vector3(SKIP_POZADINA_KOORDINATA_X, SKIP_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        skipSkip = Instantiate(mustraSkipSkip[0], new Vector3(SKIP_SKIP_KOORDINATA_X, SKIP_SKIP_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        skipResume = Instantiate(mustraSkipResume[0], new Vector3(SKIP_RESUME_KOORDINATA_X, SKIP_RESUME_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        skipPozadina = Instantiate(mustraSkipPozadina, new Vector3(SKIP_POZADINA_KOORDINATA_X, SKIP_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        skipSkip = Instantiate(mustraSkipSkip[0], new Vector3(SKIP_SKIP_KOORDINATA_X, SKIP_SKIP_KOORDINATA_Y, 0), Quaternion.identity);
+        skipResume = Instantiate(mustraSkipResume[0], new Vector3(SKIP_RESUME_KOORDINATA_X, SKIP_RESUME_KOORDINATA_Y, 0), Quaternion.identity);
 
-        objasnjenjePrviNivoPozadina = Instantiate(mustraObjasnjenjePrviNivoPozadina, new Vector3(OBJASNJENJE_PRVI_NIVO_POZADINA_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_POZADINA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        objasnjenjePrviNivoSlicica = Instantiate(mustraObjasnjenjePrviNivoSlicica, new Vector3(OBJASNJENJE_PRVI_NIVO_SLICICA_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_SLICICA_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        objasnjenjePrviNivoOK = Instantiate(mustraObjasnjenjePrviNivoOK[0], new Vector3(OBJASNJENJE_PRVI_NIVO_OK_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_OK_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        objasnjenjePrviNivoPozadina = Instantiate(mustraObjasnjenjePrviNivoPozadina, new Vector3(OBJASNJENJE_PRVI_NIVO_POZADINA_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_POZADINA_KOORDINATA_Y, 0), Quaternion.identity);
+        objasnjenjePrviNivoSlicica = Instantiate(mustraObjasnjenjePrviNivoSlicica, new Vector3(OBJASNJENJE_PRVI_NIVO_SLICICA_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_SLICICA_KOORDINATA_Y, 0), Quaternion.identity);
+        objasnjenjePrviNivoOK = Instantiate(mustraObjasnjenjePrviNivoOK[0], new Vector3(OBJASNJENJE_PRVI_NIVO_OK_KOORDINATA_X, OBJASNJENJE_PRVI_NIVO_OK_KOORDINATA_Y, 0), Quaternion.identity);
 
         levelTimedRelaxedModeToggle.transform.localPosition = new Vector3(RELAXED_MODE_TOGLE_KOORDINATA_X, RELAXED_MODE_TOGLE_KOORDINATA_Y, 0);
         if (currentPlayerTimedRelaxedMode == 0) {
@@ -570,15 +570,15 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
             // One floating "points" label per tile. All stay at the origin until
             // PostaviParametreZaPocetakAnimacijePoena places one.
-            prikazPoena[i] = Instantiate(mustraPrikazPoena, new Vector3(0, 0, 0), Quaternion.identity) as GameObject;            
+            prikazPoena[i] = Instantiate(mustraPrikazPoena, new Vector3(0, 0, 0), Quaternion.identity);            
         }
 
-        zvezdica1Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        zvezdica2Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        zvezdica3Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        zvezdica1VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
-        zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+        zvezdica1Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity);
+        zvezdica2Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity);
+        zvezdica3Velika = Instantiate(mustraZvezdicaVelika, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity);
+        zvezdica1VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA1_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity);
+        zvezdica2VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA2_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity);
+        zvezdica3VelikaGhost = Instantiate(mustraZvezdicaVelikaGhost, new Vector3(ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X, ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_Y, 0), Quaternion.identity);
         // Side stars are tilted plus and minus 20 degrees. Each ghost gets the same tilt so the
         // filled star sits exactly on its outline.
         zvezdica1Velika.transform.localEulerAngles = new Vector3(0f, 0f, 20f);
@@ -589,11 +589,11 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         // Creates pools of 300 score stars and 1000 time stars. Stars are only ever activated and
         // deactivated, never created during the transfer.
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_SCORE_LEVEL_COMPLETED; i++) {
-            zvezdicaScore[i] = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+            zvezdicaScore[i] = Instantiate(mustraZvezdicaScore, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_X, POCETNA_POZICIJA_ZVEZDICE_IZ_SCORE_KOORDINATA_Y, 0), Quaternion.identity);
         }
 
         for (int i = 0; i < MAX_BROJ_ZVEZDICA_IZ_TIME_LEVEL_COMPLETED; i++) {
-            zvezdicaTime[i] = Instantiate(mustraZvezdicaTime, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_TIME_KOORDINATA_X, POCETNA_POZICIJA_ZVEZDICE_IZ_TIME_KOORDINATA_Y, 0), Quaternion.identity) as GameObject;
+            zvezdicaTime[i] = Instantiate(mustraZvezdicaTime, new Vector3(POCETNA_POZICIJA_ZVEZDICE_IZ_TIME_KOORDINATA_X, POCETNA_POZICIJA_ZVEZDICE_IZ_TIME_KOORDINATA_Y, 0), Quaternion.identity);
         }
 
         textLevelCompleted.transform.localPosition = new Vector3(TEXT_LEVEL_COMPLETED_KOORDINATA_X, TEXT_LEVEL_COMPLETED_KOORDINATA_Y, 0);
