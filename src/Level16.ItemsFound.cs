@@ -442,7 +442,7 @@ public partial class Level16 : MonoBehaviour
 
 	/// <summary>
 	/// Returns a click code: -10 for nothing, 101 for hint, 109 for back-to-menu, 102 for zoom, the
-	/// item index for a sought and unfound main-picture item, or 120 for the
+	/// item index for a sought and unfound main-picture item, or UKUPAN_BROJ_NIVOA for the
 	/// hidden-location entrance. Checks run in order, so a later match overrides an earlier one.
 	/// </summary>
 	public int PritisnutoDugme (GameObject xxx)
@@ -463,7 +463,7 @@ public partial class Level16 : MonoBehaviour
 			}
 		}
 		if (portDoSkrivenePozadine == xxx) {
-			yyy = 120;
+			yyy = UKUPAN_BROJ_NIVOA;
 		}
 		return yyy;
 	}

@@ -878,9 +878,9 @@ public partial class Level17 : MonoBehaviour {
 
 	/// <summary>
 	/// Maps a click to an action code: -10 for none, 101 for hint, 109 for back, 102 for zoom, an
-	/// item index for a sought unfound main-picture item, and 120 for the portal.
+	/// item index for a sought unfound main-picture item, and UKUPAN_BROJ_NIVOA for the portal.
 	/// Later checks overwrite earlier ones. Item indices must not reach 101, 102, 109 or
-	/// 120, or they would be read as buttons.
+	/// UKUPAN_BROJ_NIVOA, or they would be read as buttons.
 	/// </summary>
 	public int PritisnutoDugme(GameObject xxx)
 	{
@@ -920,7 +920,7 @@ public partial class Level17 : MonoBehaviour {
 		
 		if(portDoSkrivenePozadine == xxx)
 		{
-			vratiNam = 120;
+			vratiNam = UKUPAN_BROJ_NIVOA;
 		}
 			
 

@@ -521,7 +521,7 @@ public partial class Level18 : MonoBehaviour {
 		public int PritisnutoDugme( GameObject xxx )
 		{
 			// The return codes are: -10 for nothing, 101 for hint, 109 for menu, 102 for zoom, an
-			// item index for a searched unfound main-picture item, and 120 for the
+			// item index for a searched unfound main-picture item, and UKUPAN_BROJ_NIVOA for the
 			// port. Checks made later overwrite earlier ones.
 			int pritisnutoDugme = -10;
 			if( hintHint == xxx && DaLiPostojiHintUProstoriji() == true )
@@ -539,7 +539,7 @@ public partial class Level18 : MonoBehaviour {
 			}
 			if( portDoSkrivenePozadine == xxx )
 			{
-				pritisnutoDugme = 120;
+				pritisnutoDugme = UKUPAN_BROJ_NIVOA;
 			}
 
 			return pritisnutoDugme;

@@ -767,7 +767,7 @@ public partial class Level19 : MonoBehaviour
 
         if (portDoSkrivenePozadine == xxx)
         {
-            daLiJePritisnutoDugme = 120;
+            daLiJePritisnutoDugme = UKUPAN_BROJ_NIVOA;
         }
 
         return daLiJePritisnutoDugme;

@@ -478,7 +478,7 @@ public partial class Level20 : MonoBehaviour {
 	/// <summary>
 	/// Later checks override earlier ones. Returns -10 when nothing matched, 101 for hint, 109 for
 	/// back and 102 for zoom, an item index for a searched and unfound main-picture item, and
-	/// 120 for the doorway.
+	/// UKUPAN_BROJ_NIVOA for the doorway.
 	/// </summary>
 	public int PritisnutoDugme (GameObject xxx) {
 		int rezultat = -10;
@@ -498,7 +498,7 @@ public partial class Level20 : MonoBehaviour {
 		}
 
 		if (portDoSkrivenePozadine == xxx) {
-			rezultat = 120;
+			rezultat = UKUPAN_BROJ_NIVOA;
 		}
 		return rezultat;
 	}
