@@ -34,9 +34,9 @@ public interface ILevelScript
 	void AnimirajZvezdiceSkrivenePozadine();
 	void IskljuciKrugZaVaranjeSkrivenePozadineAkoSuNadjeniSviPredmetiUNjoj(bool cheatOn);
 
-	bool MouseOver(GameObject xxx);
+	bool MouseOver(GameObject pogodjeniObjekat);
 	void MouseNotOver();
-	int PritisnutoDugme(GameObject xxx);
+	int PritisnutoDugme(GameObject pogodjeniObjekat);
 	void PostaviParametreZaPocetakAnimacije(int i, bool cheatOn);
 	void PostaviPocenteVrednostiZaHint(int brojPozadine);
 	bool DaLiPostojiSkriveniPredmetUSkrivenojPozadini();
@@ -66,16 +66,16 @@ public interface ILevelScript
 	void SkrivenaPozadinaDeaktiviraj(bool cheatOn);
 	bool SkrivenaPozadinaUvecavaj();
 	bool SkrivenaPozadinaUmanjuj();
-	bool MouseOverSkrivenaPozadina(GameObject xxx);
+	bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat);
 	void MouseNotOverSkrivenaPozadina();
-	int PritisnutoDugmeSkrivenaPozadina(GameObject xxx);
-	int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx);
+	int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat);
+	int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat);
 	void UkljuciZoomInSkrivenaLokacija();
 	void IskljuciZoomInSkrivenaLokacija();
 
-	bool MouseOverLeaveCurrentLevel(GameObject xxx);
+	bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat);
 	void MouseNotOverLeaveCurrentLevel();
-	int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx);
+	int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationLeaveCurrentLevelToZero();
 	bool LevelFadeInLeaveCurrentLevel(Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutLeaveCurrentLevel(Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -83,9 +83,9 @@ public interface ILevelScript
 	void DeaktivirajLeaveCurrentLevel();
 	void ZatamniLeaveCurrentLevel();
 
-	bool MouseOverTimesUp(GameObject xxx);
+	bool MouseOverTimesUp(GameObject pogodjeniObjekat);
 	void MouseNotOverTimesUp();
-	int PritisnutoDugmeTimesUp(GameObject xxx);
+	int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationTimesUpToZero();
 	bool LevelFadeInTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutTimesUp(Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -93,9 +93,9 @@ public interface ILevelScript
 	void DeaktivirajTimesUp();
 	void ZatamniTimesUp();
 
-	bool MouseOverLevelFinished(GameObject xxx);
+	bool MouseOverLevelFinished(GameObject pogodjeniObjekat);
 	void MouseNotOverLevelFinished();
-	int PritisnutoDugmeLevelFinished(GameObject xxx);
+	int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationLevelFinishedToZero();
 	bool LevelFadeInLevelFinished(Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeInLevelFinishedContinueButton();
@@ -107,9 +107,9 @@ public interface ILevelScript
 	bool LevelFinishedAnimirajPrebacivanjePoena();
 	void SetNaInicijalnoParametreVelikihZvezdica();
 
-	bool MouseOverWatchOut(GameObject xxx);
+	bool MouseOverWatchOut(GameObject pogodjeniObjekat);
 	void MouseNotOverWatchOut();
-	int PritisnutoDugmeWatchOut(GameObject xxx);
+	int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationWatchOutToZero();
 	void SetTimeOfAnimationStrelicaToZero();
 	bool LevelFadeInWatchOut(Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -119,9 +119,9 @@ public interface ILevelScript
 	void ZatamniWatchOut();
 	void AnimirajStrelicuWatchOut();
 
-	bool MouseOverRelaxedMode(GameObject xxx);
+	bool MouseOverRelaxedMode(GameObject pogodjeniObjekat);
 	void MouseNotOverRelaxedMode();
-	int PritisnutoDugmeRelaxedMode(GameObject xxx);
+	int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationRelaxedModeToZero();
 	bool LevelFadeInRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutRelaxedMode(Color zavrsniColorNaslov, Color zavrsniKolorText);

@@ -17,9 +17,9 @@ public interface IMiniGame
 	void SetTimeOfAnimationFadeInToZero ();
 	bool LevelFadeIn (float pocetnaVrednost, float krajnjaVrednost);
 	bool LevelFadeOut (float pocetnaVrednostZatamnjenja, float krajnjaVrednostZatamnjenja);
-	bool MouseOver (GameObject xxx);
+	bool MouseOver (GameObject pogodjeniObjekat);
 	void MouseNotOver ();
-	int PritisnutoDugme (GameObject xxx);
+	int PritisnutoDugme (GameObject pogodjeniObjekat);
 	void SmanjujVreme ();
 	void AnimirajPoene ();
 	void AnimirajScore ();
@@ -28,9 +28,9 @@ public interface IMiniGame
 	void UpdateFileOAktivnomIgracuSkip (int index);
 	void SetNaInicijalnoParametreVelikihZvezdica ();
 
-	bool MouseOverLeaveCurrentLevel (GameObject xxx);
+	bool MouseOverLeaveCurrentLevel (GameObject pogodjeniObjekat);
 	void MouseNotOverLeaveCurrentLevel ();
-	int PritisnutoDugmeLeaveCurrentLevel (GameObject xxx);
+	int PritisnutoDugmeLeaveCurrentLevel (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationLeaveCurrentLevelToZero ();
 	bool LevelFadeInLeaveCurrentLevel (Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutLeaveCurrentLevel (Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -38,9 +38,9 @@ public interface IMiniGame
 	void DeaktivirajLeaveCurrentLevel ();
 	void ZatamniLeaveCurrentLevel ();
 
-	bool MouseOverTimesUp (GameObject xxx);
+	bool MouseOverTimesUp (GameObject pogodjeniObjekat);
 	void MouseNotOverTimesUp ();
-	int PritisnutoDugmeTimesUp (GameObject xxx);
+	int PritisnutoDugmeTimesUp (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationTimesUpToZero ();
 	bool LevelFadeInTimesUp (Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutTimesUp (Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -48,9 +48,9 @@ public interface IMiniGame
 	void DeaktivirajTimesUp ();
 	void ZatamniTimesUp ();
 
-	bool MouseOverLevelFinished (GameObject xxx);
+	bool MouseOverLevelFinished (GameObject pogodjeniObjekat);
 	void MouseNotOverLevelFinished ();
-	int PritisnutoDugmeLevelFinished (GameObject xxx);
+	int PritisnutoDugmeLevelFinished (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationLevelFinishedToZero ();
 	bool LevelFadeInLevelFinished (Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeInLevelFinishedContinueButton ();
@@ -61,9 +61,9 @@ public interface IMiniGame
 	void PostaviPocetneVrednostiPromenljivihZaAnimiranjeLevelFinished ();
 	bool LevelFinishedAnimirajPrebacivanjePoena ();
 
-	bool MouseOverWatchOut (GameObject xxx);
+	bool MouseOverWatchOut (GameObject pogodjeniObjekat);
 	void MouseNotOverWatchOut ();
-	int PritisnutoDugmeWatchOut (GameObject xxx);
+	int PritisnutoDugmeWatchOut (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationWatchOutToZero ();
 	void SetTimeOfAnimationStrelicaToZero ();
 	bool LevelFadeInWatchOut (Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -73,9 +73,9 @@ public interface IMiniGame
 	void ZatamniWatchOut ();
 	void AnimirajStrelicuWatchOut ();
 
-	bool MouseOverRelaxedMode (GameObject xxx);
+	bool MouseOverRelaxedMode (GameObject pogodjeniObjekat);
 	void MouseNotOverRelaxedMode ();
-	int PritisnutoDugmeRelaxedMode (GameObject xxx);
+	int PritisnutoDugmeRelaxedMode (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationRelaxedModeToZero ();
 	bool LevelFadeInRelaxedMode (Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutRelaxedMode (Color zavrsniColorNaslov, Color zavrsniKolorText);
@@ -85,9 +85,9 @@ public interface IMiniGame
 	void CurrentPlayerTimedRelaxedModeUpdate ();
 	void UpisiUFilePromenuModaTimedRelaxedMode (int index);
 
-	bool MouseOverSkip (GameObject xxx);
+	bool MouseOverSkip (GameObject pogodjeniObjekat);
 	void MouseNotOverSkip ();
-	int PritisnutoDugmeSkip (GameObject xxx);
+	int PritisnutoDugmeSkip (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationSkipToZero ();
 	bool LevelFadeInSkip (Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutSkip (Color zavrsniColorNaslov, Color zavrsniKolorText);

@@ -6,9 +6,9 @@ using UnityEngine;
 /// </summary>
 public interface IMiniGameObjasnjenjePrviNivo
 {
-	bool MouseOverObjasnjenjePrviNivo (GameObject xxx);
+	bool MouseOverObjasnjenjePrviNivo (GameObject pogodjeniObjekat);
 	void MouseNotOverObjasnjenjePrviNivo ();
-	int PritisnutoDugmeObjasnjenjePrviNivo (GameObject xxx);
+	int PritisnutoDugmeObjasnjenjePrviNivo (GameObject pogodjeniObjekat);
 	void SetTimeOfAnimationObjasnjenjePrviNivoToZero ();
 	bool LevelFadeInObjasnjenjePrviNivo (Color zavrsniColorNaslov, Color zavrsniKolorText);
 	bool LevelFadeOutObjasnjenjePrviNivo (Color zavrsniColorNaslov, Color zavrsniKolorText);

@@ -129,7 +129,7 @@ public partial class Level01 : MonoBehaviour {
 
 
 
-	public bool MouseOverSkrivenaPozadina(GameObject xxx)
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 
 		// Offset 0 or 2 picks the sprite pair for the current zoom state. Index offset is the
@@ -149,7 +149,7 @@ public partial class Level01 : MonoBehaviour {
 		// sought (1) and not yet found (0).
 		for ( int i= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i <UKUPAN_BROJ_PREDMETA; i++ )
 		{
-			if (predmeti[i]==xxx)
+			if (predmeti[i]==pogodjeniObjekat)
 			{
 				
 				if ((currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
@@ -163,7 +163,7 @@ public partial class Level01 : MonoBehaviour {
 		}
 
 		// Each hovered button highlights itself and resets the other two to normal.
-		if (backToMainMenu==(xxx))
+		if (backToMainMenu==(pogodjeniObjekat))
 		{
 			backToMainMenu.GetComponent< SpriteRenderer >().sprite =  mustraBackToMainMenu[1].GetComponent< SpriteRenderer >().sprite;
 			hintHint.GetComponent< SpriteRenderer >().sprite = mustraHint[0].GetComponent< SpriteRenderer >().sprite;
@@ -174,7 +174,7 @@ public partial class Level01 : MonoBehaviour {
 		}
 
 
-		if (zoomInSkrivenaLokacija==(xxx))
+		if (zoomInSkrivenaLokacija==(pogodjeniObjekat))
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite=mustraZoomIn[pomZumiranje+1].GetComponent<SpriteRenderer>().sprite;
 			
@@ -187,7 +187,7 @@ public partial class Level01 : MonoBehaviour {
 
 
 
-		if ((hintHint==(xxx))&&(DaLiPostojiHintUProstoriji()==true)&&(DaLiPostojiSkriveniPredmetUSkrivenojPozadini()==true))
+		if ((hintHint==(pogodjeniObjekat))&&(DaLiPostojiHintUProstoriji()==true)&&(DaLiPostojiSkriveniPredmetUSkrivenojPozadini()==true))
 		{
 
 			// The hint is highlighted and reported as hovered only once fully charged. Before that
@@ -232,7 +232,7 @@ public partial class Level01 : MonoBehaviour {
 
 	}
 	
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// -10 means nothing was pressed. 101 is the hint, 102 zoom and 109 back to the menu.
 		int kojePritisnuto=-10;
@@ -241,7 +241,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		// Only the room check applies here. The charge and hidden-item checks used on hover are
 		// not repeated.
-		if ((hintHint==(xxx))&&(DaLiPostojiHintUProstoriji()==true))
+		if ((hintHint==(pogodjeniObjekat))&&(DaLiPostojiHintUProstoriji()==true))
 		{
 			kojePritisnuto=101;
 			
@@ -249,7 +249,7 @@ public partial class Level01 : MonoBehaviour {
 			
 		}
 
-		if (zoomInSkrivenaLokacija==(xxx))
+		if (zoomInSkrivenaLokacija==(pogodjeniObjekat))
 		{
 			kojePritisnuto=102;
 			
@@ -260,7 +260,7 @@ public partial class Level01 : MonoBehaviour {
 
 
 		
-		if (backToMainMenu==(xxx))
+		if (backToMainMenu==(pogodjeniObjekat))
 		{
 			kojePritisnuto=109;
 			
@@ -273,7 +273,7 @@ public partial class Level01 : MonoBehaviour {
 		
 	}
 	
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 	{
 		// Returns the item index or -10. Indices start at the count of main-picture items, so -10
 		// never clashes with one.
@@ -283,7 +283,7 @@ public partial class Level01 : MonoBehaviour {
 
 		for ( int i= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i <UKUPAN_BROJ_PREDMETA; i++ )
 		{
-			if (predmeti[i]==xxx)
+			if (predmeti[i]==pogodjeniObjekat)
 			{
 				
 				if ((currentPlayerDaLiSeTraziDatiPredmet[i]==1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i]==0))
@@ -688,13 +688,13 @@ public partial class Level01 : MonoBehaviour {
 	}
 
 
-	public bool MouseOverObjasnjenjePrviNivo(GameObject xxx)
+	public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
 	{
 		
 		bool mouseJeOver=false;
 
 		
-		if (objasnjenjePrviNivoOK==(xxx))
+		if (objasnjenjePrviNivoOK==(pogodjeniObjekat))
 		{
 			objasnjenjePrviNivoOK.GetComponent< SpriteRenderer >().sprite =  mustraObjasnjenjePrviNivoOK[1].GetComponent< SpriteRenderer >().sprite;
 	
@@ -717,14 +717,14 @@ public partial class Level01 : MonoBehaviour {
 
 	}
 	
-	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx)
+	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
 	{
 		// Here 0 means no press and 1 the OK button, unlike the -10 sentinel used for the hidden
 		// background.
 		int kojePritisnuto=0;
 		
 
-		if (objasnjenjePrviNivoOK==xxx)
+		if (objasnjenjePrviNivoOK==pogodjeniObjekat)
 		{
 			kojePritisnuto=1;
 			

@@ -366,8 +366,8 @@ public partial class Level01 : MonoBehaviour {
 	}
 	
 	
-	public bool MouseOver(GameObject xxx){
-		//xxx je tag Objekta nad kojim se nalazi mis
+	public bool MouseOver(GameObject pogodjeniObjekat){
+		//pogodjeniObjekat je tag Objekta nad kojim se nalazi mis
 		int zumiranjeDaLiJeUkljucenoSlovo = 0; //0 - NE
 		if (zumiranjeUkljuceno == true){
 			zumiranjeDaLiJeUkljucenoSlovo = 2; //2 - DA
@@ -380,7 +380,7 @@ public partial class Level01 : MonoBehaviour {
         {
             // The result is also true when the mouse is over an unfound item that is being sought,
             // not only over a button.
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 dosloDoDuplogMetanjaUSkrivenuPozadinu = true;
             }
@@ -388,7 +388,7 @@ public partial class Level01 : MonoBehaviour {
 
 		// Hovering the port has an effect only while a sought item remains in the hidden
 		// background.
-		if ( PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx){
+		if ( PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat){
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite =
@@ -402,7 +402,7 @@ public partial class Level01 : MonoBehaviour {
             dosloDoDuplogMetanjaUSkrivenuPozadinu = true;
 		}
 		
-		if (backToMainMenu == xxx){
+		if (backToMainMenu == pogodjeniObjekat){
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite =
 			mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite =
@@ -414,7 +414,7 @@ public partial class Level01 : MonoBehaviour {
             dosloDoDuplogMetanjaUSkrivenuPozadinu = true;
 		}
 		
-		if (zoomIn == xxx){
+		if (zoomIn == pogodjeniObjekat){
 			zoomIn.GetComponent<SpriteRenderer>().sprite =
 			mustraZoomIn[0 + zumiranjeDaLiJeUkljucenoSlovo + 1].GetComponent<SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite =
@@ -428,7 +428,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		// The hint highlights only once it has fully recharged. The other buttons are reset even
 		// while it is still charging.
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji()){
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji()){
 		      if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT){
 				hintHint.GetComponent<SpriteRenderer>().sprite =
 					mustraHint[1].GetComponent<SpriteRenderer>().sprite;
@@ -461,8 +461,8 @@ public partial class Level01 : MonoBehaviour {
 			mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	//Ovo je zbog ToolTipHandler klase da se moze prikazati info o Zoom-u
-	public bool MouseOverZoomIn(GameObject xxx){
-		//xxx je tag Objekta nad kojim se nalazi mis
+	public bool MouseOverZoomIn(GameObject pogodjeniObjekat){
+		//pogodjeniObjekat je tag Objekta nad kojim se nalazi mis
 
 		int zumiranjeDaLiJeUkljucenoSlovo = 0; //0 - NE
 		if (zumiranjeUkljuceno == true){
@@ -471,7 +471,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		bool dosloDoDuplogMetanjaUSkrivenuPozadinu = false;
 		
-		if (zoomIn == xxx){
+		if (zoomIn == pogodjeniObjekat){
 			zoomIn.GetComponent<SpriteRenderer>().sprite =
 			mustraZoomIn[0 + zumiranjeDaLiJeUkljucenoSlovo + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite =
@@ -497,8 +497,8 @@ public partial class Level01 : MonoBehaviour {
 			mustraHint[0].GetComponent<SpriteRenderer>().sprite;	
 	}
 	//Ovo je zbog ToolTipHandler klase da se moze prikazati info o Zoom-u u Skrivenoj lokaciji
-	public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx){
-		//xxx je tag Objekta nad kojim se nalazi mis
+	public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat){
+		//pogodjeniObjekat je tag Objekta nad kojim se nalazi mis
 		
 		int zumiranjeDaLiJeUkljucenoSlovo = 0; //0 - NE
 		if (zumiranjeUkljucenoSkrivenaLokacija == true){
@@ -507,7 +507,7 @@ public partial class Level01 : MonoBehaviour {
 		
 		bool dosloDoDuplogMetanjaUSkrivenuPozadinu = false;
 		
-		if (zoomInSkrivenaLokacija == xxx){
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat){
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite =
 			mustraZoomIn[0 + zumiranjeDaLiJeUkljucenoSlovo + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite =
@@ -534,25 +534,25 @@ public partial class Level01 : MonoBehaviour {
 	}
 	
 	
-	public int PritisnutoDugme(GameObject xxx){
+	public int PritisnutoDugme(GameObject pogodjeniObjekat){
 		// Minus ten means nothing was hit. Hint gives 101, back gives 109 and zoom gives 102. An
 		// item returns its own index, which must stay below 101 so it cannot be confused with a
 		// button code.
 		int imeDugmetaKojePojeMetodaPritisnutoDugme = -10;
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji()){
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji()){
 			imeDugmetaKojePojeMetodaPritisnutoDugme = 101;
 		}
-		if (backToMainMenu == xxx){
+		if (backToMainMenu == pogodjeniObjekat){
 			imeDugmetaKojePojeMetodaPritisnutoDugme = 109;
 		}
-		if (zoomIn == xxx){
+		if (zoomIn == pogodjeniObjekat){
 			imeDugmetaKojePojeMetodaPritisnutoDugme = 102;
 		}
 		
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 imeDugmetaKojePojeMetodaPritisnutoDugme = i;
             }
@@ -561,7 +561,7 @@ public partial class Level01 : MonoBehaviour {
 
 		// The port is checked last, so it overrides any earlier match. It returns
 		// UKUPAN_BROJ_NIVOA as its code.
-		if (portDoSkrivenePozadine == xxx){
+		if (portDoSkrivenePozadine == pogodjeniObjekat){
 			imeDugmetaKojePojeMetodaPritisnutoDugme = UKUPAN_BROJ_NIVOA;
 		}
 		

@@ -314,11 +314,11 @@ public partial class Level01 : MonoBehaviour {
 	//LEVEL-COMPLETED-> END ================================================================================
 
 	//WatchOut - popup screen - BEG
-	public bool MouseOverWatchOut(GameObject xxx) {
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat) {
 		bool rezultat = false;
 		// Each button exists twice, the visible one and its copy at the hidden location. Hovering
 		// either one switches both sprites, so the two stay identical.
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			rezultat = true;
@@ -331,9 +331,9 @@ public partial class Level01 : MonoBehaviour {
 		watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeWatchOut(GameObject xxx) {
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) {
 		int rezultat = 0;
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
 			rezultat = 1;
 		}
 		return rezultat;

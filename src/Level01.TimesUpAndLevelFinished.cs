@@ -257,11 +257,11 @@ public partial class Level01 : MonoBehaviour
     /// Returns true only when the hovered object is the continue button, and swaps in the hover
     /// sprite from mustraLevelFinishedContinue[1]. The array needs at least two entries.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool nazadUMeniJeAktiviran = false;
 
-        if(levelFinishedContinue == xxx)
+        if(levelFinishedContinue == pogodjeniObjekat)
         {
            levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
            nazadUMeniJeAktiviran = true;
@@ -283,11 +283,11 @@ public partial class Level01 : MonoBehaviour
     /// <summary>
     /// Returns 1 when the pressed object is the continue button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int xxxParametarZaPritisnutoDugme = 0;
 
-        if(levelFinishedContinue == xxx)
+        if(levelFinishedContinue == pogodjeniObjekat)
         {
             xxxParametarZaPritisnutoDugme = 1;
         }

@@ -97,12 +97,12 @@ public partial class Level01 : MonoBehaviour
 			trenutnaPozicijaYWatchOutStrelica-this.KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE,1.0f);
 	}
 	//funkcije za relaxedMode
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		bool retVal=false;
 		// A hit on either the main copy or the hidden-location copy counts. Sprite 1 is the hover
 		// look and sprite 0 the normal look.
-		if((this.relaxedModeOK==xxx)||(this.relaxedModeOKSkrivenaLokacija==xxx))
+		if((this.relaxedModeOK==pogodjeniObjekat)||(this.relaxedModeOKSkrivenaLokacija==pogodjeniObjekat))
 		{
 			this.relaxedModeOK.GetComponent<SpriteRenderer>().sprite=this.mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			this.relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite=this.mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -115,11 +115,11 @@ public partial class Level01 : MonoBehaviour
 		this.relaxedModeOK.GetComponent<SpriteRenderer>().sprite=this.mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 		this.relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite=this.mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		// This returns 1 when the OK button of either copy was pressed, and 0 otherwise.
 		int retVal=0;
-		if((this.relaxedModeOK==xxx)||(this.relaxedModeOKSkrivenaLokacija==xxx))
+		if((this.relaxedModeOK==pogodjeniObjekat)||(this.relaxedModeOKSkrivenaLokacija==pogodjeniObjekat))
 		{
 			retVal=1;
 		}

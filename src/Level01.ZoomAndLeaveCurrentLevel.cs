@@ -299,14 +299,14 @@ public partial class Level01 : MonoBehaviour {
 	/// <summary>
 	/// Highlights the hovered button (sprite index 1) and resets the other one to index 0. The main
 	/// and hidden-scene copies are always changed together so both views match. Returns true when
-	/// xxx is either copy of Yes or No.
+	/// pogodjeniObjekat is either copy of Yes or No.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		
 		bool returnMouseIsOverMeni = false;
 
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer> ().sprite;
@@ -318,7 +318,7 @@ public partial class Level01 : MonoBehaviour {
 			returnMouseIsOverMeni = true;
 		}
 		
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer> ().sprite;
@@ -354,17 +354,17 @@ public partial class Level01 : MonoBehaviour {
 	/// Returns 1 for Yes, 2 for No and 0 for any other object, matching either the main or the
 	/// hidden-scene copy.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		
 		int vratiRednijiBrojPritisnutogDugmeta = 0;
 		
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{	
 			vratiRednijiBrojPritisnutogDugmeta = 1;
 		}
 		
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			vratiRednijiBrojPritisnutogDugmeta = 2;
 		}
@@ -618,11 +618,11 @@ public partial class Level01 : MonoBehaviour {
 	
 	
 	//promenljive za Times Up
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		bool returnMouseIsOverTimesUp = false;
 		
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer> ().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer> ().sprite;
@@ -643,11 +643,11 @@ public partial class Level01 : MonoBehaviour {
 	
 	
 	//dugme koje se pojavljuje kad se zavrsi vreme (times up)
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{	
 		int vratiRednijiBrojPritisnutogDugmeta = 0;
 		
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{	
 			vratiRednijiBrojPritisnutogDugmeta = 1;
 		}

@@ -77,7 +77,7 @@ public partial class Level02 : MonoBehaviour
     /// over a button that reacts. Each button highlight also resets the other two buttons to
     /// normal.
     /// </summary>
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // The zoom sprites come in pairs: 0/1 are normal/hover when zoom is off, and 2/3 are the
         // same when zoom is on. Adding 1 selects the hover sprite.
@@ -91,7 +91,7 @@ public partial class Level02 : MonoBehaviour
         // below that index are ignored here.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 {
@@ -99,14 +99,14 @@ public partial class Level02 : MonoBehaviour
                 }
             }
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[koordinataZaSwitchBojeZavisnoOdDaLiJeZoomIn].GetComponent<SpriteRenderer>().sprite;
             isMouseOver = true;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[koordinataZaSwitchBojeZavisnoOdDaLiJeZoomIn + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -114,7 +114,7 @@ public partial class Level02 : MonoBehaviour
             isMouseOver = true;
         }
         // The hint reacts only if the room has a hint and the hidden area still has a hidden item.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true)
         {
             // The hint highlights and counts as hovered only when fully charged. While it is
             // charging, the other buttons are still reset, but the method may return false.
@@ -145,20 +145,20 @@ public partial class Level02 : MonoBehaviour
     /// Returns 101 for hint, 102 for zoom, 109 for back to menu, or -10 when nothing matched. If
     /// several checks matched, the later check would win.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         int koordinataPritisnutogDugmeta = -10;
         // A click on the hint counts when the room has a hint, without the charge check used for
         // hovering.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
         {
             koordinataPritisnutogDugmeta = 101;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             koordinataPritisnutogDugmeta = 102;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             koordinataPritisnutogDugmeta = 109;
         }
@@ -169,12 +169,12 @@ public partial class Level02 : MonoBehaviour
     /// Returns the index of a clicked item that is sought and not yet found in the hidden area, or
     /// -10 otherwise. Callers can tell items from button codes by value.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         int koordinataPritisnutogPredmeta = -10;
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 {

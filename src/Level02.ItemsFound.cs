@@ -372,7 +372,7 @@ public partial class Level02 : MonoBehaviour
     /// button. Zoom sprites come in pairs, with index 0 or 1 when not zoomed and 2 or 3 when
     /// zoomed.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
         int indeksMustreZoom = 0;
         if (this.zumiranjeUkljuceno)
@@ -382,12 +382,12 @@ public partial class Level02 : MonoBehaviour
         bool foundObjectOrZoombutton = false;
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; ++i)
         {
-            if (predmeti[i] == xxx && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 foundObjectOrZoombutton = true;
             }
         }
-        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx)
+        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat)
         {
             this.AktivirajAnimiranjeZvezdicaSkrivenePozadine();
             this.portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -396,7 +396,7 @@ public partial class Level02 : MonoBehaviour
             this.zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksMustreZoom].GetComponent<SpriteRenderer>().sprite;
             foundObjectOrZoombutton = true;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             this.portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             this.backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -404,7 +404,7 @@ public partial class Level02 : MonoBehaviour
             this.zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksMustreZoom].GetComponent<SpriteRenderer>().sprite;
             foundObjectOrZoombutton = true;
         }
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             this.zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksMustreZoom + 1].GetComponent<SpriteRenderer>().sprite;
             this.portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -412,7 +412,7 @@ public partial class Level02 : MonoBehaviour
             this.hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             foundObjectOrZoombutton = true;
         }
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             // The hint button lights up and counts as hovered only after its recharge time has
             // passed, but the other buttons are reset either way.
@@ -439,7 +439,7 @@ public partial class Level02 : MonoBehaviour
         this.hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         this.portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
     {
         int indeksMustreZoom = 0;
         if (this.zumiranjeUkljuceno)
@@ -447,7 +447,7 @@ public partial class Level02 : MonoBehaviour
             indeksMustreZoom = 2;
         }
         bool foundObjectOrZoombutton = false;
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             this.zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksMustreZoom + 1].GetComponent<SpriteRenderer>().sprite;
             this.backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -467,7 +467,7 @@ public partial class Level02 : MonoBehaviour
         this.zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksMustreZoom].GetComponent<SpriteRenderer>().sprite;
         this.hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+    public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
     {
         int indeksMustreZoom = 0;
         if (this.zumiranjeUkljucenoSkrivenaLokacija)
@@ -475,7 +475,7 @@ public partial class Level02 : MonoBehaviour
             indeksMustreZoom = 2;
         }
         bool foundObjectOrZoombutton = false;
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             this.zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksMustreZoom + 1].GetComponent<SpriteRenderer>().sprite;
             this.backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -500,29 +500,29 @@ public partial class Level02 : MonoBehaviour
     /// unfound wanted item, and UKUPAN_BROJ_NIVOA for the entrance. It returns -10 when nothing
     /// matches. Later checks win, so item indices must not collide with the button codes.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
         int rezultat = -10;
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             rezultat = 101;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             rezultat = 109;
         }
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             rezultat = 102;
         }
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; ++i)
         {
-            if (predmeti[i] == xxx && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 rezultat = i;
             }
         }
-        if (portDoSkrivenePozadine == xxx)
+        if (portDoSkrivenePozadine == pogodjeniObjekat)
         {
             rezultat = UKUPAN_BROJ_NIVOA;
         }

@@ -450,10 +450,10 @@ public partial class Level02 : MonoBehaviour
 	/// sprites to the hover look in mustraWatchOutOK[1]. Other objects leave the sprites untouched,
 	/// and MouseNotOverWatchOut restores sprite [0].
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool rezultat = false;
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -467,12 +467,12 @@ public partial class Level02 : MonoBehaviour
 		watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	/// <summary>
-	/// Returns 1 when xxx is either OK button instance, otherwise 0.
+	/// Returns 1 when pogodjeniObjekat is either OK button instance, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int rezultat = 0;
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			rezultat = 1;
 		}

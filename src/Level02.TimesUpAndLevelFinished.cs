@@ -196,13 +196,13 @@ public partial class Level02 : MonoBehaviour
 	}
 	
 	// specifikaciju mouseOver za prozor LevelFinished polje Continue
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
 	{
 		bool uspehMouseOver = false;
 		
 		// This compares object references. Any other hovered object leaves the sprite unchanged
 		// and returns false.
-		if (levelFinishedContinue == xxx)
+		if (levelFinishedContinue == pogodjeniObjekat)
 		{
 			// Index 1 of mustraLevelFinishedContinue is the hover sprite and index 0 is the normal
 			// one.
@@ -222,11 +222,11 @@ public partial class Level02 : MonoBehaviour
 	// specifikaciju kliknutih dugmadi u prozoru LevelFinished
 	// 0 - prozor ostaje aktivan
 	// 1 - kliknuto je Continue
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		int rezPritisnutogDugmetaLevelFinished = 0;
 		
-		if (levelFinishedContinue == xxx)
+		if (levelFinishedContinue == pogodjeniObjekat)
 		{
 			rezPritisnutogDugmetaLevelFinished = 1;
 		}

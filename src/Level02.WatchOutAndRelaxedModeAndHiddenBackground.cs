@@ -183,12 +183,12 @@ public partial class Level02 : MonoBehaviour
     }
 
 
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         bool retVal = false;
         // Either copy of the OK button counts as a hover. Both copies switch to the highlighted
         // sprite so the views stay in step.
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -205,11 +205,11 @@ public partial class Level02 : MonoBehaviour
         relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
         int retVal = 0;
 
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
 
             // Returns 1 when either OK copy was pressed, otherwise 0.

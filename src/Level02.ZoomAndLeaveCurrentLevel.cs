@@ -251,15 +251,15 @@ public partial class Level02 : MonoBehaviour
     }
    
     /// <summary>
-    /// Returns true if xxx is either scene's copy of Yes or No. Sprite index 1 is the highlighted
+    /// Returns true if pogodjeniObjekat is either scene's copy of Yes or No. Sprite index 1 is the highlighted
     /// look and 0 the normal one. Both scenes' copies are updated together so they always match. A
     /// miss leaves the sprites as they were.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         bool almouseover;
         almouseover = false;
-        if ((leaveCurrentLevelYes == xxx) || (leaveCurrentLevelYesSkrivenaLokacija == xxx))
+        if ((leaveCurrentLevelYes == pogodjeniObjekat) || (leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -267,7 +267,7 @@ public partial class Level02 : MonoBehaviour
             leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             almouseover = true;
         }
-        if ((leaveCurrentLevelNo == xxx) || (leaveCurrentLevelNoSkrivenaLokacija == xxx))
+        if ((leaveCurrentLevelNo == pogodjeniObjekat) || (leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -287,18 +287,18 @@ public partial class Level02 : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns 0 for neither button, 1 for Yes and 2 for No. If xxx somehow matched both, No would
+    /// Returns 0 for neither button, 1 for Yes and 2 for No. If pogodjeniObjekat somehow matched both, No would
     /// win because it is checked second.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
        int pritisno;
        pritisno = 0;
-       if ((leaveCurrentLevelYes == xxx) || (leaveCurrentLevelYesSkrivenaLokacija == xxx))
+       if ((leaveCurrentLevelYes == pogodjeniObjekat) || (leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
        {
            pritisno = 1;
        }
-       if ((leaveCurrentLevelNo == xxx) || (leaveCurrentLevelNoSkrivenaLokacija == xxx))
+       if ((leaveCurrentLevelNo == pogodjeniObjekat) || (leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
        {
            pritisno = 2;
        }
@@ -495,11 +495,11 @@ public partial class Level02 : MonoBehaviour
     /// Returns true only for either scene's copy of the try-again button. Both copies get highlight
     /// sprite index 1.
     /// </summary>
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         bool almouseover;
         almouseover = false;
-        if ((timesUpTryAgain == xxx) || (timesUpTryAgainSkrivenaLokacija == xxx))
+        if ((timesUpTryAgain == pogodjeniObjekat) || (timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -517,11 +517,11 @@ public partial class Level02 : MonoBehaviour
     /// <summary>
     /// Returns 1 for either try-again copy and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int pritisno;
         pritisno = 0;
-        if ((timesUpTryAgain == xxx) || (timesUpTryAgainSkrivenaLokacija == xxx))
+        if ((timesUpTryAgain == pogodjeniObjekat) || (timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
         {
             pritisno = 1;
         }

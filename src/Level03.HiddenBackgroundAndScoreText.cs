@@ -73,7 +73,7 @@ public partial class Level03 : MonoBehaviour {
     /// UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI up to UKUPAN_BROJ_PREDMETA are checked
     /// here, and only while they are still being looked for and not yet found.
     /// </summary>
-    public bool MouseOverSkrivenaPozadina(GameObject xxx) {
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat) {
         // vip picks which pair in mustraZoomIn is used: 0 and 1 when zoom is off, 2 and 3 when it
         // is on. The even index is the normal sprite and the odd one the highlighted sprite.
         int vip;
@@ -83,24 +83,24 @@ public partial class Level03 : MonoBehaviour {
             vip = 0;
         bool vratiTrue = false;
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) // i index odgovara predmetu a predmeti i current... imaju iste indekse znaci
                     if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                         vratiTrue = true;
         }
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[vip].GetComponent<SpriteRenderer>().sprite;
             vratiTrue = true;
         }
-        if (zoomInSkrivenaLokacija == xxx) {
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[vip + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             vratiTrue = true;
         }
-        if (hintHint == xxx) {
+        if (hintHint == pogodjeniObjekat) {
             // The hint button only reacts when the room has a hint and the hidden background still
             // holds an item. It lights up and counts as clickable only once the charge time has
             // run out.
@@ -135,17 +135,17 @@ public partial class Level03 : MonoBehaviour {
     /// or -10 when the press hits none of them. The hint press only counts when the room has a
     /// hint; the charge time is not checked here.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx) {
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat) {
         int vratiInt = -10;
-        if (hintHint == xxx) {
+        if (hintHint == pogodjeniObjekat) {
             if (DaLiPostojiHintUProstoriji() == true) {
                 vratiInt = 101;
             }
         }
-        if (zoomInSkrivenaLokacija == xxx) {
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
             vratiInt = 102;
         }
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             vratiInt = 109;
         }
         return vratiInt;
@@ -155,10 +155,10 @@ public partial class Level03 : MonoBehaviour {
     /// -10 when there is none. If the same object appeared more than once, the last matching index
     /// would win.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx) {
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat) {
         int vratiInt = -10;
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
-            if (predmeti[i] == xxx) {
+            if (predmeti[i] == pogodjeniObjekat) {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
                     vratiInt = i;
                 }

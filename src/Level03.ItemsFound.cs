@@ -669,7 +669,7 @@ public partial class Level03 : MonoBehaviour
  ** Port do skrivene pozadine 
  ** Pozadine dugmica za traganje predmeta 
  */
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
 
 
@@ -694,7 +694,7 @@ public partial class Level03 : MonoBehaviour
 
 
             // ovde se proverava da li je selektovan predmet koji se trazi i koji nije nadjen
-            if (predmeti[ix] == xxx && currentPlayerDaLiSeTraziDatiPredmet[ix] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[ix] == 0)
+            if (predmeti[ix] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[ix] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[ix] == 0)
             {
                 daLiJePostojiNenadjen = true;
             }
@@ -707,7 +707,7 @@ public partial class Level03 : MonoBehaviour
         // PROVERAVA SE PREKO F-JE PostojiSkriveniPredmetUSkrivenojPozadini
         // DA LI JE PREDMET = pronadjen nadjen , da se trazi i da nuije jos uvek selekcinovan 
         //-------------------------
-        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx)
+        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat)
         {
 
 
@@ -725,7 +725,7 @@ public partial class Level03 : MonoBehaviour
 
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
 
 
@@ -738,7 +738,7 @@ public partial class Level03 : MonoBehaviour
         }
 
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zz + 1].GetComponent<SpriteRenderer>().sprite;
 
@@ -747,7 +747,7 @@ public partial class Level03 : MonoBehaviour
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             daLiJePostojiNenadjen = true;
         }
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
 
 
@@ -798,7 +798,7 @@ public partial class Level03 : MonoBehaviour
     /// <summary>
     /// This is the zoom-only variant. It does not touch the port sprite.
     /// </summary>
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
     {
 
         //-----------------------------------------
@@ -814,7 +814,7 @@ public partial class Level03 : MonoBehaviour
 
         bool daLiJePostojiNenadjen = false;
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zz + 1].GetComponent<SpriteRenderer>().sprite;
 
@@ -851,7 +851,7 @@ public partial class Level03 : MonoBehaviour
     /// <summary>
     /// The hidden location uses the same zoom sprites but has its own zoom flag and button.
     /// </summary>
-    public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+    public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
     {
 
         //-----------------------------------------
@@ -867,7 +867,7 @@ public partial class Level03 : MonoBehaviour
 
         bool daLiJePostojiNenadjen = false;
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zzSkrivenaLokacija + 1].GetComponent<SpriteRenderer>().sprite;
 
@@ -908,7 +908,7 @@ public partial class Level03 : MonoBehaviour
     //a ako nema selektovanog dugmeta onda ovoj f-ji vraca vrednost -10
     //i to znaci da se nece uci u osnovnu f-ju za proveru trazenog predmeta
     //Onda korisnik pritiska na prazno mesto i nista se ne desava
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
 
         // The return codes are: -10 for nothing, 101 for hint, 109 for back, 102 for zoom, 0 and
@@ -918,14 +918,14 @@ public partial class Level03 : MonoBehaviour
 
 
         // Da li je pritisnuto hint dugme , pritisnutio je hint nije vec u hintu
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             brojPritisnutogDetalja = 101;
 
         }
 
         // Da li je pritisnuto back to menu dugme
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             brojPritisnutogDetalja = 109;
 
@@ -933,7 +933,7 @@ public partial class Level03 : MonoBehaviour
 
 
         // Da li je pritisnuto zoom dugme , pritisnutio je zoomin nije vec u zoomin
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             brojPritisnutogDetalja = 102;
 
@@ -948,7 +948,7 @@ public partial class Level03 : MonoBehaviour
                 // Onda se uzima vrendost index za predmet
                 // Moguce je da predmet nije nadjen jer mozda nije u aktivnoj slici
 
-                if (predmeti[ix] == xxx && currentPlayerDaLiSeTraziDatiPredmet[ix] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[ix] == 0)
+                if (predmeti[ix] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[ix] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[ix] == 0)
                 {
                     brojPritisnutogDetalja = ix;
                 }
@@ -956,7 +956,7 @@ public partial class Level03 : MonoBehaviour
 
             }
 
-        if (portDoSkrivenePozadine == xxx)
+        if (portDoSkrivenePozadine == pogodjeniObjekat)
         {
             // The port returns UKUPAN_BROJ_NIVOA. The caller must keep this value apart from the
             // other codes.

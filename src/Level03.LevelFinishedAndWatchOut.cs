@@ -341,9 +341,9 @@ public partial class Level03 : MonoBehaviour {
 	/// The OK button exists twice, once on screen and once at the hidden location. Hovering either
 	/// one swaps the sprite on both, using sprite 1 of mustraWatchOutOK for hover.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx){
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat){
 		bool flag = false;
-		if ((watchOutOK == xxx) || (watchOutOKSkrivenaLokacija == xxx)) {
+		if ((watchOutOK == pogodjeniObjekat) || (watchOutOKSkrivenaLokacija == pogodjeniObjekat)) {
 			watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
 			flag = true;
@@ -360,9 +360,9 @@ public partial class Level03 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either copy of OK was pressed and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat){
 		int returnValue = 0;
-		if ((watchOutOK == xxx) || (watchOutOKSkrivenaLokacija == xxx)) {
+		if ((watchOutOK == pogodjeniObjekat) || (watchOutOKSkrivenaLokacija == pogodjeniObjekat)) {
 			returnValue = 1;
 		}
 		return returnValue;

@@ -179,13 +179,13 @@ public partial class Level03 : MonoBehaviour
 	//*********************************************************************************************************
 	//LEVEL FINISHED METODE
 	//*********************************************************************************************************
-	public bool MouseOverLevelFinished(GameObject xxx) //vraca true ako je objekat xxx upitan da li mu je mis iznad teksta za nastavak igranje
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat) //vraca true ako je objekat pogodjeniObjekat upitan da li mu je mis iznad teksta za nastavak igranje
 	{
 		bool returnMouseOverZaLevelFinished = false;
 		
 		// Only the continue button counts; for any other object the sprite stays as it is and
 		// false is returned.
-		if( levelFinishedContinue == xxx ) 
+		if( levelFinishedContinue == pogodjeniObjekat ) 
 		{
 			// Sprite 1 in mustraLevelFinishedContinue is the highlighted look, and
 			// MouseNotOverLevelFinished sets sprite 0 back.
@@ -201,11 +201,11 @@ public partial class Level03 : MonoBehaviour
 		levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		int returnPritisnutoDugmeZaLevelFinished = 0;
 		
-		if( levelFinishedContinue == xxx )
+		if( levelFinishedContinue == pogodjeniObjekat )
 		{
 			// 1 means continue was pressed and 0 means no button of this screen was hit.
 			returnPritisnutoDugmeZaLevelFinished = 1;

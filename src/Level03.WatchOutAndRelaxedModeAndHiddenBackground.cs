@@ -95,11 +95,11 @@ public partial class Level03 : MonoBehaviour {
 	}
 	
 	//metode za relaxed mode
-	public bool MouseOverRelaxedMode(GameObject xxx){
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat){
 		
 		bool mouseOverObj = false;
 		// A hover over either copy of the OK button highlights both with sprite 1.
-		if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx){
+		if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat){
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOverObj = true;
@@ -118,10 +118,10 @@ public partial class Level03 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either copy of the OK button was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx){
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat){
 		
 		int pritisnutoDugme = 0;
-		if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx){
+		if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat){
 			pritisnutoDugme = 1;
 		}
 		return pritisnutoDugme;

@@ -357,7 +357,7 @@ public partial class Level03 : MonoBehaviour
 		
 		
 	//PRIVREMENA FUNKCIJA
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 		{
 			// Each dialog button exists twice, once in the main view and once in the hidden
 			// location. Hovering either copy highlights both copies and sets the other button's
@@ -365,8 +365,8 @@ public partial class Level03 : MonoBehaviour
 			// result is false.
 			bool mouseOverLeaveCurrentLevel = false;
 			
-			if((leaveCurrentLevelYes == xxx) ||
-				(leaveCurrentLevelYesSkrivenaLokacija == xxx))
+			if((leaveCurrentLevelYes == pogodjeniObjekat) ||
+				(leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
 				{
 					leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 					leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -376,8 +376,8 @@ public partial class Level03 : MonoBehaviour
 					mouseOverLeaveCurrentLevel = true;
 				}
 				
-			if((leaveCurrentLevelNo == xxx) ||
-				(leaveCurrentLevelNoSkrivenaLokacija == xxx))
+			if((leaveCurrentLevelNo == pogodjeniObjekat) ||
+				(leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
 				{
 					leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 					leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -404,17 +404,17 @@ public partial class Level03 : MonoBehaviour
 	/// Returns 0 for no button, 1 for Yes and 2 for No. Either copy of a button gives the same
 	/// result.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 		{
 			int levelToBeLeft = 0;
 			
-			if((leaveCurrentLevelYes == xxx) || 
-				(leaveCurrentLevelYesSkrivenaLokacija == xxx))
+			if((leaveCurrentLevelYes == pogodjeniObjekat) || 
+				(leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
 					levelToBeLeft = 1;
 			
 			
-			if((leaveCurrentLevelNo == xxx) || 
-				(leaveCurrentLevelNoSkrivenaLokacija == xxx))
+			if((leaveCurrentLevelNo == pogodjeniObjekat) || 
+				(leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
 					levelToBeLeft = 2;
 			
 			
@@ -687,14 +687,14 @@ public partial class Level03 : MonoBehaviour
 		//---------------------------------------TIME IS UP-----------------------------------
 		//------------------------------------------------------------------------------------
 		//PRIVREMENA FUNKCIJA
-		public bool MouseOverTimesUp(GameObject xxx)
+		public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 		{
 			// The time-up dialog has only a Try Again button. Hovering either copy shows sprite
 			// BROJ_U_MUSTRI_1 on both copies.
 			bool mouseOverTimesUp = false;
 			
-			if((timesUpTryAgain == xxx) ||
-				(timesUpTryAgainSkrivenaLokacija == xxx))
+			if((timesUpTryAgain == pogodjeniObjekat) ||
+				(timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
 				{
 					timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[BROJ_U_MUSTRI_1].GetComponent<SpriteRenderer>().sprite;
 					timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[BROJ_U_MUSTRI_1].GetComponent<SpriteRenderer>().sprite;
@@ -715,12 +715,12 @@ public partial class Level03 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when either copy of Try Again was pressed, and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 		{
 			int restartLevel = 0;
 			
-			if((timesUpTryAgain == xxx) || 
-				(timesUpTryAgainSkrivenaLokacija == xxx))
+			if((timesUpTryAgain == pogodjeniObjekat) || 
+				(timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
 					restartLevel = 1;
 			
 			

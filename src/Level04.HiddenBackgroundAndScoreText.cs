@@ -91,7 +91,7 @@ public partial class Level04 : MonoBehaviour
     /* Proverava da li je miš iznad nekog od dugmadi skrivene pozadine (Back to main menu, Zoom in, Hint)
        ili iznad predmeta u skrivenoj pozadini koji se traži, a nije nađen. Dugme iznad kojeg je miš se osvetljava.
     */
-    public bool MouseOverSkrivenaPozadina(UnityEngine.GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(UnityEngine.GameObject pogodjeniObjekat)
     {
         int NASTAVI = 0;
         // Sprites for the zoomed state sit two places further on in mustraZoomIn. Index 0/1 is
@@ -103,7 +103,7 @@ public partial class Level04 : MonoBehaviour
         // hidden background. Lower indices are items of the main picture.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 // An item counts only while it is being searched for (1) and not yet found (0).
                 // Found or unrequested items do not react to hover.
@@ -116,7 +116,7 @@ public partial class Level04 : MonoBehaviour
 
         // Each branch highlights its own button and resets the other two, so only one button is
         // ever lit.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -124,7 +124,7 @@ public partial class Level04 : MonoBehaviour
             returnVrednost = true;
         }
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[NASTAVI + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -134,7 +134,7 @@ public partial class Level04 : MonoBehaviour
 
         // The hint reacts only if the room has a hint and there is still an item left to find in
         // the hidden background.
-        if ((hintHint == xxx) && (DaLiPostojiHintUProstoriji() == true) && (DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true))
+        if ((hintHint == pogodjeniObjekat) && (DaLiPostojiHintUProstoriji() == true) && (DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true))
         {
             // Before the hint has fully charged, hovering returns false, but the other two buttons
             // are still reset to normal.
@@ -165,23 +165,23 @@ public partial class Level04 : MonoBehaviour
         - 109 izlazak iz skrivene prostorije,
         - -10 ako nije pritisnuto nijedno dugme.
     */
-    public int PritisnutoDugmeSkrivenaPozadina(UnityEngine.GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(UnityEngine.GameObject pogodjeniObjekat)
     {
         int statusPritisnutoDugme = -10;
 
         // The checks run in order, so if one object matched several buttons the later code would
         // win. Back to main menu (109) has the last word.
-        if ((hintHint == xxx) && (DaLiPostojiHintUProstoriji() == true)) // ima hint
+        if ((hintHint == pogodjeniObjekat) && (DaLiPostojiHintUProstoriji() == true)) // ima hint
         {
             statusPritisnutoDugme = 101;
         }
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             statusPritisnutoDugme = 102;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             statusPritisnutoDugme = 109;
         }
@@ -192,13 +192,13 @@ public partial class Level04 : MonoBehaviour
     /* Proverava da li je pritisnut predmet u skrivenoj pozadini koji se traži, a nije nađen. Mogući povratni argument: broj predmeta
        ili -10.
     */
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(UnityEngine.GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(UnityEngine.GameObject pogodjeniObjekat)
     {
         int statusPritisnutoDugme = -10;
 
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if ((currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
                 {

@@ -595,7 +595,7 @@ public partial class Level04 : MonoBehaviour {
 	/// This returns true when the pointer is over a findable main-picture item or an active button.
 	/// Hovering a button highlights it and resets the others.
 	/// </summary>
-	public bool MouseOver (GameObject xxx) {
+	public bool MouseOver (GameObject pogodjeniObjekat) {
 		
 
 		
@@ -618,7 +618,7 @@ public partial class Level04 : MonoBehaviour {
 		// do not react.
 		for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; k++) {
 			
-			if (predmeti [k] == xxx && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0) {
+			if (predmeti [k] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0) {
 				
 				isMouseOver = true;
 				
@@ -626,7 +626,7 @@ public partial class Level04 : MonoBehaviour {
 			
 		}	
 		
-		if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx)
+		if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat)
 			
 		{
 			
@@ -642,7 +642,7 @@ public partial class Level04 : MonoBehaviour {
 			
 		} 
 		
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == pogodjeniObjekat)
 			
 		{
 			
@@ -655,7 +655,7 @@ public partial class Level04 : MonoBehaviour {
 			
 		} 
 		
-		if (zoomIn == xxx)
+		if (zoomIn == pogodjeniObjekat)
 			
 		{
 			
@@ -669,7 +669,7 @@ public partial class Level04 : MonoBehaviour {
 			
 		} 
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
 			
 		{
 			// The hint highlights, and counts as hovered, only once it has fully recharged.
@@ -718,7 +718,7 @@ public partial class Level04 : MonoBehaviour {
 	
 	
 	
-	public bool MouseOverZoomIn (GameObject xxx) {
+	public bool MouseOverZoomIn (GameObject pogodjeniObjekat) {
 		
 		
 		int instrumentZumiranje = 0;
@@ -731,7 +731,7 @@ public partial class Level04 : MonoBehaviour {
 		
 		bool isMouseOverZoomIn = false;
 		
-		if (zoomIn == xxx)
+		if (zoomIn == pogodjeniObjekat)
 			
 		{
 			
@@ -763,7 +763,7 @@ public partial class Level04 : MonoBehaviour {
 		
 	}
 	
-	public bool MouseOverZoomInSkrivenaLokacija (GameObject xxx) {
+	public bool MouseOverZoomInSkrivenaLokacija (GameObject pogodjeniObjekat) {
 		
 		
 		int instrumentZumiranje = 0;
@@ -776,7 +776,7 @@ public partial class Level04 : MonoBehaviour {
 		
 		bool isMouseOverZoomInSkrivenaLokacija = false;
 		
-		if (zoomInSkrivenaLokacija == xxx)
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat)
 			
 		{
 			
@@ -814,26 +814,26 @@ public partial class Level04 : MonoBehaviour {
 	/// hint, 102 for zoom, 109 for back, or UKUPAN_BROJ_NIVOA for the portal. Later checks win, so
 	/// these codes must not collide with item indices.
 	/// </summary>
-	public int PritisnutoDugme (GameObject xxx) {
+	public int PritisnutoDugme (GameObject pogodjeniObjekat) {
 		
 		int dugmePritisnuto = -10;
 		
 		
-				if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+				if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
 				{
 					
 					dugmePritisnuto = 101;
 					
 				} 
 		
-				if (backToMainMenu == xxx)
+				if (backToMainMenu == pogodjeniObjekat)
 				{
 					
 					dugmePritisnuto = 109;
 					
 				} 
 		
-				if (zoomIn == xxx)
+				if (zoomIn == pogodjeniObjekat)
 				{
 					
 					dugmePritisnuto = 102;
@@ -842,7 +842,7 @@ public partial class Level04 : MonoBehaviour {
 		
 				for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; k++) {
 					
-					if (predmeti [k] == xxx && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0) {
+					if (predmeti [k] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0) {
 						
 						dugmePritisnuto = k;
 		
@@ -852,7 +852,7 @@ public partial class Level04 : MonoBehaviour {
 				}	
 				
 				
-				if (portDoSkrivenePozadine == xxx)
+				if (portDoSkrivenePozadine == pogodjeniObjekat)
 				{
 					
 					dugmePritisnuto = UKUPAN_BROJ_NIVOA;

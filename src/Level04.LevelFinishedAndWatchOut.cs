@@ -424,12 +424,12 @@ public partial class Level04 : MonoBehaviour {
     }
 
     // Mustra watchOut dugmeta.
-    public bool MouseOverWatchOut(GameObject xxx) {
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat) {
         bool mouseOverPoen = false;
 
         // The visible button and its copy at the hidden location share one hover sprite. Hovering
         // either switches both to sprite 1.
-        if ((watchOutOK == xxx) || (watchOutOKSkrivenaLokacija == xxx)) {
+        if ((watchOutOK == pogodjeniObjekat) || (watchOutOKSkrivenaLokacija == pogodjeniObjekat)) {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverPoen = true;
@@ -446,11 +446,11 @@ public partial class Level04 : MonoBehaviour {
     }
 
     // Mustra watchOut dugmeta.
-    public int PritisnutoDugmeWatchOut(GameObject xxx) {
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) {
         int odbacio = 0;
 
         // Returns 1 if either copy of the OK button was pressed and 0 otherwise.
-        if ((watchOutOK == xxx) || (watchOutOKSkrivenaLokacija == xxx)) { 
+        if ((watchOutOK == pogodjeniObjekat) || (watchOutOKSkrivenaLokacija == pogodjeniObjekat)) { 
             odbacio  = 1;
         }
 

@@ -238,12 +238,12 @@ public partial class Level04 : MonoBehaviour {
 
 
 	// Mouse preko dugmeta Level Finished Continue
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
 	{
 		bool mouseOverLevelFinished 									= false;
 		// The comparison is by object reference. Any other hovered object leaves the sprite
 		// unchanged and returns false.
-		if (levelFinishedContinue == xxx)
+		if (levelFinishedContinue == pogodjeniObjekat)
 		{
 			// Index 1 of mustraLevelFinishedContinue holds the hover sprite and index 0 the normal
 			// one. Both entries must exist.
@@ -264,11 +264,11 @@ public partial class Level04 : MonoBehaviour {
 
 
 	// U slucaju navigacije pritiskom na dugme Level Finished Continue
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		// Returns 1 only for the continue button and 0 for anything else, including null.
 		int PritisnutoLevelFinished										= 0;
-		if (levelFinishedContinue == xxx)
+		if (levelFinishedContinue == pogodjeniObjekat)
 		{
 			PritisnutoLevelFinished										= 1;
 		}

@@ -110,13 +110,13 @@ public partial class Level04 : MonoBehaviour
 			trenutnaPozicijaYWatchOutStrelica - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1);
 	}
 
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		bool xyz = false;
 
 		// A hit on either copy of the button counts, and both copies switch to the hover sprite
 		// (index 1) together.
-		if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+		if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -133,11 +133,11 @@ public partial class Level04 : MonoBehaviour
 		relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		int yyy = 0;
 
-		if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+		if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			// This returns 1 when either copy of the relaxed-mode OK button is passed and 0
 			// otherwise.

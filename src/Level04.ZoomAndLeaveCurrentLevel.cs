@@ -269,10 +269,10 @@ public partial class Level04 : MonoBehaviour
 	/// sprite, so the two dialogs look alike. Sprite 1 is the hovered look and 0 the normal one.
 	/// Returns true over either button.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		bool mouseIznadLeaveCurrentLevelDugmeta = false;
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -280,7 +280,7 @@ public partial class Level04 : MonoBehaviour
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 			mouseIznadLeaveCurrentLevelDugmeta = true;
 		}
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -301,14 +301,14 @@ public partial class Level04 : MonoBehaviour
 	/// <summary>
 	/// Returns 0 for no button, 1 for yes and 2 for no.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int rezultatPritisak = 0;
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			rezultatPritisak = 1;
 		}
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			rezultatPritisak = 2;
 		}
@@ -504,11 +504,11 @@ public partial class Level04 : MonoBehaviour
 	/// The time's-up screen has one button, counted on either copy. Both copies get the hovered
 	/// sprite 1 together.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		bool mouseIznadLeaveCurrentLevelDugmeta = false;
 
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -525,10 +525,10 @@ public partial class Level04 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for the retry button and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int rezultatPritisak = 0;
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			rezultatPritisak = 1;
 		}

@@ -80,7 +80,7 @@ public partial class Level05 : MonoBehaviour
 		return rezultat;
 	}
 
-	public bool MouseOverSkrivenaPozadina(GameObject xxx)
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// zumiranje
 		int zumiranjeOnOff_mustraZoomIn = 0;
@@ -99,13 +99,13 @@ public partial class Level05 : MonoBehaviour
 		{
 			// Only an item that is still being searched and not yet found counts as a hit. Found
 			// items give no hover.
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				rezultat = true;
 			}
 		}
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite	= mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite			= mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -113,7 +113,7 @@ public partial class Level05 : MonoBehaviour
 			rezultat = true;
 		}
 
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeOnOff_mustraZoomIn + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite	= mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -123,7 +123,7 @@ public partial class Level05 : MonoBehaviour
 
 		// The hint sprite is highlighted only once charging is complete. Hovering an uncharged
 		// hint still resets the other buttons but returns false.
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
 		{
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
 			{
@@ -151,26 +151,26 @@ public partial class Level05 : MonoBehaviour
 		hintHint.GetComponent<SpriteRenderer>().sprite				= mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// -10 means nothing was pressed. The checks are not exclusive, so if one object matched
 		// several buttons, the last match would win.
 		int rezultat = -10;
 
 		// HINT
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji())
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
 		{
 			rezultat = 101;
 		}
 
 		// ZOOM IN
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			rezultat = 102;
 		}
 
 		// BACK TO MAIN MENU
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			rezultat = 109;
 		}
@@ -178,14 +178,14 @@ public partial class Level05 : MonoBehaviour
 		return rezultat;
 	}
 
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 	{
 		int rezultat = -10;
 
 		// If several slots held the same object, the highest matching index would be returned.
 		for(int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				rezultat = i;
 			}

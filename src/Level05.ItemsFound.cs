@@ -463,7 +463,7 @@ public partial class Level05 : MonoBehaviour
     /// most one shows its hover image. Later checks overwrite the sprites set by earlier ones, so
     /// the last matching button decides the final look.
     /// </summary>
-    public bool MouseOver (GameObject xxx)
+    public bool MouseOver (GameObject pogodjeniObjekat)
     {
         // Zoom sprites come in pairs: 0 and 1 are normal and hover when not zoomed, 2 and 3 the
         // same when zoomed. Hover adds 1 to this base.
@@ -483,7 +483,7 @@ public partial class Level05 : MonoBehaviour
         // unlisted objects never react to the cursor.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)
             {
                 daLiKursorPodTacno = true;
             }
@@ -494,7 +494,7 @@ public partial class Level05 : MonoBehaviour
 
         // The port reacts only while a sought object is left in the hidden background. Otherwise
         // hovering over it gives no highlight and returns false.
-        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx)
+        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat)
         {
             AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 
@@ -508,7 +508,7 @@ public partial class Level05 : MonoBehaviour
 
 
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -521,7 +521,7 @@ public partial class Level05 : MonoBehaviour
 
 
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[(brojZaPromenuSlikePriZumiraju + 1)].GetComponent<SpriteRenderer>().sprite;
 
@@ -534,7 +534,7 @@ public partial class Level05 : MonoBehaviour
 
 
 
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             // The hint shows its hover sprite only once fully charged. While charging, the other
             // buttons are still reset but the method does not report a hit.
@@ -576,7 +576,7 @@ public partial class Level05 : MonoBehaviour
         portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public bool MouseOverZoomIn (GameObject xxx)
+    public bool MouseOverZoomIn (GameObject pogodjeniObjekat)
     {
         int brojZaPromenuSlikePriZumiraju = 0;
 
@@ -589,7 +589,7 @@ public partial class Level05 : MonoBehaviour
         daLiKursorPodTacno = false;
 
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[(brojZaPromenuSlikePriZumiraju + 1)].GetComponent<SpriteRenderer>().sprite;
 
@@ -617,7 +617,7 @@ public partial class Level05 : MonoBehaviour
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public bool MouseOverZoomInSkrivenaLokacija (GameObject xxx)
+    public bool MouseOverZoomInSkrivenaLokacija (GameObject pogodjeniObjekat)
     {
         int brojZaPromenuSlikePriZumiraju = 0;
 
@@ -630,7 +630,7 @@ public partial class Level05 : MonoBehaviour
         daLiKursorPodTacno = false;
 
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[(brojZaPromenuSlikePriZumiraju + 1)].GetComponent<SpriteRenderer>().sprite;
 
@@ -664,22 +664,22 @@ public partial class Level05 : MonoBehaviour
     /// UKUPAN_BROJ_NIVOA for the port. Checks run in this order and a later match overwrites an
     /// earlier one.
     /// </summary>
-    public int PritisnutoDugme (GameObject xxx)
+    public int PritisnutoDugme (GameObject pogodjeniObjekat)
     {
         int daLiJeOpalilokoSta;
         daLiJeOpalilokoSta = -10;
 
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             daLiJeOpalilokoSta = 101;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {            
             daLiJeOpalilokoSta = 109;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             daLiJeOpalilokoSta = 102;
         }
@@ -687,7 +687,7 @@ public partial class Level05 : MonoBehaviour
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0)
             {
                 daLiJeOpalilokoSta = i;
             }
@@ -696,7 +696,7 @@ public partial class Level05 : MonoBehaviour
 
         // This value is returned as the port's code, so it must not collide with any object index
         // or with the button codes above.
-        if (portDoSkrivenePozadine == xxx)
+        if (portDoSkrivenePozadine == pogodjeniObjekat)
         {
             daLiJeOpalilokoSta = UKUPAN_BROJ_NIVOA;
         }

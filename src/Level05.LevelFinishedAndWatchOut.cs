@@ -506,11 +506,11 @@ public void SetNaInicijalnoParametreVelikihZvezdica(){
 /// Either copy of the OK button counts as a hit, and both copies are switched to the hover sprite
 /// so they always look alike.
 /// </summary>
-public bool MouseOverWatchOut(GameObject xxx){
+public bool MouseOverWatchOut(GameObject pogodjeniObjekat){
 		
 		bool tacno=false;
 
-		if(watchOutOK==xxx || watchOutOKSkrivenaLokacija==xxx){
+		if(watchOutOK==pogodjeniObjekat || watchOutOKSkrivenaLokacija==pogodjeniObjekat){
 			
 			
 			
@@ -540,12 +540,12 @@ public bool MouseOverWatchOut(GameObject xxx){
 	/// <summary>
 	/// Returns 1 when either OK copy is the pressed object, and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat){
 		
 		
 		int menjajLevelPritisnutoDugmeOK=0;
 		
-		if(watchOutOK==xxx || watchOutOKSkrivenaLokacija==xxx){
+		if(watchOutOK==pogodjeniObjekat || watchOutOKSkrivenaLokacija==pogodjeniObjekat){
 			
 			
 			menjajLevelPritisnutoDugmeOK=1;

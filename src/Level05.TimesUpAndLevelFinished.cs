@@ -151,9 +151,9 @@ public partial class Level05 : MonoBehaviour {
 	/// The hovered object is matched by reference. Only the continue button swaps to its
 	/// highlighted sprite from mustraLevelFinishedContinue[1]; it returns true only on that match.
 	/// </summary>
-	public bool MouseOverLevelFinished(GameObject xxx) {
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat) {
 		bool xxy = false;
-		if(levelFinishedContinue == xxx) {      
+		if(levelFinishedContinue == pogodjeniObjekat) {      
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			xxy = true;
 		}
@@ -170,9 +170,9 @@ public partial class Level05 : MonoBehaviour {
 	/// <summary>
 	/// This returns 1 when the continue button was clicked and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat) {
 		int xxy = 0;
-		if(levelFinishedContinue == xxx) xxy = 1;   
+		if(levelFinishedContinue == pogodjeniObjekat) xxy = 1;   
 		return xxy;
 	}
 

@@ -276,11 +276,11 @@ public partial class Level05 : MonoBehaviour
 	/// Highlights the hovered button in both views and resets the other button to normal. Returns
 	/// false and changes nothing when the object is neither button.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel (GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel (GameObject pogodjeniObjekat)
 	{
 		bool stoJeMouseOver = false;
 		
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[ 1 ].GetComponent< SpriteRenderer >().sprite;
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[ 1 ].GetComponent< SpriteRenderer >().sprite;
@@ -291,7 +291,7 @@ public partial class Level05 : MonoBehaviour
 			stoJeMouseOver = true;
 		}
 		
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[ 1 ].GetComponent< SpriteRenderer >().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[ 1 ].GetComponent< SpriteRenderer >().sprite;
@@ -321,16 +321,16 @@ public partial class Level05 : MonoBehaviour
 	/// Returns 0 for no button, 1 for Yes and 2 for No. A press on either the main-view copy or the
 	/// hidden-view copy counts.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel (GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel (GameObject pogodjeniObjekat)
 	{
 		int stoJePritisnuto = 0;
 		
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			stoJePritisnuto = 1;
 		}
 		
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			stoJePritisnuto = 2;
 		}
@@ -569,11 +569,11 @@ public partial class Level05 : MonoBehaviour
 	/// Only the Try Again button reacts to hover here, and it is highlighted in both views
 	/// together.
 	/// </summary>
-	public bool MouseOverTimesUp (GameObject xxx)
+	public bool MouseOverTimesUp (GameObject pogodjeniObjekat)
 	{
 		bool stoJeMouseOver = false;
 
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[ 1 ].GetComponent< SpriteRenderer >().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[ 1 ].GetComponent< SpriteRenderer >().sprite;
@@ -593,11 +593,11 @@ public partial class Level05 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when either copy of Try Again was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp (GameObject xxx)
+	public int PritisnutoDugmeTimesUp (GameObject pogodjeniObjekat)
 	{
 		int stoJePritisnuto = 0;
 		
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			stoJePritisnuto = 1;
 		}

@@ -86,7 +86,7 @@ public partial class Level06 : MonoBehaviour
     /// yet found, or over a button that lights up. It also swaps the button sprites so that only
     /// the button under the pointer is highlighted.
     /// </summary>
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // Zoom sprites come in pairs: 0/1 are the normal and hover sprites when zoom is off, and
         // 2/3 are the same pair when zoom is on.
@@ -100,27 +100,27 @@ public partial class Level06 : MonoBehaviour
         // checked. Items before that index are ignored by this inset's hover and click code.
         for (int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
         {
-            if ((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if ((predmeti[i] == pogodjeniObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
             {
                 mouseOver = true;
             }
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[increasePreviewPicture].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[increasePreviewPicture+1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
         }
-       if (hintHint==xxx && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true)
+       if (hintHint==pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true)
         {   
             // While the hint is still recharging, the hint button keeps its normal sprite and the
             // hover counts as not over a button, but the other buttons are still reset.
@@ -147,7 +147,7 @@ public partial class Level06 : MonoBehaviour
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // Returns -10 when nothing matched. Otherwise it returns 101 for hint, 102 for zoom and
         // 109 for menu. If several checks match, the later one wins.
@@ -155,15 +155,15 @@ public partial class Level06 : MonoBehaviour
 
         // Hint clicks are reported only when a hint exists in the room. Unlike hover, this does
         // not check whether the hint has recharged or whether a hidden item is left.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
         {
             pritisnutDugme = 101;
         }
-        if (zoomInSkrivenaLokacija==xxx)
+        if (zoomInSkrivenaLokacija==pogodjeniObjekat)
         {
             pritisnutDugme = 102;
         }
-        if (backToMainMenu==xxx)
+        if (backToMainMenu==pogodjeniObjekat)
         {
             pritisnutDugme = 109;
         }
@@ -171,14 +171,14 @@ public partial class Level06 : MonoBehaviour
         return pritisnutDugme;
     }
 
-     public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+     public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
      {
         // Returns -10 when the object is not a hidden-scene item that is still searched for and
         // unfound. If the same object appears at several indices, the highest index is returned.
         int indexPritisnuteStavke = -10;
         for (int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
         {
-            if ((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if ((predmeti[i] == pogodjeniObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
             {
                 indexPritisnuteStavke = i;
             }

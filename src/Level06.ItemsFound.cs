@@ -333,10 +333,10 @@ public partial class Level06 : MonoBehaviour {
         }
     }
     /// <summary>
-    /// Returns true if xxx should count as hovered. It also swaps button sprites so only the
+    /// Returns true if pogodjeniObjekat should count as hovered. It also swaps button sprites so only the
     /// hovered button is highlighted.
     /// </summary>
-    public bool MouseOver(GameObject xxx) { // ispitivanje da li se mis nalazi iznad nekih objekata
+    public bool MouseOver(GameObject pogodjeniObjekat) { // ispitivanje da li se mis nalazi iznad nekih objekata
         int zoomInUslov = 0;
         if (zumiranjeUkljuceno) {
             // The zoom sprites come in pairs: 0/1 for zoomed out and 2/3 for zoomed in. The second
@@ -347,12 +347,12 @@ public partial class Level06 : MonoBehaviour {
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
             // Only a sought, unfound main-picture item counts as hoverable. Found items and items
             // not on the list give no hover response.
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
                 mouseOverZaObjekat = true;
             }
         }
         // The portal reacts only while a hidden item is left to find there.
-        if ((PostojiSkriveniPredmetUSkrivenojPozadini() == true) && portDoSkrivenePozadine == xxx) {
+        if ((PostojiSkriveniPredmetUSkrivenojPozadini() == true) && portDoSkrivenePozadine == pogodjeniObjekat) {
             AktivirajAnimiranjeZvezdicaSkrivenePozadine();
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -360,14 +360,14 @@ public partial class Level06 : MonoBehaviour {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomInUslov].GetComponent<SpriteRenderer>().sprite;
             mouseOverZaObjekat = true;
         }
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomInUslov].GetComponent<SpriteRenderer>().sprite;
             mouseOverZaObjekat = true;
         }
-        if (zoomIn == xxx) {
+        if (zoomIn == pogodjeniObjekat) {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomInUslov + 1].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -376,7 +376,7 @@ public partial class Level06 : MonoBehaviour {
         }
         // The hint highlight and the true result need a charged hint. The other buttons are still
         // reset even while the hint is charging.
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji() == true) {
+        if ((hintHint == pogodjeniObjekat) && DaLiPostojiHintUProstoriji() == true) {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
                 hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[1].GetComponent<SpriteRenderer>().sprite;
                 mouseOverZaObjekat = true;
@@ -400,13 +400,13 @@ public partial class Level06 : MonoBehaviour {
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
         portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public bool MouseOverZoomIn(GameObject xxx) {
+    public bool MouseOverZoomIn(GameObject pogodjeniObjekat) {
         int zoomInUslov = 0;
         if (zumiranjeUkljuceno) {
             zoomInUslov = 2;
         }
         bool mouseOverZOOMIN = false;
-        if (zoomIn == xxx) {
+        if (zoomIn == pogodjeniObjekat) {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomInUslov + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -426,13 +426,13 @@ public partial class Level06 : MonoBehaviour {
     /// <summary>
     /// Same as MouseOverZoomIn, but for the hidden location's zoom button and its own zoom flag.
     /// </summary>
-    public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx) {
+    public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat) {
         int zoomInUslov = 0;
         if (zumiranjeUkljucenoSkrivenaLokacija) {
             zoomInUslov = 2;
         }
         bool mouseOverZOOMIN = false;
-        if (zoomInSkrivenaLokacija == xxx) {
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomInUslov + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -455,23 +455,23 @@ public partial class Level06 : MonoBehaviour {
     /// main-picture item, and UKUPAN_BROJ_NIVOA is the portal. Later checks overwrite earlier ones,
     /// so these codes must not overlap item indices.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx) {
+    public int PritisnutoDugme(GameObject pogodjeniObjekat) {
         int dugme = -10;
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji() == true) {
+        if ((hintHint == pogodjeniObjekat) && DaLiPostojiHintUProstoriji() == true) {
             dugme = 101;
         }
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             dugme = 109;
         }
-        if (zoomIn == xxx) {
+        if (zoomIn == pogodjeniObjekat) {
             dugme = 102;
         }
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
                 dugme = i;
             }
         }
-        if (portDoSkrivenePozadine == xxx) {
+        if (portDoSkrivenePozadine == pogodjeniObjekat) {
             dugme = UKUPAN_BROJ_NIVOA;
         }
         return dugme;

@@ -481,17 +481,17 @@ public partial class Level06 : MonoBehaviour {
 	/// Both the OK button and its copy at the hidden location switch to the hover look together, so
 	/// they always match. It returns true only when the object under the cursor is one of the two.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx) // metoda u kojoj menjamo izgled watch out OK objekta kada je mis preko njega.
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat) // metoda u kojoj menjamo izgled watch out OK objekta kada je mis preko njega.
 	{
 		bool pritisnutoDugmeWatchOutZaPocetakTestaNovog = false;
 		
-		if ( watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx )
+		if ( watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat )
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			
 			pritisnutoDugmeWatchOutZaPocetakTestaNovog = true;
-		} // end if ( watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx ) //  promena mustre watchOutOK dugmeta kada je mis preko tog objekta
+		} // end if ( watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat ) //  promena mustre watchOutOK dugmeta kada je mis preko tog objekta
 		
 		return pritisnutoDugmeWatchOutZaPocetakTestaNovog;
 	} // end public bool MouseOverWatchOut()
@@ -508,17 +508,17 @@ public partial class Level06 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either copy of the OK button is hit, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int watchOutState = 0;
-		if ( watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if ( watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutState = 1;
-		} // end if ( watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx )
+		} // end if ( watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat )
 		
 		return watchOutState;
 		
-	} // end public int PritisnutoDugmeWatchOut(GameObject xxx)
+	} // end public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	
 	/// <summary>
 	/// The fade methods add to this timer, so it must be zeroed before each fade in or fade out.

@@ -176,11 +176,11 @@ public partial class Level06 : MonoBehaviour {
 	/// pointer is the continue button. The hover sprite stays until MouseNotOverLevelFinished puts
 	/// pattern 0 back.
 	/// </summary>
-	public bool MouseOverLevelFinished(GameObject xxx) {
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat) {
 
 		bool vratiSliku = false;
 
-		if (levelFinishedContinue == xxx){
+		if (levelFinishedContinue == pogodjeniObjekat){
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			vratiSliku = true;
 		}
@@ -201,11 +201,11 @@ public partial class Level06 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 for the continue button and 0 for anything else, including null.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat) {
 
 		int vraceniBrojMenija = 0;
 
-		if (levelFinishedContinue == xxx){
+		if (levelFinishedContinue == pogodjeniObjekat){
 			vraceniBrojMenija = 1;
 		}
 

@@ -275,14 +275,14 @@ public partial class Level06 : MonoBehaviour
 
 
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         // Shows sprite 1 on the hovered button and sprite 0 on the other, on both the main and
         // hidden copies so the menu looks the same in either scene. Returns false without touching
         // sprites when the object is none of the four buttons.
         bool vrednostVracanja = false;
 
-        if ((xxx == leaveCurrentLevelYes) || (xxx == leaveCurrentLevelYesSkrivenaLokacija))
+        if ((pogodjeniObjekat == leaveCurrentLevelYes) || (pogodjeniObjekat == leaveCurrentLevelYesSkrivenaLokacija))
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -293,7 +293,7 @@ public partial class Level06 : MonoBehaviour
 
             vrednostVracanja = true;
         }
-        if ((xxx == leaveCurrentLevelNo) || (xxx == leaveCurrentLevelNoSkrivenaLokacija))
+        if ((pogodjeniObjekat == leaveCurrentLevelNo) || (pogodjeniObjekat == leaveCurrentLevelNoSkrivenaLokacija))
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -322,14 +322,14 @@ public partial class Level06 : MonoBehaviour
     /// Returns 1 for yes, 2 for no and 0 for any other object; either scene's copy of a button
     /// counts.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int vrednostVracanja = 0;
-        if ((xxx == leaveCurrentLevelYes) || (xxx == leaveCurrentLevelYesSkrivenaLokacija))
+        if ((pogodjeniObjekat == leaveCurrentLevelYes) || (pogodjeniObjekat == leaveCurrentLevelYesSkrivenaLokacija))
         {
             vrednostVracanja = 1;
         }
-        if ((xxx == leaveCurrentLevelNo) || (xxx == leaveCurrentLevelNoSkrivenaLokacija))
+        if ((pogodjeniObjekat == leaveCurrentLevelNo) || (pogodjeniObjekat == leaveCurrentLevelNoSkrivenaLokacija))
         {
             vrednostVracanja = 2;
         }
@@ -550,13 +550,13 @@ public partial class Level06 : MonoBehaviour
 
 
     //--------------------ODJELJAK ZA MENI U TIMES UP-------------
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         // Only the try-again button has a hover state, and the highlight is applied to both scene
         // copies.
         bool vrednostVracanja = false;
 
-        if ((xxx == timesUpTryAgain) || (xxx == timesUpTryAgainSkrivenaLokacija))
+        if ((pogodjeniObjekat == timesUpTryAgain) || (pogodjeniObjekat == timesUpTryAgainSkrivenaLokacija))
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -588,10 +588,10 @@ public partial class Level06 : MonoBehaviour
     /// <summary>
     /// Returns 1 for try again in either scene and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int vrednostVracanja = 0;
-        if ((xxx == timesUpTryAgain) || (xxx == timesUpTryAgainSkrivenaLokacija))
+        if ((pogodjeniObjekat == timesUpTryAgain) || (pogodjeniObjekat == timesUpTryAgainSkrivenaLokacija))
         {
             vrednostVracanja = 1;
         }

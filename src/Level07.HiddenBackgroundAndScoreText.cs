@@ -101,7 +101,7 @@ public partial class Level07 : MonoBehaviour
 
     //---------------------- METODE ZA DUGME BACK TO MAIN MENU -------------------------
     #region BACK TO MAIN MENU (DUGME NE POSTOJI U GLAVNOJ SLICI VEC ONO SE UKLJUCI KADA JE UKLJUCENA SKRIVENA POZADINA)
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // The zoom-in sprite set holds four entries. Index 0 and 1 are normal and highlighted
         // while zoom is off; 2 and 3 are the same while zoom is on.
@@ -120,7 +120,7 @@ public partial class Level07 : MonoBehaviour
         // are not checked here.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 pointingAtTargetSkrivenaPozadina = true;
             }
@@ -128,7 +128,7 @@ public partial class Level07 : MonoBehaviour
 
         // Each button branch highlights its own sprite and resets the other two, so only one
         // button appears highlighted at a time.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -138,7 +138,7 @@ public partial class Level07 : MonoBehaviour
             pointingAtTargetSkrivenaPozadina = true;                //ne bih hteo da mogu da biram predmet ispod ove dugmeta
         }
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + tempZumiranje].GetComponent<SpriteRenderer>().sprite;
 
@@ -151,7 +151,7 @@ public partial class Level07 : MonoBehaviour
         // Hint is highlighted only when a hint exists in the room, an unfound item exists in the
         // hidden scene, and the charge time is full. While it is still charging, the other buttons
         // are reset but the hint does not count as pointed at.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -190,23 +190,23 @@ public partial class Level07 : MonoBehaviour
     /// Returns a button code: 101 for hint, 102 for zoom in, 109 for back, and -10 for none. If
     /// several checks matched, the last one would win, so back takes precedence.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         int tempIndeksHintIliZoomIn = -10;
 
         // Unlike the hover check, a hint press here is reported without testing the charge time or
         // whether the hidden scene still holds an unfound item.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             tempIndeksHintIliZoomIn = 101;
         }
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             tempIndeksHintIliZoomIn = 102;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             tempIndeksHintIliZoomIn = 109;
         }
@@ -218,13 +218,13 @@ public partial class Level07 : MonoBehaviour
     /// Returns the index of the clicked item that is still sought and unfound, or -10 when there is
     /// none. If duplicates match, the last match is returned.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         int tempIndeksHintIliZoomIn = -10;
 
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 tempIndeksHintIliZoomIn = i;
             }

@@ -462,7 +462,7 @@ public partial class Level07 : MonoBehaviour
     /// charged hint. Each button branch also resets the sprites of the other buttons, so only one
     /// button ever looks highlighted.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
         // mustraZoomIn holds pairs of sprites. Indices 0 and 1 are the normal and hover sprites
         // for one zoom state, and 2 and 3 are for the other state. This offset picks the pair and
@@ -480,7 +480,7 @@ public partial class Level07 : MonoBehaviour
         // method.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) 
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 {
@@ -490,7 +490,7 @@ public partial class Level07 : MonoBehaviour
         }
 
 
-        if( (PostojiSkriveniPredmetUSkrivenojPozadini()) && (portDoSkrivenePozadine == xxx)           )
+        if( (PostojiSkriveniPredmetUSkrivenojPozadini()) && (portDoSkrivenePozadine == pogodjeniObjekat)           )
         {
             AktivirajAnimiranjeZvezdicaSkrivenePozadine();
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -499,7 +499,7 @@ public partial class Level07 : MonoBehaviour
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomSwitchAndMouseOverZoomInDirection].GetComponent<SpriteRenderer>().sprite;
             vracam = true;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -507,7 +507,7 @@ public partial class Level07 : MonoBehaviour
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomSwitchAndMouseOverZoomInDirection].GetComponent<SpriteRenderer>().sprite;
             vracam = true;
         }   
-        if ((zoomIn == xxx))
+        if ((zoomIn == pogodjeniObjekat))
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomSwitchAndMouseOverZoomInDirection + 1].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -517,7 +517,7 @@ public partial class Level07 : MonoBehaviour
         }
         // The hint highlights only when it is fully charged. Even when it is not charged, the
         // other buttons are still reset and the return value stays false.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -550,7 +550,7 @@ public partial class Level07 : MonoBehaviour
 
     }
 
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
     {
         int zoomSwitchAndMouseOverZoomInDirection = 0;
         if(zumiranjeUkljuceno)
@@ -561,7 +561,7 @@ public partial class Level07 : MonoBehaviour
 
         bool vracam = false;
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
 
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomSwitchAndMouseOverZoomInDirection + 1].GetComponent<SpriteRenderer>().sprite;
@@ -591,7 +591,7 @@ public partial class Level07 : MonoBehaviour
     /// Same as MouseOverZoomIn, but for the hidden-location zoom button. It uses that location's
     /// own zoom flag to choose the sprite pair.
     /// </summary>
-    public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+    public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
     {
         int zoomSwitchAndMouseOverZoomInDirection = 0;
         if(zumiranjeUkljucenoSkrivenaLokacija)
@@ -602,7 +602,7 @@ public partial class Level07 : MonoBehaviour
         bool vracam = false;
 
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zoomSwitchAndMouseOverZoomInDirection + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -630,25 +630,25 @@ public partial class Level07 : MonoBehaviour
     /// Later checks overwrite earlier ones, so callers must be able to tell item indices apart from
     /// 101, 102, 109 and UKUPAN_BROJ_NIVOA.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
         int vrednostPritisnutogDugmeta = -10;
 
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji())
+        if ((hintHint == pogodjeniObjekat) && DaLiPostojiHintUProstoriji())
         {
             vrednostPritisnutogDugmeta = 101;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             vrednostPritisnutogDugmeta = 109;
         }
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             vrednostPritisnutogDugmeta = 102;
         }  
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
                 {
@@ -656,7 +656,7 @@ public partial class Level07 : MonoBehaviour
                 }
             }
         }
-        if (portDoSkrivenePozadine == xxx)
+        if (portDoSkrivenePozadine == pogodjeniObjekat)
         {
             vrednostPritisnutogDugmeta = UKUPAN_BROJ_NIVOA;
         }

@@ -541,11 +541,11 @@ public partial class Level07 : MonoBehaviour
 	/// The visible OK button and its hidden-location copy are treated as one: hovering either swaps
 	/// both to sprite 1.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool ret = false;
 		
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -569,11 +569,11 @@ public partial class Level07 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 if either copy of the OK button was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx) 
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) 
 	{
 		int ret = 0;
 		
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			ret = 1;
 		}

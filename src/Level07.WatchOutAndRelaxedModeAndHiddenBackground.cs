@@ -101,12 +101,12 @@ public partial class Level07 : MonoBehaviour {
 
     //.............................RELAXED MODE................................
 
-    public bool MouseOverRelaxedMode(GameObject xxx) {
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat) {
         bool imanovi = false;
 
         // A match on either the main button or its hidden-location copy puts both into the hover
         // sprite, index 1 of mustraRelaxedModeOK.
-        if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+        if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 
@@ -122,11 +122,11 @@ public partial class Level07 : MonoBehaviour {
         relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx){
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat){
         int rezultat = 0;
 
         // This returns 1 only for the OK button, in either copy, and 0 for anything else.
-        if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+        if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
             rezultat = 1;
         }
 

@@ -305,12 +305,12 @@ public partial class Level07 : MonoBehaviour
 	/// <summary>
 	/// Either the main copy or the hidden-scene copy of a button counts as a hit, and both copies
 	/// get the same sprite here. Index 1 of each mustra array is the hover look and 0 is the normal
-	/// one. Returns true only when xxx is one of the four buttons.
+	/// one. Returns true only when pogodjeniObjekat is one of the four buttons.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx) 
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat) 
 	{
 		bool dosaoDoOperacije = false;
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;	//ovo je stavljeno da bi se dobio idealni efekat kada ubrzano mrdas misem amo-tamo
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -318,7 +318,7 @@ public partial class Level07 : MonoBehaviour
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
 			dosaoDoOperacije = true;
 		}
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;	//ovo je stavljeno da bi se dobio idealni efekat kada ubrzano mrdas misem amo-tamo
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -338,18 +338,18 @@ public partial class Level07 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Returns a SveOperacije value as an int, and NEMA_NISTA when xxx is none of the four buttons.
+	/// Returns a SveOperacije value as an int, and NEMA_NISTA when pogodjeniObjekat is none of the four buttons.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int operacija = (int)SveOperacije.NEMA_NISTA;
 		
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			operacija = (int)SveOperacije.LEAVE_CURRENT_LEVEL_YES;
 		}
 		
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			operacija = (int)SveOperacije.LEAVE_CURRENT_LEVEL_NO;
 		}
@@ -558,12 +558,12 @@ public partial class Level07 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only the try-again button is checked here. Returns true when xxx is either copy of it.
+	/// Only the try-again button is checked here. Returns true when pogodjeniObjekat is either copy of it.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx) 
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat) 
 	{
 		bool dosaoDoOperacije = false;
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;	//ovo je stavljeno da bi se dobio idealni efekat kada ubrzano mrdas misem amo-tamo
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -578,11 +578,11 @@ public partial class Level07 : MonoBehaviour
 		timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int operacija = (int)SveOperacije.NEMA_NISTA;
 		
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			operacija = (int)SveOperacije.TIMES_UP_TRY_AGAIN;
 		}

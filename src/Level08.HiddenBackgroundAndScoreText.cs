@@ -93,7 +93,7 @@ public partial class Level08 : MonoBehaviour
 	/// over a button that reacts. As a side effect it sets each button's normal or highlighted
 	/// sprite.
 	/// </summary>
-	public bool MouseOverSkrivenaPozadina(GameObject xxx)
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{	
 		int offsetY = 0;
 		
@@ -109,14 +109,14 @@ public partial class Level08 : MonoBehaviour
 		// Only items from the main-picture count up to the total belong to the hidden scene.
 		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				mouseNadNekimPredmetom = true;
 			}
 		}
 
 		
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -125,7 +125,7 @@ public partial class Level08 : MonoBehaviour
 
 		}
 		
-		if(zoomInSkrivenaLokacija == xxx)											// za zoom in na plus
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)											// za zoom in na plus
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[offsetY + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -136,7 +136,7 @@ public partial class Level08 : MonoBehaviour
 		
 		// The hint button lights up and counts as hovered only when it is fully charged. Otherwise
 		// the other buttons are still reset to normal.
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
 		{
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
 			{	
@@ -172,19 +172,19 @@ public partial class Level08 : MonoBehaviour
 	/// Returns 101 for hint, 102 for zoom and 109 for back, or -10 if nothing was hit. Checks made
 	/// later override earlier ones.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		int indikatorPritisnutogObjekta = -10;
 
-			if(hintHint == xxx && DaLiPostojiHintUProstoriji())
+			if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
 			{
 				indikatorPritisnutogObjekta = 101;
 			}
-			if(zoomInSkrivenaLokacija == xxx)
+			if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 			{
 				indikatorPritisnutogObjekta = 102;
 			}
-			if(backToMainMenu == xxx)
+			if(backToMainMenu == pogodjeniObjekat)
 			{
 				indikatorPritisnutogObjekta = 109;
 			}
@@ -197,13 +197,13 @@ public partial class Level08 : MonoBehaviour
 	/// Returns the index of the clicked hidden-scene item, or -10 if the click hit no sought,
 	/// unfound item.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 	{
 		int indikatorPritisnutogObjekta = -10;
 
 		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				indikatorPritisnutogObjekta = i;
 			}

@@ -354,7 +354,7 @@ public partial class Level08 : MonoBehaviour {
 	/// returns true without changing any sprite, and each button highlights itself while restoring
 	/// the others to normal.
 	/// </summary>
-	public bool MouseOver(GameObject xxx) {
+	public bool MouseOver(GameObject pogodjeniObjekat) {
 
 		// The zoom button sprites come in pairs, normal and highlighted: indices 0 and 1 when zoom
 		// is off, 2 and 3 when it is on.
@@ -364,12 +364,12 @@ public partial class Level08 : MonoBehaviour {
 		bool vratiNazad = false;		
 		
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+			if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
 				vratiNazad = true;
 			}
 		}
 
-		if (PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == xxx) {
+		if (PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == pogodjeniObjekat) {
 
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 			
@@ -382,7 +382,7 @@ public partial class Level08 : MonoBehaviour {
 			vratiNazad = true;						
 		}
 				
-		if (backToMainMenu == xxx) {			
+		if (backToMainMenu == pogodjeniObjekat) {			
 			
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			
@@ -393,7 +393,7 @@ public partial class Level08 : MonoBehaviour {
 			vratiNazad = true;
 		}
 
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zum+1].GetComponent<SpriteRenderer>().sprite;
 			
@@ -404,7 +404,7 @@ public partial class Level08 : MonoBehaviour {
 			vratiNazad = true;
 		}
 
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true) {
 
 			// The hint highlights and counts as hovered only when fully charged, but the other
 			// buttons are reset either way.
@@ -433,13 +433,13 @@ public partial class Level08 : MonoBehaviour {
 		
 	}
 		
-	public bool MouseOverZoomIn(GameObject xxx) {
+	public bool MouseOverZoomIn(GameObject pogodjeniObjekat) {
 		
 		int zum = 0;
 		if (zumiranjeUkljuceno) { zum = 2;}
 
 		bool vratiNazad = false;
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zum+1].GetComponent<SpriteRenderer>().sprite;			
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -462,13 +462,13 @@ public partial class Level08 : MonoBehaviour {
 	}
 
 
-	public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx) {
+	public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat) {
 		
 		int zum = 0;
 		if (zumiranjeUkljucenoSkrivenaLokacija) { zum = 2;}
 		
 		bool vratiNazad = false;
-		if (zoomInSkrivenaLokacija == xxx) {
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 			
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zum+1].GetComponent<SpriteRenderer>().sprite;			
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -495,21 +495,21 @@ public partial class Level08 : MonoBehaviour {
 	// 109 za backToMainMenu
 	// 102 za zoomIn	
 	// UKUPAN_BROJ_NIVOA za portDoSkrivenePozadine	
-	public int PritisnutoDugme(GameObject xxx) {
+	public int PritisnutoDugme(GameObject pogodjeniObjekat) {
 		
 		int vratiNazad = -10;
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true) {vratiNazad = 101;}
-		if (backToMainMenu == xxx) {vratiNazad = 109;}
-		if (zoomIn == xxx) {vratiNazad = 102;}
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true) {vratiNazad = 101;}
+		if (backToMainMenu == pogodjeniObjekat) {vratiNazad = 109;}
+		if (zoomIn == pogodjeniObjekat) {vratiNazad = 102;}
 		
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+			if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
 				vratiNazad = i;
 			}
 		}
 
-		if (portDoSkrivenePozadine == xxx) {vratiNazad = UKUPAN_BROJ_NIVOA;}
+		if (portDoSkrivenePozadine == pogodjeniObjekat) {vratiNazad = UKUPAN_BROJ_NIVOA;}
 		
 		return vratiNazad;
 	}

@@ -466,13 +466,13 @@ using UnityEngine.UI; // ovo je za tekst
 	/// location. Both copies are treated as the same button and always get the same sprite. Sprite
 	/// 1 is the hover look and sprite 0 is the normal look.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool rezultat;
 
 		rezultat = false;
 
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -491,13 +491,13 @@ using UnityEngine.UI; // ovo je za tekst
 	/// <summary>
 	/// Returns 1 when either copy of OK was pressed, and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int rezultat;
 
 		rezultat = 0;
 
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			rezultat = 1;
 		}

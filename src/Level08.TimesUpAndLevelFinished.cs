@@ -177,10 +177,10 @@ public partial class Level08 : MonoBehaviour
 
     //LevelComplete
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool buttonY = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             buttonY = true;
@@ -194,11 +194,11 @@ public partial class Level08 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int selectButtonY = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             selectButtonY = 1;
         }        

@@ -103,10 +103,10 @@ public partial class Level08 : MonoBehaviour {
     /// Either twin of the OK button counts. Both twins switch to the highlight sprite (index 1) so
     /// the two scenes match. Returns true only on a match.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
     	bool calledFade = false;
-        if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -127,10 +127,10 @@ public partial class Level08 : MonoBehaviour {
     /// <summary>
     /// Returns 1 when either twin of the OK button was pressed, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
     	int result = 0;
-        if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
         	result = 1;
         }

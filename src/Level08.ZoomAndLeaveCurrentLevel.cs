@@ -318,14 +318,14 @@ public partial class Level08 : MonoBehaviour
 
     /// <summary>
     /// Highlights the hovered Yes or No in both the main and hidden copies and resets the other
-    /// button. Sprite 1 is highlighted and sprite 0 is normal. If xxx matches neither button,
+    /// button. Sprite 1 is highlighted and sprite 0 is normal. If pogodjeniObjekat matches neither button,
     /// nothing changes and false is returned.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         bool mouseJeIznadNekogOdDugmadiIzMenijaLeaveCurrentLevel = false;
 
-        if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -336,7 +336,7 @@ public partial class Level08 : MonoBehaviour
             mouseJeIznadNekogOdDugmadiIzMenijaLeaveCurrentLevel = true;
         }
 
-        if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -347,7 +347,7 @@ public partial class Level08 : MonoBehaviour
             mouseJeIznadNekogOdDugmadiIzMenijaLeaveCurrentLevel = true;
         }
 
-        // True only when xxx is one of the four button objects.
+        // True only when pogodjeniObjekat is one of the four button objects.
         return mouseJeIznadNekogOdDugmadiIzMenijaLeaveCurrentLevel;
     }
 
@@ -367,16 +367,16 @@ public partial class Level08 : MonoBehaviour
     /// <summary>
     /// Returns 0 for no button, 1 for Yes and 2 for No. Either copy of a button counts.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int redniBrojDugmeta = 0;
 
-        if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
         {
             redniBrojDugmeta = 1;
         }
 
-        if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
         {
             redniBrojDugmeta = 2;
         }
@@ -671,11 +671,11 @@ public partial class Level08 : MonoBehaviour
     /// Hovering either copy of Try Again highlights both copies. It returns false and changes
     /// nothing otherwise.
     /// </summary>
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         bool mouseJeIznadDugmetaTimesUpTryAgain = false;
 
-        if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -697,11 +697,11 @@ public partial class Level08 : MonoBehaviour
     /// <summary>
     /// Returns 1 for Try Again in either copy, 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int redniBrojDugmeta = 0;
 
-        if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
         {
             redniBrojDugmeta = 1;
         }

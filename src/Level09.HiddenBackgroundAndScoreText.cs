@@ -88,7 +88,7 @@ public partial class Level09 : MonoBehaviour {
 		return rezultat;
 	}
 
-	public bool MouseOverSkrivenaPozadina(GameObject xxx)
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// 0 picks the normal zoom sprite pair and 2 picks the pair for zoom already on. Adding 1
 		// picks the highlighted sprite of that pair.
@@ -108,13 +108,13 @@ public partial class Level09 : MonoBehaviour {
 		// for (1) and not yet found (0).
 		for(int i= UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; ++i)
 		{
-			if(predmeti[i] == xxx  &&  currentPlayerDaLiSeTraziDatiPredmet[i] == 1  &&  currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
+			if(predmeti[i] == pogodjeniObjekat  &&  currentPlayerDaLiSeTraziDatiPredmet[i] == 1  &&  currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
 			{
 				dodirnuto = true;
 			}
 		}
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -122,7 +122,7 @@ public partial class Level09 : MonoBehaviour {
 
 			dodirnuto = true;
 		}
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indikatorZaZumiranje+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -132,7 +132,7 @@ public partial class Level09 : MonoBehaviour {
 		// The hint highlights only if a hint exists in the room and an unfound item is still in
 		// the hidden background. Even then, it counts as touched only once the hint charge time is
 		// full. The other two buttons are reset either way.
-		if(hintHint == xxx  &&  DaLiPostojiHintUProstoriji()  &&  DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+		if(hintHint == pogodjeniObjekat  &&  DaLiPostojiHintUProstoriji()  &&  DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
 		{
 		
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
@@ -166,21 +166,21 @@ public partial class Level09 : MonoBehaviour {
 	}
 	
 	// levi klik misa
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// -10 means nothing was hit. 101, 102 and 109 are codes for the hint, zoom and back
 		// buttons. Since the checks run in sequence, a later match overrides an earlier one.
 		int result = -10;
 		
-		if(hintHint == xxx  &&  DaLiPostojiHintUProstoriji())
+		if(hintHint == pogodjeniObjekat  &&  DaLiPostojiHintUProstoriji())
 		{
 			result = 101;
 		}
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			result = 102;
 		}
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			result = 109;
 		}
@@ -188,7 +188,7 @@ public partial class Level09 : MonoBehaviour {
 		return result;
 	}
 	
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 	{
 		// Returns the index of the clicked item in the hidden background, or -10 if the click hit
 		// no item that is still searched for and not found.
@@ -196,7 +196,7 @@ public partial class Level09 : MonoBehaviour {
 
 		for(int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; ++i)
 		{
-			if(predmeti[i] == xxx  &&  currentPlayerDaLiSeTraziDatiPredmet[i] == 1  &&  currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
+			if(predmeti[i] == pogodjeniObjekat  &&  currentPlayerDaLiSeTraziDatiPredmet[i] == 1  &&  currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) 
 			{
 				result = i;
 			}

@@ -422,7 +422,7 @@ public partial class Level09 : MonoBehaviour
 	/// control. For each control, it sets the hovered sprite on that control and the normal sprite
 	/// on the others.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject pogodjeniObjekat)
 	{
 		int daLiJeZumiranjeUkljuceno = 0;
 		// mustraZoomIn holds pairs of sprites. Index 0 or 2 is chosen by the zoom state, and
@@ -430,7 +430,7 @@ public partial class Level09 : MonoBehaviour
 		if (zumiranjeUkljuceno == true) daLiJeZumiranjeUkljuceno = 2;
 		bool mouseOver = false;
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++){
-			if (predmeti[i] == xxx &&currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
+			if (predmeti[i] == pogodjeniObjekat &&currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
 				mouseOver = true;
 			}
 		}
@@ -438,7 +438,7 @@ public partial class Level09 : MonoBehaviour
 		// Kada je pokazivac u oblasti skrivenog portala, PORTAL postane otvoren,
 		// dakle, odgovarajuca sprajt slika se ucitava
 		if (PostojiSkriveniPredmetUSkrivenojPozadini()){
-			if (portDoSkrivenePozadine == xxx){
+			if (portDoSkrivenePozadine == pogodjeniObjekat){
 				AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 				portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
 				backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -449,21 +449,21 @@ public partial class Level09 : MonoBehaviour
 		}
 		
 		// Provera da li je pokazivac u oblasti odgovarajuceg MARKERA
-		if (backToMainMenu == xxx){
+		if (backToMainMenu == pogodjeniObjekat){
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[daLiJeZumiranjeUkljuceno].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
 		}
-		if (zoomIn == xxx){
+		if (zoomIn == pogodjeniObjekat){
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[daLiJeZumiranjeUkljuceno + 1].GetComponent<SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
 		}
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true){
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true){
 			// Kada je iskljucen
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT){
 				// HINT - podstavljanje invertovane slike za hint, da bi se pokazao hint
@@ -488,13 +488,13 @@ public partial class Level09 : MonoBehaviour
 		portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public bool MouseOverZoomIn(GameObject xxx)
+	public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
 	{
 		int daLiJeZumiranjeUkljuceno = 0;
 		if (zumiranjeUkljuceno == true) daLiJeZumiranjeUkljuceno = 2;
 		bool mouseOver = false;
 		
-		if (zoomIn == xxx){
+		if (zoomIn == pogodjeniObjekat){
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[daLiJeZumiranjeUkljuceno + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -520,13 +520,13 @@ public partial class Level09 : MonoBehaviour
 	
 	
 	
-	public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+	public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
 	{
 		int daLiJeZumiranjeUkljuceno = 0;
 		if (zumiranjeUkljucenoSkrivenaLokacija == true) daLiJeZumiranjeUkljuceno = 2;
 		bool mouseOver = false;
 		
-		if (zoomInSkrivenaLokacija == xxx){
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat){
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[daLiJeZumiranjeUkljuceno + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -557,24 +557,24 @@ public partial class Level09 : MonoBehaviour
 	/// overwrite earlier ones, so the portal wins if several match. Item indices must stay below
 	/// 101 and below UKUPAN_BROJ_NIVOA, or they would be confused with these codes.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx)
+	public int PritisnutoDugme(GameObject pogodjeniObjekat)
 	{
 		int prosledjenPredmet = -10;
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true){
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true){
 			prosledjenPredmet = 101;	
 		}
-		if (backToMainMenu == xxx){
+		if (backToMainMenu == pogodjeniObjekat){
 			prosledjenPredmet = 109;	
 		}
-		if (zoomIn == xxx){
+		if (zoomIn == pogodjeniObjekat){
 			prosledjenPredmet = 102;	
 		}
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++){
-			if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
+			if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0){
 				prosledjenPredmet = i;
 			}
 		}
-		if (portDoSkrivenePozadine == xxx){
+		if (portDoSkrivenePozadine == pogodjeniObjekat){
 			prosledjenPredmet = UKUPAN_BROJ_NIVOA;
 		}
 		return prosledjenPredmet;

@@ -430,13 +430,13 @@ public partial class Level09 : MonoBehaviour
     /// Both the visible OK button and its copy at the hidden location count as the same button, so
     /// both get the highlighted sprite together.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
     {
         bool mouseOverifPobera = false;
 
         // Sprites are copied from template objects. Index 1 is the hover look and index 0 is the
         // normal look.
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite
                 = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -459,10 +459,10 @@ public partial class Level09 : MonoBehaviour
     /// Returns 1 when either OK copy was pressed and 0 otherwise. No other button is known to this
     /// menu.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
     {
         int TouchedWatchOutMenuObjectNo = 0;
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
             TouchedWatchOutMenuObjectNo = 1;
         }
         return (TouchedWatchOutMenuObjectNo);

@@ -234,13 +234,13 @@ public partial class Level09 : MonoBehaviour {
 
 
     // Metoda da li je mis iznad Level Finished nekog objekta
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool miJeIznad = false;
 
         // Only the continue button is checked. Any other object returns false and leaves every
         // sprite unchanged.
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             // Sprite index 1 is the hover look and index 0 is the normal look. The sprite is
             // copied from a template object rather than swapped on the button's own material.
@@ -260,13 +260,13 @@ public partial class Level09 : MonoBehaviour {
 
 
     // Metoda reaguje na levi klik misa u metodi HendlujLeviKlikMisa(Ray mouseRay)
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         // The function returns 1 for the continue button and 0 for anything else, so callers can
         // treat 0 as no button pressed.
         int koJePritisnut = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             koJePritisnut = 1;
         }

@@ -109,11 +109,11 @@ public partial class Level09 : MonoBehaviour
   /// Switches both OK copies to the hover sprite. Nothing is restored when the object does not
   /// match, so the caller must call MouseNotOverRelaxedMode for that.
   /// </summary>
-  public bool MouseOverRelaxedMode(GameObject xxx)
+  public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
   {
     bool mouseOverRelaxedMode = false;
 
-    if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+    if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
     {
       relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
       relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -132,11 +132,11 @@ public partial class Level09 : MonoBehaviour
   /// <summary>
   /// Returns 1 if either copy of the OK button was pressed, 0 otherwise.
   /// </summary>
-  public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+  public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
   {
     int pritisnutoDugmeRelaxedMode = 0;
 
-    if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+    if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
     {
       pritisnutoDugmeRelaxedMode = 1;
     }

@@ -289,11 +289,11 @@ public partial class Level09 : MonoBehaviour
 	/// resets the other button to sprite 0. On no match it returns false and changes nothing, so
 	/// the caller resets the sprites through MouseNotOverLeaveCurrentLevel.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		bool MouseOverLeaveCurrentLevelZaDugmad = false;
 
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
@@ -302,7 +302,7 @@ public partial class Level09 : MonoBehaviour
 			MouseOverLeaveCurrentLevelZaDugmad = true;
 		}
 
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
@@ -328,17 +328,17 @@ public partial class Level09 : MonoBehaviour
 	/// Returns 0 for no match, 1 for Yes and 2 for No. The main and hidden copies of a button give
 	/// the same code.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int DugmePritisnutoLeaveCurrentLevel = 0;
 
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			DugmePritisnutoLeaveCurrentLevel = 1; 
 		}
 
 
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			DugmePritisnutoLeaveCurrentLevel = 2; 
 		}
@@ -560,11 +560,11 @@ public partial class Level09 : MonoBehaviour
 	/// Same hover scheme as the leave dialog: sprite 1 on both copies while hovered. On no match it
 	/// returns false with sprites unchanged.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		bool MouseOverTimesUp = false;
 
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite; 
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite; 
@@ -585,11 +585,11 @@ public partial class Level09 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when either copy of the try-again button was hit, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int DugmePritisnutoTimesUp = 0;
 
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			DugmePritisnutoTimesUp = 1; 
 		}

@@ -82,7 +82,7 @@ public partial class Level10 : MonoBehaviour {
 	}
 	
 	
-	public bool MouseOverSkrivenaPozadina(GameObject xxx)
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// The zoom sprite sets are indexed 0/1 (normal/hover) when zoom is off, and 2/3 when zoom
 		// is on.
@@ -99,13 +99,13 @@ public partial class Level10 : MonoBehaviour {
 		// (0).
 		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				vratiVrednostPovratneFunkcije = true;				
 			}
 		}	
 		
-		if(backToMainMenu == xxx) 
+		if(backToMainMenu == pogodjeniObjekat) 
 		{ 
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;	
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -113,7 +113,7 @@ public partial class Level10 : MonoBehaviour {
 			vratiVrednostPovratneFunkcije = true;
 		}
 		
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + uvecajKojuMustruDaUzmesZoomin].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -123,7 +123,7 @@ public partial class Level10 : MonoBehaviour {
 		
 		// The hint sprite lights up only once fully charged. The other two buttons are reset
 		// either way, and true is returned only when the hint is charged.
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true) 
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true) 
 		{ 
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
 			{
@@ -154,25 +154,25 @@ public partial class Level10 : MonoBehaviour {
 
 	}
 	
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// -10 means no button. 101 is hint, 102 is zoom and 109 is back. Because the checks run in
 		// order, a later match overwrites an earlier one.
 		int vratiVrednostPovratneFunkcije = -10;
 		// Unlike the hover check, the press check does not need a charged hint or a hidden item in
 		// this background.
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji() == true) 
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true) 
 		{ 
 			vratiVrednostPovratneFunkcije = 101; 
 		}
 		
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			vratiVrednostPovratneFunkcije = 102;
 		}
 		
 		
-		if(backToMainMenu == xxx) 
+		if(backToMainMenu == pogodjeniObjekat) 
 		{ 
 			vratiVrednostPovratneFunkcije = 109;
 		}
@@ -180,7 +180,7 @@ public partial class Level10 : MonoBehaviour {
 		return vratiVrednostPovratneFunkcije;
 	}
 	
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 	{
 		int vratiVrednostPovratneFunkcije = -10;
 		
@@ -188,7 +188,7 @@ public partial class Level10 : MonoBehaviour {
 		// hit.
 		for(int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				vratiVrednostPovratneFunkcije = i;		
 			}

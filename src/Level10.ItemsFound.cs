@@ -410,7 +410,7 @@ public partial class Level10 : MonoBehaviour
 	/// button. A hovered button gets its highlighted sprite, and the other buttons are reset to
 	/// normal.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject pogodjeniObjekat)
 	{
 		// Zoom sprites come in pairs: 0 and 1 when zoom is off, 2 and 3 when zoom is on. Adding 1
 		// selects the highlighted sprite of the pair.
@@ -423,14 +423,14 @@ public partial class Level10 : MonoBehaviour
 		bool daLiJeMisPreklopio = false;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				daLiJeMisPreklopio = true;
 			}
 		}
 
 		//Posle se dodaje novi uslov za dugme - PORTAL DO SKRIVENE POZADINE
-		if(PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx)
+		if(PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat)
 		{
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -440,7 +440,7 @@ public partial class Level10 : MonoBehaviour
 			daLiJeMisPreklopio = true;
 		}
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -449,7 +449,7 @@ public partial class Level10 : MonoBehaviour
 			daLiJeMisPreklopio = true;
 		}
 
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 		{
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indikatorZaZoomInCheatON+1].GetComponent<SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -458,7 +458,7 @@ public partial class Level10 : MonoBehaviour
 			daLiJeMisPreklopio = true;
 		}
 
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji())
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
 		{
 			// The hint highlights and counts as hovered only when fully charged. Either way, the
 			// other buttons are reset.
@@ -487,7 +487,7 @@ public partial class Level10 : MonoBehaviour
 		hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 		portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 	}
-	public bool MouseOverZoomIn(GameObject xxx)
+	public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
 	{
 		int indikatorZaZoomInCheatON = 0;
 		if(zumiranjeUkljuceno)
@@ -496,7 +496,7 @@ public partial class Level10 : MonoBehaviour
 		}
 
 		bool daLiJeMisPreklopio = false;
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 		{
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indikatorZaZoomInCheatON+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -518,7 +518,7 @@ public partial class Level10 : MonoBehaviour
 		zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indikatorZaZoomInCheatON].GetComponent<SpriteRenderer>().sprite;
 		hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 	}
-	public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+	public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
 	{
 		int indikatorZaZoomInCheatON = 0;
 		if(zumiranjeUkljucenoSkrivenaLokacija)
@@ -527,7 +527,7 @@ public partial class Level10 : MonoBehaviour
 		}
 
 		bool daLiJeMisPreklopio = false;
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indikatorZaZoomInCheatON+1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -554,30 +554,30 @@ public partial class Level10 : MonoBehaviour
 	/// 101, 109 and 102 are the hint, back and zoom buttons. An item index means a sought, unfound
 	/// main-picture item. UKUPAN_BROJ_NIVOA means the portal.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx)
+	public int PritisnutoDugme(GameObject pogodjeniObjekat)
 	{
 		int indikatorPritisnutogDugmeta = -10;
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji())
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
 		{
 			indikatorPritisnutogDugmeta=101;
 		}
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			indikatorPritisnutogDugmeta=109;
 		}
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 		{
 			indikatorPritisnutogDugmeta=102;
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				indikatorPritisnutogDugmeta = i;
 			}
 		}
 
-		if(portDoSkrivenePozadine == xxx)
+		if(portDoSkrivenePozadine == pogodjeniObjekat)
 		{
 			indikatorPritisnutogDugmeta=UKUPAN_BROJ_NIVOA;
 		}

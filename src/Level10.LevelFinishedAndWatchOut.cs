@@ -397,10 +397,10 @@ public partial class Level10 : MonoBehaviour {
 	/// A hit on either the visible OK button or its hidden-location copy swaps both to the
 	/// highlighted sprite, so the two copies always match.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx) {
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat) {
 		bool returnThis = false;
 
-		if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+		if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			returnThis = true;
@@ -420,10 +420,10 @@ public partial class Level10 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either OK copy was hit and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx) {
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) {
 		int returnThis = 0; // ovaj return govori da se nije desilo nista, ako je ustanovljen pritisak na dugme OK onda se return menja u 1
 
-		if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+		if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
 			returnThis = 1;
 		} 
 

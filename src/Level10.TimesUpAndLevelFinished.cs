@@ -212,14 +212,14 @@ public partial class Level10 : MonoBehaviour
 
     /// <summary>
     /// Hover handling for the level-finished panel. The continue button shows sprite 1 of
-    /// mustraLevelFinishedContinue while hovered and returns true only when xxx is that button. The
+    /// mustraLevelFinishedContinue while hovered and returns true only when pogodjeniObjekat is that button. The
     /// array needs at least two entries.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool dugmeKliknuto = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             dugmeKliknuto = true;
@@ -238,13 +238,13 @@ public partial class Level10 : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns 1 when xxx is the continue button and 0 for anything else, including null.
+    /// Returns 1 when pogodjeniObjekat is the continue button and 0 for anything else, including null.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int dugmeKliknuto = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             dugmeKliknuto = 1;
         }

@@ -113,13 +113,13 @@ public partial class Level10 : MonoBehaviour
 	}
 	
 	//Relaxed Mode
-	public bool MouseOverRelaxedMode (GameObject xxx)
+	public bool MouseOverRelaxedMode (GameObject pogodjeniObjekat)
 	{
 		bool retBool = false;
 		
 		// A hit on either copy counts as the button. Sprite 1 of mustraRelaxedModeOK is the hover
 		// look.
-		if ((relaxedModeOK == xxx) || (relaxedModeOKSkrivenaLokacija == xxx))
+		if ((relaxedModeOK == pogodjeniObjekat) || (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat))
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer> ().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer> ().sprite;
@@ -139,11 +139,11 @@ public partial class Level10 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when either OK copy was pressed and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode (GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode (GameObject pogodjeniObjekat)
 	{
 		int retInt = 0;
 		
-		if ((relaxedModeOK == xxx) || (relaxedModeOKSkrivenaLokacija == xxx))
+		if ((relaxedModeOK == pogodjeniObjekat) || (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat))
 		{	
 			retInt = 1;		
 		}

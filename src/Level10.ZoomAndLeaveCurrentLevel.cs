@@ -281,12 +281,12 @@ public partial class Level10 : MonoBehaviour {
 	/// <summary>
 	/// Each button has a main copy and a hidden-location copy, and both always show the same
 	/// sprite. Hovering either copy highlights that button (sprite 1) and resets the other one
-	/// (sprite 0). Returns true only when xxx is one of the four buttons.
+	/// (sprite 0). Returns true only when pogodjeniObjekat is one of the four buttons.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx){
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat){
 		bool lastMouseOverLeaveCurrentLevel = false;
 
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
@@ -295,7 +295,7 @@ public partial class Level10 : MonoBehaviour {
 			lastMouseOverLeaveCurrentLevel = true;
 		}
 
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
@@ -319,17 +319,17 @@ public partial class Level10 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Returns 0 when xxx is neither button, 1 for yes and 2 for no. Either copy of a button
+	/// Returns 0 when pogodjeniObjekat is neither button, 1 for yes and 2 for no. Either copy of a button
 	/// counts.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx){
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat){
 		int indexZaLeaveCurrentLevelEnum = 0;
 
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			indexZaLeaveCurrentLevelEnum = 1; // Leave = 1
 		}
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			indexZaLeaveCurrentLevelEnum = 2; // No=2
 		}
@@ -521,10 +521,10 @@ public partial class Level10 : MonoBehaviour {
 	/// <summary>
 	/// Same hover rule as the leave dialog, but with a single button. Sprite 1 is the highlight.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx){
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat){
 		bool lastMouseOverTimesUp = false;
 
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
@@ -541,10 +541,10 @@ public partial class Level10 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either copy of the try-again button is pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx){
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat){
 		int indexZaLeaveCurrentLevelEnum = 0;
 
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			indexZaLeaveCurrentLevelEnum = 1; // Leave = 1
 		}

@@ -72,7 +72,7 @@ public partial class Level11 : MonoBehaviour
     }
 
 
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         int offsetZoom = 0;
         // When zoom is on, the zoom button uses sprites 2 and 3 instead of 0 and 1.
@@ -83,19 +83,19 @@ public partial class Level11 : MonoBehaviour
         // being searched for and not yet found.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (((predmeti[i]) == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if (((predmeti[i]) == pogodjeniObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
             {
                 mouseOverSkrivenaPozadina = true;
             }
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + offsetZoom].GetComponent<SpriteRenderer>().sprite;
             mouseOverSkrivenaPozadina = true;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + offsetZoom].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -104,7 +104,7 @@ public partial class Level11 : MonoBehaviour
         }
         // The hint button is highlighted only when fully charged, but hovering it still resets the
         // other two buttons.
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+        if ((hintHint == pogodjeniObjekat) && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
         {
             if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -126,27 +126,27 @@ public partial class Level11 : MonoBehaviour
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         int pritisnutoDugmeSkrivenaPozadina = -10;
         // Later checks overwrite earlier ones, so if several match, back-to-menu (109) wins. The
         // result is -10 when no button matches.
-        if ((hintHint == xxx) && DaLiPostojiHintUProstoriji())
+        if ((hintHint == pogodjeniObjekat) && DaLiPostojiHintUProstoriji())
         {
             pritisnutoDugmeSkrivenaPozadina = 101;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             pritisnutoDugmeSkrivenaPozadina = 102;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             pritisnutoDugmeSkrivenaPozadina = 109;
         }
         return pritisnutoDugmeSkrivenaPozadina;
     }
 
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         int pritisnutoDugmeIznadPredmeta = -10;
 
@@ -154,7 +154,7 @@ public partial class Level11 : MonoBehaviour
         // otherwise -10.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (((predmeti[i]) == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+            if (((predmeti[i]) == pogodjeniObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
             {
                 pritisnutoDugmeIznadPredmeta = i;
             }

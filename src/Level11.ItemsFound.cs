@@ -426,7 +426,7 @@ public partial class Level11: MonoBehaviour {
 
     //-------------------------------------------------------------------------------------------------
 
-    public bool MouseOver(GameObject xxx) {
+    public bool MouseOver(GameObject pogodjeniObjekat) {
 
         int cheatOnZoomInMustra;
 
@@ -445,13 +445,13 @@ public partial class Level11: MonoBehaviour {
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {   
 
             // Only sought, unfound items in the main picture count as hover targets.
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) { //customize se moze za svaki predmet posebno
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) { //customize se moze za svaki predmet posebno
                 vratiTrueAkoJeMisNaDugmencetu = true;
             }
         }
 
         //skrivena lokacija
-        if (PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == xxx) {
+        if (PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == pogodjeniObjekat) {
 
             AktivirajAnimiranjeZvezdicaSkrivenePozadine();
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -467,7 +467,7 @@ public partial class Level11: MonoBehaviour {
         //ostala dugmad:
 
         //igrajtekuciNivo
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
 
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -479,7 +479,7 @@ public partial class Level11: MonoBehaviour {
 
 
         //zoomIn
-        if (zoomIn == xxx) {
+        if (zoomIn == pogodjeniObjekat) {
 
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[cheatOnZoomInMustra + 1].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -490,7 +490,7 @@ public partial class Level11: MonoBehaviour {
         }
 
         //hint
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true) {
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true) {
 
             // The hint is highlighted and counted as a target only once its charge time is full.
             // The other buttons are reset in either case.
@@ -534,7 +534,7 @@ public partial class Level11: MonoBehaviour {
     }//krajMouseNotOver
     //-------------------------------------------------------------------------------------------------
 
-    public bool MouseOverZoomIn(GameObject xxx) {
+    public bool MouseOverZoomIn(GameObject pogodjeniObjekat) {
 
         int cheatOnZoomInMustra;
 
@@ -548,7 +548,7 @@ public partial class Level11: MonoBehaviour {
         bool vratiTrueAkoJeMisNaDugmencetu = false;
  
         //zoomIn
-        if (zoomIn == xxx) {
+        if (zoomIn == pogodjeniObjekat) {
 
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[cheatOnZoomInMustra + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -584,7 +584,7 @@ public partial class Level11: MonoBehaviour {
     }//krajMouseNotOverZoomIn
     //-------------------------------------------------------------------------------------------------
 
-    public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx) {
+    public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat) {
 
         int cheatOnZoomInMustra;
 
@@ -598,7 +598,7 @@ public partial class Level11: MonoBehaviour {
         bool vratiTrueAkoJeMisNaDugmencetu = false;
  
         //zoomIn
-        if (zoomInSkrivenaLokacija == xxx) {
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[cheatOnZoomInMustra + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -635,24 +635,24 @@ public partial class Level11: MonoBehaviour {
     }//krajMouseNotOverZoomInSkrivenaLokacija
     //-------------------------------------------------------------------------------------------------
 
-    public int PritisnutoDugme(GameObject xxx) {
+    public int PritisnutoDugme(GameObject pogodjeniObjekat) {
 
         //vracamo i- indeks predmeta za onDisableMouse i PostaviParametreZaPocetakAnimacije, 102 za Zoom In, 101 za Hint, 109 za igrajTekuciNivo a -10 za else
         int dajIndeksZaDalji = -10;
 
         //hint
-        if (xxx == hintHint && DaLiPostojiHintUProstoriji() == true) {
+        if (pogodjeniObjekat == hintHint && DaLiPostojiHintUProstoriji() == true) {
             dajIndeksZaDalji = 101;
         }
 
 
         //igrajtekuciNivo
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             dajIndeksZaDalji = 109;
         }
 
         //zoomIn
-        if (zoomIn == xxx) {
+        if (zoomIn == pogodjeniObjekat) {
             dajIndeksZaDalji = 102;
         }
 
@@ -662,13 +662,13 @@ public partial class Level11: MonoBehaviour {
 
             // Only sought, unfound main-picture items are clickable. This keeps a found item from
             // being counted twice.
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) { //customize se moze za svaki predmet posebno
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) { //customize se moze za svaki predmet posebno
                 dajIndeksZaDalji = i;
             }
         }
 
         //portDoSkrivenePozadine
-        if (portDoSkrivenePozadine == xxx) {
+        if (portDoSkrivenePozadine == pogodjeniObjekat) {
             dajIndeksZaDalji = UKUPAN_BROJ_NIVOA;
         }
 

@@ -478,11 +478,11 @@ public partial class Level11 : MonoBehaviour
     /// Both the visible OK button and its copy in the hidden location count as hits. Each gets the
     /// highlighted sprite, which is pattern 1.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool statusOverWatchOut = false;
 
-        if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+        if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -504,10 +504,10 @@ public partial class Level11 : MonoBehaviour
     /// <summary>
     /// Returns 1 for either copy of the OK button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int iiiPritisnutoWatchOut = 0;
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			iiiPritisnutoWatchOut = 1;//OK dugme
         }

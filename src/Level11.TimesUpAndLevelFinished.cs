@@ -203,10 +203,10 @@ public partial class Level11 : MonoBehaviour
     /// Swaps in the highlighted sprite (pattern index 1) only when the object under the pointer is
     /// the continue button. The return value tells the caller whether it was.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool ret = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             
@@ -228,10 +228,10 @@ public partial class Level11 : MonoBehaviour
     /// Returns 1 when the pressed object is the continue button and 0 for anything else, including
     /// null.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int ret = 0;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             ret = 1;
         }

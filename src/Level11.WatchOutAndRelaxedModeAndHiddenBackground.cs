@@ -111,12 +111,12 @@ public partial class Level11 : MonoBehaviour
         watchOutStrelicaSkrivenaLokacija.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, trenutnaPozicijaYWatchOutStrelica - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, POZICIJA_U_Z_OSI_ZA_SVE_OBJEKTE_U_MENIJU_NA_LEVELU);
     }
 
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         bool retBool = false;
         // Either copy of the OK button counts, and both sprites swap together. Nothing reverts on
         // a miss, so the caller must call MouseNotOverRelaxedMode.
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[MUSTRA_OK_POZICIJA_CUSTOM].GetComponent<SpriteRenderer>().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[MUSTRA_OK_POZICIJA_CUSTOM].GetComponent<SpriteRenderer>().sprite;
@@ -131,11 +131,11 @@ public partial class Level11 : MonoBehaviour
         relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[MUSTRA_OK_POZICIJA_PO_DEFAULTU].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
         // A return of 0 means no relaxed-mode button was hit.
         int retValue = 0;
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             retValue = KOD_ZA_RELAXED_OK_DUGME;
         }

@@ -328,12 +328,12 @@ public partial class Level11 : MonoBehaviour
     /// Highlights whichever leave-level button is under the pointer. A match on either the main or
     /// the hidden copy updates both copies, so the two views look the same. Sprite 1 marks the
     /// hovered button and the other button is set back to sprite 0. Returns false and changes no
-    /// sprite when xxx is neither button.
+    /// sprite when pogodjeniObjekat is neither button.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         bool provera = false;
-        if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -343,7 +343,7 @@ public partial class Level11 : MonoBehaviour
             provera = true;
         }
 
-        if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -367,15 +367,15 @@ public partial class Level11 : MonoBehaviour
     /// <summary>
     /// Returns 1 for yes, 2 for no and 0 for anything else; either copy of a button counts.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int provera = 0;
-        if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
         {
             provera = 1;
         }
 
-        if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
         {
             provera = 2;
         }
@@ -639,10 +639,10 @@ public partial class Level11 : MonoBehaviour
     /// Only the try-again button exists here. A match on either copy gives both copies sprite 1 and
     /// returns true.
     /// </summary>
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         bool provera = false;
-        if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -660,10 +660,10 @@ public partial class Level11 : MonoBehaviour
     /// <summary>
     /// Returns 1 for try-again on either copy, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int provera = 0;
-        if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
         {
             provera = 1;
         }

@@ -100,7 +100,7 @@ public partial class Level12 : MonoBehaviour {
     /// the hidden scene, or one of its buttons. Hovered buttons get their highlighted sprite and
     /// the others are reset.
     /// </summary>
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // Sprite arrays hold pairs of normal and hovered. Offset 2 selects the pair used while the
         // hidden-location zoom is on, so index offset + 1 is the hovered sprite of the current
@@ -118,7 +118,7 @@ public partial class Level12 : MonoBehaviour {
         // Items of the main picture are never matched here.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
                 {
@@ -130,7 +130,7 @@ public partial class Level12 : MonoBehaviour {
             }
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -138,7 +138,7 @@ public partial class Level12 : MonoBehaviour {
             mouseOverDaLiPostojiBilo = true;
         }
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[mouseOverUcktoFull + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -146,7 +146,7 @@ public partial class Level12 : MonoBehaviour {
             mouseOverDaLiPostojiBilo = true;
         }
 
-        if (hintHint == xxx)
+        if (hintHint == pogodjeniObjekat)
         {
             // The hint lights up and counts as clickable only once its charge time is full. Until
             // then, hovering it still resets the other two buttons.
@@ -184,22 +184,22 @@ public partial class Level12 : MonoBehaviour {
     /// Returns a button code: 101 hint, 102 zoom, 109 back to menu, or -10 when nothing matched. If
     /// several tests matched, the later one wins.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         int brojPolja_zaPritisnutoDugmeSkrivenaPozadina = -10;
 
         // Unlike the hover check, a click on hint is reported whether or not its charge is full.
-        if ((hintHint == xxx) && (DaLiPostojiHintUProstoriji()))
+        if ((hintHint == pogodjeniObjekat) && (DaLiPostojiHintUProstoriji()))
         {
             brojPolja_zaPritisnutoDugmeSkrivenaPozadina = 101;
         }
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             brojPolja_zaPritisnutoDugmeSkrivenaPozadina = 102;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             brojPolja_zaPritisnutoDugmeSkrivenaPozadina = 109;
         }
@@ -211,13 +211,13 @@ public partial class Level12 : MonoBehaviour {
     /// Returns the array index of the clicked item, or -10 if it is not a sought and unfound item
     /// of the hidden scene.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         int brojPolja_zaPritisnutoDugmeSkrivenaPozadinaIznadPredmeta = -10;
 
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
                 {

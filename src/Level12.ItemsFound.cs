@@ -563,7 +563,7 @@ public partial class Level12 : MonoBehaviour
     /// control. It also sets the hover sprite of the hovered control and resets the others to their
     /// normal sprite.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
 
         // Pomeraj indeksa mustre kad je zumiranje ukljuceno
@@ -583,7 +583,7 @@ public partial class Level12 : MonoBehaviour
         // Prvo se ispituje dal je mouse over vidljiv predmet
         for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; k++)
         {
-            if (predmeti[k] == xxx && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0)
+            if (predmeti[k] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0)
             {
                 mouseOllver = true;
             }
@@ -591,7 +591,7 @@ public partial class Level12 : MonoBehaviour
 
         // Ispituje se dal je mouse over na portu do skrivene pozadine, ali samo ako neki nepronadjeni skriveni
         // predmet postoji u skrivenoj pozadini.
-        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx)
+        if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat)
         {
             AktivirajAnimiranjeZvezdicaSkrivenePozadine();
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -607,7 +607,7 @@ public partial class Level12 : MonoBehaviour
 
 
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -618,7 +618,7 @@ public partial class Level12 : MonoBehaviour
             mouseOllver = true;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeUkljucenoBrojevi + 1].GetComponent<SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -628,7 +628,7 @@ public partial class Level12 : MonoBehaviour
         }
 
         
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
         {
             // While the hint is still recharging, the hint sprite stays normal and the method
             // returns false. The other controls are still reset.
@@ -663,7 +663,7 @@ public partial class Level12 : MonoBehaviour
         portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public bool MouseOverZoomIn(GameObject xxx)
+    public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
     {
         int zumiranjeUkljucenoBrojevi = 0;
         if (zumiranjeUkljuceno == true)
@@ -674,7 +674,7 @@ public partial class Level12 : MonoBehaviour
         bool mouseOllver = false;
 
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeUkljucenoBrojevi + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -703,7 +703,7 @@ public partial class Level12 : MonoBehaviour
 
 
 
-    public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+    public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
     {
         int zumiranjeUkljucenoBrojevi = 0;
         if (zumiranjeUkljucenoSkrivenaLokacija == true)
@@ -714,7 +714,7 @@ public partial class Level12 : MonoBehaviour
         bool mouseOllver = false;
 
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeUkljucenoBrojevi + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -753,7 +753,7 @@ public partial class Level12 : MonoBehaviour
     /// nothing. Later checks override earlier ones. Item indexes must stay below these codes to
     /// avoid colliding with them.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
         // Ova funkcija vraca int koji se koristi za startovanje animacije.
 
@@ -761,23 +761,23 @@ public partial class Level12 : MonoBehaviour
         int bbb = -10;
 
         // Indikacija da je artikal 101. 
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
         {
             bbb = 101;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             bbb = 109;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             bbb = 102;
         }
 
         for (int k = 0; k < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; k++)
         {
-            if (predmeti[k] == xxx && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0)
+            if (predmeti[k] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[k] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[k] == 0)
             {
                 bbb = k;
             }
@@ -785,7 +785,7 @@ public partial class Level12 : MonoBehaviour
 
 
         // Dugme koje je pritisnuto je portDoSkrivenePozadine
-        if (portDoSkrivenePozadine == xxx)
+        if (portDoSkrivenePozadine == pogodjeniObjekat)
         {
             bbb = UKUPAN_BROJ_NIVOA;
         }

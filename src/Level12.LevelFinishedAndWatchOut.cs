@@ -454,12 +454,12 @@ public partial class Level12 : MonoBehaviour{
     }
         
     //WATCH OUT
-    public bool MouseOverWatchOut(UnityEngine.GameObject xxx)
+    public bool MouseOverWatchOut(UnityEngine.GameObject pogodjeniObjekat)
     {
         bool overOK = false;
         //Watch Out
         //OK
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) //Animiraj SAMO tekuci objekat tastera
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) //Animiraj SAMO tekuci objekat tastera
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -483,13 +483,13 @@ public partial class Level12 : MonoBehaviour{
     /// <summary>
     /// Returns 1 if either OK copy was pressed and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(UnityEngine.GameObject xxx)
+    public int PritisnutoDugmeWatchOut(UnityEngine.GameObject pogodjeniObjekat)
     {
         int pritisnutoDugme = 0;
 
         //Watch Out
         //levo dole dugme OK
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
         {
             pritisnutoDugme = 1;
         }

@@ -198,10 +198,10 @@ public partial class Level12 : MonoBehaviour
 	
 // Za LEVEL COMPLETED  ----------------------------------------------------------------------------------------  duzina: 4 linija
 
-    public bool MouseOverLevelFinished (GameObject xxx) {
+    public bool MouseOverLevelFinished (GameObject pogodjeniObjekat) {
 	
         bool varijablaDaLiSmoKliknulinaMoguceUButtonRelease = false;
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == pogodjeniObjekat) {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             varijablaDaLiSmoKliknulinaMoguceUButtonRelease = true;
         }
@@ -218,10 +218,10 @@ public partial class Level12 : MonoBehaviour
 
 // Za LEVEL COMPLETED  ----------------------------------------------------------------------------------------  duzina: 6 linija
 
-	public int PritisnutoDugmeLevelFinished (GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished (GameObject pogodjeniObjekat) {
 	
         int variablaDaLiSmoKliknulinaMoguceUButtonRelease = 0;
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == pogodjeniObjekat) {
             variablaDaLiSmoKliknulinaMoguceUButtonRelease = 1;
         }
 

@@ -101,10 +101,10 @@ public partial class Level12 : MonoBehaviour {
 	/// mustraRelaxedModeOK[1]. A miss leaves the sprites alone, and MouseNotOverRelaxedMode
 	/// restores sprite [0].
 	/// </summary>
-	public bool MouseOverRelaxedMode (GameObject xxx) {
+	public bool MouseOverRelaxedMode (GameObject pogodjeniObjekat) {
 		bool returnValue = false;
 
-		if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			returnValue = true;
@@ -121,10 +121,10 @@ public partial class Level12 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either OK copy was pressed and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode (GameObject xxx) {
+	public int PritisnutoDugmeRelaxedMode (GameObject pogodjeniObjekat) {
 		int returnValue = 0;
 
-		if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
 			returnValue = 1;
 		}
 

@@ -299,11 +299,11 @@ public void IskljuciZumiranje(){
 
 
 
-public bool MouseOverLeaveCurrentLevel(GameObject xxx){
+public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat){
     bool rtn;
     rtn = false;
 
-    if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+    if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
     {
         leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
         leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -313,7 +313,7 @@ public bool MouseOverLeaveCurrentLevel(GameObject xxx){
         rtn = true;
     }    
 
-    if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+    if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
     {
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
         leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -341,17 +341,17 @@ public void MouseNotOverLeaveCurrentLevel(){
 /// <summary>
 /// Returns 1 for Yes (either copy), 2 for No (either copy) and 0 for anything else, including null.
 /// </summary>
-public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx){
+public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat){
     int rtn;
     rtn = 0;
 
-    if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+    if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
     {
         rtn = 1;
     }
 
     
-    if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+    if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
     {
         rtn = 2;
     }
@@ -581,12 +581,12 @@ public void ZatamniLeaveCurrentLevel(){
 
     //****************************Level12 ZA  times up
 
-public bool MouseOverTimesUp(GameObject xxx){
+public bool MouseOverTimesUp(GameObject pogodjeniObjekat){
     bool rtn;
     rtn = false;
 
     // Index 1 is the hovered sprite. Both copies of the retry button are changed together.
-    if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+    if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
     {
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
         timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -605,11 +605,11 @@ public void MouseNotOverTimesUp(){
 /// <summary>
 /// Returns 1 when either copy of the retry button was pressed, otherwise 0.
 /// </summary>
-public int PritisnutoDugmeTimesUp(GameObject xxx){
+public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat){
     int rtn;
     rtn = 0;
 
-    if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+    if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
     {
         rtn = 1;
     }

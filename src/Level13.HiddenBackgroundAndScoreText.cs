@@ -83,7 +83,7 @@ public partial class Level13 : MonoBehaviour
     // - SLIKE (DUGMADI) ZA PORT SKRIVENE POZADINE
     // - SLIKE (DUGMADI) ZA DVE SLIKE UNUTAR SLIKE (SLIKU SA SKRIVENIM PREDMETIMA)
     // - SLIKE (DUGMADI) ZA HINT
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // The zoom sprites are stored in pairs: indices 0/1 are used when zoom is off and 2/3 when
         // it is on. Within each pair, the second sprite is the highlighted one.
@@ -97,21 +97,21 @@ public partial class Level13 : MonoBehaviour
         // still being searched for (1) and has not yet been found (0).
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 xpritisnutoDugmeSkrivenaPozadina = true;
             }
         }
         // Each button branch highlights its own sprite and resets the other two buttons, so that
         // only one button looks active at a time.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + xoffsetZoomIn].GetComponent<SpriteRenderer>().sprite;  //ILI 0 ili 2, posto je xoffsetZumin 0 ili 2, zbog zumiranja ukljuceno ili iskljuceno
             xpritisnutoDugmeSkrivenaPozadina = true;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + xoffsetZoomIn].GetComponent<SpriteRenderer>().sprite;  //ILI 1 ili 3, posto je xoffsetZumin 0 ili 2, zbog zumiranja ukljuceno ili iskljuceno
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -119,7 +119,7 @@ public partial class Level13 : MonoBehaviour
             xpritisnutoDugmeSkrivenaPozadina = true;
         }
         // The hint button reacts only if the room has a hint and this panel still hides an object.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
         {
             // The hint is highlighted and reported only once charging has finished. Before that,
             // the other buttons are still reset, but false may be returned.
@@ -155,22 +155,22 @@ public partial class Level13 : MonoBehaviour
     // - SLIKE (DUGMADI) ZA PORT SKRIVENE POZADINE
     // - SLIKE (DUGMADI) ZA DVE SLIKE UNUTAR SLIKE (SLIKU SA SKRIVENIM PREDMETIMA)
     // - SLIKE (DUGMADI) ZA HINT
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // The value -10 means nothing was pressed. If more than one check matches, the later check
         // wins, so the back button takes priority over zoom, and zoom over hint.
         int xpritisnutoDugme = -10;
 
         // Unlike the hover check, this one does not require the panel to still hide an object.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
         {
             xpritisnutoDugme = 101;     //hint
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             xpritisnutoDugme = 102;     //zoomin
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             xpritisnutoDugme = 109;     //izlazak iz skrivene pozadine
         }
@@ -183,14 +183,14 @@ public partial class Level13 : MonoBehaviour
     // VRATI GLOBALNI BROJ PREDMETA OD 60 BROJEVA 
     // UKUPAN_BROJ_PREDMETA = 60;
     // UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI = 45;
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         // This returns the global object index from the panel's range, or -10 if no searchable,
         // unfound object matches. If there are duplicate matches, the highest index is returned.
         int dapritisnutoDugmeSkrivenaPozadinaIznadPredmeta = -10;
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 dapritisnutoDugmeSkrivenaPozadinaIznadPredmeta = i;
             }

@@ -380,7 +380,7 @@ public partial class Level13 : MonoBehaviour
 		}
 	}
 
-	public bool MouseOver (GameObject xxx)
+	public bool MouseOver (GameObject pogodjeniObjekat)
 	{
 		// u selects the sprite pair for the current zoom state: 0 and 1 when not zoomed, 2 and 3
 		// when zoomed. u+1 is the highlighted sprite of the pair.
@@ -394,14 +394,14 @@ public partial class Level13 : MonoBehaviour
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
 			// Only items still being searched for count as under the pointer. Found or untracked
 			// items return false.
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
+			if (predmeti [i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
 				daLiJeMisNadPredmetom = true;
 			}
 		}
 
 		// Each matching button highlights itself and resets the others. If several checks match,
 		// the last one decides the sprites.
-		if (PostojiSkriveniPredmetUSkrivenojPozadini () && portDoSkrivenePozadine == xxx) {
+		if (PostojiSkriveniPredmetUSkrivenojPozadini () && portDoSkrivenePozadine == pogodjeniObjekat) {
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine ();
 			portDoSkrivenePozadine.GetComponent <SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent <SpriteRenderer>().sprite;
@@ -410,7 +410,7 @@ public partial class Level13 : MonoBehaviour
 			daLiJeMisNadPredmetom = true;
 		}
 		
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			portDoSkrivenePozadine.GetComponent <SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent <SpriteRenderer>().sprite;
 			hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint[0].GetComponent <SpriteRenderer>().sprite;
@@ -418,7 +418,7 @@ public partial class Level13 : MonoBehaviour
 			daLiJeMisNadPredmetom = true;
 		}
 		
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent <SpriteRenderer>().sprite = mustraZoomIn[u+1].GetComponent <SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent <SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent <SpriteRenderer>().sprite;
@@ -426,7 +426,7 @@ public partial class Level13 : MonoBehaviour
 			daLiJeMisNadPredmetom = true;
 		}
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji ()) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji ()) {
 			// The hint is highlighted and reported as hovered only once its charge time has
 			// reached the full value. The other buttons are reset either way.
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT){
@@ -458,7 +458,7 @@ public partial class Level13 : MonoBehaviour
 	/// Used while zoomed. Only the zoom button, back and hint sprites are touched here, and the
 	/// port sprite is left as it is.
 	/// </summary>
-	public bool MouseOverZoomIn (GameObject xxx)
+	public bool MouseOverZoomIn (GameObject pogodjeniObjekat)
 	{
 		int u = 0;
 		if (zumiranjeUkljuceno) {
@@ -467,7 +467,7 @@ public partial class Level13 : MonoBehaviour
 
 		bool daLiJeMisNadPredmetom = false;
 		
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent <SpriteRenderer>().sprite = mustraZoomIn[u+1].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent <SpriteRenderer>().sprite;
 			hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint[0].GetComponent <SpriteRenderer>().sprite;
@@ -493,7 +493,7 @@ public partial class Level13 : MonoBehaviour
 	/// Same as MouseOverZoomIn but for the hidden location. It reads its own zoom flag,
 	/// zumiranjeUkljucenoSkrivenaLokacija.
 	/// </summary>
-	public bool MouseOverZoomInSkrivenaLokacija (GameObject xxx)
+	public bool MouseOverZoomInSkrivenaLokacija (GameObject pogodjeniObjekat)
 	{
 		int u = 0;
 		if (zumiranjeUkljucenoSkrivenaLokacija) {
@@ -502,7 +502,7 @@ public partial class Level13 : MonoBehaviour
 
 		bool daLiJeMisNadPredmetom = false;
 		
-		if (zoomInSkrivenaLokacija == xxx) {
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 			zoomInSkrivenaLokacija.GetComponent <SpriteRenderer>().sprite = mustraZoomIn[u+1].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent <SpriteRenderer>().sprite;
 			hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint[0].GetComponent <SpriteRenderer>().sprite;
@@ -525,7 +525,7 @@ public partial class Level13 : MonoBehaviour
 	}
 	
 	//функција враћа id кликнутог предмета
-	public int PritisnutoDugme (GameObject xxx)
+	public int PritisnutoDugme (GameObject pogodjeniObjekat)
 	{
 		// -10 means nothing relevant was clicked. Codes are 101 for hint, 109 for back, 102 for
 		// zoom, the item index for a wanted unfound main-picture item, and UKUPAN_BROJ_NIVOA for
@@ -533,27 +533,27 @@ public partial class Level13 : MonoBehaviour
 		// codes for the caller to tell them apart.
 		int doSadaJeklikiranMisDuzePritisnuto = -10;
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji ()) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji ()) {
 			doSadaJeklikiranMisDuzePritisnuto = 101;
 		}
 		
 
 		
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			doSadaJeklikiranMisDuzePritisnuto = 109;
 		}
 		
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			doSadaJeklikiranMisDuzePritisnuto = 102;
 		}
 		
 		for (int i=0; i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
+			if (predmeti [i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
 				doSadaJeklikiranMisDuzePritisnuto = i;
 			}
 		}
 		
-		if (portDoSkrivenePozadine == xxx) {
+		if (portDoSkrivenePozadine == pogodjeniObjekat) {
 			doSadaJeklikiranMisDuzePritisnuto = UKUPAN_BROJ_NIVOA;
 		}
 		

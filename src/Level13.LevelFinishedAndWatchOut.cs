@@ -472,11 +472,11 @@ public partial class Level13: MonoBehaviour
 	/// Hovering over either the visible OK button or its hidden-location copy switches both to the
 	/// highlighted sprite (mustraWatchOutOK[1]), keeping the two in step.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool mouseIznadWatchOut=false;
 
-		if(watchOutOK==xxx || watchOutOKSkrivenaLokacija==xxx)
+		if(watchOutOK==pogodjeniObjekat || watchOutOKSkrivenaLokacija==pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite=mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite=mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -495,11 +495,11 @@ public partial class Level13: MonoBehaviour
 
 	// Funckiju drzimo odvojenu od komponente MouseOverWatchOut, jer mozda ispadne da
 	// pored OK dugmeta ubacimo jos jedno dugme.
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		// Returns 0 when no button was hit and 1 for OK.
 		int dugmePritisnuto=0;
-		if(watchOutOK==xxx || watchOutOKSkrivenaLokacija==xxx)
+		if(watchOutOK==pogodjeniObjekat || watchOutOKSkrivenaLokacija==pogodjeniObjekat)
 		{
 			dugmePritisnuto=1;
 		}

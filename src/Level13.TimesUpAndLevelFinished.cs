@@ -172,9 +172,9 @@ public partial class Level13 : MonoBehaviour {
     /// Returns true and swaps in the highlighted sprite, frame 1, only when the object under the
     /// pointer is the continue button. Any other object leaves the sprite unchanged.
     /// </summary>
-    public bool MouseOverLevelFinished (GameObject xxx) {
+    public bool MouseOverLevelFinished (GameObject pogodjeniObjekat) {
         bool vratiDaJeLeviPrazanSlucaj = false;
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == pogodjeniObjekat) {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             vratiDaJeLeviPrazanSlucaj = true;
         }
@@ -192,9 +192,9 @@ public partial class Level13 : MonoBehaviour {
     /// <summary>
     /// Returns 1 when the pressed object is the continue button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat) {
         int vratiDesniPrazan = 0;
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == pogodjeniObjekat) {
             vratiDesniPrazan = 1;
         }
         return vratiDesniPrazan;

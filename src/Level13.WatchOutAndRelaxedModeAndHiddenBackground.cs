@@ -126,10 +126,10 @@ public partial class Level13 : MonoBehaviour
 	/// Either copy of the OK button counts as hovered. Both switch to sprite 1, and only
 	/// MouseNotOverRelaxedMode switches them back to sprite 0.
 	/// </summary>
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		bool dodirnutoDugmeOK = false;
-		if ((relaxedModeOK == xxx) || (relaxedModeOKSkrivenaLokacija == xxx))
+		if ((relaxedModeOK == pogodjeniObjekat) || (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat))
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -149,10 +149,10 @@ public partial class Level13 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when either copy of the OK button was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		int rezultat = 0;
-		if ((relaxedModeOK == xxx) || (relaxedModeOKSkrivenaLokacija == xxx))
+		if ((relaxedModeOK == pogodjeniObjekat) || (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat))
 		{
 			rezultat = 1;
 		}

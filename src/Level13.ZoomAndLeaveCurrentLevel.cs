@@ -221,14 +221,14 @@ public partial class Level13 : MonoBehaviour {
 	}
 	
 	// LEAVE CURRENT LEVEL . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . 
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx) {
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat) {
 
 		bool nadesetoNaDugme = false;
 		
 		// The main and hidden-scene copies of each button count as the same button, and both
 		// copies are set so the dialog looks alike in either scene. Sprite 1 of a pattern is the
 		// highlighted state, 0 the normal one.
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) {
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) {
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			// Only one button stays highlighted: hovering Yes resets No, and the branch below does
@@ -238,7 +238,7 @@ public partial class Level13 : MonoBehaviour {
 			nadesetoNaDugme = true;
 		}
 		
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) {
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) {
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -263,17 +263,17 @@ public partial class Level13 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Returns 0 when xxx is neither button.
+	/// Returns 0 when pogodjeniObjekat is neither button.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) {
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat) {
 
 		int povratnaVrednost = 0; // 1 - ako je pritisnuto da se ide na menu, 2 - ako se vraca na igranje
 		
-		if(leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) {
+		if(leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) {
 			povratnaVrednost = 1;
 		}
 		
-		if(leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) {
+		if(leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) {
 			povratnaVrednost = 2;
 		}
 		
@@ -509,12 +509,12 @@ public partial class Level13 : MonoBehaviour {
 	}
 
 	// TIMES UP . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . . 
-	public bool MouseOverTimesUp(GameObject xxx) {
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat) {
 		
 		bool nadesetoNaDugme = false;
 		
 		// Either copy of the try-again button counts, and both copies get the highlighted sprite.
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) {
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) {
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			nadesetoNaDugme = true;
@@ -534,11 +534,11 @@ public partial class Level13 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either copy of try-again was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx) {
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat) {
 
 		int povratnaVrednost = 0; // 1 - ako je pritisnuto da se ponovi igra
 
-		if(timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) {
+		if(timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) {
 			povratnaVrednost = 1;
 		}
 		

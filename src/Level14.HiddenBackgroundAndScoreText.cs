@@ -96,7 +96,7 @@ public partial class Level14 : MonoBehaviour
     /// Hover handler for the hidden background. It returns true when the hovered object needs an
     /// immediate redraw, either a findable item or a button.
     /// </summary>
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // Offset into the zoom button sprite array. While zoom is on, indices 2 and 3 are used
         // instead of 0 and 1. Index base is the normal look and base+1 is the highlighted one.
@@ -112,7 +112,7 @@ public partial class Level14 : MonoBehaviour
         // searched for (1) and not yet found (0).
         for (int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i< UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (this.predmeti[i] == xxx && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (this.predmeti[i] == pogodjeniObjekat && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 napraviOdmahPromenuPoFunkcijiPljuc = true;
             }
@@ -120,7 +120,7 @@ public partial class Level14 : MonoBehaviour
 
         // Highlighting one button resets the other two to normal, so only one button shows its
         // hover state at a time.
-        if (this.backToMainMenu == xxx)
+        if (this.backToMainMenu == pogodjeniObjekat)
         {
             this.backToMainMenu.GetComponent<SpriteRenderer>().sprite = this.mustraBackToMainMenu[0 + 1].GetComponent<SpriteRenderer>().sprite;
             this.hintHint.GetComponent<SpriteRenderer>().sprite = this.mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -128,7 +128,7 @@ public partial class Level14 : MonoBehaviour
             napraviOdmahPromenuPoFunkcijiPljuc = true;
         }
 
-        if (this.zoomInSkrivenaLokacija == xxx)
+        if (this.zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
 
             this.zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = this.mustraZoomIn[velicinaHiljade + 0 + 1].GetComponent<SpriteRenderer>().sprite;
@@ -140,7 +140,7 @@ public partial class Level14 : MonoBehaviour
         // The hint is highlighted only when the room has a hint, a hidden item remains here, and
         // charging has reached its full time. The other buttons are reset even while the hint is
         // still charging.
-        if (this.hintHint == xxx && this.DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+        if (this.hintHint == pogodjeniObjekat && this.DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
         {
             if (this.trenutnoVremePunjenjaHint >= this.UKUPNO_VREME_PUNJENJA_HINT)
             {
@@ -175,18 +175,18 @@ public partial class Level14 : MonoBehaviour
     /// Maps a clicked button to an action code: 101 hint, 102 zoom, 109 back. It returns -10 for
     /// anything else. The checks run in sequence, so a later match overrides an earlier one.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         int vratiBroj = -10;
-        if (this.hintHint == xxx && this.DaLiPostojiHintUProstoriji())
+        if (this.hintHint == pogodjeniObjekat && this.DaLiPostojiHintUProstoriji())
         {
             vratiBroj = 101;
         }
-        if (this.zoomInSkrivenaLokacija == xxx)
+        if (this.zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             vratiBroj = 102;
         }
-        if (this.backToMainMenu == xxx)
+        if (this.backToMainMenu == pogodjeniObjekat)
         {
             vratiBroj = 109;
         }
@@ -197,12 +197,12 @@ public partial class Level14 : MonoBehaviour
     /// Returns the index of the clicked item if it is still sought and unfound in the hidden
     /// background, otherwise -10. If several entries match, the last index wins.
     /// </summary>
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         int vratiBroj = -10;
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (this.predmeti[i] == xxx && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (this.predmeti[i] == pogodjeniObjekat && this.currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && this.currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 vratiBroj = i;
             }

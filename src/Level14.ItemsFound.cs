@@ -355,7 +355,7 @@ public partial class Level14 : MonoBehaviour {
 	/// is a button or a wanted, unfound main-picture item. Zoom sprites come in pairs: 0/1 for zoom
 	/// off and 2/3 for zoom on, the odd one being the highlight.
 	/// </summary>
-	public bool MouseOver (GameObject xxx) {
+	public bool MouseOver (GameObject pogodjeniObjekat) {
 		
 		int indexZoom = 0;
 		
@@ -366,14 +366,14 @@ public partial class Level14 : MonoBehaviour {
 		
 		bool daLiJeKliknutObjekat = false;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+			if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
 				daLiJeKliknutObjekat = true;
 			}
 		}
 			
 		
 		// The door counts as hovered only while a hidden item remains there.
-		if (PostojiSkriveniPredmetUSkrivenojPozadini () == true && portDoSkrivenePozadine == xxx) {
+		if (PostojiSkriveniPredmetUSkrivenojPozadini () == true && portDoSkrivenePozadine == pogodjeniObjekat) {
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine ();
 			
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -385,7 +385,7 @@ public partial class Level14 : MonoBehaviour {
 		}
 		
 		
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -393,7 +393,7 @@ public partial class Level14 : MonoBehaviour {
 			
 			daLiJeKliknutObjekat = true;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZoom + 1].GetComponent<SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -401,7 +401,7 @@ public partial class Level14 : MonoBehaviour {
 			
 			daLiJeKliknutObjekat = true;
 		}
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji () == true) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji () == true) {
 			// The hint highlights and counts as hovered only once fully charged; the other buttons
 			// are reset either way.
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
@@ -435,7 +435,7 @@ public partial class Level14 : MonoBehaviour {
 
 
 	
-	public bool MouseOverZoomIn (GameObject xxx) {
+	public bool MouseOverZoomIn (GameObject pogodjeniObjekat) {
 		
 		int indexZoom = 0;
 		
@@ -444,7 +444,7 @@ public partial class Level14 : MonoBehaviour {
 		}
 		
 		bool daLiJeKliknutObjekat = false;
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZoom + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -471,7 +471,7 @@ public partial class Level14 : MonoBehaviour {
 	
 	
 	
-	public bool MouseOverZoomInSkrivenaLokacija (GameObject xxx) {
+	public bool MouseOverZoomInSkrivenaLokacija (GameObject pogodjeniObjekat) {
 		
 		int indexZoom = 0;
 		
@@ -481,7 +481,7 @@ public partial class Level14 : MonoBehaviour {
 		
 		bool daLiJeKliknutObjekat = false;
 		
-		if (zoomInSkrivenaLokacija == xxx) {
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexZoom + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -512,23 +512,23 @@ public partial class Level14 : MonoBehaviour {
 	/// main-picture item, and UKUPAN_BROJ_NIVOA for the door. Checks run in order, so the last
 	/// match wins.
 	/// </summary>
-	public int PritisnutoDugme (GameObject xxx) {
+	public int PritisnutoDugme (GameObject pogodjeniObjekat) {
 		int indexPritisnutogObjekta = -10;
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji () == true) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji () == true) {
 			indexPritisnutogObjekta = 101;
 		}
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			indexPritisnutogObjekta = 109;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			indexPritisnutogObjekta = 102;
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
+			if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0) {
 				indexPritisnutogObjekta = i;
 			}
 		}
-		if (portDoSkrivenePozadine == xxx) {
+		if (portDoSkrivenePozadine == pogodjeniObjekat) {
 			indexPritisnutogObjekta = UKUPAN_BROJ_NIVOA;
 			
 		}

@@ -273,9 +273,9 @@ public partial class Level14 : MonoBehaviour {
     }
 
     //WATCH OUT
-    public bool MouseOverWatchOut(GameObject xxx) {
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat) {
         bool mouseOverWatchOut = false;
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite; //skrivena pozadina
             mouseOverWatchOut = true;
@@ -289,9 +289,9 @@ public partial class Level14 : MonoBehaviour {
     /// <summary>
     /// Returns 1 for a click on either copy of the OK button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx) {
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) {
         int pritisnutoDugmeWatchOut = 0;
-        if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+        if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
             pritisnutoDugmeWatchOut = 1;
         }
         return pritisnutoDugmeWatchOut;

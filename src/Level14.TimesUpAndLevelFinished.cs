@@ -205,13 +205,13 @@ public partial class Level14 : MonoBehaviour
     // kraj TIMES UP
 
     #region Metode koje proveravaju da li je mouse unutar odredjenih dugmica i raspoznaju kog
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         // On hover, swaps in the highlighted sprite, which is taken from template slot 1; only the
         // continue button reacts.
         bool mouseOver = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
@@ -225,12 +225,12 @@ public partial class Level14 : MonoBehaviour
         // called every frame the pointer is not over the button.
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         // Returns a code instead of a bool so more buttons can get their own numbers.
         int pritisnutoDugme = 0; // 0 da ono nije pritisnuto, 1 da levelFinishedContinue je pritisnuto
         
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             pritisnutoDugme = 1;
         }

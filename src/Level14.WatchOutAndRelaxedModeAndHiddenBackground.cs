@@ -93,9 +93,9 @@ public void AktivirajWatchOut(string[] stringoviZaWatchOut, int fontSizeNaslov, 
     /// Hovering either copy of the OK button highlights both copies. A miss restores nothing;
     /// MouseNotOverRelaxedMode does that.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx) {
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat) {
 		bool mouseOverRelaxedMode = false;
-		if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
 			relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK [1].GetComponent<SpriteRenderer> ().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite; //skrivena pozadina
 		    mouseOverRelaxedMode = true;
@@ -109,12 +109,12 @@ public void AktivirajWatchOut(string[] stringoviZaWatchOut, int fontSizeNaslov, 
     /// <summary>
     /// Returns 1 for a click on either copy of the OK button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat) {
 		int pritisnutoDugmeRelaxedMode = 0;
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat) {
 			pritisnutoDugmeRelaxedMode = 1;
 		}
-        if (relaxedModeOKSkrivenaLokacija == xxx) { //skrivena pozadina
+        if (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) { //skrivena pozadina
             pritisnutoDugmeRelaxedMode = 1;
         }
         return pritisnutoDugmeRelaxedMode;

@@ -84,7 +84,7 @@ public bool SkrivenaPozadinaUmanjuj()
 	return zavrsenaAnimacija;
 }
 
-public bool MouseOverSkrivenaPozadina(GameObject xxx)
+public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 {
 	// Each button has a sprite pair: index 0 is normal, 1 is highlighted. An offset of 2 moves to
 	// the second pair, used while zooming in the secret location is on.
@@ -99,14 +99,14 @@ public bool MouseOverSkrivenaPozadina(GameObject xxx)
 	// reacts only while it is still being searched for (1) and is not yet found (0).
 	for (int ind=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; ind<UKUPAN_BROJ_PREDMETA; ind++)//prolazak kroz predmete koji se nalaze u skrivenoj pozadini
 		{	
-			if (predmeti[ind]==xxx && currentPlayerDaLiSeTraziDatiPredmet[ind]==1 && currentPlayerDaLiJeNadjenDatiPredmet[ind]==0)
+			if (predmeti[ind]==pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[ind]==1 && currentPlayerDaLiJeNadjenDatiPredmet[ind]==0)
 				{
 					spremnoZaReakciju=true;
 				}
 		}	
 					
 		//vracanje u_main_menu
-		if (backToMainMenu==xxx) 
+		if (backToMainMenu==pogodjeniObjekat) 
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -116,7 +116,7 @@ public bool MouseOverSkrivenaPozadina(GameObject xxx)
 		}
 
 		//zoomIn
-		if (zoomInSkrivenaLokacija==xxx) 
+		if (zoomInSkrivenaLokacija==pogodjeniObjekat) 
 		{	
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indexPadaSamoAkoSuUkljuceniZumSkriveniPredmeti + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -127,7 +127,7 @@ public bool MouseOverSkrivenaPozadina(GameObject xxx)
 		}
 	
 		//hint
-		if (hintHint==xxx && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini()) 
+		if (hintHint==pogodjeniObjekat && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini()) 
 		{	
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
 			{
@@ -155,26 +155,26 @@ public void MouseNotOverSkrivenaPozadina()
 	hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
 }
 
-public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 {
 // -10 means no button was pressed. 101 is hint, 102 is zoom, 109 is back to the main menu. If more
 // than one test matched, the later one would win.
 int daLiPritisnut = -10;
 		//hint
-	if (hintHint==xxx && DaLiPostojiHintUProstoriji()) 
+	if (hintHint==pogodjeniObjekat && DaLiPostojiHintUProstoriji()) 
 	{			
 	daLiPritisnut = 101;
 	}
 
 		//zoomIn
-	if (zoomInSkrivenaLokacija==xxx) daLiPritisnut = 102;	
+	if (zoomInSkrivenaLokacija==pogodjeniObjekat) daLiPritisnut = 102;	
 
 		//back to Main Menu
-	if (backToMainMenu==xxx) daLiPritisnut = 109;	
+	if (backToMainMenu==pogodjeniObjekat) daLiPritisnut = 109;	
 
 	return daLiPritisnut;
 }
-public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 {
 // Returns the index of the last matching item that is still wanted and not yet found, or -10 if
 // there is none.
@@ -183,7 +183,7 @@ int elementZaRet = -10;
 
 for (int ind=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; ind<UKUPAN_BROJ_PREDMETA; ind++)//prolazak kroz predmete koji se nalaze u skrivenoj pozadini
 	{	
-		if (predmeti[ind]==xxx && currentPlayerDaLiSeTraziDatiPredmet[ind]==1 && currentPlayerDaLiJeNadjenDatiPredmet[ind]==0)
+		if (predmeti[ind]==pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[ind]==1 && currentPlayerDaLiJeNadjenDatiPredmet[ind]==0)
 		{
 			elementZaRet = ind;
 		}

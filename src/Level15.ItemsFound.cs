@@ -385,7 +385,7 @@ public partial class Level15 : MonoBehaviour {
 		}
 	}
 	
-	public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx) 
+	public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat) 
 	{
 		// mustraZoomIn holds pairs of normal and hover sprites: 0/1 when zoom is off and 2/3 when
 		// zoom is on. It needs at least four entries.
@@ -397,7 +397,7 @@ public partial class Level15 : MonoBehaviour {
 			uvecajDugmeUvecajVrednostOsim1 = 0;
 		}
 		bool mousOver = false;
-		if(zoomInSkrivenaLokacija == xxx )
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat )
 		{
 			
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[uvecajDugmeUvecajVrednostOsim1 + 1].GetComponent<SpriteRenderer>().sprite;
@@ -423,7 +423,7 @@ public partial class Level15 : MonoBehaviour {
 		
 	}
 
-	public bool MouseOverZoomIn(GameObject xxx) 
+	public bool MouseOverZoomIn(GameObject pogodjeniObjekat) 
 	{
 		int uvecajDugmeUvecajVrednostOsim1 = 0;
 		if(zumiranjeUkljuceno == true)
@@ -434,7 +434,7 @@ public partial class Level15 : MonoBehaviour {
 		}
 
 		bool mousOver = false;
-		if(zoomIn == xxx )
+		if(zoomIn == pogodjeniObjekat )
 		{
 			
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[uvecajDugmeUvecajVrednostOsim1 + 1].GetComponent<SpriteRenderer>().sprite;
@@ -465,7 +465,7 @@ public partial class Level15 : MonoBehaviour {
 	/// resets the other buttons' sprites, so when several match, the last matching check decides
 	/// what stays highlighted.
 	/// </summary>
-	public bool MouseOver(GameObject xxx) 
+	public bool MouseOver(GameObject pogodjeniObjekat) 
 	{
 		int uvecajDugmeUvecajVrednostOsim1;
 		if(zumiranjeUkljuceno == true)
@@ -480,7 +480,7 @@ public partial class Level15 : MonoBehaviour {
 		{
 			// Only sought, unfound main-picture items count. Found items and hidden-background
 			// items never report hover here.
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				mousOver = true;
 				
@@ -490,7 +490,7 @@ public partial class Level15 : MonoBehaviour {
 		
 		// The star animation is started on every call while the pointer stays over the port, as
 		// long as a hidden item remains.
-		if(PostojiSkriveniPredmetUSkrivenojPozadini() == true  && portDoSkrivenePozadine == xxx)
+		if(PostojiSkriveniPredmetUSkrivenojPozadini() == true  && portDoSkrivenePozadine == pogodjeniObjekat)
 		{
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 			
@@ -504,7 +504,7 @@ public partial class Level15 : MonoBehaviour {
 
 		}
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -514,7 +514,7 @@ public partial class Level15 : MonoBehaviour {
 			mousOver = true;
 			
 		}
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 		{
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[uvecajDugmeUvecajVrednostOsim1 + 1].GetComponent<SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -526,7 +526,7 @@ public partial class Level15 : MonoBehaviour {
 			
 		}
 		
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
 		{
 			// Ako je hint napunjen
 			if(trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
@@ -563,32 +563,32 @@ public partial class Level15 : MonoBehaviour {
 	/// Later checks overwrite earlier ones, so item indices and UKUPAN_BROJ_NIVOA must not coincide
 	/// with the fixed codes.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx) 
+	public int PritisnutoDugme(GameObject pogodjeniObjekat) 
 	{
 		int redniBrojUkojeSamUsao = -10;
 
-		if(hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+		if(hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
 		{
 			redniBrojUkojeSamUsao = 101;
 		}
 		
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			redniBrojUkojeSamUsao = 109;
 		}
 		
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 		{
 			redniBrojUkojeSamUsao = 102;
 		}
 		for(int i=0;i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i++)
 		{
-			if(predmeti[i] == xxx &&  currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat &&  currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				redniBrojUkojeSamUsao = i;
 			}
 		}
-		if(portDoSkrivenePozadine == xxx )
+		if(portDoSkrivenePozadine == pogodjeniObjekat )
 		{
 			redniBrojUkojeSamUsao = UKUPAN_BROJ_NIVOA;	
 		}

@@ -483,10 +483,10 @@ public partial class Level15 : MonoBehaviour
     /// the highlighted sprite (index 1) so they stay in sync. Returns true if the given object is
     /// either copy.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool macisNaOKWatchOut = false;
-		if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -507,11 +507,11 @@ public partial class Level15 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 if either OK copy was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int pritisnutiOsvojeniCvet = 0;
 		
-		if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			pritisnutiOsvojeniCvet = 1;
 		}

@@ -150,9 +150,9 @@ public partial class Level15 : MonoBehaviour
 	/// Returns true only when the hovered object is the continue button. In that case it also swaps
 	/// in the highlighted sprite from mustraLevelFinishedContinue entry 1.
 	/// </summary>
-	public bool MouseOverLevelFinished (GameObject xxx) {
+	public bool MouseOverLevelFinished (GameObject pogodjeniObjekat) {
 		bool Vratio = false;
-		if (levelFinishedContinue == xxx) {
+		if (levelFinishedContinue == pogodjeniObjekat) {
 			levelFinishedContinue.GetComponent<SpriteRenderer> ().sprite = mustraLevelFinishedContinue [1].GetComponent<SpriteRenderer> ().sprite;
 			Vratio = true;
 		}
@@ -167,9 +167,9 @@ public partial class Level15 : MonoBehaviour
 	/// Returns 1 when the pressed object is the continue button and 0 for anything else, null
 	/// included.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished (GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished (GameObject pogodjeniObjekat) {
 		int Vratio = 0;
-		if (levelFinishedContinue == xxx) {
+		if (levelFinishedContinue == pogodjeniObjekat) {
 			Vratio = 1;
 		}
 		return Vratio;

@@ -91,7 +91,7 @@ public partial class Level16 : MonoBehaviour
 
 	
 	// Skriva pozadina
-	public bool MouseOverSkrivenaPozadina (GameObject xxx) 
+	public bool MouseOverSkrivenaPozadina (GameObject pogodjeniObjekat) 
 	{			
 		// factor 2 selects the second pair of zoom-button sprites (indices 2 and 3) while zoom is
 		// on. Otherwise indices 0 and 1 are used.
@@ -111,7 +111,7 @@ public partial class Level16 : MonoBehaviour
 		{
 			// An item counts only if it is currently sought (1) and not yet found (0). Items
 			// already found or not in the list are ignored.
-			if (predmeti[i] == xxx)
+			if (predmeti[i] == pogodjeniObjekat)
 			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
@@ -121,7 +121,7 @@ public partial class Level16 : MonoBehaviour
 					
 		// Each button branch highlights its own sprite and resets the other two. This way only one
 		// button appears highlighted at a time.
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == pogodjeniObjekat)
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -131,7 +131,7 @@ public partial class Level16 : MonoBehaviour
 		}
 
 			
-		if (zoomInSkrivenaLokacija == xxx)
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[1 + factor].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -144,7 +144,7 @@ public partial class Level16 : MonoBehaviour
 		// The hint is only considered when this room has a hint and a hidden item remains in the
 		// hidden scene. It only lights up (and returns true) once the refill time has fully
 		// elapsed.
-		if (hintHint == xxx)
+		if (hintHint == pogodjeniObjekat)
 		if (DaLiPostojiHintUProstoriji() == true)
 		if (DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true)
 		{
@@ -182,7 +182,7 @@ public partial class Level16 : MonoBehaviour
 	/// Codes: -10 none, 101 hint, 102 zoom in, 109 back to main menu. A hint press is reported only
 	/// if the room has a hint; the refill time is not checked here.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadina (GameObject xxx) 
+	public int PritisnutoDugmeSkrivenaPozadina (GameObject pogodjeniObjekat) 
 	{
 		//-10	NONE
 		
@@ -194,19 +194,19 @@ public partial class Level16 : MonoBehaviour
 		int rezultat = -10;
 
 
-		if (hintHint == xxx)
+		if (hintHint == pogodjeniObjekat)
 		if (DaLiPostojiHintUProstoriji() == true)	
 		{
 			rezultat = 101;
 		}
 
 
-		if (zoomInSkrivenaLokacija == xxx)
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			rezultat = 102;
 		}
 
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == pogodjeniObjekat)
 		{
 			rezultat = 109;
 		}
@@ -219,7 +219,7 @@ public partial class Level16 : MonoBehaviour
 	/// Returns the index of the clicked hidden-scene item that is sought and not yet found, or -10
 	/// otherwise.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta (GameObject xxx) 
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta (GameObject pogodjeniObjekat) 
 	{
 		//-10	NONE
 		// inace indeks nadjenog predmeta
@@ -231,7 +231,7 @@ public partial class Level16 : MonoBehaviour
 		// i posto predmeti imaju brojeve od 45 nadale pretraga za njih treba da krene od 45 nadale
 		for (int i=UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i<UKUPAN_BROJ_PREDMETA; i++)
 		{
-			if (predmeti[i] == xxx)
+			if (predmeti[i] == pogodjeniObjekat)
 			if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
 			if (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{

@@ -323,7 +323,7 @@ public partial class Level16 : MonoBehaviour
 	/// true when the pointer is over a clickable target: a sought, unfound main-picture item, the
 	/// hidden-location entrance while an item remains there, back-to-menu, zoom, or a charged hint.
 	/// </summary>
-	public bool MouseOver (GameObject xxx)
+	public bool MouseOver (GameObject pogodjeniObjekat)
 	{   
 		// oka picks the zoom sprite pair. Indices 0 and 1 are used when zoom is off, and 2 and 3
 		// when it is on. The hover variant adds ZoomInStates.MouseOverState to that base.
@@ -334,11 +334,11 @@ public partial class Level16 : MonoBehaviour
 
 		bool xx = false;
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
+			if (predmeti [i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
 				xx = true;
 			}
 		}
-		if (PostojiSkriveniPredmetUSkrivenojPozadini () == true && portDoSkrivenePozadine == xxx) {
+		if (PostojiSkriveniPredmetUSkrivenojPozadini () == true && portDoSkrivenePozadine == pogodjeniObjekat) {
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine ();
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer> ().sprite = mustraPortDoSkrivenePozadine [1].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = (mustraBackToMainMenu [(int)BackToMainMenuStates.NormalStateMouseNotOver]).GetComponent<SpriteRenderer> ().sprite;
@@ -346,21 +346,21 @@ public partial class Level16 : MonoBehaviour
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [oka].GetComponent<SpriteRenderer> ().sprite;
 			xx = true;
 		}
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer> ().sprite = mustraPortDoSkrivenePozadine [0].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = (mustraBackToMainMenu [(int)BackToMainMenuStates.MouseOverState]).GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [(int)HintHintStates.NormalStateMouseNotOver].GetComponent<SpriteRenderer> ().sprite;
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [oka].GetComponent<SpriteRenderer> ().sprite;
 			xx = true;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [oka + (int)ZoomInStates.MouseOverState].GetComponent<SpriteRenderer> ().sprite;
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer> ().sprite = mustraPortDoSkrivenePozadine [(int)PortDoSkriveneLokacijeStates.NormalState].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = (mustraBackToMainMenu [(int)BackToMainMenuStates.NormalStateMouseNotOver]).GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [(int)HintHintStates.NormalStateMouseNotOver].GetComponent<SpriteRenderer> ().sprite;
 			xx = true;
 		}
-		if ((hintHint == xxx) && DaLiPostojiHintUProstoriji ()) {
+		if ((hintHint == pogodjeniObjekat) && DaLiPostojiHintUProstoriji ()) {
 			// The hint highlights and counts as hovered only once fully recharged. While charging,
 			// the other buttons are still reset, but the method reports false.
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
@@ -386,14 +386,14 @@ public partial class Level16 : MonoBehaviour
 		portDoSkrivenePozadine.GetComponent<SpriteRenderer> ().sprite = mustraPortDoSkrivenePozadine [(int)PortDoSkriveneLokacijeStates.NormalState].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public bool MouseOverZoomIn (GameObject xxx)
+	public bool MouseOverZoomIn (GameObject pogodjeniObjekat)
 	{   
 		int oka = 0;
 		if (zumiranjeUkljuceno == true) {
 			oka = 2;
 		}
 		bool xx = false;
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [oka + (int)ZoomInStates.MouseOverState].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = (mustraBackToMainMenu [(int)BackToMainMenuStates.NormalStateMouseNotOver]).GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [(int)HintHintStates.NormalStateMouseNotOver].GetComponent<SpriteRenderer> ().sprite;
@@ -413,14 +413,14 @@ public partial class Level16 : MonoBehaviour
 		hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [(int)HintHintStates.NormalStateMouseNotOver].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public bool MouseOverZoomInSkrivenaLokacija (GameObject xxx)
+	public bool MouseOverZoomInSkrivenaLokacija (GameObject pogodjeniObjekat)
 	{   
 		int oka = 0;
 		if (zumiranjeUkljucenoSkrivenaLokacija == true) {
 			oka = 2;
 		}
 		bool xx = false;
-		if (zoomInSkrivenaLokacija == xxx) {
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraZoomIn [oka + (int)ZoomInStates.MouseOverState].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = (mustraBackToMainMenu [(int)BackToMainMenuStates.NormalStateMouseNotOver]).GetComponent<SpriteRenderer> ().sprite;
 			hintHint.GetComponent<SpriteRenderer> ().sprite = mustraHint [(int)HintHintStates.NormalStateMouseNotOver].GetComponent<SpriteRenderer> ().sprite;
@@ -445,24 +445,24 @@ public partial class Level16 : MonoBehaviour
 	/// item index for a sought and unfound main-picture item, or UKUPAN_BROJ_NIVOA for the
 	/// hidden-location entrance. Checks run in order, so a later match overrides an earlier one.
 	/// </summary>
-	public int PritisnutoDugme (GameObject xxx)
+	public int PritisnutoDugme (GameObject pogodjeniObjekat)
 	{
 		int yyy = -10;
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji ()) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji ()) {
 			yyy = 101;
 		}
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			yyy = 109;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			yyy = 102;
 		}
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++) {
-			if (predmeti [i] == xxx && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
+			if (predmeti [i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet [i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet [i] == 0) {
 				yyy = i;
 			}
 		}
-		if (portDoSkrivenePozadine == xxx) {
+		if (portDoSkrivenePozadine == pogodjeniObjekat) {
 			yyy = UKUPAN_BROJ_NIVOA;
 		}
 		return yyy;

@@ -493,11 +493,11 @@ public partial class Level16 : MonoBehaviour
 	/// The visible OK button and its hidden-location copy count as the same button. Hovering either
 	/// switches both to sprite 1 of mustraWatchOutOK.
 	/// </summary>
-	public	bool MouseOverWatchOut(GameObject xxx)
+	public	bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool isSetSpriteForMouseOver = false;
 		
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -520,11 +520,11 @@ public partial class Level16 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when either copy of OK was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int idDugmettaVertaTrue = 0;
 		
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			idDugmettaVertaTrue = 1;
 		}

@@ -235,13 +235,13 @@ public partial class Level16 : MonoBehaviour {
 	}
 
 	// Vracanje 1 samo za Continue
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
 	{
 		bool dalSamKrecuScenu = false;
 
 		// Returns true only when the object under the cursor is the Continue button itself; any
 		// other object leaves the sprite unchanged.
-		if (levelFinishedContinue == xxx)
+		if (levelFinishedContinue == pogodjeniObjekat)
 		{
 			// A hover swaps in the sprite from pattern slot 1. Slot 0 is restored by
 			// MouseNotOverLevelFinished.
@@ -260,12 +260,12 @@ public partial class Level16 : MonoBehaviour {
 	}
 
 	// Vracanje vrednosti 1 samo za Continue
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		int Continue = 0;
 
 		// Returns 1 only for Continue and 0 for anything else, including null.
-		if (levelFinishedContinue == xxx)
+		if (levelFinishedContinue == pogodjeniObjekat)
 		{
 			Continue = 1;
 		}

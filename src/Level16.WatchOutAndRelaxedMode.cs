@@ -104,10 +104,10 @@ public partial class Level16 : MonoBehaviour
 		watchOutStrelicaSkrivenaLokacija.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica + POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, trenutnaPozicijaYWatchOutStrelica - KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE, 1.0f);
 	}
 
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		bool returnvalue = false;
-		if ((relaxedModeOK == xxx) || (relaxedModeOKSkrivenaLokacija == xxx))
+		if ((relaxedModeOK == pogodjeniObjekat) || (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat))
 		{
 			// Either copy of the button counts as a hit, and both switch to the highlight sprite
 			// (index 1). A miss changes nothing, so MouseNotOverRelaxedMode must restore sprite 0.
@@ -124,10 +124,10 @@ public partial class Level16 : MonoBehaviour
 		relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		int returnvalue = 0;
-		if ((relaxedModeOK == xxx) || (relaxedModeOKSkrivenaLokacija == xxx))
+		if ((relaxedModeOK == pogodjeniObjekat) || (relaxedModeOKSkrivenaLokacija == pogodjeniObjekat))
 		{
 			// This returns 1 only for the OK button (either copy) and 0 for anything else.
 			returnvalue = 1;

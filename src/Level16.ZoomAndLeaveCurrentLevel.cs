@@ -275,11 +275,11 @@ public partial class Level16 : MonoBehaviour
 	/// get sprite 1 and the other button's copies go back to sprite 0, so the two scenes always
 	/// show the same state. Returns true when the pointer is over Yes or No.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		bool fioka = false;
 		
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelYesSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -290,7 +290,7 @@ public partial class Level16 : MonoBehaviour
 			fioka = true;
 		}
 		
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -319,16 +319,16 @@ public partial class Level16 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for either copy of Yes, 2 for either copy of No, and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int indikatorDugmeta = 0;
 		
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 			indikatorDugmeta = 1;
 		}
 		
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			indikatorDugmeta = 2;
 		}
@@ -564,11 +564,11 @@ public partial class Level16 : MonoBehaviour
 	/// The time's-up dialog has a single try-again button. Returns true only when the pointer is
 	/// over either copy of it, and highlights both copies with sprite 1.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		bool fioka = false;
 		
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite; 
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite; 
@@ -588,11 +588,11 @@ public partial class Level16 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for either copy of the try-again button and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int indikatorDugmeta = 0;
 		
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			indikatorDugmeta = 1;
 		}

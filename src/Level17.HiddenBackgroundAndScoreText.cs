@@ -81,7 +81,7 @@ public partial class Level17 : MonoBehaviour
   /// Highlights the button under the pointer and resets the others; returns true when the pointer
   /// is over a button or a sought, unfound hidden-scene object.
   /// </summary>
-  public bool MouseOverSkrivenaPozadina(GameObject xxx)
+  public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
   {
     int plusZaZoomIn = 0;
     bool mySomethingIsOnTop = false;
@@ -94,18 +94,18 @@ public partial class Level17 : MonoBehaviour
     // found.
     for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
     {
-      if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+      if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
         mySomethingIsOnTop = true;
     }
 
-    if (backToMainMenu == xxx)
+    if (backToMainMenu == pogodjeniObjekat)
     {
       backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
       hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
       zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[plusZaZoomIn].GetComponent<SpriteRenderer>().sprite;
       mySomethingIsOnTop = true;
     }
-    if (zoomInSkrivenaLokacija == xxx)
+    if (zoomInSkrivenaLokacija == pogodjeniObjekat)
     {
       zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[plusZaZoomIn + 1].GetComponent<SpriteRenderer>().sprite;
       backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -115,7 +115,7 @@ public partial class Level17 : MonoBehaviour
 
     // The hint button reacts only when a hint exists here and a hidden object remains in the
     // hidden scene; it lights up only once fully charged, but the other buttons are still reset.
-    if (hintHint == xxx && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
+    if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() && DaLiPostojiSkriveniPredmetUSkrivenojPozadini())
     {
       if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT)
       {
@@ -145,19 +145,19 @@ public partial class Level17 : MonoBehaviour
   /// Returns 101 for hint, 102 for zoom and 109 for back, or -10 when no button matches; later
   /// checks win if two match.
   /// </summary>
-  public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+  public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
   {
     int returnKeyOfButtonPressed = -10;
 
-    if (hintHint == xxx && DaLiPostojiHintUProstoriji())
+    if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji())
     {
       returnKeyOfButtonPressed = 101;
     }
-    if (zoomInSkrivenaLokacija == xxx)
+    if (zoomInSkrivenaLokacija == pogodjeniObjekat)
     {
       returnKeyOfButtonPressed = 102;
     }
-    if (backToMainMenu == xxx)
+    if (backToMainMenu == pogodjeniObjekat)
     {
       returnKeyOfButtonPressed = 109;
     }
@@ -169,12 +169,12 @@ public partial class Level17 : MonoBehaviour
   /// Returns the index of the sought, unfound hidden-scene object that was clicked, or -10 when
   /// none matches.
   /// </summary>
-  public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+  public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
   {
     int returnKeyOfButtonPressed = -10;
     for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
     {
-      if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+      if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
         returnKeyOfButtonPressed = i;
     }
 

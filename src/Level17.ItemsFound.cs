@@ -597,7 +597,7 @@ public partial class Level17 : MonoBehaviour {
 	/// Hover handler. It switches the hovered button to its highlighted sprite and resets the
 	/// others. It returns true when the pointer is over a clickable target.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject pogodjeniObjekat)
 	{
 
 
@@ -620,7 +620,7 @@ public partial class Level17 : MonoBehaviour {
 			{
 				
 				// Only items that are sought and not yet found count as clickable.
-				if((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+				if((predmeti[i] == pogodjeniObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
 				{
 					mozeLiDrugDeoKoddaDaRadiKadJeMisNadPredmetom = true;
 				}
@@ -637,7 +637,7 @@ public partial class Level17 : MonoBehaviour {
 		// The portal reacts only while a hidden item remains behind it.
 		if(PostojiSkriveniPredmetUSkrivenojPozadini() == true)
 		{
-			if(portDoSkrivenePozadine == xxx)
+			if(portDoSkrivenePozadine == pogodjeniObjekat)
 			{
 
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine();
@@ -657,7 +657,7 @@ public partial class Level17 : MonoBehaviour {
 
 
 
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 			{
 			portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 
@@ -673,7 +673,7 @@ public partial class Level17 : MonoBehaviour {
 
 
 
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 			{
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[switchCheat+1].GetComponent<SpriteRenderer>().sprite;
 
@@ -693,7 +693,7 @@ public partial class Level17 : MonoBehaviour {
 
 
 
-		if((hintHint == xxx) && (DaLiPostojiHintUProstoriji() == true))
+		if((hintHint == pogodjeniObjekat) && (DaLiPostojiHintUProstoriji() == true))
 		{
 
 			// The hint button highlights only when fully charged, but the other buttons are reset
@@ -753,7 +753,7 @@ public partial class Level17 : MonoBehaviour {
 	/// <summary>
 	/// Hover for the zoom button alone; the portal sprite is left untouched.
 	/// </summary>
-	public bool MouseOverZoomIn(GameObject xxx)
+	public bool MouseOverZoomIn(GameObject pogodjeniObjekat)
 	{
 
 
@@ -768,7 +768,7 @@ public partial class Level17 : MonoBehaviour {
 		bool mozeLiDrugDeoKoddaDaRadiKadJeMisNadPredmetom = false;
 
 
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 			{
 			zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[switchCheat+1].GetComponent<SpriteRenderer>().sprite;
 			
@@ -814,7 +814,7 @@ public partial class Level17 : MonoBehaviour {
 	/// Same as the zoom-button hover, but for the hidden location's zoom button and its own zoom
 	/// state.
 	/// </summary>
-	public bool MouseOverZoomInSkrivenaLokacija(GameObject xxx)
+	public bool MouseOverZoomInSkrivenaLokacija(GameObject pogodjeniObjekat)
 	{
 
 
@@ -829,7 +829,7 @@ public partial class Level17 : MonoBehaviour {
 		bool mozeLiDrugDeoKoddaDaRadiKadJeMisNadPredmetom = false;
 		
 		
-		if(zoomInSkrivenaLokacija == xxx)
+		if(zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[switchCheat+1].GetComponent<SpriteRenderer>().sprite;
@@ -882,25 +882,25 @@ public partial class Level17 : MonoBehaviour {
 	/// Later checks overwrite earlier ones. Item indices must not reach 101, 102, 109 or
 	/// UKUPAN_BROJ_NIVOA, or they would be read as buttons.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx)
+	public int PritisnutoDugme(GameObject pogodjeniObjekat)
 	{
 
 
 		int vratiNam = -10;
 		
 		
-		if((hintHint == xxx) && (DaLiPostojiHintUProstoriji() == true))
+		if((hintHint == pogodjeniObjekat) && (DaLiPostojiHintUProstoriji() == true))
 		{
 			vratiNam = 101;
 		}
 
 		
-		if(backToMainMenu == xxx)
+		if(backToMainMenu == pogodjeniObjekat)
 		{
 			vratiNam = 109;
 		}
 
-		if(zoomIn == xxx)
+		if(zoomIn == pogodjeniObjekat)
 		{
 			vratiNam = 102;
 		}
@@ -909,7 +909,7 @@ public partial class Level17 : MonoBehaviour {
 		for(int i=0;i<UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI;i++)
 			{
 				
-				if((predmeti[i] == xxx) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
+				if((predmeti[i] == pogodjeniObjekat) && (currentPlayerDaLiSeTraziDatiPredmet[i] == 1) && (currentPlayerDaLiJeNadjenDatiPredmet[i] == 0))
 				{
 					
 					vratiNam = i;
@@ -918,7 +918,7 @@ public partial class Level17 : MonoBehaviour {
 			}
 		
 		
-		if(portDoSkrivenePozadine == xxx)
+		if(portDoSkrivenePozadine == pogodjeniObjekat)
 		{
 			vratiNam = UKUPAN_BROJ_NIVOA;
 		}

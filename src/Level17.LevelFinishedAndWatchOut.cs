@@ -469,10 +469,10 @@ public partial class Level17 : MonoBehaviour {
 	/// Either copy of the OK button counts as a hit, and both copies get the highlighted sprite
 	/// together so they stay in step.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool ret = false;
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -496,11 +496,11 @@ public partial class Level17 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either copy of the OK button was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int ret = 0;
 		
-		if(watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx)
+		if(watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			ret = 1;
 		}

@@ -155,10 +155,10 @@ public partial class Level17 : MonoBehaviour
     /// Returns true and swaps in the highlighted sprite (pattern 1) only when the hovered object is
     /// the continue button. Any other object leaves the sprite unchanged.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool misIznadDugmeta = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             misIznadDugmeta = true;
@@ -176,10 +176,10 @@ public partial class Level17 : MonoBehaviour
     /// <summary>
     /// Returns 1 for the continue button and 0 for anything else, including null.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int pritisnutoDugme = 0;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             pritisnutoDugme = 1;
         }

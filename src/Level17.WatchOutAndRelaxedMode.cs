@@ -110,10 +110,10 @@ public partial class Level17 : MonoBehaviour
     /// A hover over either copy counts, and both copies switch to sprite 1 so they match. A false
     /// result does not restore the normal sprite; MouseNotOverRelaxedMode does that.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         var result = false;
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -131,10 +131,10 @@ public partial class Level17 : MonoBehaviour
     /// <summary>
     /// Returns 1 when either copy of the OK button was pressed, 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
         var result = 0;
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             result = 1;
         }

@@ -418,14 +418,14 @@ public partial class Level17:MonoBehaviour
 
 
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         // Every menu button has a twin in the hidden location, and both get the same sprite.
         // Whichever camera shows the menu then displays the same highlight. Sprite index 1 is the
-        // hovered look and 0 the normal look. Returns true when xxx is one of the four buttons.
+        // hovered look and 0 the normal look. Returns true when pogodjeniObjekat is one of the four buttons.
         bool vrati = false;
-        if ((leaveCurrentLevelYes == xxx)||
-            (leaveCurrentLevelYesSkrivenaLokacija == xxx))
+        if ((leaveCurrentLevelYes == pogodjeniObjekat)||
+            (leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
         {
 
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite =
@@ -440,8 +440,8 @@ public partial class Level17:MonoBehaviour
             vrati = true;
         }
 
-        if ((leaveCurrentLevelNo == xxx)||
-            (leaveCurrentLevelNoSkrivenaLokacija == xxx))
+        if ((leaveCurrentLevelNo == pogodjeniObjekat)||
+            (leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
         {
 
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite =
@@ -483,17 +483,17 @@ public partial class Level17:MonoBehaviour
     /// <summary>
     /// Returns 1 for either Yes copy, 2 for either No copy and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int vrati = 0;
 
-        if ((leaveCurrentLevelYes == xxx)||
-            (leaveCurrentLevelYesSkrivenaLokacija == xxx))
+        if ((leaveCurrentLevelYes == pogodjeniObjekat)||
+            (leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
         { vrati = 1; }
 
 
-        if ((leaveCurrentLevelNo == xxx)||
-             (leaveCurrentLevelNoSkrivenaLokacija == xxx))
+        if ((leaveCurrentLevelNo == pogodjeniObjekat)||
+             (leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
         { vrati = 2; }
 
        
@@ -822,13 +822,13 @@ public partial class Level17:MonoBehaviour
      */
 
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         // The time's-up menu has only the Try Again button, kept in two copies that share the
         // hovered sprite at index 1.
         bool vrati = false;
-        if ((timesUpTryAgain == xxx)||
-            (timesUpTryAgainSkrivenaLokacija == xxx))
+        if ((timesUpTryAgain == pogodjeniObjekat)||
+            (timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
         {
 
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite =
@@ -858,12 +858,12 @@ public partial class Level17:MonoBehaviour
     /// <summary>
     /// Returns 1 for either Try Again copy and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int vrati = 0;
 
-        if ((timesUpTryAgain == xxx)||
-            (timesUpTryAgainSkrivenaLokacija == xxx))
+        if ((timesUpTryAgain == pogodjeniObjekat)||
+            (timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
         { vrati = 1; }
 
 

@@ -92,7 +92,7 @@ public partial class Level18 : MonoBehaviour
         return animacijaIzvrsenaDoKraja;
     }
 
-    public bool MouseOverSkrivenaPozadina(GameObject xxx)
+    public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // The index into mustraZoomIn picks between two sprite pairs: 0 and 1 while zoom is off, 2
         // and 3 while it is on, with the odd entry as the highlighted look.
@@ -107,7 +107,7 @@ public partial class Level18 : MonoBehaviour
         // hidden scene. Main-picture items are never matched here.
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 // An item counts as hovered only while it is sought (1) and not yet found (0).
                 // Found items stop reacting.
@@ -122,21 +122,21 @@ public partial class Level18 : MonoBehaviour
         }
         // Each button branch lights up its own sprite and puts the other two back to normal, so
         // only one button is highlighted at a time.
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[motnjaUkoliko0DoKomadauveceanomVerzijom1DoIceGa].GetComponent<SpriteRenderer>().sprite;
             mouseOverObjekat = true;
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[motnjaUkoliko0DoKomadauveceanomVerzijom1DoIceGa + 1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverObjekat = true;
         }
-        if (hintHint == xxx)
+        if (hintHint == pogodjeniObjekat)
         {
             // The hint stays dark and does not count as hovered until both checks pass and the
             // charge timer is full. The other two buttons are still reset once a hint exists in
@@ -172,12 +172,12 @@ public partial class Level18 : MonoBehaviour
         hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
     }
     
-    public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
     {
         // -10 means nothing was pressed. Button codes 101, 102 and 109 sit above any item index,
         // so callers can tell buttons from items.
         int vrednostPritisnutogDugmeta = -10;
-        if (hintHint == xxx)
+        if (hintHint == pogodjeniObjekat)
         {
             // A hint press is ignored when the room has no hint. Unlike the hover check, the
             // charge level is not tested here.
@@ -186,11 +186,11 @@ public partial class Level18 : MonoBehaviour
                 vrednostPritisnutogDugmeta = 101;
             }
         }
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             vrednostPritisnutogDugmeta = 102;
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             vrednostPritisnutogDugmeta = 109;
         }
@@ -198,12 +198,12 @@ public partial class Level18 : MonoBehaviour
         return vrednostPritisnutogDugmeta;
     }
     
-    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+    public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
     {
         int vrednostPritisnutogDugmeta = -10;
         for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++)
         {
-            if (predmeti[i] == xxx)
+            if (predmeti[i] == pogodjeniObjekat)
             {
                 if (currentPlayerDaLiSeTraziDatiPredmet[i] == 1)
                 {

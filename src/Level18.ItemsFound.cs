@@ -389,7 +389,7 @@ public partial class Level18 : MonoBehaviour {
 		//Funkcija MouseOver se poziva kada je miš iznad nekog objekta i ističe dugme koje se nalazi ispod miša.
 		//Vraća true ako je miš iznad traženog predmeta ili aktivnog dugmeta.
 		//Funkcija MouseNotOver vraća sva dugmad na osnovne slike.
-		public bool MouseOver( GameObject xxx )
+		public bool MouseOver( GameObject pogodjeniObjekat )
 		{
 			// The zoom sprites come in pairs: 0 and 1 when zoom is off, 2 and 3 when zoom is on.
 			// The +1 picks the highlighted version.
@@ -399,14 +399,14 @@ public partial class Level18 : MonoBehaviour {
 			bool daLiJeMisKlinktaoNaPredmet = false;
 			for( int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++ )
 			{
-				if( predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 )
+				if( predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 )
 				{
 					daLiJeMisKlinktaoNaPredmet = true;
 				}
 			}
 			// Hovering the port counts as a hit only while an unfound item is still left in the
 			// hidden background. The port is highlighted and the other buttons are reset.
-			if( PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == xxx )
+			if( PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == pogodjeniObjekat )
 			{
 				AktivirajAnimiranjeZvezdicaSkrivenePozadine();
 				portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<SpriteRenderer>().sprite;
@@ -415,7 +415,7 @@ public partial class Level18 : MonoBehaviour {
 				zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeOn].GetComponent<SpriteRenderer>().sprite;
 				daLiJeMisKlinktaoNaPredmet = true;
 			}
-			if( backToMainMenu == xxx )
+			if( backToMainMenu == pogodjeniObjekat )
 			{
 				portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
 				backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -423,7 +423,7 @@ public partial class Level18 : MonoBehaviour {
 				zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeOn].GetComponent<SpriteRenderer>().sprite;
 				daLiJeMisKlinktaoNaPredmet = true;
 			}
-			if( zoomIn == xxx )
+			if( zoomIn == pogodjeniObjekat )
 			{
 				zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeOn + 1].GetComponent<SpriteRenderer>().sprite;
 				portDoSkrivenePozadine.GetComponent<SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<SpriteRenderer>().sprite;
@@ -433,7 +433,7 @@ public partial class Level18 : MonoBehaviour {
 			}
 			// The hint is highlighted, and reported as a hit, only once the charge time has
 			// reached its full value. The other buttons are reset either way.
-			if( hintHint == xxx && DaLiPostojiHintUProstoriji() == true )
+			if( hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true )
 			{
 				if( trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT )
 				{
@@ -461,13 +461,13 @@ public partial class Level18 : MonoBehaviour {
 
 		//Funkcija MouseOverZoomIn se poziva kada je miš iznad zoom in dugmeta i ističe to dugme.
 		//Funkcija MouseNotOverZoomIn vraća dugmad na osnovne slike.
-		public bool MouseOverZoomIn( GameObject xxx )
+		public bool MouseOverZoomIn( GameObject pogodjeniObjekat )
 		{
 			int zumiranjeOn = 0;
 			if( zumiranjeUkljuceno == true )
 				zumiranjeOn = 2;
 			bool daLiJeMisKlinktaoNaPredmet = false;
-			if( zoomIn == xxx )
+			if( zoomIn == pogodjeniObjekat )
 			{
 				zoomIn.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeOn + 1].GetComponent<SpriteRenderer>().sprite;
 				backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -490,13 +490,13 @@ public partial class Level18 : MonoBehaviour {
 
 		//Funkcija MouseOverZoomInSkrivenaLokacija se poziva kada je miš iznad zoom in dugmeta u skrivenoj lokaciji i ističe to dugme.
 		//Funkcija MouseNotOverZoomInSkrivenaLokacija vraća dugmad na osnovne slike.
-		public bool MouseOverZoomInSkrivenaLokacija( GameObject xxx )
+		public bool MouseOverZoomInSkrivenaLokacija( GameObject pogodjeniObjekat )
 		{
 			int zumiranjeOnSkrivenaLokacija = 0;
 			if( zumiranjeUkljucenoSkrivenaLokacija == true )
 				zumiranjeOnSkrivenaLokacija = 2;
 			bool daLiJeMisKlinktaoNaPredmet = false;
-			if( zoomInSkrivenaLokacija == xxx )
+			if( zoomInSkrivenaLokacija == pogodjeniObjekat )
 			{
 				zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[zumiranjeOnSkrivenaLokacija + 1].GetComponent<SpriteRenderer>().sprite;
 				backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -518,26 +518,26 @@ public partial class Level18 : MonoBehaviour {
 		}
 		//Pritiskom na element koji je argument funkcije PritisnutoDugme, vraća se broj
 		//koji govori o tome šta treba da se izvrši u programu.
-		public int PritisnutoDugme( GameObject xxx )
+		public int PritisnutoDugme( GameObject pogodjeniObjekat )
 		{
 			// The return codes are: -10 for nothing, 101 for hint, 109 for menu, 102 for zoom, an
 			// item index for a searched unfound main-picture item, and UKUPAN_BROJ_NIVOA for the
 			// port. Checks made later overwrite earlier ones.
 			int pritisnutoDugme = -10;
-			if( hintHint == xxx && DaLiPostojiHintUProstoriji() == true )
+			if( hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true )
 				pritisnutoDugme = 101;
-			if( backToMainMenu == xxx )
+			if( backToMainMenu == pogodjeniObjekat )
 				pritisnutoDugme = 109;
-			if( zoomIn == xxx )
+			if( zoomIn == pogodjeniObjekat )
 				pritisnutoDugme = 102;
 			for( int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++ )
 			{
-				if( predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 )
+				if( predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0 )
 				{
 					pritisnutoDugme = i;
 				}
 			}
-			if( portDoSkrivenePozadine == xxx )
+			if( portDoSkrivenePozadine == pogodjeniObjekat )
 			{
 				pritisnutoDugme = UKUPAN_BROJ_NIVOA;
 			}

@@ -444,10 +444,10 @@ public partial class Level18 : MonoBehaviour
     /// Both the visible and the hidden-location copies of the OK button count as hits, and both
     /// switch to the highlighted sprite together.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
     {
         bool flag = false;
-        if ((this.watchOutOK == xxx) || (this.watchOutOKSkrivenaLokacija == xxx))
+        if ((this.watchOutOK == pogodjeniObjekat) || (this.watchOutOKSkrivenaLokacija == pogodjeniObjekat))
         {
             this.watchOutOK.GetComponent<SpriteRenderer>().sprite = this.mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             this.watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = this.mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -465,10 +465,10 @@ public partial class Level18 : MonoBehaviour
     /// <summary>
     /// Returns 1 when either copy of the OK button was pressed, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
     {
         int pritisnuto = 0;
-        if ((this.watchOutOK == xxx) || (this.watchOutOKSkrivenaLokacija == xxx))
+        if ((this.watchOutOK == pogodjeniObjekat) || (this.watchOutOKSkrivenaLokacija == pogodjeniObjekat))
         {
             pritisnuto = 1;
         }

@@ -177,10 +177,10 @@ public partial class Level18 : MonoBehaviour
 	/// Swaps the continue button to its highlighted sprite (entry 1) only when the object under the
 	/// pointer is that button.
 	/// </summary>
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
 	{
 		bool iznadMeni = false;
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == pogodjeniObjekat)
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			iznadMeni = true;
@@ -199,10 +199,10 @@ public partial class Level18 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for the continue button and 0 for any other object, null included.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		int index = 0;
-		if(levelFinishedContinue == xxx)
+		if(levelFinishedContinue == pogodjeniObjekat)
 		{
 			index = 1;
 		}

@@ -129,10 +129,10 @@ public partial class Level18 : MonoBehaviour
 	/// A hover over either copy of the OK button switches both to sprite 1, so the two views stay
 	/// matched. A miss leaves the sprites as they were; MouseNotOverRelaxedMode restores sprite 0.
 	/// </summary>
-	public bool MouseOverRelaxedMode(GameObject xxx)	
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)	
 	{
 		bool r = false;
-		if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+		if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -152,11 +152,11 @@ public partial class Level18 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for a press on either copy of the OK button, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)	
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)	
 	{
 		int r = 0;
 		
-		if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+		if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
 		{
 			r = 1;			
 		}

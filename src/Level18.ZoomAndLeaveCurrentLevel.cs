@@ -324,13 +324,13 @@ public partial class Level18 : MonoBehaviour
 	}
 
     //************************************LEAVE CURRENT LEVEL*********************************************
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		bool mouseOverLeaveCurrentLevel = false;
 
 		// Hovering one button lights it with sprite 1 and returns the other to sprite 0. An object
 		// that is neither leaves the sprites unchanged and gives false.
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat)
 		{
 
 
@@ -342,7 +342,7 @@ public partial class Level18 : MonoBehaviour
 
 			mouseOverLeaveCurrentLevel = true;
 		}
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx)
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat)
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -367,12 +367,12 @@ public partial class Level18 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for yes, 2 for no and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int optionValue = 0;
 
-		if (leaveCurrentLevelYes == xxx || leaveCurrentLevelYesSkrivenaLokacija == xxx) { optionValue = 1; }
-		if (leaveCurrentLevelNo == xxx || leaveCurrentLevelNoSkrivenaLokacija == xxx) { optionValue = 2; }
+		if (leaveCurrentLevelYes == pogodjeniObjekat || leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat) { optionValue = 1; }
+		if (leaveCurrentLevelNo == pogodjeniObjekat || leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat) { optionValue = 2; }
 
 		return optionValue;
 	}
@@ -616,7 +616,7 @@ public partial class Level18 : MonoBehaviour
 
 	//*************************************TIMES UP*******************************************
 
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 
 		bool mouseOverTimesUp = false;
@@ -624,7 +624,7 @@ public partial class Level18 : MonoBehaviour
 
 
 		// The times-up screen has a single button, so there is no other sprite to reset here.
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx)
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat)
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -644,11 +644,11 @@ public partial class Level18 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for try again and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int optionValue = 0;
 
-		if (timesUpTryAgain == xxx || timesUpTryAgainSkrivenaLokacija == xxx) { optionValue = 1; }
+		if (timesUpTryAgain == pogodjeniObjekat || timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat) { optionValue = 1; }
 
 		return optionValue;
 	}

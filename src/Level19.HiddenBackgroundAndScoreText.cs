@@ -96,7 +96,7 @@ public partial class Level19 : MonoBehaviour {
 	/// yet found. It also returns true for the close and zoom buttons, and for the hint button when
 	/// the hint is charged. It also swaps button sprites to their hover or normal look.
 	/// </summary>
-	public bool MouseOverSkrivenaPozadina(GameObject xxx) {
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat) {
 
 		// An offset of 2 selects the second pair of zoom sprites (normal and hover) while zooming
 		// is on. Index +1 within a pair is the hover look.
@@ -108,11 +108,11 @@ public partial class Level19 : MonoBehaviour {
 		// Only indices from the main-picture count up to the total are searched, so this check
 		// covers only items placed in the hidden scene.
 		for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
-			if ((predmeti[i] == xxx)&&(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)) daLiJeMisIznadSkrivenogPredmeta = true;
+			if ((predmeti[i] == pogodjeniObjekat)&&(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)) daLiJeMisIznadSkrivenogPredmeta = true;
 		}
 
 		// prelazak miša preko dugmeta za zatvaranje panela skrivene pozadine
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			// Hovering one button resets the other two to their normal sprites, so only one button
 			// looks highlighted at a time.
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
@@ -122,7 +122,7 @@ public partial class Level19 : MonoBehaviour {
 		}
 
 		// prelazak miša preko dugmeta za uvećavanje zoom in
-		if (zoomInSkrivenaLokacija == xxx) {
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[0 + dodatakXYWidthHeight + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -130,7 +130,7 @@ public partial class Level19 : MonoBehaviour {
 		}
 
 		// prelazak miša preko dugmeta za hint
-		if ((hintHint == xxx)&&DaLiPostojiHintUProstoriji()&&DaLiPostojiSkriveniPredmetUSkrivenojPozadini()) {
+		if ((hintHint == pogodjeniObjekat)&&DaLiPostojiHintUProstoriji()&&DaLiPostojiSkriveniPredmetUSkrivenojPozadini()) {
 
 			// The hint lights up only when fully charged. The other buttons are still reset even
 			// when it is not charged.
@@ -167,13 +167,13 @@ public partial class Level19 : MonoBehaviour {
 	/// and -10 for nothing. The checks are independent, so the later one wins if the same object
 	/// matched more than one.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx) {
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat) {
 
 		int indikatorPritiskanjaDugmeta = -10;
 
-		if ((hintHint == xxx)&&DaLiPostojiHintUProstoriji()) indikatorPritiskanjaDugmeta = 101;
-		if (zoomInSkrivenaLokacija == xxx) indikatorPritiskanjaDugmeta = 102;
-		if (backToMainMenu == xxx) indikatorPritiskanjaDugmeta = 109;
+		if ((hintHint == pogodjeniObjekat)&&DaLiPostojiHintUProstoriji()) indikatorPritiskanjaDugmeta = 101;
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) indikatorPritiskanjaDugmeta = 102;
+		if (backToMainMenu == pogodjeniObjekat) indikatorPritiskanjaDugmeta = 109;
 
 		return indikatorPritiskanjaDugmeta;
 	}
@@ -182,10 +182,10 @@ public partial class Level19 : MonoBehaviour {
 	/// Returns the index of a hidden-scene item that is searched for and not yet found, or -10.
 	/// Found or unsearched items are ignored.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx) {
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat) {
 		int indikatorPritiskanjaDugmeta = -10;
 		for (int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) {
-			if ((predmeti[i] == xxx)&&(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)) indikatorPritiskanjaDugmeta = i;
+			if ((predmeti[i] == pogodjeniObjekat)&&(currentPlayerDaLiSeTraziDatiPredmet[i] == 1)&&(currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)) indikatorPritiskanjaDugmeta = i;
 		}
 		return indikatorPritiskanjaDugmeta;
 	}

@@ -547,7 +547,7 @@ public partial class Level19 : MonoBehaviour
     }
 
     //**************************************************************************************************************
-    public bool MouseOver(UnityEngine.GameObject xxx)
+    public bool MouseOver(UnityEngine.GameObject pogodjeniObjekat)
     {
         // The sprite arrays hold pairs of normal and highlighted sprites. With zoom on, the
         // zoom-in pair starts at index 2, so the highlighted sprite is at uvecajCheck + 1.
@@ -562,14 +562,14 @@ public partial class Level19 : MonoBehaviour
 
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 daLiSamPromenioNesto = true;
             }
         }
 
         // The door highlights only while the hidden background still holds an item to find.
-        if (PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == xxx)
+        if (PostojiSkriveniPredmetUSkrivenojPozadini() == true && portDoSkrivenePozadine == pogodjeniObjekat)
         {
             AktivirajAnimiranjeZvezdicaSkrivenePozadine();
             portDoSkrivenePozadine.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[1].GetComponent<UnityEngine.SpriteRenderer>().sprite;
@@ -580,7 +580,7 @@ public partial class Level19 : MonoBehaviour
             daLiSamPromenioNesto = true;
 
         }
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             portDoSkrivenePozadine.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<UnityEngine.SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<UnityEngine.SpriteRenderer>().sprite;
@@ -591,7 +591,7 @@ public partial class Level19 : MonoBehaviour
             daLiSamPromenioNesto = true;
 
         }
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[uvecajCheck + 1].GetComponent<UnityEngine.SpriteRenderer>().sprite;
             portDoSkrivenePozadine.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine[0].GetComponent<UnityEngine.SpriteRenderer>().sprite;
@@ -602,7 +602,7 @@ public partial class Level19 : MonoBehaviour
 
         }
 
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
         {
 
             // Until the hint has recharged, hovering does not highlight it and does not count as a
@@ -646,7 +646,7 @@ public partial class Level19 : MonoBehaviour
 
 	}
 	//**************************************************************************************************************
-	public bool MouseOverZoomIn(UnityEngine.GameObject xxx)
+	public bool MouseOverZoomIn(UnityEngine.GameObject pogodjeniObjekat)
 	{
         int uvecajCheck = 0;
         if (zumiranjeUkljuceno == true)
@@ -657,7 +657,7 @@ public partial class Level19 : MonoBehaviour
 
         bool daLiSamPromenioNesto = false;
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             zoomIn.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[uvecajCheck + 1].GetComponent<UnityEngine.SpriteRenderer>().sprite;
 
@@ -688,7 +688,7 @@ public partial class Level19 : MonoBehaviour
 	/// This is the same as MouseOverZoomIn, but for the hidden background's own zoom button. It
 	/// uses that view's zoom flag.
 	/// </summary>
-	public bool MouseOverZoomInSkrivenaLokacija(UnityEngine.GameObject xxx)
+	public bool MouseOverZoomInSkrivenaLokacija(UnityEngine.GameObject pogodjeniObjekat)
 	{
         int uvecajCheck = 0;
         if (zumiranjeUkljucenoSkrivenaLokacija == true)
@@ -698,7 +698,7 @@ public partial class Level19 : MonoBehaviour
 
         bool daLiSamPromenioNesto = false;
 
-        if (zoomInSkrivenaLokacija == xxx)
+        if (zoomInSkrivenaLokacija == pogodjeniObjekat)
         {
             zoomInSkrivenaLokacija.GetComponent<UnityEngine.SpriteRenderer>().sprite = mustraZoomIn[uvecajCheck + 1].GetComponent<UnityEngine.SpriteRenderer>().sprite;
 
@@ -733,24 +733,24 @@ public partial class Level19 : MonoBehaviour
 	//**************************************************************************************************************
 
 
-	public int PritisnutoDugme(UnityEngine.GameObject xxx)
+	public int PritisnutoDugme(UnityEngine.GameObject pogodjeniObjekat)
 	{
 
         int daLiJePritisnutoDugme = -10;
 
         // A click on the hint counts only if the current room has a hint. Recharge is not checked
         // here.
-        if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true)
+        if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true)
         {
             daLiJePritisnutoDugme = 101;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             daLiJePritisnutoDugme = 109;
         }
 
-        if (zoomIn == xxx)
+        if (zoomIn == pogodjeniObjekat)
         {
             daLiJePritisnutoDugme = 102;
         }
@@ -758,14 +758,14 @@ public partial class Level19 : MonoBehaviour
         // Found or unwanted items are not clickable, so clicking them again returns -10.
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i++)
         {
-            if (predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+            if (predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
             {
                 daLiJePritisnutoDugme = i;
             }
         }
 
 
-        if (portDoSkrivenePozadine == xxx)
+        if (portDoSkrivenePozadine == pogodjeniObjekat)
         {
             daLiJePritisnutoDugme = UKUPAN_BROJ_NIVOA;
         }

@@ -396,9 +396,9 @@ public partial class Level19 : MonoBehaviour {
 	/// Either OK copy counts as a hit, and both copies get hover sprite 1 so the two stay
 	/// identical. Returns whether the object was an OK button.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx){
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat){
 		bool kraj = false;
-		if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+		if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
 			watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
 			kraj = true;
@@ -419,9 +419,9 @@ public partial class Level19 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when either OK copy was pressed, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx){
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat){
 		int kraj = 0;
-		if (watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx) {
+		if (watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat) {
 			kraj = 1;
 		}
 		return kraj;

@@ -198,10 +198,10 @@ public partial class Level19 : MonoBehaviour
 
 
 //--- LEVEL FINISHED ---------------------------------------------------------------------------------------------------------------
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
 	{
 		bool rezultat = false;
-		if(xxx == levelFinishedContinue)
+		if(pogodjeniObjekat == levelFinishedContinue)
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			rezultat = true;
@@ -224,10 +224,10 @@ public partial class Level19 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when the continue button was pressed and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		int rezultat = 0;
-		if(xxx == levelFinishedContinue)
+		if(pogodjeniObjekat == levelFinishedContinue)
 		{
 			rezultat = 1;
 		}

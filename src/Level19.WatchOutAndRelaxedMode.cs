@@ -103,13 +103,13 @@ public partial class Level19 : MonoBehaviour {
 
 	// Animacija na relaxed mode.
 
-	public bool MouseOverRelaxedMode(GameObject xxx) {
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat) {
 		
 		bool istina = false;
 		
 		// The button counts as hovered through either its main copy or its hidden-scene twin. Both
 		// copies always switch sprite together: index 1 for hover, index 0 for normal.
-		if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+		if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			istina = true;
@@ -126,12 +126,12 @@ public partial class Level19 : MonoBehaviour {
 		relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 	
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat) {
 		
 		// Returns 1 for the OK button and 0 for anything else, including null.
 		int kodDugmeta = 0;
 		
-		if(relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx) {
+		if(relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat) {
 			kodDugmeta = 1;
 		}
 		

@@ -345,14 +345,14 @@ public partial class Level19 : MonoBehaviour
 	
 	// LeaveCurrentLevel ------------------------------------------------
 	
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		// Hovering either copy of a button, in the main or the hidden-location view, updates both
 		// copies so the two dialogs match. Sprite index 1 is the hover look and 0 is the normal
 		// look.
 		bool nPostoji = false;
 		
-		if((leaveCurrentLevelYes == xxx) || (leaveCurrentLevelYesSkrivenaLokacija == xxx))
+		if((leaveCurrentLevelYes == pogodjeniObjekat) || (leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
 		{
 			// Highlighting Yes resets No, so at most one button looks hovered.
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
@@ -364,7 +364,7 @@ public partial class Level19 : MonoBehaviour
 			nPostoji = true;
 		}
 		
-		if((leaveCurrentLevelNo == xxx) || (leaveCurrentLevelNoSkrivenaLokacija == xxx))
+		if((leaveCurrentLevelNo == pogodjeniObjekat) || (leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
 			leaveCurrentLevelNoSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
@@ -376,7 +376,7 @@ public partial class Level19 : MonoBehaviour
 			nPostoji = true;
 		}
 		
-		// True if xxx is any of the four dialog buttons. When it is false no sprite is changed,
+		// True if pogodjeniObjekat is any of the four dialog buttons. When it is false no sprite is changed,
 		// and the caller has to call MouseNotOverLeaveCurrentLevel to clear a highlight.
 		return nPostoji;
 	}
@@ -395,17 +395,17 @@ public partial class Level19 : MonoBehaviour
 	
 	//-------------------------------------------------------------
 	
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
-		// Returns 0 when xxx is not a dialog button, 1 for Yes and 2 for No, from either view.
+		// Returns 0 when pogodjeniObjekat is not a dialog button, 1 for Yes and 2 for No, from either view.
 		int nYesIliNo = 0;
 		
-		if((leaveCurrentLevelYes == xxx) || (leaveCurrentLevelYesSkrivenaLokacija == xxx))
+		if((leaveCurrentLevelYes == pogodjeniObjekat) || (leaveCurrentLevelYesSkrivenaLokacija == pogodjeniObjekat))
 		{
 			nYesIliNo = 1;
 		}
 		
-		if((leaveCurrentLevelNo == xxx) || (leaveCurrentLevelNoSkrivenaLokacija == xxx))
+		if((leaveCurrentLevelNo == pogodjeniObjekat) || (leaveCurrentLevelNoSkrivenaLokacija == pogodjeniObjekat))
 		{
 			nYesIliNo = 2;
 		}
@@ -794,12 +794,12 @@ public partial class Level19 : MonoBehaviour
 	// TimesUp -----------------------------------------------
 	// timesupRetry
 	
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		// Only the try-again button reacts. Hovering either copy highlights both copies.
 		bool nPostoji = false;
 		
-		if((timesUpTryAgain == xxx) || (timesUpTryAgainSkrivenaLokacija == xxx))
+		if((timesUpTryAgain == pogodjeniObjekat) || (timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
 			timesUpTryAgainSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
@@ -822,12 +822,12 @@ public partial class Level19 : MonoBehaviour
 	
 	//-------------------------------------------------------------
 	
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		// Returns 1 for try-again from either view, otherwise 0.
 		int nTryAgain = 0;
 		
-		if((timesUpTryAgain == xxx) || (timesUpTryAgainSkrivenaLokacija == xxx))
+		if((timesUpTryAgain == pogodjeniObjekat) || (timesUpTryAgainSkrivenaLokacija == pogodjeniObjekat))
 		{
 			nTryAgain = 1;
 		}

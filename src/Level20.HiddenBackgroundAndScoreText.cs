@@ -94,7 +94,7 @@ public partial class Level20 : MonoBehaviour
 	/// still being searched. Only items from index
 	/// UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI upward belong to the hidden background.
 	/// </summary>
-	public bool MouseOverSkrivenaPozadina(GameObject xxx)
+	public bool MouseOverSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		// When zoom is on, the zoom button uses the second pair of sprites, at indices 2 and 3,
 		// instead of 0 and 1.
@@ -108,14 +108,14 @@ public partial class Level20 : MonoBehaviour
 		
 		for(int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) 
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				overButton = true;
 			}
 		}
 		
 		
-		if (backToMainMenu == xxx) 
+		if (backToMainMenu == pogodjeniObjekat) 
 		{
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			hintHint.GetComponent<SpriteRenderer>().sprite = mustraHint[0].GetComponent<SpriteRenderer>().sprite;
@@ -124,7 +124,7 @@ public partial class Level20 : MonoBehaviour
 			overButton = true;
 		}
 		
-		if (zoomInSkrivenaLokacija == xxx) 
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) 
 		{
 			zoomInSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraZoomIn[indeksDodatak + 1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -133,7 +133,7 @@ public partial class Level20 : MonoBehaviour
 			overButton = true;
 		}
 		
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true) 
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji() == true && DaLiPostojiSkriveniPredmetUSkrivenojPozadini() == true) 
 		{
 			// The hint lights up only when fully recharged. The other buttons are reset either
 			// way.
@@ -168,21 +168,21 @@ public partial class Level20 : MonoBehaviour
 	/// Returns 101 for hint, 102 for zoom and 109 for menu, or -10 when nothing matches. Because
 	/// the checks are not exclusive, the later ones win.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadina(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadina(GameObject pogodjeniObjekat)
 	{
 		int vratiObelezjePritisnutogDugmeta = -10;
 
-		if ((hintHint == xxx) && (DaLiPostojiHintUProstoriji() == true))
+		if ((hintHint == pogodjeniObjekat) && (DaLiPostojiHintUProstoriji() == true))
 		{
 			vratiObelezjePritisnutogDugmeta = 101;
 		}
 		
-		if (zoomInSkrivenaLokacija == xxx)
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat)
 		{
 			vratiObelezjePritisnutogDugmeta = 102;
 		}
 		
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == pogodjeniObjekat)
 		{
 			vratiObelezjePritisnutogDugmeta = 109;
 		}
@@ -194,14 +194,14 @@ public partial class Level20 : MonoBehaviour
 	/// <summary>
 	/// Returns the item index, or -10 when the object is not an unfound item being searched for.
 	/// </summary>
-	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject xxx)
+	public int PritisnutoDugmeSkrivenaPozadinaIznadPredmeta(GameObject pogodjeniObjekat)
 	{
 		int vratiObelezjePritisnutogDugmeta = -10;
 		
 		
 		for(int i = UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; i < UKUPAN_BROJ_PREDMETA; i++) 
 		{
-			if(predmeti[i] == xxx && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
+			if(predmeti[i] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[i] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[i] == 0)
 			{
 				vratiObelezjePritisnutogDugmeta = i;
 			}

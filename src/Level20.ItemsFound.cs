@@ -349,7 +349,7 @@ public partial class Level20 : MonoBehaviour {
 	/// Returns true when the pointer is over something clickable and highlights only that button. A
 	/// hidden object counts only if it is searched and still unfound.
 	/// </summary>
-	public bool MouseOver (GameObject xxx) {
+	public bool MouseOver (GameObject pogodjeniObjekat) {
 		int local1 = 0;
 		// mustraZoomIn holds pairs of sprites. Entries 0 and 1 are the normal and highlighted
 		// sprites for zoom off, and entries 2 and 3 are for zoom on. local1 selects the pair and
@@ -361,12 +361,12 @@ public partial class Level20 : MonoBehaviour {
 		bool mouseOverPredmet = false;
 
 		for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; brojac ++) {
-			if (predmeti[brojac] == xxx && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0) {
+			if (predmeti[brojac] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0) {
 				mouseOverPredmet = true;
 			}
 		}
 		
-		if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == xxx) {
+		if (PostojiSkriveniPredmetUSkrivenojPozadini() && portDoSkrivenePozadine == pogodjeniObjekat) {
 			AktivirajAnimiranjeZvezdicaSkrivenePozadine ();
 			portDoSkrivenePozadine.GetComponent <SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine [1].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu [0].GetComponent <SpriteRenderer>().sprite;
@@ -375,7 +375,7 @@ public partial class Level20 : MonoBehaviour {
 			mouseOverPredmet = true;
 		}
 
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			portDoSkrivenePozadine.GetComponent <SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine [0].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu [1].GetComponent <SpriteRenderer>().sprite;
 			hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint [0].GetComponent <SpriteRenderer>().sprite;
@@ -383,7 +383,7 @@ public partial class Level20 : MonoBehaviour {
 			mouseOverPredmet = true;
 		}
 
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent <SpriteRenderer>().sprite = mustraZoomIn [local1 + 1].GetComponent <SpriteRenderer>().sprite;
 			portDoSkrivenePozadine.GetComponent <SpriteRenderer>().sprite = mustraPortDoSkrivenePozadine [0].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu [0].GetComponent <SpriteRenderer>().sprite;
@@ -391,7 +391,7 @@ public partial class Level20 : MonoBehaviour {
 			mouseOverPredmet = true;
 		}
 
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji()) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji()) {
 			// The hint highlights and counts as hovered only after it has fully recharged, but the
 			// other buttons are cleared either way.
 			if (trenutnoVremePunjenjaHint >= UKUPNO_VREME_PUNJENJA_HINT) {
@@ -419,14 +419,14 @@ public partial class Level20 : MonoBehaviour {
 	}
 
 
-	public bool MouseOverZoomIn (GameObject xxx) {
+	public bool MouseOverZoomIn (GameObject pogodjeniObjekat) {
 		int local1 = 0;
 		if (zumiranjeUkljuceno) {
 			local1 = 2;
 		}
 		
 		bool mouseOver = false;
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			zoomIn.GetComponent <SpriteRenderer>().sprite = mustraZoomIn [local1 + 1].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu [0].GetComponent <SpriteRenderer>().sprite;
 			hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint [0].GetComponent <SpriteRenderer>().sprite;
@@ -446,14 +446,14 @@ public partial class Level20 : MonoBehaviour {
 		hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint [0].GetComponent <SpriteRenderer>().sprite;
 	}
 
-	public bool MouseOverZoomInSkrivenaLokacija (GameObject xxx) {
+	public bool MouseOverZoomInSkrivenaLokacija (GameObject pogodjeniObjekat) {
 		int local1 = 0;
 		if (zumiranjeUkljucenoSkrivenaLokacija) {
 			local1 = 2;
 		}
 		
 		bool mouseOver = false;
-		if (zoomInSkrivenaLokacija == xxx) {
+		if (zoomInSkrivenaLokacija == pogodjeniObjekat) {
 			zoomInSkrivenaLokacija.GetComponent <SpriteRenderer>().sprite = mustraZoomIn [local1 + 1].GetComponent <SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent <SpriteRenderer>().sprite = mustraBackToMainMenu [0].GetComponent <SpriteRenderer>().sprite;
 			hintHint.GetComponent <SpriteRenderer>().sprite = mustraHint [0].GetComponent <SpriteRenderer>().sprite;
@@ -480,24 +480,24 @@ public partial class Level20 : MonoBehaviour {
 	/// back and 102 for zoom, an item index for a searched and unfound main-picture item, and
 	/// UKUPAN_BROJ_NIVOA for the doorway.
 	/// </summary>
-	public int PritisnutoDugme (GameObject xxx) {
+	public int PritisnutoDugme (GameObject pogodjeniObjekat) {
 		int rezultat = -10;
-		if (hintHint == xxx && DaLiPostojiHintUProstoriji()) {
+		if (hintHint == pogodjeniObjekat && DaLiPostojiHintUProstoriji()) {
 			rezultat = 101;
 		}
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			rezultat = 109;
 		}
-		if (zoomIn == xxx) {
+		if (zoomIn == pogodjeniObjekat) {
 			rezultat = 102;
 		}
 		for (int brojac = 0; brojac < UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI; brojac ++) {
-			if (predmeti[brojac] == xxx && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0) {
+			if (predmeti[brojac] == pogodjeniObjekat && currentPlayerDaLiSeTraziDatiPredmet[brojac] == 1 && currentPlayerDaLiJeNadjenDatiPredmet[brojac] == 0) {
 				rezultat = brojac;
 			}
 		}
 
-		if (portDoSkrivenePozadine == xxx) {
+		if (portDoSkrivenePozadine == pogodjeniObjekat) {
 			rezultat = UKUPAN_BROJ_NIVOA;
 		}
 		return rezultat;

@@ -454,11 +454,11 @@ public partial class Level20 : MonoBehaviour {
 	/// Either copy of the OK button, the visible one or the one at the hidden location, shows the
 	/// highlight sprite on both, keeping them identical.
 	/// </summary>
-	public bool MouseOverWatchOut( GameObject xxx ) {
+	public bool MouseOverWatchOut( GameObject pogodjeniObjekat ) {
 		
 		bool retVal = false;
 		
-		if( watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx ) {
+		if( watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat ) {
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;	
 			
 			watchOutOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -478,10 +478,10 @@ public partial class Level20 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when the pressed object is either OK copy, otherwise 0.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut( GameObject xxx ) {
+	public int PritisnutoDugmeWatchOut( GameObject pogodjeniObjekat ) {
 		int retVal = 0;
 		
-		if( watchOutOK == xxx || watchOutOKSkrivenaLokacija == xxx ) {
+		if( watchOutOK == pogodjeniObjekat || watchOutOKSkrivenaLokacija == pogodjeniObjekat ) {
 			retVal = 1;
 		}
 		

@@ -188,12 +188,12 @@ public partial class Level20 : MonoBehaviour {
 
 
 
-	public bool MouseOverLevelFinished(GameObject xxx){
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat){
 		bool mouseOverLevelFinished=false;
 		
 		// The highlight sprite is swapped in only when the object under the pointer is the
 		// continue button; any other object leaves the sprite as it is.
-		if(levelFinishedContinue==xxx){
+		if(levelFinishedContinue==pogodjeniObjekat){
 			mouseOverLevelFinished=true;
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite =mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 		}
@@ -214,10 +214,10 @@ public partial class Level20 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when the continue button was pressed and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx){
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat){
 		int pritisnutoDugmeLevelFinished=0;
 		
-		if(levelFinishedContinue==xxx){
+		if(levelFinishedContinue==pogodjeniObjekat){
 			pritisnutoDugmeLevelFinished=1;
 		}
 		return pritisnutoDugmeLevelFinished;

@@ -100,10 +100,10 @@ public partial class Level20 : MonoBehaviour
     /// A hit on either copy counts and switches both copies to the highlight sprite at index 1. A
     /// miss changes nothing, so MouseNotOverRelaxedMode must restore sprite 0.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         bool vratioTrueAkoIJeMisIznadRelaxedMode = false;
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             relaxedModeOKSkrivenaLokacija.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
@@ -119,10 +119,10 @@ public partial class Level20 : MonoBehaviour
     /// <summary>
     /// Returns 1 when either copy of the OK button was pressed and 0 otherwise.
     /// </summary>
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
         int vratioInt = 0;
-        if (relaxedModeOK == xxx || relaxedModeOKSkrivenaLokacija == xxx)
+        if (relaxedModeOK == pogodjeniObjekat || relaxedModeOKSkrivenaLokacija == pogodjeniObjekat)
         {
             vratioInt = 1;
         }

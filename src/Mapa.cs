@@ -1401,7 +1401,7 @@ public class Mapa : MonoBehaviour
     /// Returns true if the object under the pointer is one of the map controls, and swaps it to its
     /// hover sprite. MouseNotOver restores the normal sprites.
     /// </summary>
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
         bool retVal = false;
         int currentLevel = currentPlayerMaksimalniOdigraniLevel;
@@ -1409,25 +1409,25 @@ public class Mapa : MonoBehaviour
         // valid index.
         if (currentPlayerMaksimalniOdigraniLevel == UKUPAN_BROJ_NIVOA) currentLevel--;
         
-        if (mapaExit == xxx)
+        if (mapaExit == pogodjeniObjekat)
         {
             mapaExit.GetComponent<SpriteRenderer>().sprite = mustraMapaExit[1].GetComponent<SpriteRenderer>().sprite;
             retVal = true;
         }
 
-        if (strelicaUp == xxx)
+        if (strelicaUp == pogodjeniObjekat)
         {
             strelicaUp.GetComponent<SpriteRenderer>().sprite = mustraStrelicaUp[1].GetComponent<SpriteRenderer>().sprite;
             retVal = true;
         }
 
-        if (strelicaDown == xxx)
+        if (strelicaDown == pogodjeniObjekat)
         {
             strelicaDown.GetComponent<SpriteRenderer>().sprite = mustraStrelicaDown[1].GetComponent<SpriteRenderer>().sprite;
             retVal = true;
         }
 
-        if (mapaPlay == xxx)
+        if (mapaPlay == pogodjeniObjekat)
         {
             mapaPlay.GetComponent<SpriteRenderer>().sprite = mustraMapaPlay[1].GetComponent<SpriteRenderer>().sprite;
             retVal = true;
@@ -1439,12 +1439,12 @@ public class Mapa : MonoBehaviour
             // sprites are 2 for even levels and 5 for odd ones.
             if (i <= currentLevel)
             {
-                if (i % 2 == 0 && mapaNivo[i] == xxx)
+                if (i % 2 == 0 && mapaNivo[i] == pogodjeniObjekat)
                 {
                     mapaNivo[i].GetComponent<SpriteRenderer>().sprite = mustraMapaNivo[2].GetComponent<SpriteRenderer>().sprite;
                     retVal = true;
                 }
-                if (i % 2 != 0 && mapaNivo[i] == xxx)
+                if (i % 2 != 0 && mapaNivo[i] == pogodjeniObjekat)
                 {
                     mapaNivo[i].GetComponent<SpriteRenderer>().sprite = mustraMapaNivo[5].GetComponent<SpriteRenderer>().sprite;
                     retVal = true;
@@ -1490,34 +1490,34 @@ public class Mapa : MonoBehaviour
     /// Returns -10 for no hit, 0..119 for a level index, or 201, 205, 206 or 209 for play, up, down
     /// or exit. The level loop runs last, and only unlocked levels count.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
         int retVal = -10;
         int currentLevel = currentPlayerMaksimalniOdigraniLevel;
 
-        if (mapaExit == xxx)
+        if (mapaExit == pogodjeniObjekat)
         {
             retVal = EXIT_TO_MAIN_MENU_LEVEL_SELECT;
         }
 
-        if (strelicaUp == xxx)
+        if (strelicaUp == pogodjeniObjekat)
         {
             retVal = UP_ARROW_LEVEL_SELECT;
         }
 
-        if (strelicaDown == xxx)
+        if (strelicaDown == pogodjeniObjekat)
         {
             retVal = DOWN_ARROW_LEVEL_SELECT;
         }
 
-        if (mapaPlay == xxx)
+        if (mapaPlay == pogodjeniObjekat)
         {
             retVal = PLAY_LEVEL_SELECT;
         }
 
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
-            if (i <= currentLevel && mapaNivo[i] == xxx)
+            if (i <= currentLevel && mapaNivo[i] == pogodjeniObjekat)
             {
                 retVal = i;
             }
@@ -1706,20 +1706,20 @@ public class Mapa : MonoBehaviour
 
     //******************** PROGRES IGRACA **************//
 
-    public bool MouseOverProgresIgraca(GameObject xxx)
+    public bool MouseOverProgresIgraca(GameObject pogodjeniObjekat)
     {
         bool vratiMi = false;
 
         // Highlighting one button always resets the other, so only one of Continue and Restart is
         // lit at a time.
-        if (mapaContinue == xxx)
+        if (mapaContinue == pogodjeniObjekat)
         {
             mapaContinue.GetComponent<SpriteRenderer>().sprite = mustraMapaContinue[1].GetComponent<SpriteRenderer>().sprite;
             mapaRestart.GetComponent<SpriteRenderer>().sprite = mustraMapaRestart[0].GetComponent<SpriteRenderer>().sprite;
             vratiMi = true;
         }
 
-        if (mapaRestart == xxx)
+        if (mapaRestart == pogodjeniObjekat)
         {
             mapaRestart.GetComponent<SpriteRenderer>().sprite = mustraMapaRestart[1].GetComponent<SpriteRenderer>().sprite;
             mapaContinue.GetComponent<SpriteRenderer>().sprite = mustraMapaContinue[0].GetComponent<SpriteRenderer>().sprite;
@@ -1741,16 +1741,16 @@ public class Mapa : MonoBehaviour
     /// <summary>
     /// Returns 1 for continue, 2 for restart, or -10 when neither was hit.
     /// </summary>
-    public int PritisnutoDugmeProgresIgraca(GameObject xxx)
+    public int PritisnutoDugmeProgresIgraca(GameObject pogodjeniObjekat)
     {
         int retVal = -10;
 
-        if (mapaContinue == xxx)
+        if (mapaContinue == pogodjeniObjekat)
         {
             retVal = CONTINUE;
         }
 
-        if (mapaRestart == xxx)
+        if (mapaRestart == pogodjeniObjekat)
         {
             retVal = RESTART;
         }
@@ -2018,17 +2018,17 @@ public class Mapa : MonoBehaviour
         return retVal;
     }
 
-    public bool PodMeniExitMouseOver(GameObject xxx)
+    public bool PodMeniExitMouseOver(GameObject pogodjeniObjekat)
     {
         bool retVal = false;
 
-        if (podMeniExitYes == xxx)
+        if (podMeniExitYes == pogodjeniObjekat)
         {
             podMeniExitYes.GetComponent<SpriteRenderer>().sprite = mustraPodMeniExitYes[1].GetComponent<SpriteRenderer>().sprite;
             retVal = true;
         }
 
-        if (podMeniExitNo == xxx)
+        if (podMeniExitNo == pogodjeniObjekat)
         {
             podMeniExitNo.GetComponent<SpriteRenderer>().sprite = mustraPodMeniExitNo[1].GetComponent<SpriteRenderer>().sprite;
             retVal = true;
@@ -2046,16 +2046,16 @@ public class Mapa : MonoBehaviour
     /// <summary>
     /// Returns 0 when nothing was hit, 1 for yes and 2 for no.
     /// </summary>
-    public int PodMeniExitPritisnutoDugme(GameObject xxx)
+    public int PodMeniExitPritisnutoDugme(GameObject pogodjeniObjekat)
     {
         int retVal = 0;
 
-        if (podMeniExitYes == xxx)
+        if (podMeniExitYes == pogodjeniObjekat)
         {
             retVal = 1;
         }
 
-        if (podMeniExitNo == xxx)
+        if (podMeniExitNo == pogodjeniObjekat)
         {
             retVal = 2;
         }

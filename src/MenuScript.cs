@@ -306,12 +306,12 @@ public class MenuScript : MonoBehaviour
         return retVal;
     }
 
-    private bool MouseOverPanel(GameObject[] panel, GameObject[][] mustre, GameObject xxx)
+    private bool MouseOverPanel(GameObject[] panel, GameObject[][] mustre, GameObject pogodjeniObjekat)
     {
         bool retVal = false;
         for (int i = 1; i < panel.Length; i++)
         {
-            if (panel[i] != null && panel[i] == xxx)
+            if (panel[i] != null && panel[i] == pogodjeniObjekat)
             {
                 panel[i].GetComponent<SpriteRenderer>().sprite = mustre[i][1].GetComponent<SpriteRenderer>().sprite;
                 retVal = true;
@@ -338,12 +338,12 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// Vraca broj pritisnutog dugmeta panela, 0 kada nije pogodjeno nijedno.
     /// </summary>
-    private int PritisnutoDugmePanela(GameObject[] panel, GameObject xxx)
+    private int PritisnutoDugmePanela(GameObject[] panel, GameObject pogodjeniObjekat)
     {
         int retVal = 0;
         for (int i = 1; i < panel.Length; i++)
         {
-            if (panel[i] != null && panel[i] == xxx)
+            if (panel[i] != null && panel[i] == pogodjeniObjekat)
             {
                 retVal = i;
             }
@@ -421,9 +421,9 @@ public class MenuScript : MonoBehaviour
         return retVal;
     }
 
-    public bool GlavniMeniMouseOver(GameObject xxx)
+    public bool GlavniMeniMouseOver(GameObject pogodjeniObjekat)
     {
-        return MouseOverPanel(glavniMeni, mustreGlavnogMenija, xxx);
+        return MouseOverPanel(glavniMeni, mustreGlavnogMenija, pogodjeniObjekat);
     }
 
     public void GlavniMeniMouseNotOver()
@@ -434,9 +434,9 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// 1 if this is not you (lista igraca), 2 play, 3 settings, 4 how to play, 5 exit; 0 nista.
     /// </summary>
-    public int GlavniMeniPritisnutoDugme(GameObject xxx)
+    public int GlavniMeniPritisnutoDugme(GameObject pogodjeniObjekat)
     {
-        return PritisnutoDugmePanela(glavniMeni, xxx);
+        return PritisnutoDugmePanela(glavniMeni, pogodjeniObjekat);
     }
 
     //*********************** IGRACI I NJIHOVI FAJLOVI *********************************************//
@@ -620,9 +620,9 @@ public class MenuScript : MonoBehaviour
         podMeniAddPlayer[OK_ADD_PLAYER].SetActive(unetoIme.Trim().Length > 0);
     }
 
-    public bool AddPlayerMouseOver(GameObject xxx)
+    public bool AddPlayerMouseOver(GameObject pogodjeniObjekat)
     {
-        bool retVal = MouseOverPanel(podMeniAddPlayer, mustrePodMenijaAddPlayer, xxx);
+        bool retVal = MouseOverPanel(podMeniAddPlayer, mustrePodMenijaAddPlayer, pogodjeniObjekat);
         misIznadDugmetaOK = retVal;
         return retVal;
     }
@@ -687,9 +687,9 @@ public class MenuScript : MonoBehaviour
         AddPlayerAkoJeUnetNekiZnakAktivirajDugmeOK();
     }
 
-    public bool PodPodMeniAddPlayerMouseOver(GameObject xxx)
+    public bool PodPodMeniAddPlayerMouseOver(GameObject pogodjeniObjekat)
     {
-        return AddPlayerMouseOver(xxx);
+        return AddPlayerMouseOver(pogodjeniObjekat);
     }
 
     public void PodPodMeniAddPlayerMouseNotOver()
@@ -784,9 +784,9 @@ public class MenuScript : MonoBehaviour
         return retVal;
     }
 
-    public bool PodMeniIfThisIsNotYouMouseOver(GameObject xxx)
+    public bool PodMeniIfThisIsNotYouMouseOver(GameObject pogodjeniObjekat)
     {
-        return MouseOverPanel(podMeniIfThisIsNotYou, mustrePodMenijaIfThisIsNotYou, xxx);
+        return MouseOverPanel(podMeniIfThisIsNotYou, mustrePodMenijaIfThisIsNotYou, pogodjeniObjekat);
     }
 
     public void PodMeniIfThisIsNotYouMouseNotOver()
@@ -797,9 +797,9 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// 1-6 igrac u slotu 0-5, 11 add new player, 12 delete player, 13 back; 0 nista.
     /// </summary>
-    public int PodMeniIfThisIsNotYouPritisnutoDugme(GameObject xxx)
+    public int PodMeniIfThisIsNotYouPritisnutoDugme(GameObject pogodjeniObjekat)
     {
-        return PritisnutoDugmePanela(podMeniIfThisIsNotYou, xxx);
+        return PritisnutoDugmePanela(podMeniIfThisIsNotYou, pogodjeniObjekat);
     }
 
     public void PodMeniIfThisIsNotYouBackToMainMenu()
@@ -851,9 +851,9 @@ public class MenuScript : MonoBehaviour
         return AnimirajPanel(ref podPodMeniDeletePlayerTimeOfAnimation, podMeniDeletePlayer, zavrsniColorNaslov, zavrsniKolorText, false, false, out ratio);
     }
 
-    public bool PodPodMeniDeletePlayerMouseOver(GameObject xxx)
+    public bool PodPodMeniDeletePlayerMouseOver(GameObject pogodjeniObjekat)
     {
-        return MouseOverPanel(podMeniDeletePlayer, mustrePodMenijaDeletePlayer, xxx);
+        return MouseOverPanel(podMeniDeletePlayer, mustrePodMenijaDeletePlayer, pogodjeniObjekat);
     }
 
     public void PodPodMeniDeletePlayerMouseNotOver()
@@ -864,9 +864,9 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// 1 delete, 2 cancel; 0 nista.
     /// </summary>
-    public int PodPodMeniDeletePlayerPritisnutoDugme(GameObject xxx)
+    public int PodPodMeniDeletePlayerPritisnutoDugme(GameObject pogodjeniObjekat)
     {
-        return PritisnutoDugmePanela(podMeniDeletePlayer, xxx);
+        return PritisnutoDugmePanela(podMeniDeletePlayer, pogodjeniObjekat);
     }
 
     /// <summary>
@@ -962,9 +962,9 @@ public class MenuScript : MonoBehaviour
         return AnimirajPanel(ref podMeniSettingsTimeOfAnimation, podMeniSettings, zavrsniColorNaslov, zavrsniKolorText, false, true, out ratio);
     }
 
-    public bool PodMeniSettingsMouseOver(GameObject xxx)
+    public bool PodMeniSettingsMouseOver(GameObject pogodjeniObjekat)
     {
-        return MouseOverPanel(podMeniSettings, mustrePodMenijaSettings, xxx);
+        return MouseOverPanel(podMeniSettings, mustrePodMenijaSettings, pogodjeniObjekat);
     }
 
     public void PodMeniSettingsMouseNotOver()
@@ -977,9 +977,9 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// 1 timed mode, 2 relaxed mode, 5 OK; 0 nista.
     /// </summary>
-    public int PodMeniSettingsPritisnutoDugme(GameObject xxx)
+    public int PodMeniSettingsPritisnutoDugme(GameObject pogodjeniObjekat)
     {
-        return PritisnutoDugmePanela(podMeniSettings, xxx);
+        return PritisnutoDugmePanela(podMeniSettings, pogodjeniObjekat);
     }
 
     public void PodMeniSettingsMusicVolumeChanged()
@@ -1088,9 +1088,9 @@ public class MenuScript : MonoBehaviour
         return AnimirajPanel(ref podMeniHowToPlayTimeOfAnimation, podMeniHowToPlay, zavrsniColorNaslov, zavrsniKolorText, false, true, out ratio);
     }
 
-    public bool PodMeniHowToPlayMouseOver(GameObject xxx)
+    public bool PodMeniHowToPlayMouseOver(GameObject pogodjeniObjekat)
     {
-        return MouseOverPanel(podMeniHowToPlay, mustrePodMenijaHowToPlay, xxx);
+        return MouseOverPanel(podMeniHowToPlay, mustrePodMenijaHowToPlay, pogodjeniObjekat);
     }
 
     public void PodMeniHowToPlayMouseNotOver()
@@ -1101,9 +1101,9 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// 3 back to main menu; 0 nista.
     /// </summary>
-    public int PodMeniHowToPlayPritisnutoDugme(GameObject xxx)
+    public int PodMeniHowToPlayPritisnutoDugme(GameObject pogodjeniObjekat)
     {
-        return PritisnutoDugmePanela(podMeniHowToPlay, xxx);
+        return PritisnutoDugmePanela(podMeniHowToPlay, pogodjeniObjekat);
     }
 
     public void PodMeniHowToPlayBackToMainMenu()
@@ -1145,9 +1145,9 @@ public class MenuScript : MonoBehaviour
         return AnimirajPanel(ref podMeniExitTimeOfAnimation, podMeniExit, zavrsniColorNaslov, zavrsniKolorText, false, true, out ratio);
     }
 
-    public bool PodMeniExitMouseOver(GameObject xxx)
+    public bool PodMeniExitMouseOver(GameObject pogodjeniObjekat)
     {
-        return MouseOverPanel(podMeniExit, mustrePodMenijaExit, xxx);
+        return MouseOverPanel(podMeniExit, mustrePodMenijaExit, pogodjeniObjekat);
     }
 
     public void PodMeniExitMouseNotOver()
@@ -1158,9 +1158,9 @@ public class MenuScript : MonoBehaviour
     /// <summary>
     /// 1 yes, 2 no; 0 nista.
     /// </summary>
-    public int PodMeniExitPritisnutoDugme(GameObject xxx)
+    public int PodMeniExitPritisnutoDugme(GameObject pogodjeniObjekat)
     {
-        return PritisnutoDugmePanela(podMeniExit, xxx);
+        return PritisnutoDugmePanela(podMeniExit, pogodjeniObjekat);
     }
 
     public void PodMeniExitYes()

@@ -496,12 +496,12 @@ public partial class MiniGame01 : MonoBehaviour {
     /// On hover over the OK button, swaps in the sprite from mustraWatchOutOK[1]. Returns whether
     /// the object under the pointer is that button.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
     {
         bool retVal = false;
 
 
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].gameObject.GetComponent<SpriteRenderer>().sprite;
 
@@ -519,10 +519,10 @@ public partial class MiniGame01 : MonoBehaviour {
     /// <summary>
     /// Returns 1 if the pressed object is the OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
     {
         int retVal = 0;
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             retVal = 1;
         }
@@ -739,11 +739,11 @@ public partial class MiniGame01 : MonoBehaviour {
     /// On hover over the relaxed-mode OK button, swaps in the sprite from mustraRelaxedModeOK[1].
     /// Returns whether the object under the pointer is that button.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         bool retVal = false;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].gameObject.GetComponent<SpriteRenderer>().sprite;
 
@@ -761,10 +761,10 @@ public partial class MiniGame01 : MonoBehaviour {
     /// <summary>
     /// Returns 1 if the pressed object is the relaxed-mode OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
         int retVal = 0;
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == pogodjeniObjekat)
         {
             retVal = 1;
         }

@@ -530,7 +530,7 @@ public partial class MiniGame01 : MonoBehaviour {
 
 	//----------------------------------------------------------------------------------------------------------------------------------------
 
-	public bool MouseOver(GameObject xxx) {
+	public bool MouseOver(GameObject pogodjeniObjekat) {
 		
 		// Highlighting one button resets the other, so at most one is in its hover sprite. The
 		// return value tells the caller whether the pointer is over a level button.
@@ -538,7 +538,7 @@ public partial class MiniGame01 : MonoBehaviour {
 		
 		//BACK TO MAIN MENU
 
-		if (backToMainMenu == xxx) {
+		if (backToMainMenu == pogodjeniObjekat) {
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
 			skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
 			otkrivenjeMousOver = true;
@@ -546,7 +546,7 @@ public partial class MiniGame01 : MonoBehaviour {
 		
 		//SKIP
 
-		if (skip == xxx) {
+		if (skip == pogodjeniObjekat) {
 			skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
 			otkrivenjeMousOver = true;
@@ -567,7 +567,7 @@ public partial class MiniGame01 : MonoBehaviour {
 
 	//----------------------------------------------------------------------------------------------------------------------------------------
 	
-	public int PritisnutoDugme(GameObject xxx) {
+	public int PritisnutoDugme(GameObject pogodjeniObjekat) {
 		
 		// The default of -10 means nothing was hit. Element hits return their index, limited to
 		// elements 3 through 52. Back to the main menu returns 109 and Skip returns 102. The later
@@ -575,14 +575,14 @@ public partial class MiniGame01 : MonoBehaviour {
 		int vrednostPovratna = -10;
 		
 		for (int i=3; i<=52; i++) {
-			if (miniGameElementi[i] == xxx)
+			if (miniGameElementi[i] == pogodjeniObjekat)
 				vrednostPovratna = i;
 		}
 		
-		if (backToMainMenu == xxx)
+		if (backToMainMenu == pogodjeniObjekat)
 			vrednostPovratna = 109;
 		
-		if (skip == xxx)
+		if (skip == pogodjeniObjekat)
 			vrednostPovratna = 102;
 		
 		return vrednostPovratna;

@@ -551,20 +551,20 @@ public partial class MiniGame01 : MonoBehaviour
 
 	/// <summary>
 	/// Sprite index 1 is the highlighted look and index 0 is the normal look. Highlighting one
-	/// button resets the other. Returns false if xxx is neither button.
+	/// button resets the other. Returns false if pogodjeniObjekat is neither button.
 	/// </summary>
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		bool dirnuto = false;
 
-		if (leaveCurrentLevelYes == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
 			dirnuto = true;
 		}
 
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
@@ -584,15 +584,15 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 0 for no button, 1 for yes and 2 for no.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int ind = 0;
-		if (leaveCurrentLevelYes == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat) 
 		{
 			ind = 1;
 		}
 
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat) 
 		{
 			ind = 2;
 		}
@@ -769,11 +769,11 @@ public partial class MiniGame01 : MonoBehaviour
 	}
 
 
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		bool dirnuto = false;
 
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat) 
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
 			dirnuto = true;
@@ -791,10 +791,10 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 for try again and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int ind = 0;
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat) 
 		{
 			ind = 1;
 		}

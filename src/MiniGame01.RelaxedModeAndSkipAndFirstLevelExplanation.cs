@@ -266,18 +266,18 @@ public partial class MiniGame01 : MonoBehaviour
 	/// each array needs 2 entries. The hovered button is highlighted and the other reset. If the
 	/// object matches neither, nothing changes and false is returned.
 	/// </summary>
-	public bool MouseOverSkip(GameObject xxx) {
+	public bool MouseOverSkip(GameObject pogodjeniObjekat) {
 		
 		bool Vracena_Vrednost = false;
 		
 		
 		
-		if (skipSkip == xxx) {
+		if (skipSkip == pogodjeniObjekat) {
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip [1].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume [0].GetComponent<SpriteRenderer>().sprite;
 			Vracena_Vrednost = true;
 		}
-		if (skipResume == xxx) {
+		if (skipResume == pogodjeniObjekat) {
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip [0].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume [1].GetComponent<SpriteRenderer>().sprite;
 			Vracena_Vrednost = true;
@@ -297,15 +297,15 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 0 for no button, 1 for Skip and 2 for Resume.
 	/// </summary>
-	public int PritisnutoDugmeSkip(GameObject xxx) {
+	public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat) {
 		
 		int Vracena_Vrednost = 0;
 		
-		if (skipSkip == xxx) {
+		if (skipSkip == pogodjeniObjekat) {
 			Vracena_Vrednost = 1;
 		}
 
-		if (skipResume == xxx) {
+		if (skipResume == pogodjeniObjekat) {
 			Vracena_Vrednost = 2;
 		}
 		return Vracena_Vrednost;
@@ -574,13 +574,13 @@ public partial class MiniGame01 : MonoBehaviour
 	/// Highlights the OK button only when it is the hovered object. It does not reset it otherwise;
 	/// MouseNotOverObjasnjenjePrviNivo does that.
 	/// </summary>
-	public bool MouseOverObjasnjenjePrviNivo(GameObject xxx) {
+	public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat) {
 		
 		bool Vracena_Vrednost = false;
 		
 		
 		
-		if (objasnjenjePrviNivoOK == xxx) {
+		if (objasnjenjePrviNivoOK == pogodjeniObjekat) {
 			objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK [1].GetComponent<SpriteRenderer>().sprite;
 			Vracena_Vrednost = true;
 		}
@@ -598,11 +598,11 @@ public partial class MiniGame01 : MonoBehaviour
 	/// <summary>
 	/// Returns 1 when the OK button was pressed and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx) {
+	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat) {
 		
 		int Vracena_Vrednost = 0;
 		
-		if (objasnjenjePrviNivoOK == xxx) {
+		if (objasnjenjePrviNivoOK == pogodjeniObjekat) {
 			Vracena_Vrednost = 1;
 		}
 

@@ -55,9 +55,9 @@ public partial class MiniGame01 : MonoBehaviour {
 	/// Shows the highlighted sprite only while the pointer is over the continue button;
 	/// MouseNotOverLevelFinished restores the normal one.
 	/// </summary>
-	public bool MouseOverLevelFinished(GameObject xxx) {
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat) {
 		bool vrednostPovratneInformacije = false;
-		if(levelFinishedContinue == xxx) {
+		if(levelFinishedContinue == pogodjeniObjekat) {
 			levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
 			vrednostPovratneInformacije = true;
 		}
@@ -71,9 +71,9 @@ public partial class MiniGame01 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 for the continue button and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat) {
 		int brojPritisnutogDugmeta = 0;
-		if(levelFinishedContinue == xxx) {
+		if(levelFinishedContinue == pogodjeniObjekat) {
 			brojPritisnutogDugmeta = 1;
 		}
 		return brojPritisnutogDugmeta;

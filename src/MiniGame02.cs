@@ -925,17 +925,17 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	/// Hover handling for the two HUD buttons. Highlighting one button restores the other, so at
 	/// most one is highlighted.
 	/// </summary>
-	public bool MouseOver(GameObject xxx)
+	public bool MouseOver(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (backToMainMenu == xxx) 
+		if (backToMainMenu == pogodjeniObjekat) 
 		{
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [1].GetComponent<SpriteRenderer> ().sprite;
 			skip.GetComponent<SpriteRenderer> ().sprite = mustraSkip [0].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
 		}
 
-		if (skip == xxx) 
+		if (skip == pogodjeniObjekat) 
 		{
 			skip.GetComponent<SpriteRenderer> ().sprite = mustraSkip [1].GetComponent<SpriteRenderer> ().sprite;
 			backToMainMenu.GetComponent<SpriteRenderer> ().sprite = mustraBackToMainMenu [0].GetComponent<SpriteRenderer> ().sprite;
@@ -956,14 +956,14 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	/// Returns 109 for back to menu and 102 for skip. Any other object returns -10, meaning not
 	/// handled. Callers match on these codes.
 	/// </summary>
-	public int PritisnutoDugme(GameObject xxx)
+	public int PritisnutoDugme(GameObject pogodjeniObjekat)
 	{
 		int evHandled = -10;
-		if (backToMainMenu == xxx) 
+		if (backToMainMenu == pogodjeniObjekat) 
 		{
 			evHandled = 109;
 		} 
-		if (skip == xxx) 
+		if (skip == pogodjeniObjekat) 
 		{
 			evHandled = 102;
 		}
@@ -974,12 +974,12 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	/// Called once per object under the press. Solved pieces are skipped so that they can no longer
 	/// be picked up. The index parameter is not read. Returns true only for the two HUD buttons.
 	/// </summary>
-	public bool AzurirajIznadKojihElemenataJePritisnutoDugme(int index, GameObject xxx)
+	public bool AzurirajIznadKojihElemenataJePritisnutoDugme(int index, GameObject pogodjeniObjekat)
 	{
 		bool evHandled = false;
 		for (int i = 0; i < BROJ_ELEMENATA; i++) 
 		{
-			if (miniGameElementi [i] == xxx && !elementJeResen [i]) 
+			if (miniGameElementi [i] == pogodjeniObjekat && !elementJeResen [i]) 
 			{
 				// The same piece reported twice in one press would be added twice. With
 				// BROJ_ELEMENATA slots this would overflow only if more than 24 reports arrived
@@ -988,7 +988,7 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 				ukupanBrojElemenataIznadKojihJePritisnutoDugme++;	
 			}
 		}
-		if (xxx == skip || xxx == backToMainMenu) 
+		if (pogodjeniObjekat == skip || pogodjeniObjekat == backToMainMenu) 
 		{
 			evHandled = true;
 		}
@@ -2032,16 +2032,16 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		activePlayerIndex = ind;
 	}
 
-	public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+	public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (leaveCurrentLevelYes == xxx)  
+		if (leaveCurrentLevelYes == pogodjeniObjekat)  
 		{
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
 		}
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat) 
 		{
 			leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
 			leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
@@ -2059,14 +2059,14 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	/// <summary>
 	/// Returns 1 for yes, 2 for no and 0 for anything else.
 	/// </summary>
-	public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+	public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (leaveCurrentLevelYes == xxx) 
+		if (leaveCurrentLevelYes == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}
-		if (leaveCurrentLevelNo == xxx) 
+		if (leaveCurrentLevelNo == pogodjeniObjekat) 
 		{
 			evSend = 2;
 		}
@@ -2224,10 +2224,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	/// <summary>
 	/// The times-up dialog has a single button, so only that button is highlighted and restored.
 	/// </summary>
-	public bool MouseOverTimesUp(GameObject xxx)
+	public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat) 
 		{
 			timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
@@ -2240,10 +2240,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeTimesUp(GameObject xxx)
+	public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (timesUpTryAgain == xxx) 
+		if (timesUpTryAgain == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}
@@ -2371,10 +2371,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		}
 	}
 
-	public bool MouseOverLevelFinished(GameObject xxx)
+	public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (levelFinishedContinue == xxx) 
+		if (levelFinishedContinue == pogodjeniObjekat) 
 		{
 			levelFinishedContinue.GetComponent<SpriteRenderer> ().sprite = mustraLevelFinishedContinue [1].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
@@ -2387,10 +2387,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		levelFinishedContinue.GetComponent<SpriteRenderer> ().sprite = mustraLevelFinishedContinue [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeLevelFinished(GameObject xxx)
+	public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (levelFinishedContinue == xxx) 
+		if (levelFinishedContinue == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}
@@ -3062,10 +3062,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		alphaZvezdice3 = 1.0f;
 	}
 
-	public bool MouseOverWatchOut(GameObject xxx)
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (watchOutOK == xxx) 
+		if (watchOutOK == pogodjeniObjekat) 
 		{
 			watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
@@ -3078,10 +3078,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		watchOutOK.GetComponent<SpriteRenderer> ().sprite = mustraWatchOutOK [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeWatchOut(GameObject xxx)
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (watchOutOK == xxx) 
+		if (watchOutOK == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}
@@ -3241,10 +3241,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		watchOutStrelica.transform.localPosition=new Vector3(trenutnaPozicijaXWatchOutStrelica,trenutnaPozicijaYWatchOutStrelica,POMERAJ_Z_KOORDINATE);
 	}
 
-	public bool MouseOverRelaxedMode(GameObject xxx)
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (relaxedModeOK == xxx) 
+		if (relaxedModeOK == pogodjeniObjekat) 
 		{
 			relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK [1].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
@@ -3257,10 +3257,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		relaxedModeOK.GetComponent<SpriteRenderer> ().sprite = mustraRelaxedModeOK [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (relaxedModeOK == xxx) 
+		if (relaxedModeOK == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}
@@ -3440,16 +3440,16 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		}
 	}
 
-	public bool MouseOverSkip(GameObject xxx)
+	public bool MouseOverSkip(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (skipSkip == xxx) 
+		if (skipSkip == pogodjeniObjekat) 
 		{
 			skipSkip.GetComponent<SpriteRenderer> ().sprite = mustraSkipSkip [1].GetComponent<SpriteRenderer> ().sprite;
 			skipResume.GetComponent<SpriteRenderer> ().sprite = mustraSkipResume [0].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
 		}
-		if (skipResume == xxx) 
+		if (skipResume == pogodjeniObjekat) 
 		{
 			skipSkip.GetComponent<SpriteRenderer> ().sprite = mustraSkipSkip [0].GetComponent<SpriteRenderer> ().sprite;
 			skipResume.GetComponent<SpriteRenderer> ().sprite = mustraSkipResume [1].GetComponent<SpriteRenderer> ().sprite;
@@ -3467,14 +3467,14 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 	/// <summary>
 	/// Returns 1 for skip, 2 for resume and 0 otherwise.
 	/// </summary>
-	public int PritisnutoDugmeSkip(GameObject xxx)
+	public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (skipSkip == xxx) 
+		if (skipSkip == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}
-		if (skipResume == xxx) 
+		if (skipResume == pogodjeniObjekat) 
 		{
 			evSend = 2;
 		}
@@ -3693,10 +3693,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		return evHandled;
 	}
 
-	public bool MouseOverObjasnjenjePrviNivo(GameObject xxx)
+	public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
 	{
 		bool gotovDodirTastera = false;
-		if (objasnjenjePrviNivoOK == xxx) 
+		if (objasnjenjePrviNivoOK == pogodjeniObjekat) 
 		{
 			objasnjenjePrviNivoOK.GetComponent<SpriteRenderer> ().sprite = mustraObjasnjenjePrviNivoOK [1].GetComponent<SpriteRenderer> ().sprite;
 			gotovDodirTastera = true;
@@ -3709,10 +3709,10 @@ public class MiniGame02 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
 		objasnjenjePrviNivoOK.GetComponent<SpriteRenderer> ().sprite = mustraObjasnjenjePrviNivoOK [0].GetComponent<SpriteRenderer> ().sprite;
 	}
 
-	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx)
+	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
 	{
 		int evSend = 0;
-		if (objasnjenjePrviNivoOK == xxx) 
+		if (objasnjenjePrviNivoOK == pogodjeniObjekat) 
 		{
 			evSend = 1;
 		}

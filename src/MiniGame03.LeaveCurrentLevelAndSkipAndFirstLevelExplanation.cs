@@ -3,18 +3,18 @@ using UnityEngine.UI;
 
 public partial class MiniGame03 : MonoBehaviour
 {
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         bool dirnuto = false;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [1].GetComponent<SpriteRenderer> ().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
             dirnuto = true;
         }
 
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [1].GetComponent<SpriteRenderer> ().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelYes [0].GetComponent<SpriteRenderer> ().sprite;
@@ -29,15 +29,15 @@ public partial class MiniGame03 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer> ().sprite = mustraLeaveCurrentLevelNo [0].GetComponent<SpriteRenderer> ().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int ind = 0;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             ind = 1;
         }
 
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             ind = 2;
         }
@@ -182,11 +182,11 @@ public partial class MiniGame03 : MonoBehaviour
         }
     }
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         bool dirnuto = false;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [1].GetComponent<SpriteRenderer> ().sprite;
             dirnuto = true;
@@ -199,10 +199,10 @@ public partial class MiniGame03 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer> ().sprite = mustraTimesUpTryAgain [0].GetComponent<SpriteRenderer> ().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int ind = 0;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             ind = 1;
         }
@@ -391,15 +391,15 @@ public partial class MiniGame03 : MonoBehaviour
         }
     }
 
-    public bool MouseOverSkip(GameObject xxx) {
+    public bool MouseOverSkip(GameObject pogodjeniObjekat) {
         bool Vracena_Vrednost = false;
 
-        if (skipSkip == xxx) {
+        if (skipSkip == pogodjeniObjekat) {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip [1].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume [0].GetComponent<SpriteRenderer>().sprite;
             Vracena_Vrednost = true;
         }
-        if (skipResume == xxx) {
+        if (skipResume == pogodjeniObjekat) {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip [0].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume [1].GetComponent<SpriteRenderer>().sprite;
             Vracena_Vrednost = true;
@@ -413,14 +413,14 @@ public partial class MiniGame03 : MonoBehaviour
         skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume [0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeSkip(GameObject xxx) {
+    public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat) {
         int Vracena_Vrednost = 0;
 
-        if (skipSkip == xxx) {
+        if (skipSkip == pogodjeniObjekat) {
             Vracena_Vrednost = 1;
         }
 
-        if (skipResume == xxx) {
+        if (skipResume == pogodjeniObjekat) {
             Vracena_Vrednost = 2;
         }
         return Vracena_Vrednost;
@@ -556,21 +556,21 @@ public partial class MiniGame03 : MonoBehaviour
 
     // Objasnjenje prvog nivoa ima tri panela (kako se igra, power element, pogresan klik); istovremeno je aktivan samo jedan,
     // pa mouse over, dugme, fade i zatamnjenje rade sa sva tri.
-    public bool MouseOverObjasnjenjePrviNivo(GameObject xxx)
+    public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
     {
         bool Vracena_Vrednost = false;
 
-        if (objasnjenjePrviNivoOK == xxx)
+        if (objasnjenjePrviNivoOK == pogodjeniObjekat)
         {
             objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[1].GetComponent<SpriteRenderer>().sprite;
             Vracena_Vrednost = true;
         }
-        if (objasnjenjePrviNivoOKPowerElement == xxx)
+        if (objasnjenjePrviNivoOKPowerElement == pogodjeniObjekat)
         {
             objasnjenjePrviNivoOKPowerElement.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOKPowerElement[1].GetComponent<SpriteRenderer>().sprite;
             Vracena_Vrednost = true;
         }
-        if (objasnjenjePrviNivoOKWrongClick == xxx)
+        if (objasnjenjePrviNivoOKWrongClick == pogodjeniObjekat)
         {
             objasnjenjePrviNivoOKWrongClick.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOKWrongClick[1].GetComponent<SpriteRenderer>().sprite;
             Vracena_Vrednost = true;
@@ -586,11 +586,11 @@ public partial class MiniGame03 : MonoBehaviour
         objasnjenjePrviNivoOKWrongClick.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOKWrongClick[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx)
+    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
     {
         int Vracena_Vrednost = 0;
 
-        if (objasnjenjePrviNivoOK == xxx || objasnjenjePrviNivoOKPowerElement == xxx || objasnjenjePrviNivoOKWrongClick == xxx)
+        if (objasnjenjePrviNivoOK == pogodjeniObjekat || objasnjenjePrviNivoOKPowerElement == pogodjeniObjekat || objasnjenjePrviNivoOKWrongClick == pogodjeniObjekat)
         {
             Vracena_Vrednost = 1;
         }

@@ -475,11 +475,11 @@ public partial class MiniGame03 : MonoBehaviour
     /// Returns true and shows the hover sprite (pattern index 1) only when the object under the
     /// pointer is the warning OK button.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
     {
         bool mouseOver = false;
 
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
@@ -500,11 +500,11 @@ public partial class MiniGame03 : MonoBehaviour
     /// <summary>
     /// Returns 1 when the pressed object is the warning OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
     {
         int pritisnutoDugmeWatchOut = 0;
 
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             pritisnutoDugmeWatchOut = 1;
         }
@@ -728,11 +728,11 @@ public partial class MiniGame03 : MonoBehaviour
     /// Returns true and shows the hover sprite (pattern index 1) only when the object under the
     /// pointer is the relaxed mode OK button.
     /// </summary>
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         bool mouseOver = false;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == pogodjeniObjekat)
         {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
@@ -753,11 +753,11 @@ public partial class MiniGame03 : MonoBehaviour
     /// <summary>
     /// Returns 1 when the pressed object is the relaxed mode OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
         int pritisnutoDugmeRelaxedMode = 0;
 
-        if (relaxedModeOK == xxx)
+        if (relaxedModeOK == pogodjeniObjekat)
         {
             pritisnutoDugmeRelaxedMode = 1;
         }

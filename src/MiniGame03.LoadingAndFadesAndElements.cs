@@ -226,18 +226,18 @@ public partial class MiniGame03 : MonoBehaviour
         }
     }
 
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
         bool otkrivenjeMousOver = false;
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
             otkrivenjeMousOver = true;
         }
 
-        if (skip == xxx)
+        if (skip == pogodjeniObjekat)
         {
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -254,20 +254,20 @@ public partial class MiniGame03 : MonoBehaviour
     }
 
     // Vraca index elementa (0 - 83) na koji je kliknuto, 109 za back to main menu, 102 za skip, -10 za ostalo.
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
         int vrednostPovratna = -10;
 
         for (int i = 0; i < BROJ_ELEMENATA; i++)
         {
-            if (elementPostoji[i] && miniGameElementi[i] == xxx)
+            if (elementPostoji[i] && miniGameElementi[i] == pogodjeniObjekat)
                 vrednostPovratna = i;
         }
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
             vrednostPovratna = 109;
 
-        if (skip == xxx)
+        if (skip == pogodjeniObjekat)
             vrednostPovratna = 102;
 
         return vrednostPovratna;

@@ -65,11 +65,11 @@ public partial class MiniGame03 : MonoBehaviour
     /// Swaps to the hover sprite, which is held by template 1, and returns true only when the
     /// object under the pointer is the continue button.
     /// </summary>
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool poklapanje = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             poklapanje = true;
@@ -90,10 +90,10 @@ public partial class MiniGame03 : MonoBehaviour
     /// <summary>
     /// Returns 1 when the continue button was pressed and 0 for any other object.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int dugmePritisnuto = 0;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             dugmePritisnuto = 1;
         }

@@ -538,10 +538,10 @@ public partial class MiniGame04 : MonoBehaviour
     /// Swaps the OK button to its highlighted sprite when the pointer is over it, and returns
     /// whether it was that button.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
     {
         bool vratiTacno = false;
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             vratiTacno = true;
@@ -560,10 +560,10 @@ public partial class MiniGame04 : MonoBehaviour
     /// <summary>
     /// Returns 1 if the pressed object is the warning OK button, otherwise 0.
     /// </summary>
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
     {
         int vratiBrojeviDugmeta = 0;
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             vratiBrojeviDugmeta = 1;
         }

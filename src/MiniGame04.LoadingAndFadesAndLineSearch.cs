@@ -317,15 +317,15 @@ public partial class MiniGame04 : MonoBehaviour {
         return temp;
     }
 
-    public bool MouseOver(GameObject xxx) {
+    public bool MouseOver(GameObject pogodjeniObjekat) {
         bool temp = false;
 
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
             temp = true;
         }
-        if (skip == xxx) {
+        if (skip == pogodjeniObjekat) {
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             temp = true;
@@ -338,37 +338,37 @@ public partial class MiniGame04 : MonoBehaviour {
         skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugme(GameObject xxx) {
+    public int PritisnutoDugme(GameObject pogodjeniObjekat) {
         int tempStasiObjekat = -10;
 
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             tempStasiObjekat = 109;
         }
-        if (skip == xxx) {
+        if (skip == pogodjeniObjekat) {
             tempStasiObjekat = 102;
         }
 
         return tempStasiObjekat;
     }
-    public bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx) {
+    public bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject pogodjeniObjekat) {
         bool temp = false;
 
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
-            if (miniGameMatricaElemenata[i] == xxx) {
+            if (miniGameMatricaElemenata[i] == pogodjeniObjekat) {
                 indexPrvogAktivnogElementa = i;
             }
         }
 
-        if (xxx == skip ||  xxx == backToMainMenu) {
+        if (pogodjeniObjekat == skip ||  pogodjeniObjekat == backToMainMenu) {
             indexPrvogAktivnogElementa = -1;
             temp = true;
         }
 
         return temp;
     }
-    public void PronadjiDrugiAktivniElement(int index, GameObject xxx) {
+    public void PronadjiDrugiAktivniElement(int index, GameObject pogodjeniObjekat) {
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
-            if (miniGameMatricaElemenata[i] == xxx) {
+            if (miniGameMatricaElemenata[i] == pogodjeniObjekat) {
                 indexDrugogAktivnogElementa = i;
             }
         }

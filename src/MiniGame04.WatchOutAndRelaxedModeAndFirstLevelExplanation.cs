@@ -150,10 +150,10 @@ public partial class MiniGame04 : MonoBehaviour {
 			trenutnaPozicijaYWatchOutStrelica, 1.0f);
 	}
 
-	public bool MouseOverRelaxedMode(GameObject xxx) {
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat) {
 		bool mouseOver = false;
 
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat) {
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
 		}
@@ -165,9 +165,9 @@ public partial class MiniGame04 : MonoBehaviour {
 		relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat) {
 		int indeks = 0;
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat) {
 			indeks = 1;
 		}
 		return indeks;
@@ -329,15 +329,15 @@ public partial class MiniGame04 : MonoBehaviour {
 		}
 	}
 
-	public bool MouseOverSkip(GameObject xxx) {
+	public bool MouseOverSkip(GameObject pogodjeniObjekat) {
 		bool mouseOver = false;
 
-		if (skipSkip == xxx) {
+		if (skipSkip == pogodjeniObjekat) {
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[1].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
 		}
-		if (skipResume == xxx) {
+		if (skipResume == pogodjeniObjekat) {
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[0].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
@@ -351,12 +351,12 @@ public partial class MiniGame04 : MonoBehaviour {
 		skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeSkip(GameObject xxx) {
+	public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat) {
 		int indeks = 0;
-		if (skipSkip == xxx) {
+		if (skipSkip == pogodjeniObjekat) {
 			indeks = 1;
 		}
-		if (skipResume == xxx) {
+		if (skipResume == pogodjeniObjekat) {
 			indeks = 2;
 		}
 		return indeks;
@@ -563,10 +563,10 @@ public partial class MiniGame04 : MonoBehaviour {
 		return result;
 	}
 
-	public bool MouseOverObjasnjenjePrviNivo(GameObject xxx) {
+	public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat) {
 		bool mouseOverButton = false;
 
-		if (objasnjenjePrviNivoOK == xxx) {
+		if (objasnjenjePrviNivoOK == pogodjeniObjekat) {
 			objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOverButton = true;
 		}
@@ -578,10 +578,10 @@ public partial class MiniGame04 : MonoBehaviour {
 		objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx) {
+	public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat) {
 		int whichButton = 0;
 
-		if (objasnjenjePrviNivoOK == xxx) {
+		if (objasnjenjePrviNivoOK == pogodjeniObjekat) {
 			whichButton = 1;
 		}
 

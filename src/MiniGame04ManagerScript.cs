@@ -35,14 +35,14 @@ public class MiniGame04ManagerScript : MiniGameTrazenjeNizovaManagerScript
 	protected override int TimedRelaxedMode { get { return miniGame04Script.currentPlayerTimedRelaxedMode; } }
 	protected override bool WatchOutJeAktiviran { get { return miniGame04Script.watchOutJeAktiviran; } set { miniGame04Script.watchOutJeAktiviran = value; } }
 
-	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx)
+	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject pogodjeniObjekat)
 	{
-		return miniGame04Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
+		return miniGame04Script.AzurirajIznadKogElementaJePritisnutoDugme(index, pogodjeniObjekat);
 	}
 
-	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx)
+	protected override void PronadjiDrugiAktivniElement(int index, GameObject pogodjeniObjekat)
 	{
-		miniGame04Script.PronadjiDrugiAktivniElement(index, xxx);
+		miniGame04Script.PronadjiDrugiAktivniElement(index, pogodjeniObjekat);
 	}
 
 	protected override void NacrtajZaokruzivanje()

@@ -155,11 +155,11 @@ public partial class MiniGame05 : MonoBehaviour {
         return animacijaZavrsena;
     }
 
-    public bool MouseOver(GameObject xxx)
+    public bool MouseOver(GameObject pogodjeniObjekat)
     {
         bool activeMouseOverDugme = false;
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             // Hovering one button resets the other, so at most one shows its highlighted sprite
             // (index 1).
@@ -168,7 +168,7 @@ public partial class MiniGame05 : MonoBehaviour {
             activeMouseOverDugme = true;
         }
 
-        if (skip == xxx)
+        if (skip == pogodjeniObjekat)
         {
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
@@ -185,18 +185,18 @@ public partial class MiniGame05 : MonoBehaviour {
         skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugme(GameObject xxx)
+    public int PritisnutoDugme(GameObject pogodjeniObjekat)
     {
         // -10 means no button was hit, 109 means back to main menu, and 102 means skip. Callers
         // compare against these numbers.
         int pritisnutoDugme = -10; //-10: ni jedno
 
-        if (backToMainMenu == xxx)
+        if (backToMainMenu == pogodjeniObjekat)
         {
             pritisnutoDugme = 109; //109: backToMainMenu
         }
 
-        if (skip == xxx)
+        if (skip == pogodjeniObjekat)
         {
             pritisnutoDugme = 102; //NEXT
         }
@@ -204,7 +204,7 @@ public partial class MiniGame05 : MonoBehaviour {
         return pritisnutoDugme;
     }
 
-    public bool AzurirajIznadKojihElemenataJePritisnutoDugme(int index, GameObject xxx)
+    public bool AzurirajIznadKojihElemenataJePritisnutoDugme(int index, GameObject pogodjeniObjekat)
     {
         bool doneUpdatingActiveElement = false;
 
@@ -212,7 +212,7 @@ public partial class MiniGame05 : MonoBehaviour {
         // from the palette position.
         for (int i = 0; i < 6; i++)
         {
-            if (miniGameElementiKojiSeUzimaju[i] == xxx)
+            if (miniGameElementiKojiSeUzimaju[i] == pogodjeniObjekat)
             {
                 indexAktivnogElementa = i;
                 odakleJeUzetElement = 1;
@@ -223,7 +223,7 @@ public partial class MiniGame05 : MonoBehaviour {
         {
             // Only a slot that holds a piece and is not yet solved can be picked up again. Picking
             // it up empties the slot, so it no longer counts toward a complete guess.
-            if (miniGameAktivniPokusaj[i] == xxx && !elementJeResen[i] && elementJePostavljen[i])
+            if (miniGameAktivniPokusaj[i] == pogodjeniObjekat && !elementJeResen[i] && elementJePostavljen[i])
             {
                 // The dragged piece takes on the kind that sat in the slot. Value 2 makes the drag
                 // start from that slot's position.
@@ -238,7 +238,7 @@ public partial class MiniGame05 : MonoBehaviour {
         }
 
         // True is returned only for the two buttons, not for a piece that was grabbed.
-        if (xxx == skip || xxx == backToMainMenu)
+        if (pogodjeniObjekat == skip || pogodjeniObjekat == backToMainMenu)
         {
             doneUpdatingActiveElement = true;
         }

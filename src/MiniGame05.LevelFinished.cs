@@ -591,11 +591,11 @@ public partial class MiniGame05 : MonoBehaviour {
 	/// Swaps in the highlighted sprite only when the hovered object is the confirm button.
 	/// MouseNotOverWatchOut swaps back to slot 0.
 	/// </summary>
-	public bool MouseOverWatchOut(GameObject xxx) {
+	public bool MouseOverWatchOut(GameObject pogodjeniObjekat) {
 
 		bool mouseOverWatchOut = false;
 
-		if (watchOutOK == xxx)
+		if (watchOutOK == pogodjeniObjekat)
 		{
 			watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK [1].GetComponent<SpriteRenderer> ().sprite; 
 
@@ -613,11 +613,11 @@ public partial class MiniGame05 : MonoBehaviour {
 	/// <summary>
 	/// Returns 1 when the confirm button was pressed and 0 for any other object.
 	/// </summary>
-	public int PritisnutoDugmeWatchOut(GameObject xxx) {
+	public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) {
 
 		int pritisnutasStrelica = 0;
 
-		if (watchOutOK == xxx)
+		if (watchOutOK == pogodjeniObjekat)
 		{
 			pritisnutasStrelica = 1;
 		} 

@@ -267,20 +267,20 @@ public partial class MiniGame05 : MonoBehaviour
         activePlayerIndex = ind;
     }
     // leave current level pop-up window
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         // Element 1 of each mustra array is the hover image and element 0 the normal one. Hovering
-        // one button resets the other, so only one is highlighted. Returns true when xxx is either
+        // one button resets the other, so only one is highlighted. Returns true when pogodjeniObjekat is either
         // button.
         bool temp = false;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             temp = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -295,17 +295,17 @@ public partial class MiniGame05 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
     /// <summary>
-    /// Returns 0 when xxx is neither button.
+    /// Returns 0 when pogodjeniObjekat is neither button.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) // vraca 1 ako je stisnuto dugme DA, 2 ako je stisnuto dugme NE
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat) // vraca 1 ako je stisnuto dugme DA, 2 ako je stisnuto dugme NE
     {
         int temp = 0;
 
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             temp = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             temp = 2;
         }
@@ -482,12 +482,12 @@ public partial class MiniGame05 : MonoBehaviour
     }
 
     // times up pop-up window
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         // Only one button here. Element 1 of mustraTimesUpTryAgain is the hover image.
         bool temp = false;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             temp = true;
@@ -502,11 +502,11 @@ public partial class MiniGame05 : MonoBehaviour
     /// <summary>
     /// Returns 0 for any other object.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx) // vraca 1 ako je stisnuto dugme TRY AGAIN
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat) // vraca 1 ako je stisnuto dugme TRY AGAIN
     {
         int temp = 0;
 
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             temp = 1;
         }
@@ -654,11 +654,11 @@ public partial class MiniGame05 : MonoBehaviour
     }
 
     // level finished pop-up window
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool temp = false;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             temp = true;
@@ -673,11 +673,11 @@ public partial class MiniGame05 : MonoBehaviour
     /// <summary>
     /// Returns 0 for any other object.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx) // vraca 1 ako je stisnuto dugme CONTINUE
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat) // vraca 1 ako je stisnuto dugme CONTINUE
     {
         int temp = 0;
 
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             temp = 1;
         }

@@ -238,15 +238,15 @@ public partial class MiniGame05 : MonoBehaviour
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1f);
     }
 
-    public bool MouseOverRelaxedMode(GameObject xxx)
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat)
     {
         //return da li je mis stao preko nekog lajna ga pointa, ili ne
         bool mouseHoveringOn = false;
 
-        if (this.relaxedModeOK == xxx)
+        if (this.relaxedModeOK == pogodjeniObjekat)
         {
             // Element 1 of the mustra array is the hover look and element 0 the normal one.
-            // Nothing is reset when xxx is another object; MouseNotOverRelaxedMode does that.
+            // Nothing is reset when pogodjeniObjekat is another object; MouseNotOverRelaxedMode does that.
             this.relaxedModeOK.GetComponent<SpriteRenderer>().sprite = this.mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseHoveringOn = true;
         }
@@ -259,12 +259,12 @@ public partial class MiniGame05 : MonoBehaviour
         this.relaxedModeOK.GetComponent<SpriteRenderer>().sprite = this.mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx)
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat)
     {
-        // Returns 0 when xxx is not the OK button, 1 when it is.
+        // Returns 0 when pogodjeniObjekat is not the OK button, 1 when it is.
         int vratiMiRB = 0;
 
-        if (this.relaxedModeOK == xxx)
+        if (this.relaxedModeOK == pogodjeniObjekat)
         {
             vratiMiRB = 1;
         }
@@ -488,12 +488,12 @@ public partial class MiniGame05 : MonoBehaviour
         }
     }
 
-    public bool MouseOverSkip(GameObject xxx)
+    public bool MouseOverSkip(GameObject pogodjeniObjekat)
     {
         //return da li je mis stao preko nekog lajna ga pointa, ili ne
         bool mouseHoveringOn = false;
 
-        if (skipSkip == xxx)
+        if (skipSkip == pogodjeniObjekat)
         {
             // Hovering one button resets the other, so at most one is highlighted at a time.
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[1].GetComponent<SpriteRenderer>().sprite;
@@ -501,14 +501,14 @@ public partial class MiniGame05 : MonoBehaviour
             mouseHoveringOn = true;
         }
 
-        if (skipResume == xxx)
+        if (skipResume == pogodjeniObjekat)
         {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[0].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[1].GetComponent<SpriteRenderer>().sprite;
             mouseHoveringOn = true;
         }
 
-        // Returns false when xxx is neither button. No sprite changes then; MouseNotOverSkip
+        // Returns false when pogodjeniObjekat is neither button. No sprite changes then; MouseNotOverSkip
         // restores both.
         return mouseHoveringOn;
     }
@@ -519,17 +519,17 @@ public partial class MiniGame05 : MonoBehaviour
         skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeSkip(GameObject xxx)
+    public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat)
     {
         // Returns 0 for no button, 1 for Skip and 2 for Resume.
         int vratiMiRB = 0;
 
-        if (skipSkip == xxx)
+        if (skipSkip == pogodjeniObjekat)
         {
             vratiMiRB = 1;
         }
 
-        if (skipResume == xxx)
+        if (skipResume == pogodjeniObjekat)
         {
             vratiMiRB = 2;
         }
@@ -837,12 +837,12 @@ public partial class MiniGame05 : MonoBehaviour
         return vratiMi;
     }
 
-    public bool MouseOverObjasnjenjePrviNivo(GameObject xxx)
+    public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
     {
         //return da li je mis stao preko nekog lajna ga pointa, ili ne
         bool mouseHoveringOn = false;
 
-        if (this.objasnjenjePrviNivoOK == xxx)
+        if (this.objasnjenjePrviNivoOK == pogodjeniObjekat)
         {
             // Element 1 of the mustra array is the hover look and element 0 the normal one.
             // MouseNotOverObjasnjenjePrviNivo restores element 0.
@@ -858,12 +858,12 @@ public partial class MiniGame05 : MonoBehaviour
         this.objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = this.mustraObjasnjenjePrviNivoOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx)
+    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat)
     {
-        // Returns 0 when xxx is not the OK button, 1 when it is.
+        // Returns 0 when pogodjeniObjekat is not the OK button, 1 when it is.
         int vratiMiRB = 0;
 
-        if (this.objasnjenjePrviNivoOK == xxx)
+        if (this.objasnjenjePrviNivoOK == pogodjeniObjekat)
         {
             vratiMiRB = 1;
         }

@@ -844,15 +844,15 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
     /// Hover highlight for the two corner buttons. Highlighting one resets the other so only one
     /// glows at a time.
     /// </summary>
-    public bool MouseOver(GameObject xxx) {
+    public bool MouseOver(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
 
-        if (skip == xxx) {
+        if (skip == pogodjeniObjekat) {
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
@@ -870,18 +870,18 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
     /// Returns 109 for back-to-menu and 102 for skip, 0..27 for the tile index, and -10 for
     /// anything else. Codes 102 and 109 lie above the tile range so the caller can tell them apart.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx) {
+    public int PritisnutoDugme(GameObject pogodjeniObjekat) {
         int whichButton = -10;
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             whichButton = 109;
         }
 
-        if (skip == xxx) {
+        if (skip == pogodjeniObjekat) {
             whichButton = 102;
         }
 
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
-            if (miniGameElementi[i] == xxx) {
+            if (miniGameElementi[i] == pogodjeniObjekat) {
                 whichButton = i;
             }
         }
@@ -1589,15 +1589,15 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         activePlayerIndex = ind;
     }
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx) {
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (leaveCurrentLevelYes == xxx) {
+        if (leaveCurrentLevelYes == pogodjeniObjekat) {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
-        if (leaveCurrentLevelNo == xxx) {
+        if (leaveCurrentLevelNo == pogodjeniObjekat) {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
@@ -1611,13 +1611,13 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx) {
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (leaveCurrentLevelYes == xxx) {
+        if (leaveCurrentLevelYes == pogodjeniObjekat) {
             whichButton = 1;
         }
-        if (leaveCurrentLevelNo == xxx) {
+        if (leaveCurrentLevelNo == pogodjeniObjekat) {
             whichButton = 2;
         }
 
@@ -1761,10 +1761,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         }
     }
 
-    public bool MouseOverTimesUp(GameObject xxx) {
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (timesUpTryAgain == xxx) {
+        if (timesUpTryAgain == pogodjeniObjekat) {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
@@ -1776,10 +1776,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx) {
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (timesUpTryAgain == xxx) {
+        if (timesUpTryAgain == pogodjeniObjekat) {
             whichButton = 1;
         }
 
@@ -1904,10 +1904,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         }
     }
 
-    public bool MouseOverLevelFinished(GameObject xxx) {
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == pogodjeniObjekat) {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
@@ -1919,10 +1919,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx) {
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (levelFinishedContinue == xxx) {
+        if (levelFinishedContinue == pogodjeniObjekat) {
             whichButton = 1;
         }
 
@@ -2538,10 +2538,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         alphaZvezdice3 = 1f;
     }
 
-    public bool MouseOverWatchOut(GameObject xxx) {
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (watchOutOK == xxx) {
+        if (watchOutOK == pogodjeniObjekat) {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
@@ -2553,10 +2553,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeWatchOut(GameObject xxx) {
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (watchOutOK == xxx) {
+        if (watchOutOK == pogodjeniObjekat) {
             whichButton = 1;
         }
 
@@ -2715,10 +2715,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         watchOutStrelica.transform.localPosition = new Vector3(trenutnaPozicijaXWatchOutStrelica, trenutnaPozicijaYWatchOutStrelica, 1);
     }
 
-    public bool MouseOverRelaxedMode(GameObject xxx) {
+    public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (relaxedModeOK == xxx) {
+        if (relaxedModeOK == pogodjeniObjekat) {
             relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
@@ -2730,10 +2730,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+    public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (relaxedModeOK == xxx) {
+        if (relaxedModeOK == pogodjeniObjekat) {
             whichButton = 1;
         }
 
@@ -2896,15 +2896,15 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         }        
     }
 
-    public bool MouseOverSkip(GameObject xxx) {
+    public bool MouseOverSkip(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (skipSkip == xxx) {
+        if (skipSkip == pogodjeniObjekat) {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[1].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
-        if (skipResume == xxx) {
+        if (skipResume == pogodjeniObjekat) {
             skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[0].GetComponent<SpriteRenderer>().sprite;
             skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
@@ -2918,13 +2918,13 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeSkip(GameObject xxx) {
+    public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (skipSkip == xxx) {
+        if (skipSkip == pogodjeniObjekat) {
             whichButton = 1;
         }
-        if (skipResume == xxx) {
+        if (skipResume == pogodjeniObjekat) {
             whichButton = 2;
         }
 
@@ -3133,10 +3133,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         return result;
     }
 
-    public bool MouseOverObjasnjenjePrviNivo(GameObject xxx) {
+    public bool MouseOverObjasnjenjePrviNivo(GameObject pogodjeniObjekat) {
         bool mouseOverButton = false;
 
-        if (objasnjenjePrviNivoOK == xxx) {
+        if (objasnjenjePrviNivoOK == pogodjeniObjekat) {
             objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverButton = true;
         }
@@ -3148,10 +3148,10 @@ public class MiniGame06 : MonoBehaviour, IMiniGame, IMiniGameObjasnjenjePrviNivo
         objasnjenjePrviNivoOK.GetComponent<SpriteRenderer>().sprite = mustraObjasnjenjePrviNivoOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject xxx) {
+    public int PritisnutoDugmeObjasnjenjePrviNivo(GameObject pogodjeniObjekat) {
         int whichButton = 0;
 
-        if (objasnjenjePrviNivoOK == xxx) {
+        if (objasnjenjePrviNivoOK == pogodjeniObjekat) {
             whichButton = 1;
         }
 

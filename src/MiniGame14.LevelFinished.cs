@@ -498,10 +498,10 @@ public partial class MiniGame14 : MonoBehaviour
     /// This swaps in the highlighted OK sprite, taken from mustraWatchOutOK[1], while the pointer
     /// is over the button. It returns true only for that button.
     /// </summary>
-    public bool MouseOverWatchOut(GameObject xxx)
+    public bool MouseOverWatchOut(GameObject pogodjeniObjekat)
     {
         bool mouseOver = false;
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOver = true;
@@ -514,11 +514,11 @@ public partial class MiniGame14 : MonoBehaviour
         watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeWatchOut(GameObject xxx)
+    public int PritisnutoDugmeWatchOut(GameObject pogodjeniObjekat)
     {
         // The return value is 1 if the OK button was pressed, and 0 otherwise.
         int kojePritisnuto = 0;//0-nije, 1-OK
-        if (watchOutOK == xxx)
+        if (watchOutOK == pogodjeniObjekat)
             kojePritisnuto = 1;
         return kojePritisnuto;
     }

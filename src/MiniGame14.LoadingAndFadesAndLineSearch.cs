@@ -386,15 +386,15 @@ public partial class MiniGame14 : MonoBehaviour {
     /// The hovered button gets sprite 1 and the other is reset to sprite 0, so at most one is
     /// highlighted. For any other object it returns false and changes no sprite.
     /// </summary>
-    public bool MouseOver(GameObject xxx) {
+    public bool MouseOver(GameObject pogodjeniObjekat) {
         bool temp = false;
 
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[1].GetComponent<SpriteRenderer>().sprite;
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[0].GetComponent<SpriteRenderer>().sprite;
             temp = true;
         }
-        if (skip == xxx) {
+        if (skip == pogodjeniObjekat) {
             skip.GetComponent<SpriteRenderer>().sprite = mustraSkip[1].GetComponent<SpriteRenderer>().sprite;
             backToMainMenu.GetComponent<SpriteRenderer>().sprite = mustraBackToMainMenu[0].GetComponent<SpriteRenderer>().sprite;
             temp = true;
@@ -410,13 +410,13 @@ public partial class MiniGame14 : MonoBehaviour {
     /// <summary>
     /// Returns 109 for Back, 102 for Skip and -10 for any other object.
     /// </summary>
-    public int PritisnutoDugme(GameObject xxx) {
+    public int PritisnutoDugme(GameObject pogodjeniObjekat) {
         int tempStasiObjekat = -10;
 
-        if (backToMainMenu == xxx) {
+        if (backToMainMenu == pogodjeniObjekat) {
             tempStasiObjekat = 109;
         }
-        if (skip == xxx) {
+        if (skip == pogodjeniObjekat) {
             tempStasiObjekat = 102;
         }
         
@@ -427,17 +427,17 @@ public partial class MiniGame14 : MonoBehaviour {
     /// Skip nor Back leaves indexPrvogAktivnogElementa unchanged. Returns true only for Skip or
     /// Back.
     /// </summary>
-    public bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx) {
+    public bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject pogodjeniObjekat) {
         bool temp = false;
 
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
-            if (miniGameMatricaElemenata[i] == xxx) {
+            if (miniGameMatricaElemenata[i] == pogodjeniObjekat) {
                 indexPrvogAktivnogElementa = i;
             }
         }
 
         //Pritisak na Skip ili Back dugme ne pocinje zaokruzivanje
-        if (xxx == skip ||  xxx == backToMainMenu) {
+        if (pogodjeniObjekat == skip ||  pogodjeniObjekat == backToMainMenu) {
             indexPrvogAktivnogElementa = -1;
             temp = true;
         }
@@ -448,9 +448,9 @@ public partial class MiniGame14 : MonoBehaviour {
     /// If the pointer is not over a grid element, the previous end index is kept, so dragging off
     /// the grid holds the last element reached.
     /// </summary>
-    public void PronadjiDrugiAktivniElement(int index, GameObject xxx) {   
+    public void PronadjiDrugiAktivniElement(int index, GameObject pogodjeniObjekat) {   
         for (int i = 0; i < BROJ_ELEMENATA; i++) {
-            if (miniGameMatricaElemenata[i] == xxx) {
+            if (miniGameMatricaElemenata[i] == pogodjeniObjekat) {
                 indexDrugogAktivnogElementa = i;
             }
         }

@@ -256,16 +256,16 @@ public partial class MiniGame14 : MonoBehaviour
     /// Hovering one button resets the other, so only one is lit. Any other object returns false and
     /// changes nothing.
     /// </summary>
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         bool IsPointeMouseOverLeaveCurrentLevel = false;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             IsPointeMouseOverLeaveCurrentLevel = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -283,14 +283,14 @@ public partial class MiniGame14 : MonoBehaviour
     /// <summary>
     /// Returns 0 for no button, 1 for yes and 2 for no.
     /// </summary>
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int PritisnutoDugmeLeaveCurrentLevel = 0;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             PritisnutoDugmeLeaveCurrentLevel = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             PritisnutoDugmeLeaveCurrentLevel = 2;
         }
@@ -467,10 +467,10 @@ public partial class MiniGame14 : MonoBehaviour
     /// <summary>
     /// This menu has a single button, so there is nothing else to reset.
     /// </summary>
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         bool IsPointeMouseOverTimesUp = false;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             IsPointeMouseOverTimesUp = true;
@@ -486,10 +486,10 @@ public partial class MiniGame14 : MonoBehaviour
     /// <summary>
     /// Returns 1 for try again and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int PritisnutoDugmeTimesUp = 0;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             PritisnutoDugmeTimesUp = 1;
         }
@@ -630,10 +630,10 @@ public partial class MiniGame14 : MonoBehaviour
         }
     }
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool IsPointeMouseOverLevelFinished = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             IsPointeMouseOverLevelFinished = true;
@@ -649,10 +649,10 @@ public partial class MiniGame14 : MonoBehaviour
     /// <summary>
     /// Returns 1 for continue and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int PritisnutoDugmeLevelFinished = 0;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             PritisnutoDugmeLevelFinished = 1;
         }

@@ -217,12 +217,12 @@ public partial class MiniGame14 : MonoBehaviour {
 	//	..	--	..	--
 
 	//	--	Timed Relaxed Mode	--
-	public bool MouseOverRelaxedMode(GameObject xxx) {
+	public bool MouseOverRelaxedMode(GameObject pogodjeniObjekat) {
 		// In the mustra arrays, index 1 is the hover sprite and index 0 the normal one. This
 		// returns true only when the object under the pointer is the OK button.
 		bool mouseOver = false;
 
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat) {
 			relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
 		} 
@@ -235,10 +235,10 @@ public partial class MiniGame14 : MonoBehaviour {
 		relaxedModeOK.GetComponent<SpriteRenderer>().sprite = mustraRelaxedModeOK[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeRelaxedMode(GameObject xxx) {
+	public int PritisnutoDugmeRelaxedMode(GameObject pogodjeniObjekat) {
 		// 0 means no button was hit, 1 means OK.
 		int indeks = 0;
-		if (relaxedModeOK == xxx) {
+		if (relaxedModeOK == pogodjeniObjekat) {
 			indeks = 1;
 		}
 		return indeks;
@@ -419,17 +419,17 @@ public partial class MiniGame14 : MonoBehaviour {
 	//	--	..	--	..	--
 
 	//	--	Skip	--
-	public bool MouseOverSkip(GameObject xxx) {
+	public bool MouseOverSkip(GameObject pogodjeniObjekat) {
 		bool mouseOver = false;
 
 		// Highlighting one button restores the other's normal sprite, so at most one is
 		// highlighted.
-		if (skipSkip == xxx) {
+		if (skipSkip == pogodjeniObjekat) {
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[1].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
 		} 
-		if (skipResume == xxx) {
+		if (skipResume == pogodjeniObjekat) {
 			skipSkip.GetComponent<SpriteRenderer>().sprite = mustraSkipSkip[0].GetComponent<SpriteRenderer>().sprite;
 			skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[1].GetComponent<SpriteRenderer>().sprite;
 			mouseOver = true;
@@ -443,13 +443,13 @@ public partial class MiniGame14 : MonoBehaviour {
 		skipResume.GetComponent<SpriteRenderer>().sprite = mustraSkipResume[0].GetComponent<SpriteRenderer>().sprite;
 	}
 
-	public int PritisnutoDugmeSkip(GameObject xxx) {
+	public int PritisnutoDugmeSkip(GameObject pogodjeniObjekat) {
 		// 0 means no button, 1 means Skip, 2 means Resume.
 		int indeks = 0;
-		if (skipSkip == xxx) {
+		if (skipSkip == pogodjeniObjekat) {
 			indeks = 1;
 		}
-		if (skipResume == xxx) {
+		if (skipResume == pogodjeniObjekat) {
 			indeks = 2;
 		}
 		return indeks;

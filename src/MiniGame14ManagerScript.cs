@@ -30,14 +30,14 @@ public class MiniGame14ManagerScript : MiniGameTrazenjeNizovaManagerScript
 	protected override int TimedRelaxedMode { get { return miniGame14Script.currentPlayerTimedRelaxedMode; } }
 	protected override bool WatchOutJeAktiviran { get { return miniGame14Script.watchOutJeAktiviran; } set { miniGame14Script.watchOutJeAktiviran = value; } }
 
-	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx)
+	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject pogodjeniObjekat)
 	{
-		return miniGame14Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
+		return miniGame14Script.AzurirajIznadKogElementaJePritisnutoDugme(index, pogodjeniObjekat);
 	}
 
-	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx)
+	protected override void PronadjiDrugiAktivniElement(int index, GameObject pogodjeniObjekat)
 	{
-		miniGame14Script.PronadjiDrugiAktivniElement(index, xxx);
+		miniGame14Script.PronadjiDrugiAktivniElement(index, pogodjeniObjekat);
 	}
 
 	protected override void NacrtajZaokruzivanje()

@@ -522,10 +522,10 @@ public partial class MiniGame24 : MonoBehaviour
     /// This returns true and shows the hover sprite only when the object under the pointer is the
     /// OK button. Otherwise the sprite is left as it was.
     /// </summary>
-    public bool MouseOverWatchOut (GameObject xxx)
+    public bool MouseOverWatchOut (GameObject pogodjeniObjekat)
     {
         bool mouseOverWatchOut = false;
-        if(watchOutOK == xxx)
+        if(watchOutOK == pogodjeniObjekat)
         {
             watchOutOK.GetComponent<SpriteRenderer>().sprite = mustraWatchOutOK[1].GetComponent<SpriteRenderer>().sprite;
             mouseOverWatchOut = true;		
@@ -542,10 +542,10 @@ public partial class MiniGame24 : MonoBehaviour
     /// <summary>
     /// This returns 1 when the pressed object is the OK button and 0 for anything else.
     /// </summary>
-    public int PritisnutoDugmeWatchOut (GameObject xxx)
+    public int PritisnutoDugmeWatchOut (GameObject pogodjeniObjekat)
     {
         int pritisnutoDugme = 0;
-        if(watchOutOK == xxx)
+        if(watchOutOK == pogodjeniObjekat)
         {
             pritisnutoDugme = 1;		
         }

@@ -192,16 +192,16 @@ public partial class MiniGame24 : MonoBehaviour
         activePlayerIndex = ind;
     }
 
-    public bool MouseOverLeaveCurrentLevel(GameObject xxx)
+    public bool MouseOverLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         bool IsPointeMouseOverLeaveCurrentLevel = false;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
             IsPointeMouseOverLeaveCurrentLevel = true;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[1].GetComponent<SpriteRenderer>().sprite;
             leaveCurrentLevelYes.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelYes[0].GetComponent<SpriteRenderer>().sprite;
@@ -216,14 +216,14 @@ public partial class MiniGame24 : MonoBehaviour
         leaveCurrentLevelNo.GetComponent<SpriteRenderer>().sprite = mustraLeaveCurrentLevelNo[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLeaveCurrentLevel(GameObject xxx)
+    public int PritisnutoDugmeLeaveCurrentLevel(GameObject pogodjeniObjekat)
     {
         int PritisnutoDugmeLeaveCurrentLevel = 0;
-        if (leaveCurrentLevelYes == xxx)
+        if (leaveCurrentLevelYes == pogodjeniObjekat)
         {
             PritisnutoDugmeLeaveCurrentLevel = 1;
         }
-        if (leaveCurrentLevelNo == xxx)
+        if (leaveCurrentLevelNo == pogodjeniObjekat)
         {
             PritisnutoDugmeLeaveCurrentLevel = 2;
         }
@@ -368,10 +368,10 @@ public partial class MiniGame24 : MonoBehaviour
         }
     }
 
-    public bool MouseOverTimesUp(GameObject xxx)
+    public bool MouseOverTimesUp(GameObject pogodjeniObjekat)
     {
         bool IsPointeMouseOverTimesUp = false;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[1].GetComponent<SpriteRenderer>().sprite;
             IsPointeMouseOverTimesUp = true;
@@ -384,10 +384,10 @@ public partial class MiniGame24 : MonoBehaviour
         timesUpTryAgain.GetComponent<SpriteRenderer>().sprite = mustraTimesUpTryAgain[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeTimesUp(GameObject xxx)
+    public int PritisnutoDugmeTimesUp(GameObject pogodjeniObjekat)
     {
         int PritisnutoDugmeTimesUp = 0;
-        if (timesUpTryAgain == xxx)
+        if (timesUpTryAgain == pogodjeniObjekat)
         {
             PritisnutoDugmeTimesUp = 1;
         }
@@ -522,10 +522,10 @@ public partial class MiniGame24 : MonoBehaviour
         }
     }
 
-    public bool MouseOverLevelFinished(GameObject xxx)
+    public bool MouseOverLevelFinished(GameObject pogodjeniObjekat)
     {
         bool IsPointeMouseOverLevelFinished = false;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[1].GetComponent<SpriteRenderer>().sprite;
             IsPointeMouseOverLevelFinished = true;
@@ -538,10 +538,10 @@ public partial class MiniGame24 : MonoBehaviour
         levelFinishedContinue.GetComponent<SpriteRenderer>().sprite = mustraLevelFinishedContinue[0].GetComponent<SpriteRenderer>().sprite;
     }
 
-    public int PritisnutoDugmeLevelFinished(GameObject xxx)
+    public int PritisnutoDugmeLevelFinished(GameObject pogodjeniObjekat)
     {
         int PritisnutoDugmeLevelFinished = 0;
-        if (levelFinishedContinue == xxx)
+        if (levelFinishedContinue == pogodjeniObjekat)
         {
             PritisnutoDugmeLevelFinished = 1;
         }

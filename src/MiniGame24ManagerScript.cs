@@ -30,14 +30,14 @@ public class MiniGame24ManagerScript : MiniGameTrazenjeNizovaManagerScript
 	protected override int TimedRelaxedMode { get { return miniGame24Script.currentPlayerTimedRelaxedMode; } }
 	protected override bool WatchOutJeAktiviran { get { return miniGame24Script.watchOutJeAktiviran; } set { miniGame24Script.watchOutJeAktiviran = value; } }
 
-	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx)
+	protected override bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject pogodjeniObjekat)
 	{
-		return miniGame24Script.AzurirajIznadKogElementaJePritisnutoDugme(index, xxx);
+		return miniGame24Script.AzurirajIznadKogElementaJePritisnutoDugme(index, pogodjeniObjekat);
 	}
 
-	protected override void PronadjiDrugiAktivniElement(int index, GameObject xxx)
+	protected override void PronadjiDrugiAktivniElement(int index, GameObject pogodjeniObjekat)
 	{
-		miniGame24Script.PronadjiDrugiAktivniElement(index, xxx);
+		miniGame24Script.PronadjiDrugiAktivniElement(index, pogodjeniObjekat);
 	}
 
 	protected override void NacrtajZaokruzivanje()

@@ -81,8 +81,8 @@ public abstract class MiniGameTrazenjeNizovaManagerScript : MiniGameManagerScrip
 	protected abstract int TimedRelaxedMode { get; }
 	protected abstract bool WatchOutJeAktiviran { get; set; }
 
-	protected abstract bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject xxx);
-	protected abstract void PronadjiDrugiAktivniElement(int index, GameObject xxx);
+	protected abstract bool AzurirajIznadKogElementaJePritisnutoDugme(int index, GameObject pogodjeniObjekat);
+	protected abstract void PronadjiDrugiAktivniElement(int index, GameObject pogodjeniObjekat);
 	protected abstract void NacrtajZaokruzivanje();
 	protected abstract void AzurirajDaJeOtpustenoDugme();
 }
