@@ -599,7 +599,7 @@ public partial class Level01 : MonoBehaviour
 	
 	/// <summary>
 	/// Picks one of two butterflies with a random value from 0 to 99. A value below
-	/// MAX_BROJ_ZVEZDICA_PO_POENU sends the first butterfly from x = 1300 to -1300. Any other value
+	/// 50 sends the first butterfly from x = 1300 to -1300. Any other value
 	/// sends the blue one from -1300 to 1300.
 	/// </summary>
 	public void PostaviPocetneVrednostiZaZanimacijuLeptir()
@@ -614,7 +614,7 @@ public partial class Level01 : MonoBehaviour
 		protekloVremeOdPrethodneZanimacijeLeptir = 0;
 		scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-		if(randomVrednost < MAX_BROJ_ZVEZDICA_PO_POENU)
+		if(randomVrednost < 50)
 		{
 			redniBrojZanimacijeLeptir = 1;
 			
@@ -636,7 +636,7 @@ public partial class Level01 : MonoBehaviour
 		}
 		
 		// The two tests cover all values with no overlap, so exactly one butterfly starts.
-		if(randomVrednost >= MAX_BROJ_ZVEZDICA_PO_POENU)
+		if(randomVrednost >= 50)
 		{	
 			redniBrojZanimacijeLeptir = 2;
 			

@@ -561,7 +561,7 @@ public partial class Level02 : MonoBehaviour
         scaleLeptir = SCALE_NORMAL_LEPTIR*vrednostZumiranja;
 
         
-        if(rnd < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if(rnd < 50)
         {
             //greenLeptir
             redniBrojZanimacijeLeptir = 1;
@@ -581,7 +581,7 @@ public partial class Level02 : MonoBehaviour
             zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir,scaleLeptir,1.0f);
         }
 
-        if(rnd>=MAX_BROJ_ZVEZDICA_PO_POENU)
+        if(rnd>=50)
         {
             //blueLeptir
             redniBrojZanimacijeLeptir = 2;

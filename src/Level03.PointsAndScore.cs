@@ -594,7 +594,7 @@ public partial class Level03 : MonoBehaviour
 
         
         //ako je leptir zeleni, postavlja se u pocetnu poziciju i prikazuje tamo
-        if (randLeptirSmer  < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (randLeptirSmer  < 50)
         {
             redniBrojZanimacijeLeptir = 1;
             protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -614,7 +614,7 @@ public partial class Level03 : MonoBehaviour
             zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir,scaleLeptir,1f);
         }
         //ako je leptir plavi, postavlja se u pocetnu poziciju i prikazuje tamo
-        if (randLeptirSmer >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (randLeptirSmer >= 50)
         {
             redniBrojZanimacijeLeptir = 2;
             protekloVremeNakonPromeneSmeraLeptira = 0f;

@@ -563,7 +563,7 @@ public partial class Level04 : MonoBehaviour
         int rand = UnityEngine.Random.Range(0, 100);
 
 
-        if(rand < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if(rand < 50)
         {
             redniBrojZanimacijeLeptir = 1;
             zanimacijaUTokuLeptir = true;
@@ -583,7 +583,7 @@ public partial class Level04 : MonoBehaviour
             zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
         }
 
-        if (rand >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (rand >= 50)
         {
             redniBrojZanimacijeLeptir = 2;
             zanimacijaUTokuLeptir = true;

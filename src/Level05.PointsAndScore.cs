@@ -562,8 +562,8 @@ public partial class Level05: MonoBehaviour
     public void PostaviPocetneVrednostiZaZanimacijuLeptir()
     //===============================
     {
-      // An int from 0 to 99. Values below MAX_BROJ_ZVEZDICA_PO_POENU pick the gold butterfly, so
-      // the gold chance is that value out of 100.
+      // An int from 0 to 99. Values below 50 pick the gold butterfly, so
+      // the gold chance is 50 out of 100.
       int probaZaExtraAnimacijuLeptira = Random.Range(0, 100);
 
       zanimacijaUTokuLeptir = true;
@@ -573,7 +573,7 @@ public partial class Level05: MonoBehaviour
       protekloVremeOdPrethodneZanimacijeLeptir = 0f;
       scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-      if(probaZaExtraAnimacijuLeptira < MAX_BROJ_ZVEZDICA_PO_POENU)
+      if(probaZaExtraAnimacijuLeptira < 50)
       {
         redniBrojZanimacijeLeptir = 1; //leptir zlatni
         protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -592,7 +592,7 @@ public partial class Level05: MonoBehaviour
 
       // The second check is the exact complement of the first, so exactly one butterfly starts
       // each time.
-      if(probaZaExtraAnimacijuLeptira >= MAX_BROJ_ZVEZDICA_PO_POENU)
+      if(probaZaExtraAnimacijuLeptira >= 50)
       {
         redniBrojZanimacijeLeptir = 2; //leptir plavi
 

@@ -579,10 +579,9 @@ public partial class Level06 : MonoBehaviour
         scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
 
-        // The choice between the two butterflies compares against MAX_BROJ_ZVEZDICA_PO_POENU, so
-        // that constant also sets the chance of each direction, for example 50 gives an even
-        // split.
-        if (randomVrednostIzmeduOdJedanSto < MAX_BROJ_ZVEZDICA_PO_POENU) {
+        // The choice between the two butterflies compares against 50, so each direction has
+        // an even chance.
+        if (randomVrednostIzmeduOdJedanSto < 50) {
 
             redniBrojZanimacijeLeptir = 1;
             protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -599,7 +598,7 @@ public partial class Level06 : MonoBehaviour
         }
 
         // The two conditions are complementary, so exactly one butterfly starts on each call.
-        if (randomVrednostIzmeduOdJedanSto >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+        if (randomVrednostIzmeduOdJedanSto >= 50) {
 
             redniBrojZanimacijeLeptir = 2;
             protekloVremeNakonPromeneSmeraLeptira = 0f;

@@ -421,9 +421,9 @@ public partial class Level07 : MonoBehaviour {
         // the next run.
         protekloVremeOdPrethodneZanimacijeLeptir = 0;
         scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
-        // A draw below MAX_BROJ_ZVEZDICA_PO_POENU picks run 1, which goes from right to left. Any
+        // A draw below 50 picks run 1, which goes from right to left. Any
         // other draw picks run 2 with the blue butterfly, which goes from left to right.
-        if (redni_broj_zanimacije < MAX_BROJ_ZVEZDICA_PO_POENU) {
+        if (redni_broj_zanimacije < 50) {
             redniBrojZanimacijeLeptir = 1;
             protekloVremeNakonPromeneSmeraLeptira = 0;
             pocetnaPozicijaXZanimacijeLeptir = 1300f;
@@ -436,7 +436,7 @@ public partial class Level07 : MonoBehaviour {
             zanimacijaLeptir.transform.localPosition = new Vector3(trenutnaPozicijaXZanimacijeLeptir, trenutnaPozicijaYZanimacijeLeptir, 0);
             zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1f);
         }
-        if (redni_broj_zanimacije >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+        if (redni_broj_zanimacije >= 50) {
             redniBrojZanimacijeLeptir = 2;
             protekloVremeNakonPromeneSmeraLeptira = 0;
             pocetnaPozicijaXZanimacijeLeptir = -1300f;

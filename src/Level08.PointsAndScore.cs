@@ -520,7 +520,7 @@ public partial class Level08 : MonoBehaviour {
 		// Butterfly size follows the same zoom value as the rest of the scene.
 		scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 		
-		if (pom < MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (pom < 50)
 		{
 			// Variant 1 uses zanimacijaLeptir and crosses from x = 1300 to x = -1300 along y = 0.
 			redniBrojZanimacijeLeptir = 1;
@@ -541,7 +541,7 @@ public partial class Level08 : MonoBehaviour {
 
 		}
 		
-		if (pom >= MAX_BROJ_ZVEZDICA_PO_POENU)
+		if (pom >= 50)
 		{
 			// Variant 2 uses zanimacijaLeptirBlue and crosses from x = -1300 to x = 1300.
 			redniBrojZanimacijeLeptir = 2;

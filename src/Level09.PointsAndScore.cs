@@ -398,11 +398,11 @@ public partial class Level09 : MonoBehaviour
 
 	public void PostaviPocetneVrednostiZaZanimacijuLeptir ()
 	{
-		// redniTip is in the range 0 to 99. Values below MAX_BROJ_ZVEZDICA_PO_POENU choose the
+		// redniTip is in the range 0 to 99. Values below 50 choose the
 		// butterfly that flies from right to left, and all other values choose the blue one flying
 		// left to right. Exactly one branch runs.
 		int redniTip = Random.Range (0, 100);
-		if (redniTip < MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (redniTip < 50) {
 			redniBrojZanimacijeLeptir = 1;
 			zanimacijaUTokuLeptir = true;
 			timeOfAnimationZanimacijeLeptir = 0.0f;
@@ -422,7 +422,7 @@ public partial class Level09 : MonoBehaviour
 			zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
 		}
 
-		if (redniTip >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (redniTip >= 50) {
 			redniBrojZanimacijeLeptir = 2;
 			zanimacijaUTokuLeptir = true;
 			timeOfAnimationZanimacijeLeptir = 0.0f;

@@ -526,7 +526,7 @@ public partial class Level10 : MonoBehaviour {
 
 		// The first branch flies the butterfly from right (1300) to left (-1300); the second flies
 		// the blue one from left to right.
-		if (random < MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (random < 50) {
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0.0f;
 			pocetnaPozicijaXZanimacijeLeptir = 1300.0f;
@@ -540,7 +540,7 @@ public partial class Level10 : MonoBehaviour {
 			zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir, scaleLeptir, 1.0f);
 
 		}
-		if (random >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (random >= 50) {
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0.0f;
 			pocetnaPozicijaXZanimacijeLeptir = -1300.0f;

@@ -525,7 +525,7 @@ public partial class Level11 : MonoBehaviour
         protekloVremeOdPrethodneZanimacijeLeptir = 0.0f;
         scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-        if (randNum < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (randNum < 50)
         {
             redniBrojZanimacijeLeptir = 1;
             protekloVremeNakonPromeneSmeraLeptira = 0.0f;
@@ -542,7 +542,7 @@ public partial class Level11 : MonoBehaviour
 
         // This branch is the complement of the branch above, so exactly one of the two sprites is
         // activated on each call.
-        if (randNum >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (randNum >= 50)
         {
             redniBrojZanimacijeLeptir = 2;
             protekloVremeNakonPromeneSmeraLeptira = 0.0f;

@@ -437,7 +437,7 @@ public partial class Level13 : MonoBehaviour
 		timeOfAnimationZanimacijeLeptir = 0;
 		protekloVremeOdPrethodneZanimacijeLeptir = 0;
 		scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
-		if (rnd < MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (rnd < 50) {
 			//bljeskalica
 			redniBrojZanimacijeLeptir = 1;
 			protekloVremeNakonPromeneSmeraLeptira = 0;
@@ -454,7 +454,7 @@ public partial class Level13 : MonoBehaviour
 			zanimacijaLeptir.transform.localPosition = new Vector3 (trenutnaPozicijaXZanimacijeLeptir, trenutnaPozicijaYZanimacijeLeptir, 0f);
 			zanimacijaLeptir.transform.localScale = new Vector3 (scaleLeptir, scaleLeptir, 1);
 		}
-		if (rnd >= MAX_BROJ_ZVEZDICA_PO_POENU) {
+		if (rnd >= 50) {
 			//plava
 			redniBrojZanimacijeLeptir = 2;
 			protekloVremeNakonPromeneSmeraLeptira = 0f;

@@ -595,10 +595,8 @@ public void PostaviPocetneVrednostiZaZanimacijuLeptir()
 
     scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
 
-    // The side is chosen by comparing against MAX_BROJ_ZVEZDICA_PO_POENU. Changing the sparkle
-    // count per item also changes how often each butterfly appears. With a value of 50, both sides
-    // are equally likely.
-    if (since0To99 < MAX_BROJ_ZVEZDICA_PO_POENU)
+    // The side is chosen by comparing against 50, so both sides are equally likely.
+    if (since0To99 < 50)
     {
         redniBrojZanimacijeLeptir = 1;
         protekloVremeNakonPromeneSmeraLeptira = 0.0f;
@@ -620,7 +618,7 @@ public void PostaviPocetneVrednostiZaZanimacijuLeptir()
         zanimacijaLeptir.transform.localScale = new Vector3(scaleLeptir,scaleLeptir,1.0f);
     }
 
-    if (since0To99 >= MAX_BROJ_ZVEZDICA_PO_POENU)
+    if (since0To99 >= 50)
     {
         redniBrojZanimacijeLeptir = 2;
         protekloVremeNakonPromeneSmeraLeptira = 0.0f;

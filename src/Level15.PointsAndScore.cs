@@ -494,7 +494,7 @@ public partial class Level15 : MonoBehaviour
         scaleLeptir = SCALE_NORMAL_LEPTIR * vrednostZumiranja;
         // This branch crosses the scene right to left, from 1300 to -1300, on the first butterfly
         // object.
-        if (_randomValueLeptirSmerovi < MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (_randomValueLeptirSmerovi < 50)
         {
             redniBrojZanimacijeLeptir = 1;
             protekloVremeNakonPromeneSmeraLeptira = 0f;
@@ -510,7 +510,7 @@ public partial class Level15 : MonoBehaviour
         }
         // This branch crosses left to right on the blue butterfly and leaves the previous end Y
         // unchanged.
-        if (_randomValueLeptirSmerovi >= MAX_BROJ_ZVEZDICA_PO_POENU)
+        if (_randomValueLeptirSmerovi >= 50)
         {
             redniBrojZanimacijeLeptir = 2;
             protekloVremeNakonPromeneSmeraLeptira = 0f;
