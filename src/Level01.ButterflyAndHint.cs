@@ -155,7 +155,7 @@ public partial class Level01 : MonoBehaviour
 						// The Y path aims 50 units below the target, and the same sine as X is
 						// added, so the wiggle runs diagonally.
 						trenutnaPozicijaYZvezdiceZaHint[ii] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[ii] - ii * KASNJENJE_ZVEZDICE) / (2)) + vrednostZumiranja * 50 * Mathf.Sin(3 * 2 * Mathf.PI * (timeOfAnimationHint1[ii] - ii * KASNJENJE_ZVEZDICE) / (2));
-						float alphaZvezdicePulsiranje = alphaZvezdiceZaHint[ii] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[ii] + ii * KASNJENJE_ZVEZDICE)));
+						float alphaZvezdicePulsiranje = alphaZvezdiceZaHint[ii] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[ii] + ii * KASNJENJE_ZVEZDICE)));
 						zvezdicaZaHint[ii].SetActive(true);
 						zvezdicaZaHint[ii].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[ii], trenutnaPozicijaYZvezdiceZaHint[ii], 0);
 						zvezdicaZaHint[ii].transform.localScale = new Vector3(vrednostZumiranja*sizeZvezdiceZaHint[ii], vrednostZumiranja*sizeZvezdiceZaHint[ii], 0);
@@ -198,9 +198,9 @@ public partial class Level01 : MonoBehaviour
 					trenutnaPozicijaYZvezdiceZaHint[ii] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint2[ii] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 
 					// The pulse still reads the phase 1 timer, which was reset to 0 at the
-					// handover, so the pulse factor here stays fixed at SCALE_NORMAL_LEPTIR +
+					// handover, so the pulse factor here stays fixed at 0.7 +
 					// |0.3*cos(ii*KASNJENJE_ZVEZDICE)|.
-					float alphaZvezdicePulsiranje = alphaZvezdiceZaHint[ii] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[ii] + ii * KASNJENJE_ZVEZDICE)));
+					float alphaZvezdicePulsiranje = alphaZvezdiceZaHint[ii] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[ii] + ii * KASNJENJE_ZVEZDICE)));
 					zvezdicaZaHint[ii].SetActive(true);
 					zvezdicaZaHint[ii].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[ii], trenutnaPozicijaYZvezdiceZaHint[ii], 0);
 					zvezdicaZaHint[ii].transform.localScale = new Vector3(vrednostZumiranja*sizeZvezdiceZaHint[ii], vrednostZumiranja*sizeZvezdiceZaHint[ii], 0);

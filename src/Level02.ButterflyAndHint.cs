@@ -168,10 +168,10 @@ public partial class Level02 : MonoBehaviour
                         // gives 6π at t = 2).
                         trenutnaPozicijaXZvezdiceZaHint[i] = pocetnaPozicijaXHint + (krajnjaPozicijaXHint - pocetnaPozicijaXHint) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2.0f) + vrednostZumiranja * 50.0f * Mathf.Sin(6.0f * Mathf.PI * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / (2)); /* 6.0f - 3.0f Sinusna funckija i 2.0f jer su tri PI u tom ugaonom intervalu */
                         trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50.0f) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2.0f) + vrednostZumiranja * 50.0f * Mathf.Sin(6.0f * Mathf.PI * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / (2)); /* 6.0f - 3.0f Sinusna funckija i 2.0f jer su tri PI u tom ugaonom intervalu */
-                        // Alpha pulses between the base alpha times SCALE_NORMAL_LEPTIR and that
+                        // Alpha pulses between the base alpha times 0.7 and that
                         // plus 0.3; each star gets a phase offset of i*KASNJENJE_ZVEZDICE so they
                         // do not blink together.
-                        float alpha = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+                        float alpha = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 
                         zvezdicaZaHint[i].SetActive(true);
                         zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
@@ -214,7 +214,7 @@ public partial class Level02 : MonoBehaviour
                     // π·VREME_OKRETANJA_ZVEZDICE_HINT2.
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50.0f * Mathf.Sin(2.0f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    float alpha = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] +  i * KASNJENJE_ZVEZDICE)));
+                    float alpha = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] +  i * KASNJENJE_ZVEZDICE)));
 
                     zvezdicaZaHint[i].SetActive(true);
                     zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);

@@ -185,7 +185,7 @@ public partial class Level03 : MonoBehaviour
                         // which is the same point, so the hand-off does not jump.
                         trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + ((krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2)) + vrednostZumiranja * 50 * Mathf.Sin((6.0f * 3.141592f) * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2);
 
-                        float alphaZvezdice = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+                        float alphaZvezdice = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 
                         zvezdicaZaHint[i].SetActive(true);
                         zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
@@ -242,7 +242,7 @@ public partial class Level03 : MonoBehaviour
 
                     // This uses timeOfAnimationHint1[i] as it stands. In phase 2 that clock has
                     // already been reset to 0.
-                    float alphaZvezdice = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+                    float alphaZvezdice = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
                     zvezdicaZaHint[i].SetActive(true);
                     zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
                     zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);

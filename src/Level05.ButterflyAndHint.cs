@@ -167,7 +167,7 @@ public partial class Level05 : MonoBehaviour {
 							((timeOfAnimationHint1[i]-i*KASNJENJE_ZVEZDICE)/(2.0f)) + vrednostZumiranja*50f*Mathf.Sin(6f*3.141592f*(timeOfAnimationHint1[i]-i*KASNJENJE_ZVEZDICE)/(2.0f));
 
 
-						float alphaFraktal = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));								
+						float alphaFraktal = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));								
 						zvezdicaZaHint[i].SetActive(true);
 						zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);						
 						zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja*sizeZvezdiceZaHint[i], vrednostZumiranja*sizeZvezdiceZaHint[i], 0); 
@@ -213,7 +213,7 @@ public partial class Level05 : MonoBehaviour {
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja*50f*Mathf.Sin(2f*timeOfAnimationHint2[i]/(VREME_OKRETANJA_ZVEZDICE_HINT2));
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja*50f*Mathf.Cos(2f*timeOfAnimationHint2[i]/(VREME_OKRETANJA_ZVEZDICE_HINT2));
 
-					float alphaFraktal = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));		// ne sla se medju pordjenje, pokazuje maksimalnu alfa vrednost
+					float alphaFraktal = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f*Mathf.Cos(5f*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE)));		// ne sla se medju pordjenje, pokazuje maksimalnu alfa vrednost
 
 					zvezdicaZaHint[i].SetActive(true);
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);	

@@ -148,7 +148,7 @@ public partial class Level06 : MonoBehaviour
 						// when its angle is zero (cos 0 = 1), so the hand-off lines up when zoom
 						// is 1.
 						trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50f) * ((timeOfAnimationHint1[i] - (float)i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50 * Mathf.Sin(6f * 3.141592f * (timeOfAnimationHint1[i] - (float)i * KASNJENJE_ZVEZDICE) / 2f);
-						float alphaDebljina = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.30f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (float)i * KASNJENJE_ZVEZDICE)));
+						float alphaDebljina = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.30f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (float)i * KASNJENJE_ZVEZDICE)));
 
 						zvezdicaZaHint[i].SetActive(true);
 						zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
@@ -197,8 +197,8 @@ public partial class Level06 : MonoBehaviour
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50f * Mathf.Sin(2f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50f * Mathf.Cos(2f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					// Here timeOfAnimationHint1[i] is already 0, so the brightness pulse is frozen
-					// at alpha*(SCALE_NORMAL_LEPTIR + |0.3*cos(i*delay)|).
-					float alphaDebljina = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.30f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (float)i * KASNJENJE_ZVEZDICE)));
+					// at alpha*(0.7 + |0.3*cos(i*delay)|).
+					float alphaDebljina = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.30f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (float)i * KASNJENJE_ZVEZDICE)));
 
 					zvezdicaZaHint[i].SetActive(true);
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);

@@ -167,10 +167,9 @@ public partial class Level07 : MonoBehaviour
                         // The Y target is lowered by 50 here, so phase 1 ends 50 below the target
                         // point, while phase 2 orbits the target itself.
                         trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50f) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50f * Mathf.Sin(6f * 3.141592f * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE)/2f);
-                        // The alpha pulses between alphaZvezdiceZaHint[i] * SCALE_NORMAL_LEPTIR
-                        // and that value plus 0.3 times the same factor; the same constant is used
-                        // for the butterfly scale.
-                        float b = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+                        // The alpha pulses between alphaZvezdiceZaHint[i] * 0.7
+                        // and that value plus 0.3 times the same factor.
+                        float b = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 
                         zvezdicaZaHint[i].SetActive(true);
                         zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0f);
@@ -214,7 +213,7 @@ public partial class Level07 : MonoBehaviour
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);                    
                     // timeOfAnimationHint1[i] is always 0 from the handover on, so this alpha
                     // stays fixed during the orbit instead of pulsing.
-                    float c = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+                    float c = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 
                     zvezdicaZaHint[i].SetActive(true);
                     zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0f);

@@ -159,7 +159,7 @@ public partial class Level08 : MonoBehaviour
 						// 18.849552 is 6π, so sin(6π·t/2) = sin(3π·t) makes three full swings over
 						// the two-second flight, scaled by zoom.
 						trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2) + vrednostZumiranja * 50 * Mathf.Sin(18.849552f * (timeOfAnimationHint1[i] - i * KASNJENJE_ZVEZDICE) / 2f);
-						float alpha = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * (timeOfAnimationHint1[i]) + i * KASNJENJE_ZVEZDICE)));
+						float alpha = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * (timeOfAnimationHint1[i]) + i * KASNJENJE_ZVEZDICE)));
 						// zvezdica 1
 						zvezdicaZaHint[i].SetActive(true);
 						zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
@@ -198,7 +198,7 @@ public partial class Level08 : MonoBehaviour
 					// krug
 					trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin((float)(2 * timeOfAnimationHint2[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
 					trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos((float)(2 * timeOfAnimationHint2[i]) / VREME_OKRETANJA_ZVEZDICE_HINT2);
-					float alpha = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * (timeOfAnimationHint1[i]) + i * KASNJENJE_ZVEZDICE)));
+					float alpha = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * (timeOfAnimationHint1[i]) + i * KASNJENJE_ZVEZDICE)));
 					// zvezdica 1
 					zvezdicaZaHint[i].SetActive(true);
 					zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);

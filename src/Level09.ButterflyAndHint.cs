@@ -187,10 +187,10 @@ public partial class Level09 : MonoBehaviour
                         // the phase 2 circle starts (Cos(0) = 1 gives target minus 50).
                         trenutnaPozicijaYZvezdiceZaHint[j] = pocetnaPozicijaYHint + (krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[j] - j * KASNJENJE_ZVEZDICE) / 2f) + vrednostZumiranja * 50 * Mathf.Sin(6 * Mathf.PI * (timeOfAnimationHint1[j] - j * KASNJENJE_ZVEZDICE) / 2f);
 
-                        // The alpha pulses between alphaZvezdiceZaHint[j] * SCALE_NORMAL_LEPTIR
+                        // The alpha pulses between alphaZvezdiceZaHint[j] * 0.7
                         // and that value plus 0.3 times the star's alpha. The pulse uses the
                         // star's phase 1 time plus its delay as an offset.
-                        float levelAlphaHint1 = alphaZvezdiceZaHint[j] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
+                        float levelAlphaHint1 = alphaZvezdiceZaHint[j] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
 
 
                         // ZVEZDICE
@@ -248,7 +248,7 @@ public partial class Level09 : MonoBehaviour
 
                         // This uses timeOfAnimationHint1, which was reset to 0 when the star left
                         // phase 1. As a result, the pulse stays at a fixed value during phase 2.
-                        float levelAlphaHint2 = alphaZvezdiceZaHint[j] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
+                        float levelAlphaHint2 = alphaZvezdiceZaHint[j] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5 * timeOfAnimationHint1[j] + j * KASNJENJE_ZVEZDICE)));
 
                         // Zvezdice
                         zvezdicaZaHint[j].SetActive(true);

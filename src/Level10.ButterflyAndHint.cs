@@ -185,7 +185,7 @@ public partial class Level10 : MonoBehaviour {
 									((timeOfAnimationHint1[i] - (i * KASNJENJE_ZVEZDICE)) / 2.0f)
 									+ vrednostZumiranja * 50.0f * Mathf.Sin(6.0f * 3.141592f * (timeOfAnimationHint1[i] - (i * KASNJENJE_ZVEZDICE)) / 2.0f);
 	
-						float small = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+						float small = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 						
 						zvezdicaZaHint[i].SetActive(true);
 						
@@ -231,7 +231,7 @@ public partial class Level10 : MonoBehaviour {
 						trenutnaPozicijaYZvezdiceZaHint[i] =
 							krajnjaPozicijaYHint - vrednostZumiranja * 50.0f * Mathf.Cos(2.0f * timeOfAnimationHint2[i] / VREME_OKRETANJA_ZVEZDICE_HINT2);
 	
-						float small = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
+						float small = alphaZvezdiceZaHint[i] * (0.7f + Mathf.Abs(0.3f * Mathf.Cos(5.0f * timeOfAnimationHint1[i] + i * KASNJENJE_ZVEZDICE)));
 						
 						zvezdicaZaHint[i].SetActive(true);
 						

@@ -166,8 +166,8 @@ public partial class Level11 : MonoBehaviour
                         trenutnaPozicijaYZvezdiceZaHint[i] = pocetnaPozicijaYHint + ((krajnjaPozicijaYHint - pocetnaPozicijaYHint - 50) * ((timeOfAnimationHint1[i] - (i * KASNJENJE_ZVEZDICE)) / 2))
                                                                 + (vrednostZumiranja * 50 * Mathf.Sin(1.0f * (2 * 3 * Mathf.PI) * (timeOfAnimationHint1[i] - (i * KASNJENJE_ZVEZDICE)) / 2));
                         // The alpha pulses with the absolute cosine of time, so it always stays at
-                        // or above the star's base alpha times SCALE_NORMAL_LEPTIR.
-                        float vrednostAlpha1 = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + (Mathf.Abs((0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (i * KASNJENJE_ZVEZDICE))))));
+                        // or above the star's base alpha times 0.7.
+                        float vrednostAlpha1 = alphaZvezdiceZaHint[i] * (0.7f + (Mathf.Abs((0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (i * KASNJENJE_ZVEZDICE))))));
                         zvezdicaZaHint[i].SetActive(true);
                         zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
                         zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);
@@ -211,7 +211,7 @@ public partial class Level11 : MonoBehaviour
                     // cos on Y trace a circle starting directly below the target.
                     trenutnaPozicijaXZvezdiceZaHint[i] = krajnjaPozicijaXHint - vrednostZumiranja * 50 * Mathf.Sin(2 * timeOfAnimationHint2[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
                     trenutnaPozicijaYZvezdiceZaHint[i] = krajnjaPozicijaYHint - vrednostZumiranja * 50 * Mathf.Cos(2 * timeOfAnimationHint2[i]/VREME_OKRETANJA_ZVEZDICE_HINT2);
-                    float vrednostAlpha1 = alphaZvezdiceZaHint[i] * (SCALE_NORMAL_LEPTIR + (Mathf.Abs((0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (i * KASNJENJE_ZVEZDICE))))));
+                    float vrednostAlpha1 = alphaZvezdiceZaHint[i] * (0.7f + (Mathf.Abs((0.3f * Mathf.Cos(5 * timeOfAnimationHint1[i] + (i * KASNJENJE_ZVEZDICE))))));
                     zvezdicaZaHint[i].SetActive(true);
                     zvezdicaZaHint[i].transform.localPosition = new Vector3(trenutnaPozicijaXZvezdiceZaHint[i], trenutnaPozicijaYZvezdiceZaHint[i], 0);
                     zvezdicaZaHint[i].transform.localScale = new Vector3(vrednostZumiranja * sizeZvezdiceZaHint[i], vrednostZumiranja * sizeZvezdiceZaHint[i], 0);

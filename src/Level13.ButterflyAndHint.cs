@@ -154,7 +154,7 @@ public partial class Level13 : MonoBehaviour {
 						
 						float tempA;
 						
-						tempA=alphaZvezdiceZaHint[i]*(SCALE_NORMAL_LEPTIR+Mathf.Abs(0.3f*Mathf.Cos((5*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE))));
+						tempA=alphaZvezdiceZaHint[i]*(0.7f+Mathf.Abs(0.3f*Mathf.Cos((5*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE))));
 						
 						zvezdicaZaHint[i].SetActive(true);
 						zvezdicaZaHint[i].transform.localPosition= new Vector3(trenutnaPozicijaXZvezdiceZaHint[i],trenutnaPozicijaYZvezdiceZaHint[i],0);
@@ -195,7 +195,7 @@ public partial class Level13 : MonoBehaviour {
 					
 					float tempA;
 					
-					tempA=alphaZvezdiceZaHint[i]*(SCALE_NORMAL_LEPTIR+Mathf.Abs(0.3f*Mathf.Cos((5*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE))));
+					tempA=alphaZvezdiceZaHint[i]*(0.7f+Mathf.Abs(0.3f*Mathf.Cos((5*timeOfAnimationHint1[i]+i*KASNJENJE_ZVEZDICE))));
 					
 					zvezdicaZaHint[i].SetActive(true);
 					zvezdicaZaHint[i].transform.localPosition= new Vector3(trenutnaPozicijaXZvezdiceZaHint[i],trenutnaPozicijaYZvezdiceZaHint[i],0);
