@@ -29,9 +29,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[1] = 0;
 
         imenaSvihPredmeta[2] = "Sword";
-        // This item's points are set to the constant VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU rather
-        // than a literal. Changing that constant changes the score of every item written this way.
-        brojPoenaPredmeta[2] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[2] = 400;
         PREDMET_KOORDINATA_X[2] = 586f;
         PREDMET_KOORDINATA_Y[2] = -178f;
         gdeSeNalaziPredmet[2] = 0;
@@ -43,7 +41,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[3] = 0;
 
         imenaSvihPredmeta[4] = "Dart";
-        brojPoenaPredmeta[4] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[4] = 400;
         PREDMET_KOORDINATA_X[4] = +582f;
         PREDMET_KOORDINATA_Y[4] = 305f;
         gdeSeNalaziPredmet[4] = 0;
@@ -79,7 +77,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[9] = 0;
 
         imenaSvihPredmeta[10] = "Ginger";
-        brojPoenaPredmeta[10] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[10] = 400;
         PREDMET_KOORDINATA_X[10] = 873f;
         PREDMET_KOORDINATA_Y[10] = -19f;
         gdeSeNalaziPredmet[10] = 0;
@@ -91,25 +89,25 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[11] = 0;
 
         imenaSvihPredmeta[12] = "Female Symbol";
-        brojPoenaPredmeta[12] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[12] = 400;
         PREDMET_KOORDINATA_X[12] = +63f;
         PREDMET_KOORDINATA_Y[12] = +253f;
         gdeSeNalaziPredmet[12] = 0;
 
         imenaSvihPredmeta[13] = "Sock";
-        brojPoenaPredmeta[13] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[13] = 400;
         PREDMET_KOORDINATA_X[13] = 308f;
         PREDMET_KOORDINATA_Y[13] = 445f;
         gdeSeNalaziPredmet[13] = 0;
 
         imenaSvihPredmeta[14] = "Skull";
-        brojPoenaPredmeta[14] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[14] = 400;
         PREDMET_KOORDINATA_X[14] = +333f;
         PREDMET_KOORDINATA_Y[14] = -37f;
         gdeSeNalaziPredmet[14] = 0;
 
         imenaSvihPredmeta[15] = "Pea Pods";
-        brojPoenaPredmeta[15] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[15] = 400;
         PREDMET_KOORDINATA_X[15] = +773f;
         PREDMET_KOORDINATA_Y[15] = 398f;
         gdeSeNalaziPredmet[15] = 0;
@@ -133,13 +131,13 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[18] = 0;
 
         imenaSvihPredmeta[19] = "Artichoke";
-        brojPoenaPredmeta[19] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[19] = 400;
         PREDMET_KOORDINATA_X[19] = -977f;
         PREDMET_KOORDINATA_Y[19] = 244f;
         gdeSeNalaziPredmet[19] = 0;
 
         imenaSvihPredmeta[20] = "Ship's Wheel";
-        brojPoenaPredmeta[20] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[20] = 400;
         PREDMET_KOORDINATA_X[20] = +952f;
         PREDMET_KOORDINATA_Y[20] = 358f;
         gdeSeNalaziPredmet[20] = 0;
@@ -175,7 +173,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[25] = 0;
 
         imenaSvihPredmeta[26] = "Dragonfly";
-        brojPoenaPredmeta[26] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[26] = 400;
         PREDMET_KOORDINATA_X[26] = +968f;
         PREDMET_KOORDINATA_Y[26] = 37f;
         gdeSeNalaziPredmet[26] = 0;
@@ -187,7 +185,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[27] = 0;
 
         imenaSvihPredmeta[28] = "Maple Leaf";
-        brojPoenaPredmeta[28] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[28] = 400;
         PREDMET_KOORDINATA_X[28] = -112f;
         PREDMET_KOORDINATA_Y[28] = -198f;
         gdeSeNalaziPredmet[28] = 0;
@@ -199,7 +197,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[29] = 0;
 
         imenaSvihPredmeta[30] = "Safety Pin";
-        brojPoenaPredmeta[30] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[30] = 400;
         PREDMET_KOORDINATA_X[30] = 70f;
         PREDMET_KOORDINATA_Y[30] = 392f;
         gdeSeNalaziPredmet[30] = 0;
@@ -211,7 +209,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[31] = 0;
 
         imenaSvihPredmeta[32] = "Boomerang";
-        brojPoenaPredmeta[32] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[32] = 400;
         PREDMET_KOORDINATA_X[32] = 449f;
         PREDMET_KOORDINATA_Y[32] = -333f;
         gdeSeNalaziPredmet[32] = 0;
@@ -271,7 +269,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[41] = 0;
 
         imenaSvihPredmeta[42] = "Bonnet";
-        brojPoenaPredmeta[42] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[42] = 400;
         PREDMET_KOORDINATA_X[42] = +646f;
         PREDMET_KOORDINATA_Y[42] = -265f;
         gdeSeNalaziPredmet[42] = 0;
@@ -283,7 +281,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[43] = 0;
 
         imenaSvihPredmeta[44] = "Carrot";
-        brojPoenaPredmeta[44] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[44] = 400;
         PREDMET_KOORDINATA_X[44] = +646f;
         PREDMET_KOORDINATA_Y[44] = 476f;
         gdeSeNalaziPredmet[44] = 0;
@@ -298,7 +296,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[45] = 1;
 
         imenaSvihPredmeta[46] = "Bayonet";
-        brojPoenaPredmeta[46] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[46] = 400;
         PREDMET_KOORDINATA_X[46] = 93f;
         PREDMET_KOORDINATA_Y[46] = 42f;
         gdeSeNalaziPredmet[46] = 1;
@@ -316,7 +314,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[48] = 1;
 
         imenaSvihPredmeta[49] = "Bat";
-        brojPoenaPredmeta[49] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[49] = 400;
         PREDMET_KOORDINATA_X[49] = 358f;
         PREDMET_KOORDINATA_Y[49] = 9f;
         gdeSeNalaziPredmet[49] = 1;
@@ -346,7 +344,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[53] = 1;
 
         imenaSvihPredmeta[54] = "Pouch";
-        brojPoenaPredmeta[54] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[54] = 400;
         PREDMET_KOORDINATA_X[54] = -135f;
         PREDMET_KOORDINATA_Y[54] = 241f;
         gdeSeNalaziPredmet[54] = 1;
@@ -376,7 +374,7 @@ public partial class Level06 : MonoBehaviour
         gdeSeNalaziPredmet[58] = 1;
 
         imenaSvihPredmeta[59] = "Dollar Sign";
-        brojPoenaPredmeta[59] = VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU;
+        brojPoenaPredmeta[59] = 400;
         PREDMET_KOORDINATA_X[59] = 32f;
         PREDMET_KOORDINATA_Y[59] = 242f;
         gdeSeNalaziPredmet[59] = 1;

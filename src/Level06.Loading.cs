@@ -67,15 +67,14 @@ public partial class Level06 : MonoBehaviour {
 		}
 
 		// Picks the point-marker prefab from the item's point value. 100 maps to prefab 0 and 250
-		// to prefab 1. A value equal to VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU maps to prefab 2. Any
-		// other value falls back to prefab 0. Since the checks run in order, the last one that
-		// matches wins.
+		// to prefab 1. A value equal to 400 maps to prefab 2. Any
+		// other value falls back to prefab 0.
 		int pom1=0;
 		for(int i=0;i<UKUPAN_BROJ_PREDMETA;i++){
 			pom1=0;
 			if(brojPoenaPredmeta[i]==100)pom1=0;
 			if(brojPoenaPredmeta[i]==250)pom1=1;
-			if(brojPoenaPredmeta[i]==VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)pom1=2;
+			if(brojPoenaPredmeta[i]==400)pom1=2;
 			prikazPoena[i]=Instantiate(mustraPrikazPoena[pom1],new Vector3(POEN_KOORDINATA_X[i],POEN_KOORDINATA_Y[i],0F),Quaternion.identity);
 			// The hidden-location copy is shifted right by the camera offset and down by
 			// KRAJNJA_POZICIJA_Y_SKRIVENE_POZADINE. The leave, time-out, watch-out and

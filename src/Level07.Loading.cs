@@ -82,16 +82,14 @@ public partial class Level07 : MonoBehaviour {
         }
         for(int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
             int indexZaPrikazPoena = 0;
-            // Only the last matching check wins. A value that matches none of the three keeps
-            // prefab 0, and if VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals 100 or 250, index 2
-            // overrides the earlier match.
+            // A value that matches none of the three keeps prefab 0.
             if(brojPoenaPredmeta[i] == 100) {
                 indexZaPrikazPoena = 0;     
             } 
             if(brojPoenaPredmeta[i] == 250) {
                 indexZaPrikazPoena = 1;     
             }  
-            if(brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+            if(brojPoenaPredmeta[i] == 400) {
                 indexZaPrikazPoena = 2;     
             }                                                            
             prikazPoena[i] = Instantiate(mustraPrikazPoena[indexZaPrikazPoena], new Vector3(POEN_KOORDINATA_X[i], POEN_KOORDINATA_Y[i], 0), Quaternion.identity);      

@@ -75,8 +75,7 @@ public partial class Level08: MonoBehaviour
 			zvezdicaZaHintSkriveneLokacije [i].transform.localScale = new Vector3 (vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint [i], vrednostZumiranjaSkrivenaLokacija * sizeZvezdiceZaHint [i], 0);
 		}
 		// The points prefab is picked by value: 100 uses index 0, 250 uses index 1, and
-		// VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU uses index 2. Any other value falls back to index 0.
-		// The checks run in order, so if two values are equal the later one wins.
+		// 400 uses index 2. Any other value falls back to index 0.
 		for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++) {
 			int promenljivaZaPrikazPoena = 0;
 			if (brojPoenaPredmeta [i] == 100) {
@@ -85,7 +84,7 @@ public partial class Level08: MonoBehaviour
 			if (brojPoenaPredmeta [i] == 250) {
 				promenljivaZaPrikazPoena = 1;
 			}
-			if (brojPoenaPredmeta [i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+			if (brojPoenaPredmeta [i] == 400) {
 				promenljivaZaPrikazPoena = 2;
 			}
 			prikazPoena [i] = Instantiate (mustraPrikazPoena [promenljivaZaPrikazPoena], new Vector3 (POEN_KOORDINATA_X [i], POEN_KOORDINATA_Y [i], 0), Quaternion.identity);

@@ -158,10 +158,8 @@ public partial class Level09 : MonoBehaviour
         for (int i = 0; i < UKUPAN_BROJ_PREDMETA; i++)
         {
             // Chooses which point prefab to show. Values other than 100, 250 or
-            // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU fall back to prefab 0.
+            // 400 fall back to prefab 0.
             int brojacification = 0;
-            // These checks are separate ifs, not else-ifs. If VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU
-            // equals 100 or 250, the later match wins.
             if (brojPoenaPredmeta[i] == 100)
             {
                 brojacification = 0;
@@ -170,7 +168,7 @@ public partial class Level09 : MonoBehaviour
             {
                 brojacification = 1;
             }
-            if (brojPoenaPredmeta[i] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU)
+            if (brojPoenaPredmeta[i] == 400)
             {
                 brojacification = 2;
             }

@@ -98,8 +98,7 @@ public partial class Level10 : MonoBehaviour {
         }
 
         // Picks the label prefab from the item's point value: 100 gives 0, 250 gives 1, and
-        // VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU gives 2. Any other value keeps 0. The checks run in
-        // order, so if VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU equals 100 or 250, the last match wins.
+        // 400 gives 2. Any other value keeps 0.
         for (int idx = 0; idx < UKUPAN_BROJ_PREDMETA; idx++) {
             int idx_switchZaPrefab = 0;
             if (brojPoenaPredmeta[idx] == 100) {
@@ -108,7 +107,7 @@ public partial class Level10 : MonoBehaviour {
             if (brojPoenaPredmeta[idx] == 250) {
                 idx_switchZaPrefab = 1;
             }
-            if (brojPoenaPredmeta[idx] == VREME_KOJE_SKIDAMO_ZA_JEDNU_SEKUNDU) {
+            if (brojPoenaPredmeta[idx] == 400) {
                 idx_switchZaPrefab = 2;
             }
             prikazPoena[idx] = Instantiate(mustraPrikazPoena[idx_switchZaPrefab], new Vector3(POEN_KOORDINATA_X[idx], POEN_KOORDINATA_Y[idx], 0), Quaternion.identity);
