@@ -482,10 +482,10 @@ public partial class Level06 : MonoBehaviour
             float length = Mathf.Sqrt(delta_x * delta_x + delta_y * delta_y);
             vremeAnimiranjaPoena[j] = length / BRZINA_POMERANJA_POENA;
             // The raw time (distance / speed) is offset by 1.5 and then scaled by
-            // MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. This line must run after the division
+            // 0.2. This line must run after the division
             // above, because it overwrites the same slot with the scaled value. A zero speed would
             // produce infinity here.
-            vremeAnimiranjaPoena[j] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[j]);
+            vremeAnimiranjaPoena[j] = 0.2f * (1.5f + vremeAnimiranjaPoena[j]);
         }
 
         //inicijalizacija koordinata, aktuelnih pozicija svih zvezdica po poenu

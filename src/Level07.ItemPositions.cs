@@ -189,9 +189,8 @@ public partial class Level07 : MonoBehaviour {
 			// BRZINA_POMERANJA_POENA must be nonzero, or the result is infinite or NaN.
 			vremeAnimiranjaPoena [k] = rastojanje / BRZINA_POMERANJA_POENA;
 			// This overwrites the line above. The travel time gets 1.5 added and is then scaled by
-			// the constant, so even a point at the target spot animates for 1.5 times that
-			// constant.
-			vremeAnimiranjaPoena [k] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena [k] );
+			// 0.2, so even a point at the target spot animates for 0.3 seconds.
+			vremeAnimiranjaPoena [k] = 0.2f * (1.5f + vremeAnimiranjaPoena [k] );
 		}
 
 

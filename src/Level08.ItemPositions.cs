@@ -502,9 +502,9 @@ public partial class Level08 : MonoBehaviour {
             // away take longer. A speed of zero would make this infinite or NaN.
             vremeAnimiranjaPoena[i] = c / BRZINA_POMERANJA_POENA;
             // The result is 1.5 plus distance over speed, scaled by
-            // MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. Even a score at the point itself
-            // therefore gets 1.5 times that factor.
-            vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+            // 0.2. Even a score at the point itself
+            // therefore gets 0.3.
+            vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
         }
         
 

@@ -547,9 +547,9 @@ public partial class Level09 : MonoBehaviour {
 			// farther from (-887, 491) takes longer.
 			vremeAnimiranjaPoena[i] = temp / BRZINA_POMERANJA_POENA;
 			// The 1.5 added before scaling sets a floor. A score sitting exactly on (-887, 491)
-			// still gets 1.5 times MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER, and every time
+			// still gets 1.5 times 0.2, and every time
 			// grows linearly with distance.
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 		}
 		
 		

@@ -456,8 +456,8 @@ public partial class Level10 : MonoBehaviour {
 		// Fly-off time grows with the distance from the point's start to (-887, 491). Item 0's
 		// point at (946, 288) gives dx = 1833 and dy = -203, a distance of about 1844.2. That
 		// distance is divided by BRZINA_POMERANJA_POENA, then 1.5 is added and the result is
-		// scaled by MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. So even a point at the target
-		// takes 1.5 times that constant.
+		// scaled by 0.2. So even a point at the target
+		// takes 0.3.
 		for(int i=0; i<UKUPAN_BROJ_PREDMETA; i++){
 			float distanceXPoen = POEN_KOORDINATA_X[i]-(float)(-887.0);
 			float distanceYPoen = POEN_KOORDINATA_Y[i]-(float)(491.0);
@@ -467,7 +467,7 @@ public partial class Level10 : MonoBehaviour {
 			float distanceOriginalPoen = (float)(Mathf.Sqrt((float)(distanceXPoen*distanceXPoen+distanceYPoen*distanceYPoen)));
 			
 			vremeAnimiranjaPoena[i] = distanceOriginalPoen/BRZINA_POMERANJA_POENA;
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER*(float)(1.50f+vremeAnimiranjaPoena[i]);
+			vremeAnimiranjaPoena[i] = 0.2f*(float)(1.50f+vremeAnimiranjaPoena[i]);
 		}
 		
 		// Stars are stored flat, MAX_BROJ_ZVEZDICA_PO_POENU per item: star j of item i is at index

@@ -753,9 +753,9 @@ public partial class Level11 : MonoBehaviour {
 			vremeAnimiranjaPoena[i] = udaljenost / BRZINA_POMERANJA_POENA;
 			
 			// The raw time gets 1.5 added and is then scaled by
-			// MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. Even a point sitting on the score
-			// display therefore gets a nonzero duration of 1.5 times that constant.
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			// 0.2. Even a point sitting on the score
+			// display therefore gets a nonzero duration of 0.3.
+			vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 		}
 		
 		

@@ -475,10 +475,10 @@ public partial class Level13 : MonoBehaviour {
 			// vreme se racuna apsolutno, a ne kao predhodni segmenti gde se racunalo u odnosu na osu x ili osu y posebno
 			vremeAnimiranjaPoena[i] = vremePomeranjaObjekta / BRZINA_POMERANJA_POENA;
 			// The raw travel time gets 1.5 added, then is multiplied by
-			// MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. For object 0, the point at (-77, 48)
+			// 0.2. For object 0, the point at (-77, 48)
 			// is dx = 810 and dy = -443 from the target, so the distance is about 923.2. The time
-			// is then that constant times (1.5 + 923.2 / BRZINA_POMERANJA_POENA).
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			// is then 0.2 times (1.5 + 923.2 / BRZINA_POMERANJA_POENA).
+			vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 		}
 
 		// inicijalizacija za poene i za 60 kopije svaka za po 50 zvezdica

@@ -760,9 +760,9 @@ public partial class Level14 : MonoBehaviour {
 			// exactly at the target point.
 			vremeAnimiranjaPoena[i] = rastojanje / BRZINA_POMERANJA_POENA;
 			// The added 1.5 keeps the time above zero even for a marker sitting on the target
-			// point. For the Walking Stick this gives MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER
+			// point. For the Walking Stick this gives 0.2
 			// * (1.5 + 1598.1 / BRZINA_POMERANJA_POENA).
-			vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER * (1.5f + vremeAnimiranjaPoena[i]);
+			vremeAnimiranjaPoena[i] = 0.2f * (1.5f + vremeAnimiranjaPoena[i]);
 		}
 
 

@@ -526,9 +526,9 @@ public partial class Level15 : MonoBehaviour
             // infinity instead of throwing an exception.
             vremeAnimiranjaPoena[i] = razliaZaSaberanjeNaX/BRZINA_POMERANJA_POENA;
             // Adding 1.5 before scaling means even a label at distance 0 gets 1.5 times
-            // MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER. The duration grows linearly with
+            // 0.2. The duration grows linearly with
             // distance from that base.
-            vremeAnimiranjaPoena[i] = MINIMALNO_VREME_NAKON_KOGA_LEPTIR_MENJA_SMER*(1.5f+vremeAnimiranjaPoena[i]);
+            vremeAnimiranjaPoena[i] = 0.2f*(1.5f+vremeAnimiranjaPoena[i]);
         }
 
 
