@@ -327,10 +327,10 @@ public partial class Level05 : MonoBehaviour
 		}
 		
 		sizeZvezdiceZaHint[0] = 0.9f;
-		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+		sizeZvezdiceZaHint[1] = 0.7f;
 		sizeZvezdiceZaHint[2] = 0.5f;
-		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-		sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+		sizeZvezdiceZaHint[3] = 0.4f;
+		sizeZvezdiceZaHint[4] = 0.35f;
 		sizeZvezdiceZaHint[5] = 0.3f;
 		sizeZvezdiceZaHint[6] = 0.3f;
 		sizeZvezdiceZaHint[7] = 0.3f;
