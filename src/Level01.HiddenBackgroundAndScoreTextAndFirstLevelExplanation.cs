@@ -58,7 +58,7 @@ public partial class Level01 : MonoBehaviour {
 
 		// Width and height are screen fractions. Subtracting half the width keeps the viewport
 		// centred on the moving point while it grows.
-		float PomX=-0.5f*PomW   +   (aktuelnaPozicijaXSkrivenePozadine+ SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float PomX=-0.5f*PomW   +   (aktuelnaPozicijaXSkrivenePozadine+ SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float PomY=-0.5f*PomH   +   (aktuelnaPozicijaYSkrivenePozadine+ 576.0f)/VISINA_EKRANA;
 
 
@@ -113,7 +113,7 @@ public partial class Level01 : MonoBehaviour {
 		float PomH=(float)(alphaPom*VISINA_SKRIVENE_POZADINE)/VISINA_EKRANA;
 		
 		
-		float PomX=-0.5f*PomW   +   (aktuelnaPozicijaXSkrivenePozadine+ SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float PomX=-0.5f*PomW   +   (aktuelnaPozicijaXSkrivenePozadine+ SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float PomY=-0.5f*PomH   +   (aktuelnaPozicijaYSkrivenePozadine+ 576.0f)/VISINA_EKRANA;
 
 

@@ -236,7 +236,7 @@ public partial class Level01 : MonoBehaviour
 			// Same collapsed rect as in InitLevel, so the hidden camera stops drawing. Here the Y
 			// offset is VISINA_EKRANA/2, while InitLevel uses the fixed 576, and the two only
 			// agree when the screen height is 1152.
-			kameraZaSkrivenuPozadinu.rect = new Rect((PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA,
+			kameraZaSkrivenuPozadinu.rect = new Rect((PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA,
 													 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2f) / VISINA_EKRANA, 0f, 0f);
 
 			skrivenaPozadinaAktivna = false;
@@ -273,7 +273,7 @@ public partial class Level01 : MonoBehaviour
 					// The viewport rect has zero width and height, so the hidden-area camera draws
 					// nothing until the zoom code widens it. Its corner is placed at the right
 					// edge of the port to the hidden area, in screen fractions.
-					kameraZaSkrivenuPozadinu.rect = new Rect((PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA,
+					kameraZaSkrivenuPozadinu.rect = new Rect((PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA,
 													 (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576) / VISINA_EKRANA, 0f, 0f);
 			// Only the horizontal scale m00 is overwritten, so the camera keeps the projection
 			// Unity built from orthographicSize 384 for Y and uses a width of SIRINA_EKRANA/2 for

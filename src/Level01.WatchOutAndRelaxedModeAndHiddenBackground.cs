@@ -475,7 +475,7 @@ public partial class Level01 : MonoBehaviour
 		this.kameraZaSkrivenuPozadinu.transform.localPosition=new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,0.0f,-10.0f);
 		// The camera rect is in viewport units (0..1), so pixel positions are divided by screen
 		// size. A width and height of zero collapse the hidden view to one point near the portal.
-		float pomX=(this.pocetnaPozicijaXSkrivenePozadine+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float pomX=(this.pocetnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float pomY=(this.pocetnaPozicijaYSkrivenePozadine+576.0f)/VISINA_EKRANA;
 		this.kameraZaSkrivenuPozadinu.rect=new Rect(pomX,pomY,0.0f,0.0f);
 	}

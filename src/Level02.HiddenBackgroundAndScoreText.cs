@@ -34,7 +34,7 @@ public partial class Level02 : MonoBehaviour
         float height = skalirajX * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
         // Subtracting half the width keeps the rect centred on a fixed anchor as it grows, instead
         // of growing from its corner.
-        float x = -0.5f * width + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = -0.5f * width + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = -0.5f * height + (aktuelnaPozicijaYSkrivenePozadine + 3.0f * VISINA_SKRIVENE_POZADINE / 4.0f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, width, height);
         return uvecanoDoKrajaAnimacije;
@@ -66,7 +66,7 @@ public partial class Level02 : MonoBehaviour
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
         float width = skalirajX * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float height = skalirajX * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-        float x = -0.5f * width + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = -0.5f * width + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = -0.5f * height + (aktuelnaPozicijaYSkrivenePozadine + 3.0f * VISINA_SKRIVENE_POZADINE / 4.0f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, width, height);
         return umanjenoDoKrajaAnimacije;

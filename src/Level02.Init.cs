@@ -204,9 +204,9 @@ public partial class Level02 : MonoBehaviour
         // z of -10 keeps the camera in front of the background, which sits at z 0.
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-        // Example: if PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE were 960
+        // Example: if PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2 were 960
         // on a 1920 wide screen, the viewport x would be 0.5.
-        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
         float portHeight = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA/2)/VISINA_EKRANA;
         // Rect takes normalized viewport values (0..1 of the screen), so the port coordinates are
         // divided by the screen size. Width and height of 0 give a viewport that draws nothing
@@ -229,7 +229,7 @@ public partial class Level02 : MonoBehaviour
         kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA/3;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float portHeight = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(portWidth, portHeight, 0, 0);
 

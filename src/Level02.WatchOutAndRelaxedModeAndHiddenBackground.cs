@@ -19,8 +19,8 @@ public partial class Level02 : MonoBehaviour
     {
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
 
-        //aktuelnaPozicijaXPortaDoSkrivenePozadine je pozicija leve ivice porta i SIRINA_SKRIVENE_POZADINE je sirina skrivene pozadine
-        float trenutnaPozicijaXKameraZaSkrivenuPozadinu = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        //aktuelnaPozicijaXPortaDoSkrivenePozadine je pozicija leve ivice porta i SIRINA_EKRANA / 2 je polovina sirine ekrana
+        float trenutnaPozicijaXKameraZaSkrivenuPozadinu = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 
         //visina porta je 576
         float trenutnaPozicijaYKameraZaSkrivenuPozadinu = (pocetnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;

@@ -33,7 +33,7 @@ public partial class Level03 : MonoBehaviour {
         float visinaKamereZaSkrivenuPozadinu = vrednost * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
         // Subtracting half the width keeps the rect centred on the interpolated point as it grows,
         // so the view seems to zoom out of that point instead of from its lower-left corner.
-        float xPozicijaKamereZaSkrivenuPozadinu = -sirinaKamereZaSkrivenuPozadinu * 0.5f + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xPozicijaKamereZaSkrivenuPozadinu = -sirinaKamereZaSkrivenuPozadinu * 0.5f + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yPozicijaKamereZaSkrivenuPozadinu = -visinaKamereZaSkrivenuPozadinu * 0.5f + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(xPozicijaKamereZaSkrivenuPozadinu, yPozicijaKamereZaSkrivenuPozadinu, sirinaKamereZaSkrivenuPozadinu, visinaKamereZaSkrivenuPozadinu);
         return vratiTrue;
@@ -62,7 +62,7 @@ public partial class Level03 : MonoBehaviour {
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
         float sirinaKamereZaSkrivenuPozadinu = vrednost * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float visinaKamereZaSkrivenuPozadinu = vrednost * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-        float xPozicijaKamereZaSkrivenuPozadinu = -sirinaKamereZaSkrivenuPozadinu * 0.5f + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xPozicijaKamereZaSkrivenuPozadinu = -sirinaKamereZaSkrivenuPozadinu * 0.5f + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yPozicijaKamereZaSkrivenuPozadinu = -visinaKamereZaSkrivenuPozadinu * 0.5f + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(xPozicijaKamereZaSkrivenuPozadinu, yPozicijaKamereZaSkrivenuPozadinu, sirinaKamereZaSkrivenuPozadinu, visinaKamereZaSkrivenuPozadinu);
         return vratiTrue;

@@ -273,7 +273,7 @@ public partial class Level03 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10f);
 
 		// Podesavanje VIEWPORT-a za KAMERU ZA SKRIVENU POZADINU - 
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		// Viewport origin is the port's right edge over the screen width, and the bottom of the
 		// port (the Y coordinate is measured from the screen centre, so half the screen height is
 		// added) over the screen height. Width and height are left at zero here; they are set
@@ -303,7 +303,7 @@ public partial class Level03 : MonoBehaviour {
 
 		// Podesavanje VIEWPORT-a za KAMERU ZA SKRIVENU POZADINU - 
 		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 
-			SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+			SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 
 			VISINA_EKRANA/2) / VISINA_EKRANA;
 		// x,y + px i py

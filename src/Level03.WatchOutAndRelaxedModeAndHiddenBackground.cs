@@ -465,7 +465,7 @@ public partial class Level03 : MonoBehaviour {
 		
 		// The portal position is normalised by the screen size to get viewport coordinates for the
 		// hidden-scene camera.
-		float trenutniSkaliranX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float trenutniSkaliranX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float trenutniSkaliranY	= (pocetnaPozicijaYSkrivenePozadine + 576f)/VISINA_EKRANA;
 		// A zero-width, zero-height viewport means the hidden-scene camera draws nothing, while
 		// its corner stays anchored at the portal.

@@ -45,7 +45,7 @@ public partial class Level04 : MonoBehaviour
         float yOffset = SEGMENT_UVECAVANJA * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
         // Subtracting half the size keeps the viewport centred on (position + width) / screen
         // width, so it grows outwards from a fixed centre instead of from its lower left corner.
-        float x = -0.5f * xOffset + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = -0.5f * xOffset + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         // Vertical centre is measured from mid-screen, so a position of 0 puts the viewport centre
         // at 0.5 of the screen height.
         float y = -0.5f * yOffset + (aktuelnaPozicijaYSkrivenePozadine + 0.5f * VISINA_EKRANA) / VISINA_EKRANA;
@@ -82,7 +82,7 @@ public partial class Level04 : MonoBehaviour
 
         float xOffset = SEGMENT_UVECAVANJA * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float yOffset = SEGMENT_UVECAVANJA * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-        float x = -0.5f * xOffset + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = -0.5f * xOffset + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = -0.5f * yOffset + (aktuelnaPozicijaYSkrivenePozadine + 0.5f * VISINA_EKRANA) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, xOffset, yOffset);
         return returnVrednost;

@@ -207,7 +207,7 @@ public partial class Level04 : MonoBehaviour
         // The viewport rect is normalized: the port position plus the hidden area's width, divided
         // by screen width, gives a 0..1 x; a zero width and height keeps the camera drawing
         // nothing until the rect is grown elsewhere.
-        float XKoordinataKamere = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float XKoordinataKamere = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         // Y is shifted by half the screen height before normalizing, so a port at y = 0 maps to
         // 0.5, the vertical middle of the screen.
         float YKoordinataKamere = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2.0f) / VISINA_EKRANA;
@@ -233,7 +233,7 @@ public partial class Level04 : MonoBehaviour
     {
         kameraZaSkrivenuPozadinu.orthographicSize = 384.0f;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f); ;
-        float XKoordinataKamere = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float XKoordinataKamere = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float YKoordinataKamere = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2.0f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(XKoordinataKamere, YKoordinataKamere, 0, 0);
 

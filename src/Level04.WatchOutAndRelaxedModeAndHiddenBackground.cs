@@ -568,7 +568,7 @@ public partial class Level04 : MonoBehaviour
 		// A viewport of zero width and height at the portal's corner hides the view until the rect
 		// is grown. Rect values are normalized: for example, a start x of 100 plus a width of 200
 		// on a 1000-wide screen gives 0.3.
-		float x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (pocetnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0, 0);
 	}

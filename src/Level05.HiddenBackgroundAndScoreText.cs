@@ -39,7 +39,7 @@ public partial class Level05 : MonoBehaviour
 		float centarPomerajYSkrivenePozadine 	= procenat * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;	// dolazi sa Upravljanje gde je -0.5f * ... f
 		// Subtracting half the width keeps the viewport centred on its anchor while it grows.
 		// Without this it would grow to the right from its left edge.
-		float centarXOsaBackground 				= -0.5f * centarPomerajXSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float centarXOsaBackground 				= -0.5f * centarPomerajXSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float centarYOsaBackground 				= -0.5f * centarPomerajYSkrivenePozadine + (aktuelnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(centarXOsaBackground, centarYOsaBackground, centarPomerajXSkrivenePozadine, centarPomerajYSkrivenePozadine);
 		return rezultat;
@@ -73,7 +73,7 @@ public partial class Level05 : MonoBehaviour
 
 		float centarPomerajXSkrivenePozadine 	= procenat * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;  	// dolazi sa Upravljanje gde je -0.5f * ... f
 		float centarPomerajYSkrivenePozadine 	= procenat * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;	// dolazi sa Upravljanje gde je -0.5f * ... f
-		float centarXOsaBackground 				= -0.5f * centarPomerajXSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float centarXOsaBackground 				= -0.5f * centarPomerajXSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float centarYOsaBackground 				= -0.5f * centarPomerajYSkrivenePozadine + (aktuelnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(centarXOsaBackground, centarYOsaBackground, centarPomerajXSkrivenePozadine, centarPomerajYSkrivenePozadine);
 

@@ -259,7 +259,7 @@ public partial class Level05 : MonoBehaviour
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
 		// Viewport rects are normalized to 0..1, so the right edge of the hidden background in
 		// pixels is divided by the screen width.
-		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		// Adding half the screen height treats the port Y as measured from the screen centre, then
 		// converts it to the 0..1 viewport range.
 		float y_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2f) / VISINA_EKRANA;
@@ -282,7 +282,7 @@ public partial class Level05 : MonoBehaviour
 		//sad resetujemo sve prema podrazumevanim pocetnim postavkama
 		kameraZaSkrivenuPozadinu.orthographicSize = 384f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
-		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(x_port_za_skrivenu_pozadinu, y_port_za_skrivenu_pozadinu, 0f, 0f);
 

@@ -509,7 +509,7 @@ public partial class Level05 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0 , -10.0f);
 		// A zero-sized viewport placed at the portal's normalised screen position. The fade-in
 		// grows the hidden view from that point.
-		float ratioX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float ratioX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float ratioY = (pocetnaPozicijaYSkrivenePozadine + 576.0f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(ratioX, ratioY, 0, 0);
 	}

@@ -38,7 +38,7 @@ public partial class Level06 : MonoBehaviour
         // Centers the viewport on the current position. Half the width is subtracted so the rect
         // grows evenly around that point. X and Y are offset by half the screen width and height,
         // 1024 and 576.
-        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + 1024f)/SIRINA_EKRANA;
+        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
         float tempViewPortY = (-0.5f)*tempViewPortHeight + (aktuelnaPozicijaYSkrivenePozadine + 576f)/VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(tempViewPortX, tempViewPortY, tempViewPortWidth, tempViewPortHeight);
@@ -73,7 +73,7 @@ public partial class Level06 : MonoBehaviour
 
         float tempViewPortWidth = tempVelicinaKameraRect*SIRINA_SKRIVENE_POZADINE/SIRINA_EKRANA;
         float tempViewPortHeight = tempVelicinaKameraRect*VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;
-        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + 1024f)/SIRINA_EKRANA;
+        float tempViewPortX = (-0.5f)*tempViewPortWidth + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
         float tempViewPortY = (-0.5f)*tempViewPortHeight + (aktuelnaPozicijaYSkrivenePozadine + 576f)/VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(tempViewPortX, tempViewPortY, tempViewPortWidth, tempViewPortHeight);

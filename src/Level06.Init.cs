@@ -228,7 +228,7 @@ public partial class Level06 : MonoBehaviour
 		// 384 is half of a view 768 units tall.
 		kameraZaSkrivenuPozadinu.orthographicSize = 384;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024f) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576f) / VISINA_EKRANA;
 		// A zero-width, zero-height viewport anchored at the port's screen position keeps the
 		// second camera from drawing anything until the window is opened. x and y are fractions of
@@ -255,7 +255,7 @@ public partial class Level06 : MonoBehaviour
 	{
 		kameraZaSkrivenuPozadinu.orthographicSize = 384;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024f) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect (x, y, 0, 0);
 

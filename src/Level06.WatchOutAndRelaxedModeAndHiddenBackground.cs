@@ -523,7 +523,7 @@ public partial class Level06 : MonoBehaviour{
 		// Converts to a normalised viewport rect. A zero width and height make the camera draw
 		// nothing, so the hidden scene can grow from the port. For example, a port at y = 0 gives
 		// (0 + 576) / VISINA_EKRANA.
-		float pocetnaPozicijaXuOKvirnihKoordinatama=(pocetnaPozicijaXSkrivenePozadine+1024f)/SIRINA_EKRANA;
+		float pocetnaPozicijaXuOKvirnihKoordinatama=(pocetnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float pocetnaPozicijaYuOKvirnihKoordinatama=(pocetnaPozicijaYSkrivenePozadine+576f)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect=new Rect(pocetnaPozicijaXuOKvirnihKoordinatama,pocetnaPozicijaYuOKvirnihKoordinatama,0f,0f);
 		return;

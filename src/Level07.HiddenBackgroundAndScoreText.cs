@@ -43,7 +43,7 @@ public partial class Level07 : MonoBehaviour
         // The viewport rect is in normalized screen units (0 to 1) and is centred on the current
         // position: half the width is subtracted so the scene grows around its centre instead of
         // from a corner. X and Y are offset by half the screen width and height.
-        float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + Level07.SIRINA_EKRANA / 2.0f) / Level07.SIRINA_EKRANA;
+        float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + Level07.SIRINA_EKRANA / 2f) / Level07.SIRINA_EKRANA;
         float y = -0.5f * h + (aktuelnaPozicijaYSkrivenePozadine + Level07.VISINA_EKRANA / 2.0f) / Level07.VISINA_EKRANA;
         // Setting the camera rect each frame is what shows the hidden scene. A width and height of
         // 0 leave it effectively invisible.
@@ -86,7 +86,7 @@ public partial class Level07 : MonoBehaviour
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
         float w = tempScale * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float h = tempScale * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-        float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + Level07.SIRINA_EKRANA / 2.0f) / Level07.SIRINA_EKRANA;
+        float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + Level07.SIRINA_EKRANA / 2f) / Level07.SIRINA_EKRANA;
         float y = -0.5f * h + (aktuelnaPozicijaYSkrivenePozadine + Level07.VISINA_EKRANA / 2.0f) / Level07.VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, w, h);
 

@@ -238,7 +238,7 @@ public partial class Level07 : MonoBehaviour {
 
     // The viewport corner is the port's far corner, in screen fractions. Width and height are
     // zero, so this camera draws nothing until its rect is widened.
-    float rectX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024.0f) / SIRINA_EKRANA;
+    float rectX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
     float rectY = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576.0f) / VISINA_EKRANA;
     // This must come before the projection edit. Changing rect makes Unity recompute the aspect,
     // and that would overwrite a custom m00 set earlier.
@@ -262,7 +262,7 @@ public partial class Level07 : MonoBehaviour {
     kameraZaSkrivenuPozadinu.orthographicSize = 384.0f;
     kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-    float rectX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024.0f) / SIRINA_EKRANA;
+    float rectX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
     float rectY = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576.0f) / VISINA_EKRANA;
     kameraZaSkrivenuPozadinu.rect = new Rect(rectX, rectY, 0.0f, 0.0f);
 

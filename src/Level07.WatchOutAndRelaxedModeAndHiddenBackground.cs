@@ -484,7 +484,7 @@ public partial class Level07 : MonoBehaviour {
         //Prilikom animiranja portala, kao i kod animacije klika u prazno, skrivena pozadina mora biti udaljena  10000 po x koordinati, da bi se tek nakon animacije izvrsilo aktiviranje skrivene pozadine preko funkcije SetTimeOfAnimationFadeInToZero, tj. da bi na LevelFadeIn bila aktivirana na ispravnim koordinatama (skrivena pozadina se na LevelFadeIn uopste i ne aktivira)
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
 
-        float centarSveSirine = (pocetnaPozicijaXSkrivenePozadine + 1024f) / SIRINA_EKRANA;
+        float centarSveSirine = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float centarSveVisine = (pocetnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
         // The rect is in normalized viewport units, from 0 to 1 of the screen. Zero width and
         // height leave the hidden camera showing nothing, anchored at a point derived from the

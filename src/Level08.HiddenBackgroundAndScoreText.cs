@@ -37,7 +37,7 @@ public partial class Level08 : MonoBehaviour
 		
 		// The viewport rect is placed by its corner, so half the scaled size is subtracted to keep
 		// the scene centred on the animated point while it grows.
-		float pozicijaXKoordinataSkalirana = -(0.5f)*sirinaSkaliranaStvarna + (aktuelnaPozicijaXSkrivenePozadine + 2048.0f/2.0f)/SIRINA_EKRANA;
+		float pozicijaXKoordinataSkalirana = -(0.5f)*sirinaSkaliranaStvarna + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float pozicijaYKoordinataSkalirana = -(0.5f)*visinaSkaliranaStvarna + (aktuelnaPozicijaYSkrivenePozadine + 1152.0f/2.0f)/VISINA_EKRANA;
 		
 		// Camera.rect takes normalized 0..1 screen units, which is why every size and position
@@ -79,7 +79,7 @@ public partial class Level08 : MonoBehaviour
 		float sirinaSkaliranaStvarna = promenljivaSirineISkaliranje * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
 		float visinaSkaliranaStvarna = promenljivaSirineISkaliranje * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
 		
-		float pozicijaXKoordinataSkalirana = -(0.5f)*sirinaSkaliranaStvarna + (aktuelnaPozicijaXSkrivenePozadine + 2048.0f/2.0f)/SIRINA_EKRANA;
+		float pozicijaXKoordinataSkalirana = -(0.5f)*sirinaSkaliranaStvarna + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float pozicijaYKoordinataSkalirana = -(0.5f)*visinaSkaliranaStvarna + (aktuelnaPozicijaYSkrivenePozadine + 1152.0f/2.0f)/VISINA_EKRANA;
 		
 		kameraZaSkrivenuPozadinu.rect = new Rect(pozicijaXKoordinataSkalirana, pozicijaYKoordinataSkalirana, sirinaSkaliranaStvarna, visinaSkaliranaStvarna);

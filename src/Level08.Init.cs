@@ -228,7 +228,7 @@ public partial class Level08 : MonoBehaviour {
 
 		// The viewport rect is in normalized screen units, so the port position is divided by the
 		// screen size. The integer part works out to 1024 / 2 + 32 * 2 = 576 before the division.
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024f) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 1024 / 2 + 32 * 2) / VISINA_EKRANA;
 		// A zero-width, zero-height rect collapses the viewport to a single point, so this camera
 		// draws nothing until its rect is enlarged.
@@ -256,7 +256,7 @@ public partial class Level08 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.orthographicSize = 384.0f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 1024f) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 1024 / 2 + 32 * 2) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0.0f, 0.0f);
 

@@ -483,7 +483,7 @@ public partial class Level08 : MonoBehaviour {
     public void SkrivenaPozadinaScaleToZero()
     {
     	kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
-        float xCoord = (pocetnaPozicijaXSkrivenePozadine + 1024f) / SIRINA_EKRANA;
+        float xCoord = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yCoord = (pocetnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(xCoord, yCoord, 0f, 0f);
     }

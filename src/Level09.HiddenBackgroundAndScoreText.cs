@@ -41,7 +41,7 @@ public partial class Level09 : MonoBehaviour {
 		float height = newAlpha * VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;
 		
 		// -0.5 * width ili height je zato sto se u view reference racuna od donjeg levog ugla
-		float xTempPos = -0.5f * width + ( aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA/2)/SIRINA_EKRANA;
+		float xTempPos = -0.5f * width + ( aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float yTempPos = -0.5f * height + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA/2)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(xTempPos, yTempPos, width, height);
 		
@@ -81,7 +81,7 @@ public partial class Level09 : MonoBehaviour {
 		float height = newAlpha * VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;
 		
 		// -0.5 * width ili height je zato sto se u view reference racuna od donjeg levog ugla
-		float xTempPos = -0.5f * width + ( aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA/2)/SIRINA_EKRANA;
+		float xTempPos = -0.5f * width + ( aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float yTempPos = -0.5f * height + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA/2)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(xTempPos, yTempPos, width, height);
 		

@@ -236,7 +236,7 @@ public partial class Level09 : MonoBehaviour{
 		// The viewport rect uses normalized 0..1 coordinates, so the pixel corner of the hidden
 		// area is divided by the screen size. For example, with a screen width of 2048 and a right
 		// edge at 1024, x becomes 0.5.
-		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2) / SIRINA_EKRANA;
+		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		// The Y port coordinate is measured from the screen centre, so adding half the screen
 		// height shifts it to a bottom-based value before it is normalized.
 		float	gornjiCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
@@ -260,7 +260,7 @@ public partial class Level09 : MonoBehaviour{
 		// repeated, so after this call it keeps whatever state the camera last had.
 		kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2) / SIRINA_EKRANA;
+		float	desniCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float	gornjiCelijomJeZatvorenEkran = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect (desniCelijomJeZatvorenEkran, gornjiCelijomJeZatvorenEkran, 0, 0);
 

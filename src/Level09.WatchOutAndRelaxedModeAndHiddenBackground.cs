@@ -536,7 +536,7 @@ public partial class Level09 : MonoBehaviour
   public void SkrivenaPozadinaScaleToZero()
   {
     kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-    float kamZaSPosX = (pocetnaPozicijaXSkrivenePozadine + 1024f)/SIRINA_EKRANA;
+    float kamZaSPosX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
     float kamZaSPosY = (pocetnaPozicijaYSkrivenePozadine + 576)/VISINA_EKRANA;
     // The camera rect is in viewport fractions, so the start point is offset and divided by screen
     // size. Zero width and height make the hidden camera draw nothing until the rect is enlarged.

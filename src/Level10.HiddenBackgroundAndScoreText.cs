@@ -37,7 +37,7 @@ public partial class Level10 : MonoBehaviour {
 		float height = scaleko*(float)VISINA_SKRIVENE_POZADINE/(float)VISINA_EKRANA;
 		// Half the width is subtracted so that the rect stays centred on the animated point while
 		// it grows.
-		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2.0f)/SIRINA_EKRANA;
+		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float y = -0.5f*height + (aktuelnaPozicijaYSkrivenePozadine+VISINA_EKRANA/2.0f)/VISINA_EKRANA;
 	
 		kameraZaSkrivenuPozadinu.rect = new Rect(x,y,width,height);
@@ -72,7 +72,7 @@ public partial class Level10 : MonoBehaviour {
 		
 		float width = scaleko*(float)SIRINA_SKRIVENE_POZADINE/(float)SIRINA_EKRANA;
 		float height = scaleko*(float)VISINA_SKRIVENE_POZADINE/(float)VISINA_EKRANA;
-		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2.0f)/SIRINA_EKRANA;
+		float x = -0.5f*width + (aktuelnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float y = -0.5f*height + (aktuelnaPozicijaYSkrivenePozadine+VISINA_EKRANA/2.0f)/VISINA_EKRANA;
 	
 		kameraZaSkrivenuPozadinu.rect = new Rect(x,y,width,height);

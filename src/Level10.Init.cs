@@ -193,7 +193,7 @@ public partial class Level10 : MonoBehaviour {
 		// The z of -10 keeps the camera in front of the background, which sits at z 0.
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 		//SetanjeViewporta za skrivenu kameru i grafiku
-		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+1024f)/SIRINA_EKRANA;
+		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float adDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y+576)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(acDo, adDo, 0, 0);
 
@@ -213,7 +213,7 @@ public partial class Level10 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA/3.0f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 		//SetanjeViewporta za skrivenu kameru i grafiku
-		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+1024f)/SIRINA_EKRANA;
+		float acDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float adDo = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y+576)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(acDo, adDo, 0, 0);
 		

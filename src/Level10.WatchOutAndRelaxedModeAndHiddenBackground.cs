@@ -589,7 +589,7 @@ public partial class Level10 : MonoBehaviour
 		
 		// Viewport coordinates are normalised by screen size. A zero width and height mean the
 		// hidden camera draws nothing until the fade-in grows the rect again.
-		float tempPoveznaX = (pocetnaPozicijaXSkrivenePozadine + 1024.0f) / SIRINA_EKRANA;
+		float tempPoveznaX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float tempPoveznaY = (pocetnaPozicijaYSkrivenePozadine + 576.0f) / VISINA_EKRANA;
 		
 		kameraZaSkrivenuPozadinu.rect = new Rect (tempPoveznaX, tempPoveznaY, 0, 0);

@@ -37,7 +37,7 @@ public partial class Level11 : MonoBehaviour
         // Subtracting half the current width keeps the viewport centred on the same point while it
         // grows. If the rect started at its left edge instead, the scene would grow toward the
         // right.
-        float x = -0.5f * alphaXPosition + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = -0.5f * alphaXPosition + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = -0.5f * alphaYPosition + (aktuelnaPozicijaYSkrivenePozadine + (VISINA_EKRANA / 2)) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, alphaXPosition, alphaYPosition);
         return animacijaUToku;
@@ -65,7 +65,7 @@ public partial class Level11 : MonoBehaviour
         kameraZaSkrivenuPozadinu.transform.localPosition = new UnityEngine.Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
         float alphaXPosition = alpha * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float alphaYPosition = alpha * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-        float x = -0.5f * alphaXPosition + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = -0.5f * alphaXPosition + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = -0.5f * alphaYPosition + (aktuelnaPozicijaYSkrivenePozadine + (VISINA_EKRANA / 2)) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, alphaXPosition, alphaYPosition);
         return animacijaUToku;

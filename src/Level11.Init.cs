@@ -208,7 +208,7 @@ public partial class Level11 : MonoBehaviour
         // Z of -10 keeps the camera in front of the hidden background, which is placed at Z 0.
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
         // Racunanje viewPorta za skrivenu pozadinu
-        float viewPortZaSkrivenuPozadinuX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float viewPortZaSkrivenuPozadinuX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         // 576 is taken as half the screen height, so the port's Y coordinate is measured from the
         // screen centre; if VISINA_EKRANA changes, this literal must change with it or the
         // viewport origin drifts.
@@ -230,7 +230,7 @@ public partial class Level11 : MonoBehaviour
         kameraZaSkrivenuPozadinu.orthographicSize = 384f;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
         // Racunanje viewPorta za skrivenu pozadinu
-        float viewPortZaSkrivenuPozadinuX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float viewPortZaSkrivenuPozadinuX = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         // Same 576 half-height offset as in InitLevel; both places must stay in step so switching
         // the camera off returns it to the exact starting viewport.
         float viewPortZaSkrivenuPozadinuY = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576f) / VISINA_EKRANA; // gde je 576 = VISINA_EKRANA/2

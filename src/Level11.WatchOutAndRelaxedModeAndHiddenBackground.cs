@@ -542,7 +542,7 @@ public partial class Level11 : MonoBehaviour
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
         // The camera rect takes viewport fractions, so positions are divided by the screen size.
         // Example: 512 on a 1024-wide screen gives 0.5.
-        float rectX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float rectX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float rectY = (pocetnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
         // Zero width and height make the hidden-area camera draw nothing, while the rect still
         // holds the anchor point computed above.

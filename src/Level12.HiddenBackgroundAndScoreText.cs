@@ -45,7 +45,7 @@ public partial class Level12 : MonoBehaviour {
         // Subtracting half the width keeps the viewport centred on the animated position, so the
         // scene grows outward from that point instead of from its lower-left corner. The X offset
         // adds the scene width, while the Y offset adds half the screen height.
-        float recX = -0.5f * sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float recX = -0.5f * sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float recY = -0.5f * visina + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA / 2.0f) / VISINA_EKRANA;
 
         // Camera.rect is in normalised viewport units (0 to 1 of the screen), so every term above
@@ -87,7 +87,7 @@ public partial class Level12 : MonoBehaviour {
 
         float sirina = koliko * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float visina = koliko * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-        float recX = -0.5f * sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float recX = -0.5f * sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float recY = -0.5f * visina + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA / 2.0f) / VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(recX, recY, sirina, visina);

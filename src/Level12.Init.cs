@@ -363,7 +363,7 @@ public partial class Level12 : MonoBehaviour
         // The hidden-area camera's viewport is anchored just past the port's right edge and 576
         // units above its Y, expressed as a fraction of the screen size so Rect gets normalized
         // 0..1 values; changing the screen constants shifts this anchor.
-        float xPos_kameraZaSkrivenuPozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xPos_kameraZaSkrivenuPozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yPos_kameraZaSkrivenuPozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576) / VISINA_EKRANA;
 
         // kad se koristi kamera.rect, uvek koristiti colorRect.sizeDelta = new Vector2 (1024, 576) za pozadinu, ili neko drugo za sve ostale 
@@ -386,7 +386,7 @@ public partial class Level12 : MonoBehaviour
         kameraZaSkrivenuPozadinu.orthographicSize = 384; // pozicija kamere
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10); // visine 384
 
-        float xPos_kameraZaSkrivenuPozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xPos_kameraZaSkrivenuPozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yPos_kameraZaSkrivenuPozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576) / VISINA_EKRANA;
 
         // kad se koristi kamera.rect, uvek koristiti colorRect.sizeDelta = new Vector2 (1024, 576) za pozadinu, ili neko drugo za sve ostale 

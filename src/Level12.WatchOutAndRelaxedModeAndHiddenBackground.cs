@@ -508,13 +508,13 @@ public partial class Level12 : MonoBehaviour {
 
 	/// <summary>
 	/// A zero-size viewport rect hides the hidden scene's camera output. The rect sits at the
-	/// normalized point ((portalX + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA, (portalY + 576) /
+	/// normalized point ((portalX + SIRINA_EKRANA / 2) / SIRINA_EKRANA, (portalY + 576) /
 	/// VISINA_EKRANA), where 240*2.4 = 576.
 	/// </summary>
 	public void SkrivenaPozadinaScaleToZero () {
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
 
-		float pocetnaPozicija1 = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float pocetnaPozicija1 = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float pocetnaPozicija2 = (pocetnaPozicijaYSkrivenePozadine + 240*2.4f)/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect (pocetnaPozicija1, pocetnaPozicija2, 0, 0);
 	}

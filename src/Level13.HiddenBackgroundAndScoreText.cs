@@ -38,7 +38,7 @@ public partial class Level13 : MonoBehaviour
         float kameraZaSkrivenuPozadinuRectPocetnaVrednostY = (scale01 * VISINA_SKRIVENE_POZADINE) / VISINA_EKRANA;
         // Subtracting half the width keeps the rect centred on the current point while it grows.
         // Because of this, the panel expands from its middle rather than from a corner.
-        float kameraZaSkrivenuPozadinuRectPocetnaVrednostW = -0.5f * kameraZaSkrivenuPozadinuRectPocetnaVrednostX + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float kameraZaSkrivenuPozadinuRectPocetnaVrednostW = -0.5f * kameraZaSkrivenuPozadinuRectPocetnaVrednostX + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float kameraZaSkrivenuPozadinuRectPocetnaVrednostH = -0.5f * kameraZaSkrivenuPozadinuRectPocetnaVrednostY + (aktuelnaPozicijaYSkrivenePozadine + 0.5f * VISINA_EKRANA) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(kameraZaSkrivenuPozadinuRectPocetnaVrednostW, kameraZaSkrivenuPozadinuRectPocetnaVrednostH, kameraZaSkrivenuPozadinuRectPocetnaVrednostX, kameraZaSkrivenuPozadinuRectPocetnaVrednostY);
         return rezultatAnimiranja;
@@ -72,7 +72,7 @@ public partial class Level13 : MonoBehaviour
         // is drawn.
         float kameraZaSkrivenuPozadinuRectPocetnaVrednostX = (scale01 * SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
         float kameraZaSkrivenuPozadinuRectPocetnaVrednostY = (scale01 * VISINA_SKRIVENE_POZADINE) / VISINA_EKRANA;
-        float kameraZaSkrivenuPozadinuRectPocetnaVrednostW = -0.5f * kameraZaSkrivenuPozadinuRectPocetnaVrednostX + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float kameraZaSkrivenuPozadinuRectPocetnaVrednostW = -0.5f * kameraZaSkrivenuPozadinuRectPocetnaVrednostX + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float kameraZaSkrivenuPozadinuRectPocetnaVrednostH = -0.5f * kameraZaSkrivenuPozadinuRectPocetnaVrednostY + (aktuelnaPozicijaYSkrivenePozadine + 0.5f * VISINA_EKRANA) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(kameraZaSkrivenuPozadinuRectPocetnaVrednostW, kameraZaSkrivenuPozadinuRectPocetnaVrednostH, kameraZaSkrivenuPozadinuRectPocetnaVrednostX, kameraZaSkrivenuPozadinuRectPocetnaVrednostY);
         return rezultatAnimiranja;

@@ -265,7 +265,7 @@ public partial class Level13 : MonoBehaviour
         // Viewport rect is normalised to 0..1, so the port position is divided by screen size; Y
         // is offset by half the screen height because port coordinates are measured from the
         // screen centre.
-        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
 
         // A zero-width, zero-height viewport keeps the camera from drawing anything until the
@@ -289,7 +289,7 @@ public partial class Level13 : MonoBehaviour
         kameraZaSkrivenuPozadinu.orthographicSize = 384;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10f); ;
 
-        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0, 0); //nema render dela za ovu kameru

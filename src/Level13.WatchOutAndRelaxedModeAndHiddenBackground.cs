@@ -597,7 +597,7 @@ public partial class Level13 : MonoBehaviour
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10f);
 		// The camera rect is in viewport units, where 0 to 1 spans the screen. Zero width and
 		// height collapse the hidden view to a single point.
-		float startX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float startX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float startY = (pocetnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(startX, startY, 0, 0);
 	}

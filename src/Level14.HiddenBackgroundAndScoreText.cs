@@ -44,7 +44,7 @@ public partial class Level14 : MonoBehaviour
         float sizeVerticalKamereZaSkrivenuPozadinu = (float)(sizeHorizontalKamere * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA);
         // The rect origin is shifted back by half the width, so the rect grows around the point
         // given by the current position, not from its corner.
-        float pomerajXZaPrekrivanjeGlavneKamere = (float)(-0.5f * (float)(sizeHorizontalKamereZaSkrivenuPozadinu) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / (float)(SIRINA_EKRANA)));
+        float pomerajXZaPrekrivanjeGlavneKamere = (float)(-0.5f * (float)(sizeHorizontalKamereZaSkrivenuPozadinu) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / (float)(SIRINA_EKRANA)));
         float pomerajYZaPrekrivanjeGlavneKamere = (float)(-0.5f * (float)(sizeVerticalKamereZaSkrivenuPozadinu) + ((aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA/2f) / (float)(VISINA_EKRANA)));
 
         kameraZaSkrivenuPozadinu.rect = new Rect(pomerajXZaPrekrivanjeGlavneKamere, pomerajYZaPrekrivanjeGlavneKamere, sizeHorizontalKamereZaSkrivenuPozadinu, sizeVerticalKamereZaSkrivenuPozadinu);
@@ -83,7 +83,7 @@ public partial class Level14 : MonoBehaviour
 
         float sizeHorizontalKamereZaSkrivenuPozadinu = (float)(sizeHorizontalKamere * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA);
         float sizeVerticalKamereZaSkrivenuPozadinu = (float)(sizeHorizontalKamere * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA);
-        float pomerajXZaPrekrivanjeGlavneKamere = (float)(-0.5f * (float)(sizeHorizontalKamereZaSkrivenuPozadinu) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / (float)(SIRINA_EKRANA)));
+        float pomerajXZaPrekrivanjeGlavneKamere = (float)(-0.5f * (float)(sizeHorizontalKamereZaSkrivenuPozadinu) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / (float)(SIRINA_EKRANA)));
         float pomerajYZaPrekrivanjeGlavneKamere = (float)(-0.5f * (float)(sizeVerticalKamereZaSkrivenuPozadinu) + ((aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA/2f) / (float)(VISINA_EKRANA)));
 
         kameraZaSkrivenuPozadinu.rect = new Rect(pomerajXZaPrekrivanjeGlavneKamere, pomerajYZaPrekrivanjeGlavneKamere, sizeHorizontalKamereZaSkrivenuPozadinu, sizeVerticalKamereZaSkrivenuPozadinu);

@@ -201,10 +201,10 @@ public partial class Level14 : MonoBehaviour {
 
 
         // The viewport starts as a zero-size rect anchored at the portal point in normalized
-        // screen space: x adds SIRINA_SKRIVENE_POZADINE to the portal X, and y shifts the centred
+        // screen space: x adds SIRINA_EKRANA / 2 to the portal X, and y shifts the centred
         // portal Y by half the screen height so that 0 maps to the bottom edge. With a zero width
         // and height, the hidden background is not visible until the rect is grown.
-        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2.0f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0, 0);
 
@@ -222,7 +222,7 @@ public partial class Level14 : MonoBehaviour {
     public void UgasiSkrivenuKameru() {
         kameraZaSkrivenuPozadinu.orthographicSize = 384.0f;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
-        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2.0f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0, 0);
 

@@ -453,7 +453,7 @@ public void AktivirajWatchOut(string[] stringoviZaWatchOut, int fontSizeNaslov, 
     /// </summary>
     public void SkrivenaPozadinaScaleToZero() {
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
-        float skaliranaXKoordinataPorta = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float skaliranaXKoordinataPorta = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float skaliranaYKoordinataPorta = (pocetnaPozicijaYSkrivenePozadine + (576.0f)) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(skaliranaXKoordinataPorta, skaliranaYKoordinataPorta, 0.0f, 0.0f);
     }

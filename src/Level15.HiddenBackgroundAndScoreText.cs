@@ -34,9 +34,9 @@ public bool SkrivenaPozadinaUvecavaj()
 	float c = postotakPovecanja * SIRINA_SKRIVENE_POZADINE/SIRINA_EKRANA;//x
 	float d = postotakPovecanja * VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;//y
 	// Subtracting half the width keeps the rect centred on (position +
-	// SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA, so the view grows outward from that point instead
+	// SIRINA_EKRANA / 2)/SIRINA_EKRANA, so the view grows outward from that point instead
 	// of from its corner.
-	float e = -0.5f*c +(aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+	float e = -0.5f*c +(aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 	// Same centring on the y axis, using a fixed offset of 576 in place of the height constant.
 	float f = -0.5f*d +(aktuelnaPozicijaYSkrivenePozadine + 576.0f)/VISINA_EKRANA;
 
@@ -73,7 +73,7 @@ public bool SkrivenaPozadinaUmanjuj()
 	kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 	float c = postotakPovecanja * SIRINA_SKRIVENE_POZADINE/SIRINA_EKRANA;//x
 	float d = postotakPovecanja * VISINA_SKRIVENE_POZADINE/VISINA_EKRANA;//y
-	float e = -0.5f*c +(aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+	float e = -0.5f*c +(aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 	float f = -0.5f*d +(aktuelnaPozicijaYSkrivenePozadine + 576.0f)/VISINA_EKRANA;
 
 	kameraZaSkrivenuPozadinu.rect = new Rect	(	e, 	//x

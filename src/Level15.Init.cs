@@ -252,7 +252,7 @@ public partial class Level15 : MonoBehaviour
 new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
         // Normalized viewport x of the port's right edge: (port x + hidden background width) /
         // screen width.
-        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         // Normalized viewport y: the port y is measured from the screen centre, so half the screen
         // height is added before dividing by the full height.
         float PORT_DO_SKRIVENE_POZADINE_VISINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
@@ -277,7 +277,7 @@ new Rect(PORT_DO_SKRIVENE_POZADINE_SIRINA, PORT_DO_SKRIVENE_POZADINE_VISINA, 0, 
     {
         kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float PORT_DO_SKRIVENE_POZADINE_VISINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(PORT_DO_SKRIVENE_POZADINE_SIRINA, PORT_DO_SKRIVENE_POZADINE_VISINA, 0, 0);
         skrivenaPozadinaAktivna = false;

@@ -449,7 +449,7 @@ public partial class Level15 : MonoBehaviour {
         // Camera rect uses viewport fractions from 0 to 1. Zero width and height collapse the
         // hidden view to a single point. A start Y of 0 places that point 576 px up before
         // dividing by VISINA_EKRANA.
-        float pozicijaZaKameru = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float pozicijaZaKameru = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float pozicijaZaKameruY = (pocetnaPozicijaYSkrivenePozadine + 576.0f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(pozicijaZaKameru, pozicijaZaKameruY, 0.0f, 0.0f);
     }

@@ -41,10 +41,10 @@ public partial class Level16 : MonoBehaviour
 			
 		// The camera rect is in normalized viewport units (0..1), so pixel sizes are divided by
 		// the screen size. The rect is centred on the current position, offset by
-		// SIRINA_SKRIVENE_POZADINE horizontally and by 576 vertically.
+		// SIRINA_EKRANA / 2 horizontally and by 576 vertically.
 		float sirina	= prirastajVelicine * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
 		float visina	= prirastajVelicine * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-		float xx	= -0.5f*sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float xx	= -0.5f*sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float yy	= -0.5f*visina + (aktuelnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(xx, yy, sirina, visina);
 				
@@ -82,7 +82,7 @@ public partial class Level16 : MonoBehaviour
 			
 		float sirina	= prirastajVelicine * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
 		float visina	= prirastajVelicine * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-		float xx	= -0.5f*sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float xx	= -0.5f*sirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float yy	= -0.5f*visina + (aktuelnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(xx, yy, sirina, visina);
 

@@ -49,7 +49,7 @@ public partial class Level16 : MonoBehaviour
         trenutnaPozicijaYKamereZaSkrivenuPozadinu = 0.0f;
         kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float PORT_DO_SKRIVENE_POZADINE_VISINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(PORT_DO_SKRIVENE_POZADINE_SIRINA, PORT_DO_SKRIVENE_POZADINE_VISINA, 0, 0);
         Matrix4x4 matrica = kameraZaSkrivenuPozadinu.projectionMatrix;
@@ -66,7 +66,7 @@ public partial class Level16 : MonoBehaviour
     {
         kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA / 3;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float PORT_DO_SKRIVENE_POZADINE_SIRINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float PORT_DO_SKRIVENE_POZADINE_VISINA = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(PORT_DO_SKRIVENE_POZADINE_SIRINA, PORT_DO_SKRIVENE_POZADINE_VISINA, 0, 0);
         skrivenaPozadinaAktivna = false;

@@ -528,7 +528,7 @@ public partial class Level16 : MonoBehaviour
 	public void SkrivenaPozadinaScaleToZero()
 	{
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
-		float originX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;  // sa 0 se pocinje u dnu ka gore, levo
+		float originX = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;  // sa 0 se pocinje u dnu ka gore, levo
 		float originY = (pocetnaPozicijaYSkrivenePozadine + 1152.0f / 2.0f) / VISINA_EKRANA;
 		// Camera rects are fractions of the screen measured from the bottom-left. A zero-size rect
 		// keeps the hidden-area view invisible until its width and height are enlarged.

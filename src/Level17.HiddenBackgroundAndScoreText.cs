@@ -37,7 +37,7 @@ public partial class Level17 : MonoBehaviour
     float visinaSkrivenePozadine = changedWidth * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
     // The rect is offset by half its own size so it grows and shrinks around the animated point
     // rather than from its lower-left corner.
-    float xSkrivenePozadine = ((-0.5f * sirinaSkrivenePozadine) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA));
+    float xSkrivenePozadine = ((-0.5f * sirinaSkrivenePozadine) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA));
     float ySkrivenePozadine = (-0.5f * visinaSkrivenePozadine) + ((aktuelnaPozicijaYSkrivenePozadine + 0.5f * VISINA_EKRANA) / VISINA_EKRANA);
     kameraZaSkrivenuPozadinu.rect = new Rect(xSkrivenePozadine, ySkrivenePozadine, sirinaSkrivenePozadine, visinaSkrivenePozadine);
 
@@ -70,7 +70,7 @@ public partial class Level17 : MonoBehaviour
     kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
     float sirinaSkrivenePozadine = changedWidth * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
     float visinaSkrivenePozadine = changedWidth * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-    float xSkrivenePozadine = ((-0.5f * sirinaSkrivenePozadine) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA));
+    float xSkrivenePozadine = ((-0.5f * sirinaSkrivenePozadine) + ((aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA));
     float ySkrivenePozadine = (-0.5f * visinaSkrivenePozadine) + ((aktuelnaPozicijaYSkrivenePozadine + 0.5f * VISINA_EKRANA) / VISINA_EKRANA);
     kameraZaSkrivenuPozadinu.rect = new Rect(xSkrivenePozadine, ySkrivenePozadine, sirinaSkrivenePozadine, visinaSkrivenePozadine);
 

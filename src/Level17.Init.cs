@@ -383,7 +383,7 @@ public partial class Level17 : MonoBehaviour
 
 
 
-        float PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x = PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE;
+        float PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x = PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f;
         // The pixel position is converted to a 0..1 viewport fraction by dividing by the screen
         // width.
         PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x = (PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x / SIRINA_EKRANA);
@@ -425,7 +425,7 @@ public partial class Level17 : MonoBehaviour
     {
         kameraZaSkrivenuPozadinu.orthographicSize = 384;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-        float PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x = PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE;
+        float PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x = PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f;
         PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x = (PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_x / SIRINA_EKRANA);
 
         float PORT_DO_SKRIVENE_POZADINE_COORDINATES_percent_y = PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576;

@@ -516,7 +516,7 @@ public partial class Level17 : MonoBehaviour
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
         // Camera rect is in screen fractions from 0 to 1. Zero width and height collapse the view
         // to a point, so none of the hidden scene is drawn until the rect grows.
-        var x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        var x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         var y = (pocetnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0f, 0f);
     }

@@ -39,7 +39,7 @@ public partial class Level18 : MonoBehaviour
 
         // The viewport rect is anchored at its lower left corner, so half its size is taken off
         // the centre to keep the growing view centred on the moving point.
-        float xxx = -0.5f * deoSirineSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xxx = -0.5f * deoSirineSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yyy = -0.5f * deoVisineSkrivenePozadine + (aktuelnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(xxx, yyy, deoSirineSkrivenePozadine, deoVisineSkrivenePozadine);
@@ -84,7 +84,7 @@ public partial class Level18 : MonoBehaviour
         float deoSirineSkrivenePozadine = finalRatioScaleKameraZaSkrivenuPozadinu * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
         float deoVisineSkrivenePozadine = finalRatioScaleKameraZaSkrivenuPozadinu * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
         
-        float xxx = -0.5f * deoSirineSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float xxx = -0.5f * deoSirineSkrivenePozadine + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float yyy = -0.5f * deoVisineSkrivenePozadine + (aktuelnaPozicijaYSkrivenePozadine + 576f) / VISINA_EKRANA;
 
         kameraZaSkrivenuPozadinu.rect = new Rect(xxx, yyy, deoSirineSkrivenePozadine, deoVisineSkrivenePozadine);

@@ -204,10 +204,10 @@ public partial class Level18 : MonoBehaviour {
         kameraZaSkrivenuPozadinu.orthographicSize = 384;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
 
-        // The anchor is the right edge of the port, SIRINA_SKRIVENE_POZADINE to the right of
+        // The anchor is half the screen width, SIRINA_EKRANA / 2, to the right of
         // PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X, divided by SIRINA_EKRANA to turn pixels into a
         // 0..1 viewport fraction.
-        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         // The y anchor is 576 above the port's y coordinate, normalised by VISINA_EKRANA in the
         // same way as x.
         float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576) / VISINA_EKRANA;
@@ -231,7 +231,7 @@ public partial class Level18 : MonoBehaviour {
         // size 384.
         kameraZaSkrivenuPozadinu.orthographicSize = 384;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 576) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(x, y, 0, 0);
 

@@ -589,9 +589,9 @@ public partial class Level18 : MonoBehaviour
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU,0,-10.0f);
 			
 		// A zero-sized viewport is placed at the normalised point given by the start position plus
-		// SIRINA_SKRIVENE_POZADINE and 576, divided by the screen size. Camera rect values are
+		// SIRINA_EKRANA / 2 and 576, divided by the screen size. Camera rect values are
 		// fractions of the screen.
-		float x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
 		float y = (pocetnaPozicijaYSkrivenePozadine + 576.0f)/VISINA_EKRANA;
 			
 		kameraZaSkrivenuPozadinu.rect = new Rect(x,y,0.0f,0.0f);

@@ -41,7 +41,7 @@ public partial class Level19 : MonoBehaviour {
 		// The x position is the centre point normalized by screen width, minus half the width, so
 		// the viewport grows around its centre. The y position is offset by half the screen
 		// height.
-		float novaPoX = -0.5f * novaSirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / (SIRINA_EKRANA);
+		float novaPoX = -0.5f * novaSirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / (SIRINA_EKRANA);
 		float novaPoY = -0.5f * novaVisina + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA / 2f) / (VISINA_EKRANA);
 		kameraZaSkrivenuPozadinu.rect = new Rect(novaPoX, novaPoY, novaSirina, novaVisina);
 
@@ -81,7 +81,7 @@ public partial class Level19 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
 		float novaSirina = (scale * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA);
 		float novaVisina = (scale * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA);
-		float novaPoX = -0.5f * novaSirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / (SIRINA_EKRANA);
+		float novaPoX = -0.5f * novaSirina + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / (SIRINA_EKRANA);
 		float novaPoY = -0.5f * novaVisina + (aktuelnaPozicijaYSkrivenePozadine + VISINA_EKRANA / 2f) / (VISINA_EKRANA);
 		kameraZaSkrivenuPozadinu.rect = new Rect(novaPoX, novaPoY, novaSirina, novaVisina);
 		

@@ -57,7 +57,7 @@ public partial class Level19 : MonoBehaviour {
 		
 		// The viewport origin is given as a fraction of the screen; for example, a port X of 100
 		// plus a hidden width of 200 on a 1024-wide screen gives 300 / 1024, about 0.29.
-		float xKameraZaSkrivenuPozadinuMiniRectPositionX = (float) (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / (float)SIRINA_EKRANA;			
+		float xKameraZaSkrivenuPozadinuMiniRectPositionX = (float) (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / (float)SIRINA_EKRANA;			
 		// VISINA_EKRANA/2 is integer division, so an odd screen height loses half a unit before
 		// the value is divided by the full height.
 		float xKameraZaSkrivenuPozadinuMiniRectPositionY = (float) (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA/2) / (float)VISINA_EKRANA;
@@ -77,7 +77,7 @@ public partial class Level19 : MonoBehaviour {
 		// closing the hidden view puts the camera back in its starting state.
 		kameraZaSkrivenuPozadinu.orthographicSize = 384f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);		
-		float xKameraZaSkrivenuPozadinuMiniRectPositionX = (float) (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / (float)SIRINA_EKRANA;			
+		float xKameraZaSkrivenuPozadinuMiniRectPositionX = (float) (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / (float)SIRINA_EKRANA;			
 		float xKameraZaSkrivenuPozadinuMiniRectPositionY = (float) (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA/2) / (float)VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(xKameraZaSkrivenuPozadinuMiniRectPositionX, xKameraZaSkrivenuPozadinuMiniRectPositionY, 0, 0);
 		//	BEGIN RESETOVANJE SKRIVENE POZADINE

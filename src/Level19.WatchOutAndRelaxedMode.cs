@@ -528,7 +528,7 @@ public partial class Level19 : MonoBehaviour {
 		
 		// Camera rects are normalized (0–1) viewport coordinates, so the pixel position is divided
 		// by the screen size.
-		float postaviX = (pocetnaPozicijaXSkrivenePozadine+SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+		float postaviX = (pocetnaPozicijaXSkrivenePozadine+SIRINA_EKRANA/2f)/SIRINA_EKRANA;
 		float postaviY = (pocetnaPozicijaYSkrivenePozadine+576.0f)/VISINA_EKRANA;
 			
 		// Zero width and height mean the hidden camera draws nothing until its rect is grown

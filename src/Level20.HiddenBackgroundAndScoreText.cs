@@ -42,7 +42,7 @@ public partial class Level20 : MonoBehaviour
 		// Subtracting half the width keeps the rect centred on the shifted position while w grows.
 		// The position is offset by 1024 before normalising, so a position of 0 maps to
 		// 1024/SIRINA_EKRANA.
-		float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + 1024) / SIRINA_EKRANA;
+		float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = -0.5f * h + (aktuelnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
 
 		kameraZaSkrivenuPozadinu.rect = new Rect(x, y, w, h);
@@ -80,7 +80,7 @@ public partial class Level20 : MonoBehaviour
 		
 		float w = trenutnoVremeZumiranja * SIRINA_SKRIVENE_POZADINE / SIRINA_EKRANA;
 		float h = trenutnoVremeZumiranja * VISINA_SKRIVENE_POZADINE / VISINA_EKRANA;
-		float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + 1024) / SIRINA_EKRANA;
+		float x = -0.5f * w + (aktuelnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = -0.5f * h + (aktuelnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
 
 		kameraZaSkrivenuPozadinu.rect = new Rect(x, y, w, h);

@@ -202,7 +202,7 @@ public partial class Level20 : MonoBehaviour
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
 		// The viewport origin is normalized to 0..1 screen fractions. The zero width and height
 		// give the camera a viewport with no area until something else enlarges the rect.
-		float will_be_x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE)/(SIRINA_EKRANA);
+		float will_be_x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f)/(SIRINA_EKRANA);
 		// Half the screen height is added before dividing, which moves the Y port coordinate from
 		// a centered origin to a bottom-left one. For example, with a height of 768 and a port Y
 		// of 0, this gives 0.5.
@@ -227,7 +227,7 @@ public partial class Level20 : MonoBehaviour
 	{
 		kameraZaSkrivenuPozadinu.orthographicSize = 384f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
-		float will_be_x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE)/(SIRINA_EKRANA);
+		float will_be_x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f)/(SIRINA_EKRANA);
 		float will_be_y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + (VISINA_EKRANA/2))/VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(will_be_x, will_be_y, 0, 0);
 

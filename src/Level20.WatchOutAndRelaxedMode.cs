@@ -487,7 +487,7 @@ public partial class Level20 : MonoBehaviour
 	{
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10);
 		float x, y, w, h;
-		x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		x = (pocetnaPozicijaXSkrivenePozadine + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		y = (pocetnaPozicijaYSkrivenePozadine + 576) / VISINA_EKRANA;
 		w = 0;
 		h = 0;
