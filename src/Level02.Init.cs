@@ -204,9 +204,9 @@ public partial class Level02 : MonoBehaviour
         // z of -10 keeps the camera in front of the background, which sits at z 0.
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-        // Example: if PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE were 960
+        // Example: if PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2 were 960
         // on a 1920 wide screen, the viewport x would be 0.5.
-        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE)/SIRINA_EKRANA;
+        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f)/SIRINA_EKRANA;
         float portHeight = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA/2)/VISINA_EKRANA;
         // Rect takes normalized viewport values (0..1 of the screen), so the port coordinates are
         // divided by the screen size. Width and height of 0 give a viewport that draws nothing
@@ -229,7 +229,7 @@ public partial class Level02 : MonoBehaviour
         kameraZaSkrivenuPozadinu.orthographicSize = VISINA_EKRANA/3;
         kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0.0f, -10.0f);
 
-        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+        float portWidth = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
         float portHeight = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2) / VISINA_EKRANA;
         kameraZaSkrivenuPozadinu.rect = new Rect(portWidth, portHeight, 0, 0);
 
@@ -273,10 +273,10 @@ public partial class Level02 : MonoBehaviour
         }
 
         sizeZvezdiceZaHint[0] = 0.9f;
-        sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+        sizeZvezdiceZaHint[1] = 0.7f;
         sizeZvezdiceZaHint[2] = 0.5f;
-        sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-        sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+        sizeZvezdiceZaHint[3] = 0.4f;
+        sizeZvezdiceZaHint[4] = 0.35f;
         sizeZvezdiceZaHint[5] = 0.3f;
         sizeZvezdiceZaHint[6] = 0.3f;
         sizeZvezdiceZaHint[7] = 0.3f;

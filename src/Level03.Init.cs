@@ -273,7 +273,7 @@ public partial class Level03 : MonoBehaviour {
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3 (POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0, -10f);
 
 		// Podesavanje VIEWPORT-a za KAMERU ZA SKRIVENU POZADINU - 
-		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		// Viewport origin is the port's right edge over the screen width, and the bottom of the
 		// port (the Y coordinate is measured from the screen centre, so half the screen height is
 		// added) over the screen height. Width and height are left at zero here; they are set
@@ -303,7 +303,7 @@ public partial class Level03 : MonoBehaviour {
 
 		// Podesavanje VIEWPORT-a za KAMERU ZA SKRIVENU POZADINU - 
 		float x = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + 
-			SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+			SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + 
 			VISINA_EKRANA/2) / VISINA_EKRANA;
 		// x,y + px i py
@@ -354,10 +354,10 @@ public partial class Level03 : MonoBehaviour {
 		}
 		// velicina za sve zvezdice za hint
 		sizeZvezdiceZaHint[0] = 0.9f;
-		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+		sizeZvezdiceZaHint[1] = 0.7f;
 		sizeZvezdiceZaHint[2] = 0.5f;
-		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-		sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+		sizeZvezdiceZaHint[3] = 0.4f;
+		sizeZvezdiceZaHint[4] = 0.35f;
 		sizeZvezdiceZaHint[5] = 0.3f;
 		sizeZvezdiceZaHint[6] = 0.3f;
 		sizeZvezdiceZaHint[7] = 0.3f;

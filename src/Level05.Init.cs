@@ -259,7 +259,7 @@ public partial class Level05 : MonoBehaviour
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
 		// Viewport rects are normalized to 0..1, so the right edge of the hidden background in
 		// pixels is divided by the screen width.
-		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		// Adding half the screen height treats the port Y as measured from the screen centre, then
 		// converts it to the 0..1 viewport range.
 		float y_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2f) / VISINA_EKRANA;
@@ -282,7 +282,7 @@ public partial class Level05 : MonoBehaviour
 		//sad resetujemo sve prema podrazumevanim pocetnim postavkama
 		kameraZaSkrivenuPozadinu.orthographicSize = 384f;
 		kameraZaSkrivenuPozadinu.transform.localPosition = new Vector3(POZICIJA_X_KAMERE_ZA_SKRIVENU_POZADINU, 0f, -10f);
-		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_SKRIVENE_POZADINE) / SIRINA_EKRANA;
+		float x_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_X + SIRINA_EKRANA / 2f) / SIRINA_EKRANA;
 		float y_port_za_skrivenu_pozadinu = (PORT_DO_SKRIVENE_POZADINE_KOORDINATA_Y + VISINA_EKRANA / 2f) / VISINA_EKRANA;
 		kameraZaSkrivenuPozadinu.rect = new Rect(x_port_za_skrivenu_pozadinu, y_port_za_skrivenu_pozadinu, 0f, 0f);
 
@@ -327,10 +327,10 @@ public partial class Level05 : MonoBehaviour
 		}
 		
 		sizeZvezdiceZaHint[0] = 0.9f;
-		sizeZvezdiceZaHint[1] = SCALE_NORMAL_LEPTIR;
+		sizeZvezdiceZaHint[1] = 0.7f;
 		sizeZvezdiceZaHint[2] = 0.5f;
-		sizeZvezdiceZaHint[3] = UKUPNO_VREME_ANIMACIJE_KLIK_U_PRAZNO;
-		sizeZvezdiceZaHint[4] = MIN_SCALE_ZVEZDICE_SKRIVENE_POZADINE;
+		sizeZvezdiceZaHint[3] = 0.4f;
+		sizeZvezdiceZaHint[4] = 0.35f;
 		sizeZvezdiceZaHint[5] = 0.3f;
 		sizeZvezdiceZaHint[6] = 0.3f;
 		sizeZvezdiceZaHint[7] = 0.3f;
