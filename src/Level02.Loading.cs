@@ -98,7 +98,7 @@ public partial class Level02 : MonoBehaviour {
 		
 		}
 
-		// Only 100, 250 and 500 points pick a distinct display prefab, at indices 0, 1 and 2. Any
+		// Only 100, 250 and 400 points pick a distinct display prefab, at indices 0, 1 and 2. Any
 		// other value falls back to index 0.
 		for (int predm = 0; predm < UKUPAN_BROJ_PREDMETA; predm++)
 		{
@@ -109,7 +109,7 @@ public partial class Level02 : MonoBehaviour {
 			if (brojPoenaPredmeta [predm] == 250) {
 				indeksZaPrikazPoena = 1;
 			}
-			if (brojPoenaPredmeta [predm] == 500) {
+			if (brojPoenaPredmeta [predm] == 400) {
 				indeksZaPrikazPoena = 2;
 			}
 			prikazPoena [predm] = Instantiate (mustraPrikazPoena [indeksZaPrikazPoena], new Vector3(POEN_KOORDINATA_X[predm], POEN_KOORDINATA_Y[predm], 0), Quaternion.identity);

@@ -108,7 +108,7 @@ public partial class Level12 : MonoBehaviour {
       }
 
 
-      // Picks the pop-up prefab by point value: 100 selects 0, 250 selects 1 and 500 selects 2.
+      // Picks the pop-up prefab by point value: 100 selects 0, 250 selects 1 and 400 selects 2.
       // Any other value falls back to index 0, the same as 100.
       for (int i=0; i<UKUPAN_BROJ_PREDMETA; i++) {
         int indikatorPoena = 0;
@@ -119,7 +119,7 @@ public partial class Level12 : MonoBehaviour {
         if (brojPoenaPredmeta[i]==250) {
           indikatorPoena=1;
         }
-        if (brojPoenaPredmeta[i]==500) {
+        if (brojPoenaPredmeta[i]==400) {
           indikatorPoena=2;
         }
 

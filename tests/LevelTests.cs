@@ -1,4 +1,5 @@
-// The hidden-object levels, through Level01 (map level 1, scene 2) as a new player meets it.
+// The hidden-object levels, through Level01 (map level 1, scene 2) as a new player meets it, and
+// Level02 (map level 3) for an item worth 400.
 // A round left with Leave is saved in the player's file: characters 100 + 2i say whether item i is
 // wanted, 33-36 hold the time left (mmss), 300 + level - 1 the level's stars, 1000 + 10 (level - 1)
 // its best points. Items 45-59 lie in the hidden location, seen through its window at (x - 10000, y + 64).
@@ -108,6 +109,24 @@ public class LevelTests
         Assert.Contains("textScore (-887, 491) \"0\"", output);
         Assert.Equal("state 100010", Last(output, "state"));
         Assert.Equal('0', MiniGameTests.PlayerFile(data)[37]);
+    }
+
+    [Fact]
+    public void AFoundItemShowsTheMarkerOfItsPoints()
+    {
+        // Map level 3 (Level02): a round left at once, then its first listed item changed to the Fork (item 1, worth 400).
+        using var game = new HostSession(3);
+        game.PlayFromMap();
+        game.Run(LeaveYes.Prepend("frames 20").ToArray());
+        game.WriteAt(100 + 2 * int.Parse(game.PlayerFile.Substring(600, 3)), "0");
+        game.WriteAt(600, "001");
+        game.WriteAt(102, "1");
+        game.ContinueFromMap();
+        string output = game.Run(new[] { "frames 30", "mouse mustraPredmeti1(Clone)", "click" }.Concat(Enumerable.Repeat(new[] { "frames 3", "show mustraPrikazPoena" }, 30).SelectMany(c => c)).ToArray());
+
+        Assert.Contains("mustraPrikazPoena2(Clone)", output);
+        Assert.DoesNotContain("mustraPrikazPoena0(Clone)", output);
+        Assert.Equal("400", game.Text("textScore"));
     }
 
     [Fact]
