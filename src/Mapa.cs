@@ -679,6 +679,8 @@ public class Mapa : MonoBehaviour
         string data = File.ReadAllText(docpath + "/" + "Player" + System.Convert.ToString(index + 1) + ".text");
 
         int tmpUkupanBrojBodova;
+        ukupanBrojBodovaGame = 0;
+        ukupanBrojBodovaMiniGame = 0;
 
         for (int i = 0; i < UKUPAN_BROJ_NIVOA; i++)
         {
@@ -693,8 +695,6 @@ public class Mapa : MonoBehaviour
             // get a number label.
             if (i % 2 == 0)
             {
-                // Adds onto the existing totals rather than starting from zero, so the result
-                // depends on the values the fields hold when this is called.
                 ukupanBrojBodovaGame += tmpUkupanBrojBodova;
             }
             else
