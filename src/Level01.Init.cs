@@ -208,10 +208,7 @@ public partial class Level01 : MonoBehaviour
 			}
 
 
-			// The level number is compared with an item-count constant, so this branch only runs
-			// when brojLevela happens to equal that count. The checks are separate ifs, not
-			// else-ifs, so if two of them match, the last one to match sets the values.
-			if (brojLevela == UKUPAN_BROJ_PREDMETA_KOJI_SE_NALAZE_U_GLAVNOJ_SLICI)
+			if (brojLevela==45)
 			{
 				UKUPNO_VREME_IGRANJA_TIMED_MODE = 10*60;
 				BROJ_POENA_DVE_ZVEZDICE=9600;

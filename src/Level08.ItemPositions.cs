@@ -64,7 +64,7 @@ public partial class Level08 : MonoBehaviour {
 
         imenaSvihPredmeta[7] = "Skateboard";
         brojPoenaPredmeta[7] = 100;
-        PREDMET_KOORDINATA_X[7] = WATCH_OUT_STRELICA_KOORDINATA_Y;            
+        PREDMET_KOORDINATA_X[7] = 420f;            
         PREDMET_KOORDINATA_Y[7] = -164f;                
         gdeSeNalaziPredmet[7] = 0; 
 

@@ -99,7 +99,7 @@ public partial class Level09 : MonoBehaviour {
 		imenaSvihPredmeta [12] = "Hand Fan";
 		brojPoenaPredmeta [12] = 250;
 		PREDMET_KOORDINATA_X [12] = 351f;
-		PREDMET_KOORDINATA_Y [12] = RELAXED_MODE_TOGLE_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y [12] = 487f;
 		gdeSeNalaziPredmet [12] = 0;
 
 
@@ -112,7 +112,7 @@ public partial class Level09 : MonoBehaviour {
 		imenaSvihPredmeta [14] = "Beaver";
 		brojPoenaPredmeta [14] = 250;
 		PREDMET_KOORDINATA_X [14] = 45f;
-		PREDMET_KOORDINATA_Y [14] = WATCH_OUT_DRUGI_RED_KOORDINATA_Y;
+		PREDMET_KOORDINATA_Y [14] = 100f;
 		gdeSeNalaziPredmet [14] = 0;
 
 
@@ -140,7 +140,7 @@ public partial class Level09 : MonoBehaviour {
 		imenaSvihPredmeta [18] = "Hammer";
 		brojPoenaPredmeta [18] = 400;
 		PREDMET_KOORDINATA_X [18] = -709f;
-		PREDMET_KOORDINATA_Y [18] = ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y [18] = 170f;
 		gdeSeNalaziPredmet [18] = 0;
 		
 		imenaSvihPredmeta [19] = "Spatula";
@@ -167,7 +167,7 @@ public partial class Level09 : MonoBehaviour {
 		imenaSvihPredmeta [22] = "Ruler";
 		brojPoenaPredmeta [22] = 400;
 		PREDMET_KOORDINATA_X [22] = 204f;
-		PREDMET_KOORDINATA_Y [22] = LEAVE_CURRENT_LEVEL_NO_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y [22] = 135f;
 		gdeSeNalaziPredmet [22] = 0;
 
 
@@ -194,7 +194,7 @@ public partial class Level09 : MonoBehaviour {
 		imenaSvihPredmeta [26] = "Letter N";
 		brojPoenaPredmeta [26] = 100;
 		PREDMET_KOORDINATA_X [26] = 4f;
-		PREDMET_KOORDINATA_Y [26] = LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y;
+		PREDMET_KOORDINATA_Y [26] = -30f;
 		gdeSeNalaziPredmet [26] = 0;
 	
 
@@ -299,7 +299,7 @@ public partial class Level09 : MonoBehaviour {
 		imenaSvihPredmeta [41] = "Rake";
 		brojPoenaPredmeta [41] = 400;
 		PREDMET_KOORDINATA_X [41] = 638f;
-		PREDMET_KOORDINATA_Y [41] = LEAVE_CURRENT_LEVEL_MENI_DRUGI_RED_KOORDINATA_Y;
+		PREDMET_KOORDINATA_Y [41] = -30f;
 		gdeSeNalaziPredmet [41] = 0;
 
 
@@ -421,7 +421,7 @@ public partial class Level09 : MonoBehaviour {
 
 		imenaSvihPredmeta [58] = "Lantern";
 		brojPoenaPredmeta [58] = 100;
-		PREDMET_KOORDINATA_X [58] = WATCH_OUT_STRELICA_KOORDINATA_Y;
+		PREDMET_KOORDINATA_X [58] = 420f;
 		PREDMET_KOORDINATA_Y [58] = -110f;
 		gdeSeNalaziPredmet [58] = 1;
 

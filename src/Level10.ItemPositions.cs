@@ -82,7 +82,7 @@ public partial class Level10 : MonoBehaviour {
 		imenaSvihPredmeta[11] = "Treble Clef";
 		brojPoenaPredmeta[11] = 400;
 		PREDMET_KOORDINATA_X[11] = -550.0f;
-		PREDMET_KOORDINATA_Y[11] = ZVEZDICA3_LEVEL_COMPLETED_KOORDINATA_X;
+		PREDMET_KOORDINATA_Y[11] = 170.0f;
 		gdeSeNalaziPredmet[11] = 0;
 		
 		imenaSvihPredmeta[UKUPAN_BROJ_PREDMETA_KOJI_SE_TRAZE] = "Hot Air Balloon";
